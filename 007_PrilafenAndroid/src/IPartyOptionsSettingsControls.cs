@@ -1,0 +1,12 @@
+namespace Prilafen.Android
+{
+    /// <summary>
+    /// Callbacks a party options settings screen uses on its host.
+    /// </summary>
+    public interface IPartyOptionsSettingsControls
+    {
+        void SetExitPartyOptions();
+        void SetReloadRequired();
+        void Finish();
+    }
+}

@@ -4,10 +4,8 @@ using Android.Runtime;
 
 namespace Com.Google.I18n.Phonenumbers
 {
-	[global::Android.Runtime.Register ("com/google/i18n/phonenumbers/Phonemetadata", DoNotGenerateAcw=true)]
 	public sealed partial class Phonemetadata : global::Java.Lang.Object
 	{
-		[global::Android.Runtime.Register ("com/google/i18n/phonenumbers/Phonemetadata$PhoneMetadata", DoNotGenerateAcw=true)]
 		public partial class PhoneMetadata : global::Java.Lang.Object, global::Java.IO.IExternalizable, global::Java.IO.ISerializable
 		{
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.i18n.phonenumbers']/class[@name='Phonemetadata.PhoneMetadata']/method[@name='hasNationalPrefix' and count(parameter)=0]"

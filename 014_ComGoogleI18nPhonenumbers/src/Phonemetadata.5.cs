@@ -5,7 +5,6 @@ using Android.Runtime;
 namespace Com.Google.I18n.Phonenumbers
 {
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.google.i18n.phonenumbers']/class[@name='Phonemetadata']"
-	[global::Android.Runtime.Register ("com/google/i18n/phonenumbers/Phonemetadata", DoNotGenerateAcw=true)]
 	public sealed partial class Phonemetadata : global::Java.Lang.Object
 	{
 
@@ -14,11 +13,9 @@ namespace Com.Google.I18n.Phonenumbers
 		//     Java.IO.IExternalizable
 		//     Java.IO.ISerializable
 		//
-		[global::Android.Runtime.Register ("com/google/i18n/phonenumbers/Phonemetadata$PhoneMetadata", DoNotGenerateAcw=true)]
 		public partial class PhoneMetadata : global::Java.Lang.Object, global::Java.IO.IExternalizable, global::Java.IO.ISerializable
 		{
 
-			static Delegate cb_clearPreferredExtnPrefix;
 #pragma warning disable 0169
 			/// <summary>
 			/// Java finds this handler by the name given in the Register attribute on
@@ -49,7 +46,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static IntPtr id_clearPreferredExtnPrefix;
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.i18n.phonenumbers']/class[@name='Phonemetadata']/class[@name='Phonemetadata.PhoneMetadata']/method[@name='clearPreferredExtnPrefix' and count(parameter)=0]"
 			[Register ("clearPreferredExtnPrefix", "()Lcom/google/i18n/phonenumbers/Phonemetadata$PhoneMetadata;", "GetClearPreferredExtnPrefixHandler")]
 			public virtual unsafe global::Com.Google.I18n.Phonenumbers.Phonemetadata.PhoneMetadata ClearPreferredExtnPrefix ()
@@ -78,7 +74,6 @@ namespace Com.Google.I18n.Phonenumbers
 				}
 			}
 
-			static Delegate cb_clearPreferredInternationalPrefix;
 #pragma warning disable 0169
 			/// <summary>
 			/// This is reached by Java through the Register attribute name. The cached delegate
@@ -99,7 +94,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static IntPtr id_clearPreferredInternationalPrefix;
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.i18n.phonenumbers']/class[@name='Phonemetadata']/class[@name='Phonemetadata.PhoneMetadata']/method[@name='clearPreferredInternationalPrefix' and count(parameter)=0]"
 			[Register ("clearPreferredInternationalPrefix", "()Lcom/google/i18n/phonenumbers/Phonemetadata$PhoneMetadata;", "GetClearPreferredInternationalPrefixHandler")]
 			public virtual unsafe global::Com.Google.I18n.Phonenumbers.Phonemetadata.PhoneMetadata ClearPreferredInternationalPrefix ()
@@ -120,7 +114,6 @@ namespace Com.Google.I18n.Phonenumbers
 				}
 			}
 
-			static Delegate cb_clearSameMobileAndFixedLinePattern;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler is reached only through the Register attribute name.
@@ -140,7 +133,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static IntPtr id_clearSameMobileAndFixedLinePattern;
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.i18n.phonenumbers']/class[@name='Phonemetadata']/class[@name='Phonemetadata.PhoneMetadata']/method[@name='clearSameMobileAndFixedLinePattern' and count(parameter)=0]"
 			[Register ("clearSameMobileAndFixedLinePattern", "()Lcom/google/i18n/phonenumbers/Phonemetadata$PhoneMetadata;", "GetClearSameMobileAndFixedLinePatternHandler")]
 			public virtual unsafe global::Com.Google.I18n.Phonenumbers.Phonemetadata.PhoneMetadata ClearSameMobileAndFixedLinePattern ()
@@ -161,7 +153,6 @@ namespace Com.Google.I18n.Phonenumbers
 				}
 			}
 
-			static Delegate cb_getIntlNumberFormat_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// The delegate signature carries the extra int argument: environment, this, then the
@@ -186,7 +177,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static Delegate cb_getNumberFormat_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler is looked up by name through Java registration and cached once.
@@ -209,7 +199,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static Delegate cb_intlNumberFormatSize;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler is built once and kept reachable through the static field.
@@ -231,7 +220,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static IntPtr id_intlNumberFormatSize;
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.i18n.phonenumbers']/class[@name='Phonemetadata']/class[@name='Phonemetadata.PhoneMetadata']/method[@name='intlNumberFormatSize' and count(parameter)=0]"
 			[Register ("intlNumberFormatSize", "()I", "GetIntlNumberFormatSizeHandler")]
 			public virtual unsafe int IntlNumberFormatSize ()
@@ -250,7 +238,6 @@ namespace Com.Google.I18n.Phonenumbers
 				}
 			}
 
-			static Delegate cb_intlNumberFormats;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler is registered under the intlNumberFormats name.
@@ -272,7 +259,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static IntPtr id_intlNumberFormats;
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.i18n.phonenumbers']/class[@name='Phonemetadata']/class[@name='Phonemetadata.PhoneMetadata']/method[@name='intlNumberFormats' and count(parameter)=0]"
 			[Register ("intlNumberFormats", "()Ljava/util/List;", "GetIntlNumberFormatsHandler")]
 			public virtual unsafe global::System.Collections.Generic.IList<global::Com.Google.I18n.Phonenumbers.Phonemetadata.NumberFormat> IntlNumberFormats ()
@@ -296,7 +282,6 @@ namespace Com.Google.I18n.Phonenumbers
 			/// <summary>
 			/// The static method ID is cached separately from the instance IDs.
 			/// </summary>
-			static IntPtr id_newBuilder;
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.i18n.phonenumbers']/class[@name='Phonemetadata']/class[@name='Phonemetadata.PhoneMetadata']/method[@name='newBuilder' and count(parameter)=0]"
 			[Register ("newBuilder", "()Lcom/google/i18n/phonenumbers/Phonemetadata$PhoneMetadata$Builder;", "")]
 			public static unsafe global::Com.Google.I18n.Phonenumbers.Phonemetadata.PhoneMetadata.Builder NewBuilder ()
@@ -313,7 +298,6 @@ namespace Com.Google.I18n.Phonenumbers
 				}
 			}
 
-			static Delegate cb_numberFormatSize;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler is created lazily and kept in a static field.
@@ -336,7 +320,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static IntPtr id_numberFormatSize;
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.i18n.phonenumbers']/class[@name='Phonemetadata']/class[@name='Phonemetadata.PhoneMetadata']/method[@name='numberFormatSize' and count(parameter)=0]"
 			[Register ("numberFormatSize", "()I", "GetNumberFormatSizeHandler")]
 			public virtual unsafe int NumberFormatSize ()
@@ -355,7 +338,6 @@ namespace Com.Google.I18n.Phonenumbers
 				}
 			}
 
-			static Delegate cb_numberFormats;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler is registered under the numberFormats name.
@@ -376,7 +358,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static IntPtr id_numberFormats;
 			// Metadata.xml XPath method reference: path="/api/package[@name='com.google.i18n.phonenumbers']/class[@name='Phonemetadata']/class[@name='Phonemetadata.PhoneMetadata']/method[@name='numberFormats' and count(parameter)=0]"
 			[Register ("numberFormats", "()Ljava/util/List;", "GetNumberFormatsHandler")]
 			public virtual unsafe global::System.Collections.Generic.IList<global::Com.Google.I18n.Phonenumbers.Phonemetadata.NumberFormat> NumberFormats ()
@@ -397,7 +378,6 @@ namespace Com.Google.I18n.Phonenumbers
 				}
 			}
 
-			static Delegate cb_readExternal_Ljava_io_ObjectInput_;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler lets a Java-side readExternal reach the managed ReadExternal.
@@ -423,7 +403,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static Delegate cb_setCarrierSpecific_Lcom_google_i18n_phonenumbers_Phonemetadata_PhoneNumberDesc_;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler is reached by name from the Java registration of setCarrierSpecific.
@@ -449,7 +428,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static Delegate cb_setCountryCode_I;
 #pragma warning disable 0169
 			/// <summary>
 			/// This delegate carries an int argument, so its type is Func&lt;IntPtr, IntPtr, int,
@@ -473,7 +451,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static Delegate cb_setEmergency_Lcom_google_i18n_phonenumbers_Phonemetadata_PhoneNumberDesc_;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler is registered for setEmergency and cached once.
@@ -498,7 +475,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static Delegate cb_setFixedLine_Lcom_google_i18n_phonenumbers_Phonemetadata_PhoneNumberDesc_;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler is registered for setFixedLine and cached once.
@@ -523,7 +499,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static Delegate cb_setGeneralDesc_Lcom_google_i18n_phonenumbers_Phonemetadata_PhoneNumberDesc_;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler is registered for setGeneralDesc and cached once.
@@ -548,7 +523,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static Delegate cb_setId_Ljava_lang_String_;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler is registered for setId and cached once.
@@ -571,7 +545,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static Delegate cb_setInternationalPrefix_Ljava_lang_String_;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler is registered for setInternationalPrefix and cached once.
@@ -594,7 +567,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static Delegate cb_setLeadingDigits_Ljava_lang_String_;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler is registered for setLeadingDigits and cached once.
@@ -616,7 +588,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static Delegate cb_setLeadingZeroPossible_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// The delegate type includes bool to match the Java boolean argument.
@@ -638,7 +609,6 @@ namespace Com.Google.I18n.Phonenumbers
 			}
 #pragma warning restore 0169
 
-			static Delegate cb_setMainCountryForCode_Z;
 #pragma warning disable 0169
 			/// <summary>
 			/// This handler is registered for setMainCountryForCode and cached once.

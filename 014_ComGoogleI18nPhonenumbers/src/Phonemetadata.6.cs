@@ -5,10 +5,8 @@ namespace Com.Google.I18n.Phonenumbers {
 
 	// Required by: mcw/com.google.i18n.phonenumbers.Phonemetadata
 	// Metadata.xml XPath class reference: path="/api/package[@name='com.google.i18n.phonenumbers']/class[@name='Phonemetadata']"
-	[global::Android.Runtime.Register ("com/google/i18n/phonenumbers/Phonemetadata", DoNotGenerateAcw=true)]
 	public sealed partial class Phonemetadata : global::Java.Lang.Object {
 		// Metadata.xml XPath class reference: path="/api/package[@name='com.google.i18n.phonenumbers']/class[@name='Phonemetadata']/class[@name='Phonemetadata.PhoneMetadata']"
-		[global::Android.Runtime.Register ("com/google/i18n/phonenumbers/Phonemetadata$PhoneMetadata", DoNotGenerateAcw=true)]
 		public partial class PhoneMetadata : global::Java.Lang.Object, global::Java.IO.IExternalizable, global::Android.Runtime.IJavaObject, global::Java.IO.ISerializable {
 			#pragma warning disable 0169
 			/// <summary>

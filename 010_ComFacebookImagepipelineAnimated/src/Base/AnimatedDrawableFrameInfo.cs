@@ -1,0 +1,27 @@
+using System;
+using Android.Runtime;
+
+namespace Com.Facebook.Imagepipeline.Animated.Base {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='com.facebook.imagepipeline.animated.base']/class[@name='AnimatedDrawableFrameInfo']"
+	[global::Android.Runtime.Register ("com/facebook/imagepipeline/animated/base/AnimatedDrawableFrameInfo", DoNotGenerateAcw=true)]
+	public class AnimatedDrawableFrameInfo : global::Java.Lang.Object {
+
+		internal static IntPtr java_class_handle;
+		internal static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("com/facebook/imagepipeline/animated/base/AnimatedDrawableFrameInfo", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (AnimatedDrawableFrameInfo); }
+		}
+
+		protected AnimatedDrawableFrameInfo (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -1,0 +1,29 @@
+using System;
+using System.Reflection;
+using Android.Runtime;
+using Xunit;
+
+namespace Prilafen.Tests
+{
+    // The binding parts are joined to their host: a call through a binding's public surface
+    // reaches JNIEnv with the Java class, method and signature its Register attributes declare.
+    public class BindingsTests
+    {
+        static string Declared(Type type, MethodBase member)
+        {
+            var cls = type.GetCustomAttribute<RegisterAttribute>();
+            var method = member.GetCustomAttribute<RegisterAttribute>();
+            return cls.Name + "." + method.Name + method.Signature;
+        }
+
+        [Fact]
+        public void StaticCallReachesTheDeclaredJavaMethod()
+        {
+            var type = typeof(DE.Ixrono.Android.Widget.Crouton.Crouton);
+
+            DE.Ixrono.Android.Widget.Crouton.Crouton.CancelAllCroutons();
+
+            Assert.Equal(Declared(type, type.GetMethod("CancelAllCroutons")), JNIEnv.LastCall);
+        }
+    }
+}

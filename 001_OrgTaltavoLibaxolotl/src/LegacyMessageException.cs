@@ -4,7 +4,7 @@ using Android.Runtime;
 namespace Org.Taltavo.Libaxolotl {
 	// Metadata.xml XPath class reference: path="/api/package[@name='org.taltavo.libaxolotl']/class[@name='LegacyMessageException']"
 	[global::Android.Runtime.Register ("org/taltavo/libaxolotl/LegacyMessageException", DoNotGenerateAcw=true)]
-	public class LegacyMessageException : global::Java.Lang.Exception {
+	public partial class LegacyMessageException : global::Java.Lang.Exception {
 
 
 		/// <summary>

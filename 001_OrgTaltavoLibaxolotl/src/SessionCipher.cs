@@ -60,9 +60,9 @@ namespace Org.Taltavo.Libaxolotl
 
         static IntPtr id_ctor_Lorg_taltavo_libaxolotl_state_SessionStore_Lorg_taltavo_libaxolotl_state_PreKeyStore_Lorg_taltavo_libaxolotl_state_SignedPreKeyStore_Lorg_taltavo_libaxolotl_state_IdentityKeyStore_Lorg_taltavo_libaxolotl_AxolotlAddress_;
 
-        // Metadata.xml XPath constructor reference: path="/api/package[@name='org.taltavo.libaxolotl']/class[@name='SessionCipher']/constructor[@name='SessionCipher' and count(parameter)=6 and parameter[1][@type='org.taltavo.libaxolotl.state.SessionStore'] and parameter[2][@type='org.taltavo.libaxolotl.state.PreKeyStore'] and parameter[3][@type='org.taltavo.libaxolotl.state.SignedPreKeyStore'] and parameter[4][@type='org.taltavo.libaxolotl.state.IdentityKeyStore'] and parameter[5][@type='long'] and parameter[6][@type='org.taltavo.libaxolotl.AxolotlAddress']]"
-        [Register(".ctor", "(Lorg/taltavo/libaxolotl/state/SessionStore;Lorg/taltavo/libaxolotl/state/PreKeyStore;Lorg/taltavo/libaxolotl/state/SignedPreKeyStore;Lorg/taltavo/libaxolotl/state/IdentityKeyStore;JLorg/taltavo/libaxolotl/AxolotlAddress;)V", "")]
-        public SessionCipher(global::Org.Taltavo.Libaxolotl.State.ISessionStore p0, global::Org.Taltavo.Libaxolotl.State.IPreKeyStore p1, global::Org.Taltavo.Libaxolotl.State.ISignedPreKeyStore p2, global::Org.Taltavo.Libaxolotl.State.IIdentityKeyStore p3, long p4, global::Org.Taltavo.Libaxolotl.AxolotlAddress p5)
+        // Metadata.xml XPath constructor reference: path="/api/package[@name='org.taltavo.libaxolotl']/class[@name='SessionCipher']/constructor[@name='SessionCipher' and count(parameter)=5 and parameter[1][@type='org.taltavo.libaxolotl.state.SessionStore'] and parameter[2][@type='org.taltavo.libaxolotl.state.PreKeyStore'] and parameter[3][@type='org.taltavo.libaxolotl.state.SignedPreKeyStore'] and parameter[4][@type='org.taltavo.libaxolotl.state.IdentityKeyStore'] and parameter[5][@type='org.taltavo.libaxolotl.AxolotlAddress']]"
+        [Register(".ctor", "(Lorg/taltavo/libaxolotl/state/SessionStore;Lorg/taltavo/libaxolotl/state/PreKeyStore;Lorg/taltavo/libaxolotl/state/SignedPreKeyStore;Lorg/taltavo/libaxolotl/state/IdentityKeyStore;Lorg/taltavo/libaxolotl/AxolotlAddress;)V", "")]
+        public SessionCipher(global::Org.Taltavo.Libaxolotl.State.ISessionStore p0, global::Org.Taltavo.Libaxolotl.State.IPreKeyStore p1, global::Org.Taltavo.Libaxolotl.State.ISignedPreKeyStore p2, global::Org.Taltavo.Libaxolotl.State.IIdentityKeyStore p3, global::Org.Taltavo.Libaxolotl.AxolotlAddress p4)
             : base(IntPtr.Zero, global::Android.Runtime.JniHandleOwnership.DoNotTransfer)
         {
             // An attached handle means Java already constructed a managed subclass, so no second
@@ -71,21 +71,21 @@ namespace Org.Taltavo.Libaxolotl
                 return;
 
             try {
-                // The order must follow the signature: four stores, then p4 as a Java long (J),
-                // then the address. A mismatch fails only at run time.
-                JValue[] __args = new JValue[] { new JValue(p0), new JValue(p1), new JValue(p2), new JValue(p3), new JValue(p4), new JValue(p5) };
+                // The order must follow the signature: four stores, then the address. A mismatch
+                // fails only at run time.
+                JValue[] __args = new JValue[] { new JValue(p0), new JValue(p1), new JValue(p2), new JValue(p3), new JValue(p4) };
                 // A managed subclass is instantiated as its own Java wrapper class so that Java
                 // calls reach its overrides.
                 if (GetType () != typeof (SessionCipher)) {
                     SetHandle(
-                        global::Android.Runtime.JNIEnv.StartCreateInstance(GetType (), "(Lorg/taltavo/libaxolotl/state/SessionStore;Lorg/taltavo/libaxolotl/state/PreKeyStore;Lorg/taltavo/libaxolotl/state/SignedPreKeyStore;Lorg/taltavo/libaxolotl/state/IdentityKeyStore;JLorg/taltavo/libaxolotl/AxolotlAddress;)V", __args),
+                        global::Android.Runtime.JNIEnv.StartCreateInstance(GetType (), "(Lorg/taltavo/libaxolotl/state/SessionStore;Lorg/taltavo/libaxolotl/state/PreKeyStore;Lorg/taltavo/libaxolotl/state/SignedPreKeyStore;Lorg/taltavo/libaxolotl/state/IdentityKeyStore;Lorg/taltavo/libaxolotl/AxolotlAddress;)V", __args),
                         global::Android.Runtime.JniHandleOwnership.TransferLocalRef);
-                    global::Android.Runtime.JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)this).Handle, "(Lorg/taltavo/libaxolotl/state/SessionStore;Lorg/taltavo/libaxolotl/state/PreKeyStore;Lorg/taltavo/libaxolotl/state/SignedPreKeyStore;Lorg/taltavo/libaxolotl/state/IdentityKeyStore;JLorg/taltavo/libaxolotl/AxolotlAddress;)V", __args);
+                    global::Android.Runtime.JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)this).Handle, "(Lorg/taltavo/libaxolotl/state/SessionStore;Lorg/taltavo/libaxolotl/state/PreKeyStore;Lorg/taltavo/libaxolotl/state/SignedPreKeyStore;Lorg/taltavo/libaxolotl/state/IdentityKeyStore;Lorg/taltavo/libaxolotl/AxolotlAddress;)V", __args);
                     return;
                 }
 
                 if (id_ctor_Lorg_taltavo_libaxolotl_state_SessionStore_Lorg_taltavo_libaxolotl_state_PreKeyStore_Lorg_taltavo_libaxolotl_state_SignedPreKeyStore_Lorg_taltavo_libaxolotl_state_IdentityKeyStore_Lorg_taltavo_libaxolotl_AxolotlAddress_ == IntPtr.Zero)
-                    id_ctor_Lorg_taltavo_libaxolotl_state_SessionStore_Lorg_taltavo_libaxolotl_state_PreKeyStore_Lorg_taltavo_libaxolotl_state_SignedPreKeyStore_Lorg_taltavo_libaxolotl_state_IdentityKeyStore_Lorg_taltavo_libaxolotl_AxolotlAddress_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lorg/taltavo/libaxolotl/state/SessionStore;Lorg/taltavo/libaxolotl/state/PreKeyStore;Lorg/taltavo/libaxolotl/state/SignedPreKeyStore;Lorg/taltavo/libaxolotl/state/IdentityKeyStore;JLorg/taltavo/libaxolotl/AxolotlAddress;)V");
+                    id_ctor_Lorg_taltavo_libaxolotl_state_SessionStore_Lorg_taltavo_libaxolotl_state_PreKeyStore_Lorg_taltavo_libaxolotl_state_SignedPreKeyStore_Lorg_taltavo_libaxolotl_state_IdentityKeyStore_Lorg_taltavo_libaxolotl_AxolotlAddress_ = JNIEnv.GetMethodID (class_ref, "<init>", "(Lorg/taltavo/libaxolotl/state/SessionStore;Lorg/taltavo/libaxolotl/state/PreKeyStore;Lorg/taltavo/libaxolotl/state/SignedPreKeyStore;Lorg/taltavo/libaxolotl/state/IdentityKeyStore;Lorg/taltavo/libaxolotl/AxolotlAddress;)V");
                 // The handle is attached between allocation and the Java constructor, so callbacks
                 // made during construction find this peer.
                 SetHandle(

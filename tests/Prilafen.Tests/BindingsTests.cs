@@ -13,7 +13,7 @@ namespace Prilafen.Tests
         {
             var cls = type.GetCustomAttribute<RegisterAttribute>();
             var method = member.GetCustomAttribute<RegisterAttribute>();
-            return cls.Name + "." + method.Name + method.Signature;
+            return cls.Name + "." + (method.Name == ".ctor" ? "<init>" : method.Name) + method.Signature;
         }
 
         [Fact]
@@ -24,6 +24,17 @@ namespace Prilafen.Tests
             DE.Ixrono.Android.Widget.Crouton.Crouton.CancelAllCroutons();
 
             Assert.Equal(Declared(type, type.GetMethod("CancelAllCroutons")), JNIEnv.LastCall);
+        }
+
+        [Fact]
+        public void ConstructorReachesTheDeclaredJavaConstructor()
+        {
+            var type = typeof(Org.Taltavo.Libaxolotl.AxolotlAddress);
+
+            var address = new Org.Taltavo.Libaxolotl.AxolotlAddress("+15550100", 1);
+
+            Assert.Equal(Declared(type, type.GetConstructor(new[] { typeof(string), typeof(int) })), JNIEnv.LastCall);
+            Assert.NotEqual(IntPtr.Zero, address.Handle);
         }
     }
 }

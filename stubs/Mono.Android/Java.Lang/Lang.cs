@@ -28,6 +28,8 @@ namespace Java.Lang
 		public string Name { get { return type.FullName; } }
 		public string SimpleName { get { return type.Name; } }
 		public static Class FromType (Type type) { return new Class (type); }
+		public override bool Equals (object obj) { return obj is Class c && c.type == type; }
+		public override int GetHashCode () { return type.GetHashCode (); }
 	}
 
 	[Register ("java/lang/Throwable", DoNotGenerateAcw = true)]
@@ -46,6 +48,7 @@ namespace Java.Lang
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer) { handle = JNIEnv.AddPeer (this, value); }
 		protected virtual IntPtr ThresholdClass { get { return JNIEnv.FindClass (GetType ()); } }
 		protected virtual Type ThresholdType { get { return GetType (); } }
+		public Class Class { get { return new Class (GetType ()); } }
 		public void Dispose () { Dispose (true); }
 		protected virtual void Dispose (bool disposing) { }
 		public static explicit operator Object (Throwable value) { return value == null ? null : new Object (value.handle); }

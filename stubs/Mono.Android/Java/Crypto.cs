@@ -1,4 +1,4 @@
-// Stand-in for the Android host: javax.crypto.spec types returned by Org.Taltavo.Libaxolotl (Kdf.DerivedMessageSecrets, Ratchet.MessageKeys), as plain managed classes.
+// Stand-in for the Android host: javax.crypto.spec types, as plain managed classes.
 using System;
 using Android.Runtime;
 

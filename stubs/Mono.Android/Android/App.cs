@@ -1,116 +1,378 @@
-// Stand-in for the Android host: android.app, android.content and android.os types, as plain managed classes.
+// Stand-in for the Android host: android.app — the application, activities and services with the
+// lifecycle a phone runs them through, the manifest attributes, dialogs, notifications and alarms.
 using System;
 using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using Android.Content;
+using Android.OS;
 using Android.Runtime;
-
-namespace Android.Content
-{
-	[Register ("android/content/Context", DoNotGenerateAcw = true)]
-	public abstract class Context : Java.Lang.Object
-	{
-		protected Context () { }
-		protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-	}
-
-	[Register ("android/content/ContentResolver", DoNotGenerateAcw = true)]
-	public class ContentResolver : Java.Lang.Object
-	{
-		public ContentResolver () { }
-		protected ContentResolver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-	}
-}
-
-namespace Android.Content.Res
-{
-	[Register ("android/content/res/Resources", DoNotGenerateAcw = true)]
-	public class Resources : Java.Lang.Object
-	{
-		public Resources () { }
-		protected Resources (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
-		[Register ("android/content/res/Resources$Theme", DoNotGenerateAcw = true)]
-		public sealed class Theme : Java.Lang.Object
-		{
-		}
-	}
-
-	[Register ("android/content/res/ColorStateList", DoNotGenerateAcw = true)]
-	public class ColorStateList : Java.Lang.Object
-	{
-		public ColorStateList () { }
-		protected ColorStateList (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-	}
-}
 
 namespace Android.App
 {
-	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
-	public class Activity : Android.Content.Context
+	public enum Result { Canceled = 0, Ok = -1, FirstUser = 1 }
+
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed class ActivityAttribute : Attribute
 	{
-		public Activity () { }
-		protected Activity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public string Name { get; set; }
+		public string Label { get; set; }
+		public string Icon { get; set; }
+		public string Theme { get; set; }
+		public bool MainLauncher { get; set; }
+		public bool Exported { get; set; }
+		public bool NoHistory { get; set; }
+		public string ParentActivity { get; set; }
+		public Type ParentActivityType { get; set; }
+		public string TaskAffinity { get; set; }
+		public Android.Content.PM.LaunchMode LaunchMode { get; set; }
+		public Android.Content.PM.ConfigChanges ConfigurationChanges { get; set; }
+		public Android.Content.PM.ScreenOrientation ScreenOrientation { get; set; }
+		public Android.Views.SoftInput WindowSoftInputMode { get; set; }
+		public bool ExcludeFromRecents { get; set; }
+		public bool AlwaysRetainTaskState { get; set; }
 	}
 
-	[Register ("android/app/Dialog", DoNotGenerateAcw = true)]
-	public class Dialog : Java.Lang.Object
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed class ApplicationAttribute : Attribute
 	{
-		public Dialog (Android.Content.Context context) { Context = context; }
-		protected Dialog (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public Android.Content.Context Context { get; }
+		public string Label { get; set; }
+		public string Icon { get; set; }
+		public string Theme { get; set; }
+		public bool AllowBackup { get; set; }
+		public bool LargeHeap { get; set; }
+		public bool Debuggable { get; set; }
 	}
+
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed class ServiceAttribute : Attribute
+	{
+		public string Name { get; set; }
+		public string Label { get; set; }
+		public bool Enabled { get; set; }
+		public bool Exported { get; set; }
+		public string Permission { get; set; }
+		public string Process { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed class BroadcastReceiverAttribute : Attribute
+	{
+		public string Name { get; set; }
+		public string Label { get; set; }
+		public bool Enabled { get; set; }
+		public bool Exported { get; set; }
+		public string Permission { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Class, AllowMultiple = true)]
+	public sealed class IntentFilterAttribute : Attribute
+	{
+		public IntentFilterAttribute (string[] actions) { Actions = actions; }
+		public string[] Actions { get; }
+		public string[] Categories { get; set; }
+		public string DataScheme { get; set; }
+		public string[] DataSchemes { get; set; }
+		public string DataHost { get; set; }
+		public string DataMimeType { get; set; }
+		public string[] DataMimeTypes { get; set; }
+		public string DataPath { get; set; }
+		public string DataPathPrefix { get; set; }
+		public string Label { get; set; }
+		public string Icon { get; set; }
+		public int Priority { get; set; }
+	}
+
+	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Assembly, AllowMultiple = true)]
+	public sealed class MetaDataAttribute : Attribute
+	{
+		public MetaDataAttribute (string name) { Name = name; }
+		public string Name { get; }
+		public string Value { get; set; }
+		public string Resource { get; set; }
+	}
+
+	[Register ("android/app/Application", DoNotGenerateAcw = true)]
+	public class Application : ContextWrapper
+	{
+		static Application current;
+
+		public Application () { current = current ?? this; }
+		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { current = current ?? this; }
+
+		/// <summary>The running application: the first one created.</summary>
+		public static Context Context { get { return current; } }
+		public static System.Threading.SynchronizationContext SynchronizationContext { get; } = new UiSynchronizationContext ();
+
+		public virtual void OnCreate () { }
+		public virtual void OnTerminate () { }
+		public virtual void OnLowMemory () { }
+		public void RegisterActivityLifecycleCallbacks (IActivityLifecycleCallbacks callback) { Activity.LifecycleCallbacks.Add (callback); }
+
+		public interface IActivityLifecycleCallbacks : IJavaObject
+		{
+			void OnActivityCreated (Activity activity, Bundle savedInstanceState);
+			void OnActivityDestroyed (Activity activity);
+			void OnActivityPaused (Activity activity);
+			void OnActivityResumed (Activity activity);
+			void OnActivitySaveInstanceState (Activity activity, Bundle outState);
+			void OnActivityStarted (Activity activity);
+			void OnActivityStopped (Activity activity);
+		}
+
+		/// <summary>The package: the application class's namespace, lower case.</summary>
+		internal static string PackageNameOf (Context context)
+		{
+			var type = (current ?? context).GetType ();
+			return (type.Namespace ?? type.Name).ToLowerInvariant ();
+		}
+
+		static IEnumerable<Type> AppTypes ()
+		{
+			foreach (var a in AppDomain.CurrentDomain.GetAssemblies ()) {
+				if (a.IsDynamic || a.GetName ().Name.StartsWith ("System", StringComparison.Ordinal) || a.GetName ().Name.StartsWith ("Microsoft", StringComparison.Ordinal))
+					continue;
+				Type[] types;
+				try { types = a.GetTypes (); } catch (ReflectionTypeLoadException e) { types = e.Types.Where (t => t != null).ToArray (); }
+				foreach (var t in types)
+					yield return t;
+			}
+		}
+
+		/// <summary>Finds a component class by its full name, as an intent's component names it.</summary>
+		internal static Type FindType (string className)
+		{
+			return className == null ? null : AppTypes ().FirstOrDefault (t => t.FullName == className || t.FullName.Replace ('+', '.') == className);
+		}
+
+		/// <summary>The [BroadcastReceiver] classes whose [IntentFilter] names the action.</summary>
+		internal static IEnumerable<Type> DeclaredReceivers (string action)
+		{
+			return AppTypes ().Where (t => typeof (BroadcastReceiver).IsAssignableFrom (t) && !t.IsAbstract
+				&& t.GetCustomAttribute<BroadcastReceiverAttribute> () != null
+				&& t.GetCustomAttributes<IntentFilterAttribute> ().Any (f => f.Actions.Contains (action)))
+				.OrderByDescending (t => t.GetCustomAttributes<IntentFilterAttribute> ().Max (f => f.Priority));
+		}
+
+		/// <summary>The [Activity] classes whose [IntentFilter] names the action.</summary>
+		internal static Type DeclaredActivity (string action)
+		{
+			return AppTypes ().FirstOrDefault (t => typeof (Activity).IsAssignableFrom (t) && !t.IsAbstract
+				&& t.GetCustomAttributes<IntentFilterAttribute> ().Any (f => f.Actions.Contains (action)));
+		}
+
+		sealed class UiSynchronizationContext : System.Threading.SynchronizationContext
+		{
+			public override void Post (System.Threading.SendOrPostCallback d, object state) { new Handler ().Post (() => d (state)); }
+			public override void Send (System.Threading.SendOrPostCallback d, object state) { d (state); }
+		}
+	}
+
+	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
+	public class Activity : Android.Views.ContextThemeWrapper
+	{
+		internal static readonly List<Application.IActivityLifecycleCallbacks> LifecycleCallbacks = new List<Application.IActivityLifecycleCallbacks> ();
+		static readonly List<Activity> stack = new List<Activity> ();
+
+		Activity caller;
+		int requestCode = -1;
+		Result resultCode = Result.Canceled;
+		Intent resultData;
+
+		public Activity () { }
+		protected Activity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		/// <summary>The activities on screen, the top one last.</summary>
+		public static IList<Activity> Stack { get { lock (stack) return stack.ToArray (); } }
+
+		public Intent Intent { get; set; }
+		public bool IsFinishing { get; private set; }
+		public bool IsDestroyed { get; private set; }
+		public virtual Activity Parent { get { return null; } }
+		public Android.Content.PM.ScreenOrientation RequestedOrientation { get; set; }
+
+		public override Context ApplicationContext { get { return Application.Context ?? this; } }
+
+		public void RunOnUiThread (Action action)
+		{
+			if (Looper.IsUiThread)
+				action ();
+			else
+				new Handler ().Post (action);
+		}
+
+		public virtual void StartActivityForResult (Intent intent, int requestCode) { Start (this, intent, requestCode); }
+		public void StartActivityForResult (Type type, int requestCode) { StartActivityForResult (new Intent (this, type), requestCode); }
+
+		public void SetResult (Result resultCode) { this.resultCode = resultCode; }
+		public void SetResult (Result resultCode, Intent data) { this.resultCode = resultCode; resultData = data; }
+
+		public virtual void Finish ()
+		{
+			if (IsFinishing)
+				return;
+			IsFinishing = true;
+			bool wasTop;
+			lock (stack)
+				wasTop = stack.LastOrDefault () == this;
+			if (wasTop) {
+				OnPause ();
+				Each (c => c.OnActivityPaused (this));
+			}
+			OnStop ();
+			Each (c => c.OnActivityStopped (this));
+			OnDestroy ();
+			Each (c => c.OnActivityDestroyed (this));
+			IsDestroyed = true;
+			Activity below;
+			lock (stack) {
+				stack.Remove (this);
+				below = stack.LastOrDefault ();
+			}
+			if (caller != null && requestCode >= 0)
+				caller.OnActivityResult (requestCode, resultCode, resultData);
+			if (wasTop && below != null && !below.IsFinishing) {
+				below.OnRestart ();
+				below.OnStart ();
+				below.OnResume ();
+			}
+		}
+
+		public virtual void OnBackPressed () { Finish (); }
+
+		protected virtual void OnCreate (Bundle savedInstanceState) { }
+		protected virtual void OnStart () { }
+		protected virtual void OnRestart () { }
+		protected virtual void OnResume () { }
+		protected virtual void OnPostResume () { }
+		protected virtual void OnPause () { }
+		protected virtual void OnStop () { }
+		protected virtual void OnDestroy () { }
+		protected virtual void OnNewIntent (Intent intent) { }
+		protected virtual void OnSaveInstanceState (Bundle outState) { }
+		protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent data) { }
+		public virtual void OnWindowFocusChanged (bool hasFocus) { }
+
+		static void Each (Action<Application.IActivityLifecycleCallbacks> call)
+		{
+			foreach (var c in LifecycleCallbacks.ToArray ())
+				call (c);
+		}
+
+		/// <summary>Starts the activity an intent names (by component, else by a declared
+		/// [IntentFilter] action) and runs it to resumed, as the phone does.</summary>
+		internal static Activity Start (Context from, Intent intent, int requestCode)
+		{
+			var type = intent.Component != null ? Application.FindType (intent.Component.ClassName) : Application.DeclaredActivity (intent.Action);
+			if (type == null) {
+				Host.Record ("no activity for " + intent);
+				return null;
+			}
+			var activity = (Activity) Activator.CreateInstance (type);
+			activity.Intent = intent;
+			activity.caller = from as Activity;
+			activity.requestCode = requestCode;
+			Activity top;
+			lock (stack)
+				top = stack.LastOrDefault ();
+			if (top != null) {
+				top.OnPause ();
+				Each (c => c.OnActivityPaused (top));
+			}
+			lock (stack)
+				stack.Add (activity);
+			activity.OnCreate (null);
+			Each (c => c.OnActivityCreated (activity, null));
+			if (activity.IsFinishing)
+				return activity;
+			activity.OnStart ();
+			Each (c => c.OnActivityStarted (activity));
+			activity.OnResume ();
+			activity.OnPostResume ();
+			Each (c => c.OnActivityResumed (activity));
+			if (top != null) {
+				top.OnStop ();
+				Each (c => c.OnActivityStopped (top));
+			}
+			return activity;
+		}
+	}
+
+	[Register ("android/app/Service", DoNotGenerateAcw = true)]
+	public abstract class Service : ContextWrapper
+	{
+		static readonly Dictionary<Type, Service> running = new Dictionary<Type, Service> ();
+
+		protected Service () { }
+		protected Service (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		public abstract IBinder OnBind (Intent intent);
+		public virtual void OnCreate () { }
+		public virtual StartCommandResult OnStartCommand (Intent intent, StartCommandFlags flags, int startId) { return StartCommandResult.Sticky; }
+		public virtual void OnDestroy () { }
+		public void StopSelf () { Stop (GetType ()); }
+		public void StartForeground (int id, Notification notification) { Host.Record ("foreground service: " + GetType ().Name); }
+		public void StopForeground (bool removeNotification) { }
+
+		/// <summary>Creates the service the intent names if it is not running, then runs OnStartCommand.</summary>
+		internal static ComponentName Start (Context from, Intent intent)
+		{
+			var type = intent.Component == null ? null : Application.FindType (intent.Component.ClassName);
+			if (type == null)
+				return null;
+			Service service;
+			bool created = false;
+			lock (running)
+				if (!running.TryGetValue (type, out service)) {
+					running [type] = service = (Service) Activator.CreateInstance (type);
+					created = true;
+				}
+			if (created)
+				service.OnCreate ();
+			service.OnStartCommand (intent, 0, 1);
+			return intent.Component;
+		}
+
+		internal static bool Stop (Intent intent)
+		{
+			var type = intent.Component == null ? null : Application.FindType (intent.Component.ClassName);
+			return type != null && Stop (type);
+		}
+
+		static bool Stop (Type type)
+		{
+			Service service;
+			lock (running) {
+				if (!running.TryGetValue (type, out service))
+					return false;
+				running.Remove (type);
+			}
+			service.OnDestroy ();
+			return true;
+		}
+	}
+
+	public enum StartCommandResult { StickyCompatibility = 0, Sticky = 1, NotSticky = 2, RedeliverIntent = 3 }
+	[Flags] public enum StartCommandFlags { Redelivery = 1, Retry = 2 }
 }
 
 namespace Android.OS
 {
-	[Register ("android/os/Bundle", DoNotGenerateAcw = true)]
-	public sealed class Bundle : Java.Lang.Object
-	{
-		public Bundle () { }
-	}
+	public interface IBinder : IJavaObject { }
 
-	[Register ("android/os/StatFs", DoNotGenerateAcw = true)]
-	public class StatFs : Java.Lang.Object
-	{
-		public StatFs (string path) { Path = path; }
-		public string Path { get; }
-	}
+	[Register ("android/os/Binder", DoNotGenerateAcw = true)]
+	public class Binder : Java.Lang.Object, IBinder { }
 }
 
-namespace Android.Net
+namespace Android.Views
 {
-	[Register ("android/net/Uri", DoNotGenerateAcw = true)]
-	public abstract class Uri : Java.Lang.Object
+	[Register ("android/view/ContextThemeWrapper", DoNotGenerateAcw = true)]
+	public class ContextThemeWrapper : ContextWrapper
 	{
-		protected Uri () { }
-		protected Uri (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-	}
-}
-
-namespace Android.Util
-{
-	public interface IAttributeSet : IJavaObject { }
-
-	[Register ("android/util/Pair", DoNotGenerateAcw = true)]
-	public class Pair : Java.Lang.Object
-	{
-		public Pair (Java.Lang.Object first, Java.Lang.Object second) { First = first; Second = second; }
-		public Java.Lang.Object First { get; }
-		public Java.Lang.Object Second { get; }
-	}
-
-	[Register ("android/util/Property", DoNotGenerateAcw = true)]
-	public abstract class Property : Java.Lang.Object
-	{
-		protected Property (Java.Lang.Class type, string name) { Name = name; }
-		protected Property (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public string Name { get; }
-	}
-}
-
-namespace Android.Provider
-{
-	[Register ("android/provider/Settings", DoNotGenerateAcw = true)]
-	public sealed class Settings : Java.Lang.Object
-	{
+		public ContextThemeWrapper () { }
+		public ContextThemeWrapper (Context baseContext, int themeResId) : base (baseContext) { ThemeResId = themeResId; }
+		protected ContextThemeWrapper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		public int ThemeResId { get; private set; }
+		public virtual void SetTheme (int resId) { ThemeResId = resId; }
 	}
 }

@@ -70,6 +70,13 @@ namespace Java.Lang
 		public RuntimeException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
+	[Register ("java/lang/IllegalArgumentException", DoNotGenerateAcw = true)]
+	public class IllegalArgumentException : RuntimeException
+	{
+		public IllegalArgumentException () { }
+		public IllegalArgumentException (string message) : base (message) { }
+	}
+
 	[Register ("java/lang/Enum", DoNotGenerateAcw = true)]
 	public abstract class Enum : Object
 	{
@@ -83,5 +90,15 @@ namespace Java.Lang
 		public int Value { get; }
 		public int IntValue () { return Value; }
 		public override string ToString () { return Value.ToString (); }
+	}
+}
+
+namespace Java.Lang
+{
+	[Register ("java/lang/IllegalStateException", DoNotGenerateAcw = true)]
+	public class IllegalStateException : RuntimeException
+	{
+		public IllegalStateException () { }
+		public IllegalStateException (string message) : base (message) { }
 	}
 }

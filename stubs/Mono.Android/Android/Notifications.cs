@@ -1,0 +1,91 @@
+// Stand-in for the Android host: notifications, pending intents and alarms. The device records
+// what it was asked to show or schedule; a pending intent can be sent, as the phone would.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Runtime;
+
+namespace Android.App
+{
+	[Register ("android/app/Notification", DoNotGenerateAcw = true)]
+	public class Notification : Java.Lang.Object
+	{
+		public string Title { get; set; }
+		public string Text { get; set; }
+		public Android.Net.Uri Sound { get; set; }
+		public long[] Vibrate { get; set; }
+		public int AudioStreamType { get; set; }
+		public PendingIntent ContentIntent { get; set; }
+	}
+
+	public enum NotificationImportance { None = 0, Min = 1, Low = 2, Default = 3, High = 4, Max = 5 }
+
+	[Register ("android/app/NotificationChannel", DoNotGenerateAcw = true)]
+	public sealed class NotificationChannel : Java.Lang.Object
+	{
+		public NotificationChannel (string id, Java.Lang.ICharSequence name, NotificationImportance importance) { Id = id; Name = name == null ? null : name.ToString (); Importance = importance; }
+		public NotificationChannel (string id, string name, NotificationImportance importance) { Id = id; Name = name; Importance = importance; }
+		public string Id { get; }
+		public string Name { get; }
+		public NotificationImportance Importance { get; }
+		public int LightColor { get; set; }
+		public bool ShouldShowLights { get; private set; }
+		public bool ShouldVibrate { get; private set; }
+		public long[] VibrationPattern { get; private set; }
+		public Android.Net.Uri Sound { get; private set; }
+		public void EnableLights (bool lights) { ShouldShowLights = lights; }
+		public void EnableVibration (bool vibration) { ShouldVibrate = vibration; }
+		public void SetVibrationPattern (long[] pattern) { VibrationPattern = pattern; }
+		public void SetSound (Android.Net.Uri sound, AudioAttributes audioAttributes) { Sound = sound; }
+	}
+
+	[Register ("android/media/AudioAttributes", DoNotGenerateAcw = true)]
+	public sealed class AudioAttributes : Java.Lang.Object { }
+
+	[Register ("android/app/NotificationManager", DoNotGenerateAcw = true)]
+	public class NotificationManager : Java.Lang.Object
+	{
+		static readonly Dictionary<string, NotificationChannel> channels = new Dictionary<string, NotificationChannel> ();
+		public NotificationChannel GetNotificationChannel (string channelId) { lock (channels) { NotificationChannel c; return channels.TryGetValue (channelId, out c) ? c : null; } }
+		public void CreateNotificationChannel (NotificationChannel channel) { lock (channels) channels [channel.Id] = channel; }
+		public void DeleteNotificationChannel (string channelId) { lock (channels) channels.Remove (channelId); }
+		public void Notify (int id, Notification notification) { Host.Record ("notification " + id + ": " + notification.Title + " - " + notification.Text); }
+		public void Cancel (int id) { Host.Record ("notification " + id + " cancelled"); }
+		public void CancelAll () { Host.Record ("notifications cancelled"); }
+	}
+
+	[Flags]
+	public enum PendingIntentFlags { OneShot = 0x40000000, NoCreate = 0x20000000, CancelCurrent = 0x10000000, UpdateCurrent = 0x8000000, Immutable = 0x4000000 }
+
+	[Register ("android/app/PendingIntent", DoNotGenerateAcw = true)]
+	public sealed class PendingIntent : Java.Lang.Object
+	{
+		readonly Context context;
+		readonly bool broadcast;
+		PendingIntent (Context context, Intent intent, bool broadcast) { this.context = context; Intent = intent; this.broadcast = broadcast; }
+		public Intent Intent { get; }
+		public static PendingIntent GetBroadcast (Context context, int requestCode, Intent intent, PendingIntentFlags flags) { return new PendingIntent (context, intent, true); }
+		public static PendingIntent GetActivity (Context context, int requestCode, Intent intent, PendingIntentFlags flags) { return new PendingIntent (context, intent, false); }
+		public static PendingIntent GetService (Context context, int requestCode, Intent intent, PendingIntentFlags flags) { return new PendingIntent (context, intent, false); }
+
+		/// <summary>Sends the intent as the phone would when the event it waits for happens.</summary>
+		public void Send (Result resultCode)
+		{
+			if (broadcast)
+				BroadcastReceiver.Deliver (context, Intent, resultCode);
+			else
+				context.StartActivity (Intent);
+		}
+	}
+
+	public enum AlarmType { RtcWakeup = 0, Rtc = 1, ElapsedRealtimeWakeup = 2, ElapsedRealtime = 3 }
+
+	[Register ("android/app/AlarmManager", DoNotGenerateAcw = true)]
+	public class AlarmManager : Java.Lang.Object
+	{
+		public void Set (AlarmType type, long triggerAtMillis, PendingIntent operation) { Host.Record ("alarm at " + triggerAtMillis + ": " + operation.Intent); }
+		public void SetExact (AlarmType type, long triggerAtMillis, PendingIntent operation) { Set (type, triggerAtMillis, operation); }
+		public void SetExactAndAllowWhileIdle (AlarmType type, long triggerAtMillis, PendingIntent operation) { Set (type, triggerAtMillis, operation); }
+		public void Cancel (PendingIntent operation) { Host.Record ("alarm cancelled: " + operation.Intent); }
+	}
+}

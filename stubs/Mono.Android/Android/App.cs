@@ -193,6 +193,66 @@ namespace Android.App
 
 		public override Context ApplicationContext { get { return Application.Context ?? this; } }
 
+		Android.Views.Window window;
+		Android.Views.MenuStandIn optionsMenu;
+		/// <summary>The view the activity shows: its content view, inside its window.</summary>
+		public Android.Views.Window Window { get { return window ?? (window = new Android.Views.Window (this)); } }
+		public Android.Views.View ContentView { get; private set; }
+		public virtual Android.Views.LayoutInflater LayoutInflater { get { return Android.Views.LayoutInflater.From (this); } }
+		public virtual Android.Views.MenuInflater MenuInflater { get { return new Android.Views.MenuInflater (this); } }
+		public Android.Views.IWindowManager WindowManager { get { return (Android.Views.IWindowManager) GetSystemService (WindowService); } }
+		public string Title { get; set; }
+
+		public virtual void SetContentView (int layoutResID) { SetContentView (LayoutInflater.Inflate (layoutResID, null)); }
+		public virtual void SetContentView (Android.Views.View view)
+		{
+			var decor = (Android.Views.ViewGroup) Window.DecorView;
+			decor.RemoveAllViews ();
+			decor.AddView (view);
+			ContentView = view;
+		}
+
+		public virtual Android.Views.View FindViewById (int id) { return Window.DecorView.FindViewById (id); }
+		public T FindViewById<T> (int id) where T : Android.Views.View { return FindViewById (id) as T; }
+
+		/// <summary>The options menu, built from OnCreateOptionsMenu the first time it is asked for.</summary>
+		public Android.Views.IMenu OptionsMenu {
+			get {
+				if (optionsMenu == null) {
+					optionsMenu = new Android.Views.MenuStandIn (this);
+					OnCreateOptionsMenu (optionsMenu);
+					OnPrepareOptionsMenu (optionsMenu);
+				}
+				return optionsMenu;
+			}
+		}
+
+		public virtual void InvalidateOptionsMenu () { optionsMenu = null; }
+		public virtual bool OnCreateOptionsMenu (Android.Views.IMenu menu) { return true; }
+		public virtual bool OnPrepareOptionsMenu (Android.Views.IMenu menu) { return true; }
+		public virtual bool OnOptionsItemSelected (Android.Views.IMenuItem item) { return false; }
+		public virtual void OnCreateContextMenu (Android.Views.IContextMenu menu, Android.Views.View v, Android.Views.IContextMenuContextMenuInfo menuInfo) { }
+		public virtual bool OnContextItemSelected (Android.Views.IMenuItem item) { return false; }
+		public void RegisterForContextMenu (Android.Views.View view) { view.LongClickable = true; }
+		public void UnregisterForContextMenu (Android.Views.View view) { }
+		public void OpenContextMenu (Android.Views.View view)
+		{
+			var menu = new Android.Views.MenuStandIn (this);
+			OnCreateContextMenu (menu, view, null);
+			ContextMenu = menu;
+		}
+
+		/// <summary>The context menu that OpenContextMenu last built, for the host to tap.</summary>
+		public Android.Views.IContextMenu ContextMenu { get; internal set; }
+
+		public void OverridePendingTransition (int enterAnim, int exitAnim) { }
+		public virtual void OnRequestPermissionsResult (int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
+		public void RequestPermissions (string[] permissions, int requestCode)
+		{
+			var granted = permissions.Select (p => Android.Content.PM.Permission.Granted).ToArray ();
+			new Handler ().Post (() => OnRequestPermissionsResult (requestCode, permissions, granted));
+		}
+
 		public void RunOnUiThread (Action action)
 		{
 			if (Looper.IsUiThread)
@@ -202,6 +262,7 @@ namespace Android.App
 		}
 
 		public virtual void StartActivityForResult (Intent intent, int requestCode) { Start (this, intent, requestCode); }
+		public override void StartActivity (Intent intent) { Start (this, intent, -1); }
 		public void StartActivityForResult (Type type, int requestCode) { StartActivityForResult (new Intent (this, type), requestCode); }
 
 		public void SetResult (Result resultCode) { this.resultCode = resultCode; }

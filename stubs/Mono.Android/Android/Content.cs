@@ -437,6 +437,7 @@ namespace Android.Content
 			case Context.NotificationService: return new Android.App.NotificationManager ();
 			case Context.PowerService: return new Android.OS.PowerManager ();
 			case Context.VibratorService: return new Android.OS.Vibrator ();
+			case Context.WindowService: return new Android.Views.WindowManagerStandIn ();
 			default: return null;
 			}
 		}

@@ -344,7 +344,8 @@ namespace Android.Support.V4.View
 	public static class MenuItemCompat
 	{
 		public static Android.Views.View GetActionView (IMenuItem item) { return item.ActionView; }
-		public static IMenuItem SetOnActionExpandListener (IMenuItem item, IMenuItemOnActionExpandListener listener) { return item; }
+		public static IMenuItem SetOnActionExpandListener (IMenuItem item, IOnActionExpandListener listener) { return item; }
+		public interface IOnActionExpandListener : IJavaObject { bool OnMenuItemActionExpand (IMenuItem item); bool OnMenuItemActionCollapse (IMenuItem item); }
 	}
 
 	public static class ViewCompat

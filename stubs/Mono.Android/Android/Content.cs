@@ -438,6 +438,9 @@ namespace Android.Content
 			case Context.PowerService: return new Android.OS.PowerManager ();
 			case Context.VibratorService: return new Android.OS.Vibrator ();
 			case Context.WindowService: return new Android.Views.WindowManagerStandIn ();
+			case Context.InputMethodService: return new Android.Views.InputMethods.InputMethodManager ();
+			case Context.ConnectivityService: return new Android.Net.ConnectivityManager ();
+			case Context.TelephonyService: return new Android.Telephony.TelephonyManager ();
 			default: return null;
 			}
 		}

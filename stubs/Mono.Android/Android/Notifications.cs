@@ -36,11 +36,8 @@ namespace Android.App
 		public void EnableLights (bool lights) { ShouldShowLights = lights; }
 		public void EnableVibration (bool vibration) { ShouldVibrate = vibration; }
 		public void SetVibrationPattern (long[] pattern) { VibrationPattern = pattern; }
-		public void SetSound (Android.Net.Uri sound, AudioAttributes audioAttributes) { Sound = sound; }
+		public void SetSound (Android.Net.Uri sound, Android.Media.AudioAttributes audioAttributes) { Sound = sound; }
 	}
-
-	[Register ("android/media/AudioAttributes", DoNotGenerateAcw = true)]
-	public sealed class AudioAttributes : Java.Lang.Object { }
 
 	[Register ("android/app/NotificationManager", DoNotGenerateAcw = true)]
 	public class NotificationManager : Java.Lang.Object

@@ -289,6 +289,12 @@ namespace Android.Views
 	public sealed class ViewTreeObserver : Java.Lang.Object
 	{
 		public event EventHandler GlobalLayout;
+		public void AddOnGlobalLayoutListener (IOnGlobalLayoutListener listener) { GlobalLayout += (s, e) => listener.OnGlobalLayout (); }
+		public void RemoveOnGlobalLayoutListener (IOnGlobalLayoutListener listener) { }
+		public void AddOnPreDrawListener (IOnPreDrawListener listener) { }
+		public void RemoveOnPreDrawListener (IOnPreDrawListener listener) { }
+		public interface IOnGlobalLayoutListener : IJavaObject { void OnGlobalLayout (); }
+		public interface IOnPreDrawListener : IJavaObject { bool OnPreDraw (); }
 		public bool IsAlive { get { return true; } }
 		internal void DispatchGlobalLayout () { var h = GlobalLayout; if (h != null) h (this, EventArgs.Empty); }
 	}

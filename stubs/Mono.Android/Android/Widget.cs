@@ -138,6 +138,8 @@ namespace Android.Widget
 		}
 
 		public void Toggle () { Checked = !Checked; }
+		public void SetOnCheckedChangeListener (IOnCheckedChangeListener listener) { CheckedChange += (s, e) => listener.OnCheckedChanged (this, e.IsChecked); }
+		public interface IOnCheckedChangeListener : IJavaObject { void OnCheckedChanged (CompoundButton buttonView, bool isChecked); }
 		public override bool PerformClick () { Toggle (); return base.PerformClick (); }
 		public event EventHandler<CheckedChangeEventArgs> CheckedChange;
 
@@ -382,6 +384,8 @@ namespace Android.Widget
 		protected AdapterView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public event EventHandler<ItemClickEventArgs> ItemClick;
+		public void SetOnItemClickListener (IOnItemClickListener listener) { ItemClick += (s, e) => listener.OnItemClick (e.Parent, e.View, e.Position, e.Id); }
+		public interface IOnItemClickListener : IJavaObject { void OnItemClick (AdapterView parent, View view, int position, long id); }
 		public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
 		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
 

@@ -28,6 +28,8 @@ namespace Java.Lang
 		public string Name { get { return type.FullName; } }
 		public string SimpleName { get { return type.Name; } }
 		public static Class FromType (Type type) { return new Class (type); }
+		public Class Superclass { get { return type.BaseType == null ? null : new Class (type.BaseType); } }
+		public bool IsInstance (Object obj) { return obj != null && type.IsInstanceOfType (obj); }
 		public override bool Equals (object obj) { return obj is Class c && c.type == type; }
 		public override int GetHashCode () { return type.GetHashCode (); }
 	}

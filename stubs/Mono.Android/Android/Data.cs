@@ -1,0 +1,124 @@
+// Stand-in for the Android host: preferences, content providers' cursors, telephony and
+// connectivity state of the device, and the few other android.* and java.* namespaces the app names.
+using System;
+using System.Collections.Generic;
+using Android.Content;
+using Android.Runtime;
+
+namespace Android.Preferences
+{
+	public static class PreferenceManager
+	{
+		/// <summary>The app's default preferences: "&lt;package&gt;_preferences".</summary>
+		public static ISharedPreferences GetDefaultSharedPreferences (Context context) { return context.GetSharedPreferences (context.PackageName + "_preferences", FileCreationMode.Private); }
+	}
+}
+
+namespace Android.Database
+{
+	public interface ICursor : IJavaObject
+	{
+		int Count { get; }
+		bool MoveToFirst ();
+		bool MoveToNext ();
+		int GetColumnIndex (string columnName);
+		string GetString (int columnIndex);
+		int GetInt (int columnIndex);
+		long GetLong (int columnIndex);
+		void Close ();
+	}
+
+	[Register ("android/database/ContentObserver", DoNotGenerateAcw = true)]
+	public abstract class ContentObserver : Java.Lang.Object
+	{
+		protected ContentObserver (Android.OS.Handler handler) { }
+		public virtual void OnChange (bool selfChange) { }
+	}
+}
+
+namespace Android.Content
+{
+	public static class ContentUris
+	{
+		public static Android.Net.Uri WithAppendedId (Android.Net.Uri contentUri, long id) { return Android.Net.Uri.WithAppendedPath (contentUri, id.ToString ()); }
+		public static long ParseId (Android.Net.Uri contentUri) { long id; return long.TryParse (contentUri.LastPathSegment, out id) ? id : -1; }
+	}
+}
+
+namespace Android.App
+{
+	[Register ("android/app/DatePickerDialog", DoNotGenerateAcw = true)]
+	public class DatePickerDialog : AlertDialog
+	{
+		public DatePickerDialog (Context context) : base (context) { }
+		public interface IOnDateSetListener : IJavaObject { }
+	}
+}
+
+namespace Android.Icu.Util
+{
+	[Register ("android/icu/util/Calendar", DoNotGenerateAcw = true)]
+	public abstract class Calendar : Java.Lang.Object { }
+}
+
+namespace Java.Security
+{
+	[Register ("java/security/MessageDigest", DoNotGenerateAcw = true)]
+	public abstract class MessageDigest : Java.Lang.Object { }
+}
+
+namespace Android.Support.V4.Graphics.Drawable
+{
+	public static class DrawableCompat { }
+}
+
+namespace Android.Net
+{
+	public enum ConnectivityType { Mobile = 0, Wifi = 1, MobileMms = 2, Bluetooth = 7, Ethernet = 9 }
+
+	[Register ("android/net/NetworkInfo", DoNotGenerateAcw = true)]
+	public class NetworkInfo : Java.Lang.Object
+	{
+		internal NetworkInfo (ConnectivityType type) { Type = type; }
+		public ConnectivityType Type { get; }
+		public bool IsConnected { get; internal set; } = true;
+		public bool IsConnectedOrConnecting { get { return IsConnected; } }
+		public bool IsAvailable { get { return true; } }
+	}
+
+	/// <summary>The device's network: connected on Wi-Fi unless the host turns it off.</summary>
+	[Register ("android/net/ConnectivityManager", DoNotGenerateAcw = true)]
+	public class ConnectivityManager : Java.Lang.Object
+	{
+		public const string ConnectivityAction = "android.net.conn.CONNECTIVITY_CHANGE", ExtraNetworkInfo = "networkInfo";
+		readonly NetworkInfo wifi = new NetworkInfo (ConnectivityType.Wifi);
+		readonly NetworkInfo mobile = new NetworkInfo (ConnectivityType.Mobile);
+		readonly NetworkInfo mms = new NetworkInfo (ConnectivityType.MobileMms);
+
+		/// <summary>Turns the device's network on or off, as the host's device controls do.</summary>
+		public static void SetConnected (bool connected)
+		{
+			var cm = (ConnectivityManager) Android.App.Application.Context.GetSystemService (Context.ConnectivityService);
+			cm.wifi.IsConnected = cm.mobile.IsConnected = connected;
+		}
+
+		public NetworkInfo ActiveNetworkInfo { get { return wifi.IsConnected ? wifi : mobile.IsConnected ? mobile : null; } }
+		public NetworkInfo GetNetworkInfo (ConnectivityType networkType) { return networkType == ConnectivityType.Wifi ? wifi : networkType == ConnectivityType.MobileMms ? mms : mobile; }
+		public bool GetMobileDataEnabled () { return mobile.IsConnected; }
+	}
+}
+
+namespace Android.Telephony
+{
+	[Register ("android/telephony/TelephonyManager", DoNotGenerateAcw = true)]
+	public class TelephonyManager : Java.Lang.Object
+	{
+		/// <summary>The stand-in SIM reports no number and no carrier, as many SIMs do.</summary>
+		public string Line1Number { get { return ""; } }
+		public string NetworkOperator { get { return ""; } }
+		public string NetworkCountryIso { get { return "us"; } }
+		public string SimCountryIso { get { return "us"; } }
+		public string SimSerialNumber { get { return ""; } }
+		public string DeviceId { get { return ""; } }
+	}
+}

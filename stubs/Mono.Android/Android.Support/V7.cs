@@ -47,6 +47,12 @@ namespace Android.Support.V7.App
 		public ActionBar SupportActionBar { get { return actionBar ?? (actionBar = new ActionBar ()); } }
 		public void SetSupportActionBar (Android.Support.V7.Widget.Toolbar toolbar) { actionBar = new ActionBar (); }
 		public void SupportInvalidateOptionsMenu () { InvalidateOptionsMenu (); }
+
+		/// <summary>Views are looked up in the content, then in the action bar's custom view.</summary>
+		public override Android.Views.View FindViewById (int id)
+		{
+			return base.FindViewById (id) ?? (actionBar == null || actionBar.CustomView == null ? null : actionBar.CustomView.FindViewById (id));
+		}
 	}
 
 	[Register ("android/support/v7/app/AppCompatDialog", DoNotGenerateAcw = true)]

@@ -122,3 +122,15 @@ namespace Android.Telephony
 		public string DeviceId { get { return ""; } }
 	}
 }
+
+namespace Org.Json
+{
+	[Register ("org/json/JSONObject", DoNotGenerateAcw = true)]
+	public class JSONObject : Java.Lang.Object
+	{
+		readonly Dictionary<string, object> values = new Dictionary<string, object> ();
+		public JSONObject () { }
+		public JSONObject Put (string name, string value) { values [name] = value; return this; }
+		public string OptString (string name) { object v; return values.TryGetValue (name, out v) && v != null ? v.ToString () : ""; }
+	}
+}

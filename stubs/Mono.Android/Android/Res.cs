@@ -22,7 +22,13 @@ namespace Android.Content.Res
 
 		public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics ();
 
-		public string GetString (int id) { return Unescape (Value (id, "string")); }
+		/// <summary>A string; a colour id gives its value as text ("#aarrggbb"), as on a phone.</summary>
+		public string GetString (int id)
+		{
+			if (ResourceTable.Find (id).Kind == "Color")
+				return "#" + ((uint) GetColor (id)).ToString ("x8");
+			return Unescape (Value (id, "string"));
+		}
 		public string GetString (int id, params Java.Lang.Object[] formatArgs) { return Format (GetString (id), formatArgs); }
 		public Java.Lang.ICharSequence GetText (int id) { return new Java.Lang.String (GetString (id)); }
 		public int GetInteger (int id) { return int.Parse (Value (id, "integer"), CultureInfo.InvariantCulture); }

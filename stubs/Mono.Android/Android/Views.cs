@@ -153,6 +153,7 @@ namespace Android.Views
 		}
 
 		public virtual bool OnTouchEvent (MotionEvent e) { return false; }
+		public virtual Android.Views.InputMethods.IInputConnection OnCreateInputConnection (Android.Views.InputMethods.EditorInfo outAttrs) { return null; }
 		public virtual bool DispatchTouchEvent (MotionEvent e)
 		{
 			if (touchListener != null && touchListener.OnTouch (this, e))
@@ -396,6 +397,8 @@ namespace Android.Views
 		static void SetId (View view, string value, Assembly assembly)
 		{
 			var name = value.Substring (value.IndexOf ('/') + 1);
+			if (value.StartsWith ("@android:", StringComparison.Ordinal))
+				name = string.Concat (name.Split ('_').Select (p => char.ToUpperInvariant (p [0]) + p.Substring (1)));
 			view.IdName = name;
 			view.Id = ResourceTable.IdOf ("Id", name);
 		}

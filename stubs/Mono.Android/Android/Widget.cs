@@ -70,6 +70,7 @@ namespace Android.Widget
 		public void Append (string value) { Text = text + value; }
 
 		protected virtual void OnTextChanged (Java.Lang.ICharSequence text, int start, int lengthBefore, int lengthAfter) { }
+		public virtual bool OnTextContextMenuItem (int id) { return false; }
 
 		public event EventHandler<Android.Text.TextChangedEventArgs> TextChanged;
 		public event EventHandler<Android.Text.AfterTextChangedEventArgs> AfterTextChanged;

@@ -1,0 +1,70 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading.Tasks;
+
+namespace Prilafen.Framework
+{
+    /// <summary>
+    /// The debug log: Utils.DebugPrint lines gathered while logging is on, appended to one file
+    /// under the platform's logs path.
+    /// </summary>
+    public static class LogsManager
+    {
+        // Lines are kept in memory and written out in batches of this size, or on WriteOutAsync.
+        private const int BatchSize = 100;
+
+        private static readonly object _lock = new object();
+        private static readonly object _fileLock = new object();
+        private static List<string> _lines = new List<string>();
+
+        public static string GetDebugPath()
+        {
+            return Path.Combine(Platform.Implementation.GetLogsPath(), "debug.log");
+        }
+
+        /// <summary>
+        /// Appends every gathered line to the debug log; the file exists afterwards even when
+        /// nothing was gathered.
+        /// </summary>
+        public static Task WriteOutAsync()
+        {
+            return Task.Factory.StartNew(WriteOut);
+        }
+
+        internal static void Add(string line)
+        {
+            bool full;
+            lock (_lock)
+            {
+                _lines.Add(line);
+                full = _lines.Count >= BatchSize;
+            }
+
+            if (full)
+                WriteOutAsync();
+        }
+
+        internal static void WriteOut()
+        {
+            List<string> lines;
+            lock (_lock)
+            {
+                lines = _lines;
+                _lines = new List<string>();
+            }
+
+            try
+            {
+                lock (_fileLock)
+                {
+                    File.AppendAllLines(GetDebugPath(), lines);
+                }
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("Failed to write out the debug log: " + e);
+            }
+        }
+    }
+}

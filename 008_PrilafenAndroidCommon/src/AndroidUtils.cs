@@ -37,13 +37,14 @@ using Android.Support.V4.View;
 using Android.Support.V4.Graphics.Drawable;
 using Java.Lang;
 using Math = System.Math;
+using Orientation = Android.Widget.Orientation;
 using Android.Database;
 using Java.Util;
 using static Android.App.DatePickerDialog;
 using Android.Icu.Util;
 using static Android.Support.V4.View.ViewPager;
 using Android.Support.V4.Content;
-using Android.Support.V7.Preference;
+using Android.Support.V7.Preferences;
 
 namespace Prilafen.Android.Common
 {
@@ -640,7 +641,7 @@ namespace Prilafen.Android.Common
         /// Sets the list view height based on children.
         /// </summary>
         /// <param name="view">View.</param>
-        public static void SetListViewHeightBasedOnChildren(ListView view)
+        public static void SetListViewHeightBasedOnChildren(this ListView view)
         {
             IListAdapter listAdapter = view.Adapter;
 

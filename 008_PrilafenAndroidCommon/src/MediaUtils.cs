@@ -23,6 +23,7 @@ using Prilafen.Framework.Bubbles;
 using Java.Interop;
 
 using Object = Java.Lang.Object;
+using Service = Prilafen.Framework.Service;
 
 namespace Prilafen.Android.Common
 {

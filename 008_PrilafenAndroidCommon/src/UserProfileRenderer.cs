@@ -15,6 +15,8 @@ using Android.Net;
 using ContentUris = Android.Content.ContentUris;
 using IOException = System.IO.IOException;
 using Math = System.Math;
+using ProgressBar = Android.Widget.ProgressBar;
+using ImageButton = Android.Widget.ImageButton;
 using OperationCanceledException = System.OperationCanceledException;
 using View = Android.Views.View;
 using Uri = Android.Net.Uri;

@@ -52,9 +52,9 @@ namespace Android.Runtime
 {
 	public static class Extensions
 	{
-		public static TResult JavaCast<TResult> (this Java.Lang.Object instance) where TResult : class, IJavaObject
+		public static TResult JavaCast<TResult> (this IJavaObject instance) where TResult : class, IJavaObject
 		{
-			return Java.Interop.JavaObjectExtensions.JavaCast<TResult> (instance);
+			return instance as TResult ?? (instance == null ? null : Java.Lang.Object.GetObject<TResult> (instance.Handle, JniHandleOwnership.DoNotTransfer));
 		}
 	}
 }
@@ -63,9 +63,9 @@ namespace Java.Interop
 {
 	public static class JavaObjectExtensions
 	{
-		public static TResult JavaCast<TResult> (this Android.Runtime.IJavaObject instance) where TResult : class, Android.Runtime.IJavaObject
+		public static TResult JavaCast<TResult> (this Java.Lang.Object instance) where TResult : class, Android.Runtime.IJavaObject
 		{
-			return instance as TResult ?? (instance == null ? null : Java.Lang.Object.GetObject<TResult> (instance.Handle, Android.Runtime.JniHandleOwnership.DoNotTransfer));
+			return Android.Runtime.Extensions.JavaCast<TResult> (instance);
 		}
 	}
 }

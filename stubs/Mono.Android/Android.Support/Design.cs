@@ -144,6 +144,7 @@ namespace Android.Widget
 		public void ShowAtLocation (Android.Views.View parent, GravityFlags gravity, int x, int y) { IsShowing = true; }
 		public void ShowAsDropDown (Android.Views.View anchor) { IsShowing = true; }
 		public void Update (int x, int y, int width, int height) { }
+		public void Update (int x, int y, int width, int height, bool force) { }
 		public void Dismiss () { if (!IsShowing) return; IsShowing = false; var h = DismissEvent; if (h != null) h (this, EventArgs.Empty); }
 	}
 }

@@ -247,7 +247,7 @@ namespace Android.Support.V4.Content
 		/// <summary>The device stand-in grants every permission.</summary>
 		public static Android.Content.PM.Permission CheckSelfPermission (Context context, string permission) { return Android.Content.PM.Permission.Granted; }
 		public static Android.Graphics.Drawables.Drawable GetDrawable (Context context, int id) { return context.Resources.GetDrawable (id); }
-		public static int GetColor (Context context, int id) { return context.Resources.GetColor (id); }
+		public static int GetColor (Context context, int id) { return context.Resources.GetColor (id).ToArgb (); }
 	}
 }
 

@@ -60,6 +60,8 @@ namespace Android.Support.V7.App
 	{
 		public AppCompatDialog (Context context) : base (context) { }
 		public AppCompatDialog (Context context, int theme) : base (context) { }
+		protected AppCompatDialog (Context context, bool cancelable, IDialogInterfaceOnCancelListener cancelListener) : base (context, cancelable, cancelListener) { }
+		protected AppCompatDialog (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
 	[Register ("android/support/v7/app/AlertDialog", DoNotGenerateAcw = true)]

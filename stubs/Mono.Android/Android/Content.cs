@@ -47,6 +47,7 @@ namespace Android.Content
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode) { return SharedPreferences.Open (name); }
 
 		public virtual Java.IO.File FilesDir { get { return Dir ("files"); } }
+		public Android.Content.Res.AssetManager Assets { get { return Android.Content.Res.AssetManager.Instance; } }
 		public virtual Java.IO.File CacheDir { get { return Dir ("cache"); } }
 		public virtual Java.IO.File GetFileStreamPath (string name) { return new Java.IO.File (Path.Combine (FilesDir.Path, name)); }
 
@@ -364,6 +365,7 @@ namespace Android.Content
 		/// <summary>Opens a file: or content: uri whose path is a file on this machine.</summary>
 		public Stream OpenInputStream (Android.Net.Uri uri) { return File.OpenRead (uri.Path); }
 		public Stream OpenOutputStream (Android.Net.Uri uri) { return File.Create (uri.Path); }
+		public string GetType (Android.Net.Uri uri) { var ext = Path.GetExtension (uri.Path ?? ""); return Android.Webkit.MimeTypeMap.Singleton.GetMimeTypeFromExtension (ext.TrimStart ('.')); }
 	}
 
 	[Register ("android/content/ClipData", DoNotGenerateAcw = true)]

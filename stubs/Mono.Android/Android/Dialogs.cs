@@ -16,12 +16,15 @@ namespace Android.App
 
 		public Dialog (Context context) { Context = context; }
 		public Dialog (Context context, int themeResId) : this (context) { }
+		protected Dialog (Context context, bool cancelable, IDialogInterfaceOnCancelListener cancelListener) : this (context) { Cancelable = cancelable; }
 		protected Dialog (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		/// <summary>The dialogs on screen, the top one last.</summary>
 		public static IList<Dialog> Showing { get { lock (showing) return showing.ToArray (); } }
 
 		public Context Context { get; }
+		public Android.Views.Window Window { get { return window ?? (window = new Android.Views.Window (Context)); } }
+		Android.Views.Window window;
 		public bool IsShowing { get { lock (showing) return showing.Contains (this); } }
 		public bool Cancelable { get; private set; } = true;
 		public string Title { get; private set; }

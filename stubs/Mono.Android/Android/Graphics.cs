@@ -92,6 +92,7 @@ namespace Android.Graphics
 		public Config GetConfig () { return config; }
 
 		public static Bitmap CreateBitmap (int width, int height, Config config) { return new Bitmap (width, height, config, null); }
+		public static Bitmap CreateBitmap (Bitmap src) { return new Bitmap (src.Width, src.Height, src.config, src.Encoded); }
 		public static Bitmap CreateBitmap (Bitmap source, int x, int y, int width, int height) { return new Bitmap (width, height, source.config, source.Encoded); }
 		public static Bitmap CreateBitmap (Bitmap source, int x, int y, int width, int height, Matrix m, bool filter) { return CreateBitmap (source, x, y, width, height); }
 		public static Bitmap CreateScaledBitmap (Bitmap src, int dstWidth, int dstHeight, bool filter) { return new Bitmap (dstWidth, dstHeight, src.config, src.Encoded); }
@@ -204,6 +205,12 @@ namespace Android.Graphics
 	{
 		public Canvas () { }
 		public Canvas (Bitmap bitmap) { Width = bitmap.Width; Height = bitmap.Height; }
+		public void DrawCircle (float cx, float cy, float radius, Paint paint) { }
+		public void DrawBitmap (Bitmap bitmap, float left, float top, Paint paint) { }
+		public void DrawBitmap (Bitmap bitmap, Rect src, Rect dst, Paint paint) { }
+		public void DrawBitmap (Bitmap bitmap, Matrix matrix, Paint paint) { }
+		public void DrawColor (Color color) { }
+		public void DrawRect (Rect r, Paint paint) { }
 		public int Width { get; }
 		public int Height { get; }
 	}
@@ -275,6 +282,8 @@ namespace Android.Graphics.Drawables
 	public class BitmapDrawable : Drawable
 	{
 		public BitmapDrawable (Android.Content.Res.Resources res, Bitmap bitmap) { Bitmap = bitmap; }
+		public BitmapDrawable (Bitmap bitmap) { Bitmap = bitmap; }
+		public BitmapDrawable () { }
 		public Bitmap Bitmap { get; }
 		public override void Draw (Canvas canvas) { }
 		public override void SetAlpha (int alpha) { }

@@ -167,6 +167,8 @@ namespace Android.Views
 	public class Display : Java.Lang.Object
 	{
 		public SurfaceOrientation Rotation { get { return SurfaceOrientation.Rotation0; } }
+		public int Width { get { return 1080; } }
+		public int Height { get { return 1920; } }
 		public void GetMetrics (Android.Util.DisplayMetrics outMetrics) { }
 		public void GetSize (Android.Graphics.Point outSize) { outSize.X = 1080; outSize.Y = 1920; }
 	}

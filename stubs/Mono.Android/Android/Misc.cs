@@ -39,6 +39,7 @@ namespace Java.IO
 	public abstract class InputStream : Java.Lang.Object, ICloseable
 	{
 		public abstract int Read ();
+		public virtual int Read (byte[] b, int off, int len) { int n = 0; for (int c; n < len && (c = Read ()) >= 0; n++) b [off + n] = (byte) c; return n == 0 && len > 0 ? -1 : n; }
 		public virtual int Read (byte[] buffer) { int n = 0; for (int b; n < buffer.Length && (b = Read ()) >= 0; n++) buffer [n] = (byte) b; return n == 0 && buffer.Length > 0 ? -1 : n; }
 		public virtual void Close () { }
 	}

@@ -5,7 +5,7 @@ using Android.Runtime;
 namespace Android.Net
 {
 	[Register ("android/net/Uri", DoNotGenerateAcw = true)]
-	public abstract class Uri : Java.Lang.Object
+	public abstract class Uri : Java.Lang.Object, Android.OS.IParcelable
 	{
 		protected Uri () { }
 		protected Uri (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }

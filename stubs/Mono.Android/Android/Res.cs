@@ -21,19 +21,20 @@ namespace Android.Content.Res
 		protected Resources (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public Android.Util.DisplayMetrics DisplayMetrics { get; } = new Android.Util.DisplayMetrics ();
+		public Configuration Configuration { get; } = new Configuration ();
 
 		/// <summary>A string; a colour id gives its value as text ("#aarrggbb"), as on a phone.</summary>
 		public string GetString (int id)
 		{
 			if (ResourceTable.Find (id).Kind == "Color")
-				return "#" + ((uint) GetColor (id)).ToString ("x8");
+				return "#" + ((uint) GetColor (id).ToArgb ()).ToString ("x8");
 			return Unescape (Value (id, "string"));
 		}
 		public string GetString (int id, params Java.Lang.Object[] formatArgs) { return Format (GetString (id), formatArgs); }
 		public Java.Lang.ICharSequence GetText (int id) { return new Java.Lang.String (GetString (id)); }
 		public int GetInteger (int id) { return int.Parse (Value (id, "integer"), CultureInfo.InvariantCulture); }
-		public int GetColor (int id) { return Android.Graphics.Color.ParseColor (Value (id, "color")).ToArgb (); }
-		public int GetColor (int id, Theme theme) { return GetColor (id); }
+		public Android.Graphics.Color GetColor (int id) { return Android.Graphics.Color.ParseColor (Value (id, "color")); }
+		public Android.Graphics.Color GetColor (int id, Theme theme) { return GetColor (id); }
 		public float GetDimension (int id) { return Dimension (Value (id, "dimen")); }
 		public int GetDimensionPixelSize (int id) { return (int) Math.Round (GetDimension (id)); }
 		public string GetResourceEntryName (int id) { return ResourceTable.Find (id).Name; }

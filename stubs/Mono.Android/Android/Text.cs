@@ -165,7 +165,9 @@ namespace Android.Graphics
 		public void SetStyle (Style style) { PaintStyle = style; }
 		public Typeface SetTypeface (Typeface typeface) { Typeface = typeface; return typeface; }
 		public ColorFilter SetColorFilter (ColorFilter filter) { ColorFilter = filter; return filter; }
-		public int GetFontMetricsInt (FontMetricsInt fmi) { return 0; }
+		public int GetFontMetricsInt (FontMetricsInt fmi) { return GetFontMetricsInt (); }
+		/// <summary>The line spacing: a fixed 20 px, as the stand-in lays out text.</summary>
+		public int GetFontMetricsInt () { return 20; }
 
 		[Register ("android/graphics/Paint$Style", DoNotGenerateAcw = true)]
 		public sealed class Style : Java.Lang.Enum

@@ -72,7 +72,7 @@ namespace Android.Util
 namespace Android.Provider
 {
 	[Register ("android/provider/Settings", DoNotGenerateAcw = true)]
-	public sealed class Settings : Java.Lang.Object
+	public sealed partial class Settings : Java.Lang.Object
 	{
 	}
 }

@@ -82,6 +82,8 @@ namespace Android.Views
 		public Android.Views.Animations.Animation Animation { get; private set; }
 		public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver ();
 		public Handler Handler { get { return new Handler (); } }
+		public Resources Resources { get { return Context.Resources; } }
+		public IBinder WindowToken { get { return null; } }
 
 		public void SetTag (int key, Java.Lang.Object tag) { tags [key] = tag; }
 		public Java.Lang.Object GetTag (int key) { Java.Lang.Object t; return tags.TryGetValue (key, out t) ? t : null; }
@@ -292,6 +294,7 @@ namespace Android.Views
 		public event EventHandler GlobalLayout;
 		public void AddOnGlobalLayoutListener (IOnGlobalLayoutListener listener) { GlobalLayout += (s, e) => listener.OnGlobalLayout (); }
 		public void RemoveOnGlobalLayoutListener (IOnGlobalLayoutListener listener) { }
+		public void RemoveGlobalOnLayoutListener (IOnGlobalLayoutListener listener) { }
 		public void AddOnPreDrawListener (IOnPreDrawListener listener) { }
 		public void RemoveOnPreDrawListener (IOnPreDrawListener listener) { }
 		public interface IOnGlobalLayoutListener : IJavaObject { void OnGlobalLayout (); }
@@ -316,6 +319,7 @@ namespace Android.Views
 		public ViewPropertyAnimator SetStartDelay (long delay) { return this; }
 		public ViewPropertyAnimator SetInterpolator (Android.Animation.ITimeInterpolator value) { return this; }
 		public ViewPropertyAnimator WithEndAction (Action action) { end = action; return this; }
+		public ViewPropertyAnimator SetListener (Android.Animation.Animator.IAnimatorListener listener) { end = () => { if (listener != null) listener.OnAnimationEnd (null); }; return this; }
 		/// <summary>Animations end at once here: the values are set, then the end action runs.</summary>
 		public void Start () { if (end != null) view.Post (end); }
 	}

@@ -2,6 +2,7 @@
 // progress, adapters, items) and raise their events when the host taps or types into them.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using Android.Content;
 using Android.Graphics;
@@ -64,6 +65,11 @@ namespace Android.Widget
 		public void SetText (Java.Lang.ICharSequence value, BufferType type) { TextFormatted = value; }
 		public void SetText (int resid) { Text = Context.GetString (resid); }
 		public void SetTextColor (Color color) { CurrentTextColor = color; }
+		public void SetHintTextColor (Color color) { }
+		public Android.Text.TextPaint Paint { get; } = new Android.Text.TextPaint ();
+		public int TotalPaddingLeft { get { return PaddingLeft; } }
+		public int TotalPaddingTop { get { return PaddingTop; } }
+		public new Android.Text.Layout Layout { get { return new Android.Text.Layout (text); } }
 		public void SetTextSize (Android.Util.ComplexUnitType unit, float size) { TextSize = size; }
 		public void SetMaxLines (int maxLines) { MaxLines = maxLines; }
 		public void SetTypeface (Typeface tf, TypefaceStyle style) { Typeface = tf; }
@@ -601,7 +607,12 @@ namespace Android.Graphics
 namespace Android.Content.Res
 {
 	[Register ("android/content/res/AssetManager", DoNotGenerateAcw = true)]
-	public sealed class AssetManager : Java.Lang.Object { }
+	public sealed class AssetManager : Java.Lang.Object
+	{
+		internal static readonly AssetManager Instance = new AssetManager ();
+		/// <summary>The app package's assets: the files packaged beside the app.</summary>
+		public Stream Open (string fileName) { return File.OpenRead (Path.Combine (AppContext.BaseDirectory, fileName)); }
+	}
 }
 
 namespace Android.Views

@@ -20,6 +20,7 @@ namespace Java.IO
 		public File (string path) { Path = path; }
 		public string Path { get; }
 		public string AbsolutePath { get { return System.IO.Path.GetFullPath (Path); } }
+		public string Parent { get { return System.IO.Path.GetDirectoryName (AbsolutePath); } }
 	}
 
 	[Register ("java/io/FileDescriptor", DoNotGenerateAcw = true)]

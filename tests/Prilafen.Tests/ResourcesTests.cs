@@ -8,9 +8,9 @@ using Xunit;
 
 namespace Prilafen.Tests
 {
-    // The app (007) and the SMS/MMS service (009) ask for Android resources by name; each one the
-    // code names is in the part's Resources folder, and a view looked up in an inflated layout is in
-    // that layout.
+    // The app (007), its common library (008) and the SMS/MMS service (009) ask for Android resources
+    // by name; each one the code names is in the part's Resources folder, and a view looked up in an
+    // inflated layout is in that layout.
     public class ResourcesTests
     {
         static readonly XNamespace A = "http://schemas.android.com/apk/res/android";
@@ -24,13 +24,16 @@ namespace Prilafen.Tests
             return dir.FullName;
         }
 
-        // The part's sources whose bare Resource is the part's own class (not 008's, not the OS's).
+        // The sources whose bare Resource is the part's own class (not the OS's): for 008 every file in
+        // namespace Prilafen.Android.Common, 007's included; for the others, theirs outside it.
         static IEnumerable<string> Sources(string part)
         {
-            return Directory.GetFiles(Path.Combine(Root(), part, "src"), "*.cs", SearchOption.AllDirectories)
+            bool common = part == "008_PrilafenAndroidCommon";
+            return (common ? new[] { part, "007_PrilafenAndroid" } : new[] { part })
+                .SelectMany(p => Directory.GetFiles(Path.Combine(Root(), p, "src"), "*.cs", SearchOption.AllDirectories))
                 .Where(f => !Path.GetFileName(f).StartsWith("Resource."))
                 .Select(f => Regex.Replace(File.ReadAllText(f), @"\s+", " "))
-                .Where(t => !t.Contains("namespace Prilafen.Android.Common"));
+                .Where(t => t.Contains("namespace Prilafen.Android.Common") == common);
         }
 
         static IEnumerable<string> Ids(IEnumerable<string> files)
@@ -42,6 +45,7 @@ namespace Prilafen.Tests
 
         [Theory]
         [InlineData("007_PrilafenAndroid")]
+        [InlineData("008_PrilafenAndroidCommon")]
         [InlineData("009_PrilafenFrameworkTextAndroid")]
         public void EveryLayoutMenuXmlStringAndIdTheCodeNamesExists(string part)
         {
@@ -65,6 +69,7 @@ namespace Prilafen.Tests
 
         [Theory]
         [InlineData("007_PrilafenAndroid")]
+        [InlineData("008_PrilafenAndroidCommon")]
         [InlineData("009_PrilafenFrameworkTextAndroid")]
         public void ViewsLookedUpInAnInflatedLayoutAreInThatLayout(string part)
         {

@@ -226,6 +226,8 @@ namespace Android.Views
 		protected ViewGroup (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public int ChildCount { get { return children.Count; } }
+		/// <summary>The layout params a child of this kind of group gets from a layout file.</summary>
+		internal virtual LayoutParams NewLayoutParams (int width, int height) { return new MarginLayoutParams (width, height); }
 		public View GetChildAt (int index) { return index >= 0 && index < children.Count ? children [index] : null; }
 		public int IndexOfChild (View child) { return children.IndexOf (child); }
 
@@ -383,8 +385,10 @@ namespace Android.Views
 				if (hint != null)
 					text.Hint = Text (hint);
 			}
-			if (parent != null)
+			if (parent != null) {
+				view.LayoutParameters = parent.NewLayoutParams (Size (Attr (e, "layout_width")), Size (Attr (e, "layout_height")));
 				parent.AddView (view);
+			}
 			if (view is ViewGroup group)
 				foreach (var c in e.Elements ())
 					Build (c, group, assembly);
@@ -405,6 +409,16 @@ namespace Android.Views
 				name = string.Concat (name.Split ('_').Select (p => char.ToUpperInvariant (p [0]) + p.Substring (1)));
 			view.IdName = name;
 			view.Id = ResourceTable.IdOf ("Id", name);
+		}
+
+		static int Size (string value)
+		{
+			if (value == null || value == "wrap_content")
+				return ViewGroup.LayoutParams.WrapContent;
+			if (value == "match_parent" || value == "fill_parent")
+				return ViewGroup.LayoutParams.MatchParent;
+			int n;
+			return int.TryParse (new string (value.TakeWhile (char.IsDigit).ToArray ()), out n) ? n : ViewGroup.LayoutParams.WrapContent;
 		}
 
 		static string Attr (XElement e, string name)

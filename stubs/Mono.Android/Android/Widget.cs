@@ -255,6 +255,7 @@ namespace Android.Widget
 		public Orientation Orientation { get; set; }
 		public GravityFlags Gravity { get; private set; }
 		public void SetGravity (GravityFlags gravity) { Gravity = gravity; }
+		internal override ViewGroup.LayoutParams NewLayoutParams (int width, int height) { return new LayoutParams (width, height); }
 
 		[Register ("android/widget/LinearLayout$LayoutParams", DoNotGenerateAcw = true)]
 		public new class LayoutParams : ViewGroup.MarginLayoutParams
@@ -276,6 +277,7 @@ namespace Android.Widget
 		public RelativeLayout (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
 		public RelativeLayout (Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base (context, attrs) { }
 		protected RelativeLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		internal override ViewGroup.LayoutParams NewLayoutParams (int width, int height) { return new LayoutParams (width, height); }
 
 		[Register ("android/widget/RelativeLayout$LayoutParams", DoNotGenerateAcw = true)]
 		public new class LayoutParams : ViewGroup.MarginLayoutParams
@@ -296,6 +298,7 @@ namespace Android.Widget
 		public FrameLayout (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
 		public FrameLayout (Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base (context, attrs) { }
 		protected FrameLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		internal override ViewGroup.LayoutParams NewLayoutParams (int width, int height) { return new LayoutParams (width, height); }
 
 		[Register ("android/widget/FrameLayout$LayoutParams", DoNotGenerateAcw = true)]
 		public new class LayoutParams : ViewGroup.MarginLayoutParams

@@ -21,7 +21,9 @@ namespace Emoji
 	/// <summary>Raised when emoji images finish loading; they never load here.</summary>
 	public static class NotificationCenter
 	{
+#pragma warning disable 0067
 		public static event EventHandler<string> Handler;
+#pragma warning restore 0067
 	}
 
 	[Register ("emoji/EmojiView", DoNotGenerateAcw = true)]

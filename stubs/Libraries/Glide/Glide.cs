@@ -36,7 +36,7 @@ namespace Com.Bumptech.Glide
 			lock (gate) {
 				if (glide != null)
 					return glide;
-				var modules = AppDomain.CurrentDomain.GetAssemblies ()
+				var modules = AppDomain.CurrentDomain.GetAssemblies ().Where (a => !a.IsDynamic)
 					.SelectMany (a => { try { return a.GetTypes (); } catch (System.Reflection.ReflectionTypeLoadException e) { return e.Types.Where (t => t != null).ToArray (); } })
 					.Where (t => typeof (IGlideModule).IsAssignableFrom (t) && t.IsClass && !t.IsAbstract && t.GetConstructor (Type.EmptyTypes) != null)
 					.Select (t => (IGlideModule) Activator.CreateInstance (t)).ToList ();

@@ -153,7 +153,7 @@ namespace Android.Content
 		public byte[] GetByteArrayExtra (string name) { return Extras == null ? null : Extras.GetByteArray (name); }
 		public string[] GetStringArrayExtra (string name) { return Extras == null ? null : Extras.GetStringArray (name); }
 		public Java.Lang.Object GetParcelableExtra (string name) { return Extras == null ? null : Extras.GetParcelable (name); }
-		public IList<Android.OS.IParcelable> GetParcelableArrayListExtra (string name) { return Extras == null ? null : Extras.Get (name) as IList<Android.OS.IParcelable>; }
+		public IList<Android.OS.IParcelable> GetParcelableArrayListExtra (string name) { return Extras == null ? null : Extras.Value (name) as IList<Android.OS.IParcelable>; }
 
 		public static Intent CreateChooser (Intent target, string title)
 		{

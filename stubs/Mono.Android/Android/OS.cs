@@ -19,8 +19,25 @@ namespace Android.OS
 		public Bundle (Bundle b) { if (b != null) PutAll (b); }
 
 		internal void Put (string key, object value) { lock (values) values [key] = value; }
-		internal object Get (string key) { lock (values) { object v; return values.TryGetValue (key, out v) ? v : null; } }
-		T Get<T> (string key, T defaultValue) { var v = Get (key); return v is T ? (T) v : defaultValue; }
+		internal object Value (string key) { lock (values) { object v; return values.TryGetValue (key, out v) ? v : null; } }
+		T Get<T> (string key, T defaultValue) { var v = Value (key); return v is T ? (T) v : defaultValue; }
+
+		/// <summary>A value as a Java object: strings as java.lang.String, arrays as Java arrays.</summary>
+		public Java.Lang.Object Get (string key)
+		{
+			var v = Value (key);
+			if (v == null || v is Java.Lang.Object)
+				return (Java.Lang.Object) v;
+			if (v is string s)
+				return new Java.Lang.String (s);
+			if (v is Array a)
+				return new Java.Lang.Object (JNIEnv.NewValue (a), JniHandleOwnership.TransferLocalRef);
+			if (v is bool b)
+				return new Java.Lang.Boolean (b);
+			if (v is int i)
+				return new Java.Lang.Integer (i);
+			return null;
+		}
 
 		public void PutAll (Bundle b) { lock (b.values) foreach (var kv in b.values) Put (kv.Key, kv.Value); }
 		public bool ContainsKey (string key) { lock (values) return values.ContainsKey (key); }
@@ -35,9 +52,11 @@ namespace Android.OS
 		public void PutByteArray (string key, byte[] value) { Put (key, value); }
 		public void PutStringArray (string key, string[] value) { Put (key, value); }
 		public void PutParcelable (string key, IParcelable value) { Put (key, value); }
+		/// <summary>An array of PDUs, as the radio puts them into an SMS broadcast.</summary>
+		public void PutByteArrays (string key, byte[][] value) { Put (key, value); }
 
-		public string GetString (string key) { return Get (key) as string; }
-		public string GetString (string key, string defaultValue) { return Get (key) as string ?? defaultValue; }
+		public string GetString (string key) { return Value (key) as string; }
+		public string GetString (string key, string defaultValue) { return Value (key) as string ?? defaultValue; }
 		public bool GetBoolean (string key) { return Get (key, false); }
 		public bool GetBoolean (string key, bool defaultValue) { return Get (key, defaultValue); }
 		public int GetInt (string key) { return Get (key, 0); }
@@ -45,9 +64,9 @@ namespace Android.OS
 		public long GetLong (string key) { return Get (key, 0L); }
 		public long GetLong (string key, long defaultValue) { return Get (key, defaultValue); }
 		public double GetDouble (string key, double defaultValue) { return Get (key, defaultValue); }
-		public byte[] GetByteArray (string key) { return Get (key) as byte[]; }
-		public string[] GetStringArray (string key) { return Get (key) as string[]; }
-		public Java.Lang.Object GetParcelable (string key) { return Get (key) as Java.Lang.Object; }
+		public byte[] GetByteArray (string key) { return Value (key) as byte[]; }
+		public string[] GetStringArray (string key) { return Value (key) as string[]; }
+		public Java.Lang.Object GetParcelable (string key) { return Value (key) as Java.Lang.Object; }
 	}
 
 	/// <summary>The app's one UI loop. Posted actions run, in order, when the host drains the loop

@@ -1,0 +1,177 @@
+// Stand-in for the Android host: the phone's radio. Text messages are encoded and parsed as real
+// GSM 03.40 PDUs. What the app sends waits in SmsManager.Outbox until the host reports it sent
+// (or failed) and delivered, which fires the app's pending intents as the radio would.
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Text;
+using Android.App;
+using Android.Content;
+using Android.Runtime;
+
+namespace Android.Telephony
+{
+	[Register ("android/telephony/SmsMessage", DoNotGenerateAcw = true)]
+	public sealed class SmsMessage : Java.Lang.Object
+	{
+		const string Gsm7 = "@£$¥èéùìòÇ\nØø\rÅåΔ_ΦΓΛΩΠΨΣΘΞ\u001bÆæßÉ !\"#¤%&'()*+,-./0123456789:;<=>?¡ABCDEFGHIJKLMNOPQRSTUVWXYZÄÖÑÜ§¿abcdefghijklmnopqrstuvwxyzäöñüà";
+
+		SmsMessage () { }
+
+		public string OriginatingAddress { get; private set; }
+		public string MessageBody { get; private set; }
+		public string DisplayMessageBody { get { return MessageBody; } }
+		public string DisplayOriginatingAddress { get { return OriginatingAddress; } }
+		public long TimestampMillis { get; private set; }
+
+		/// <summary>Parses an SMS-DELIVER PDU (SMSC, sender, 7-bit or UCS-2 text, timestamp).</summary>
+		public static SmsMessage CreateFromPdu (byte[] pdu)
+		{
+			int p = 1 + pdu [0];
+			int first = pdu [p++];
+			int digits = pdu [p++];
+			int toa = pdu [p++];
+			var address = new StringBuilder (toa == 0x91 ? "+" : "");
+			for (int i = 0; i < (digits + 1) / 2; i++) {
+				int b = pdu [p++];
+				address.Append ((char) ('0' + (b & 0x0f)));
+				if ((b >> 4) != 0x0f)
+					address.Append ((char) ('0' + (b >> 4)));
+			}
+			p++;
+			int dcs = pdu [p++];
+			var ts = new int [7];
+			for (int i = 0; i < 7; i++) {
+				int b = pdu [p++];
+				ts [i] = (b & 0x0f) * 10 + (b >> 4);
+			}
+			int udl = pdu [p++];
+			bool header = (first & 0x40) != 0;
+			string body;
+			if ((dcs & 0x0c) == 0x08) {
+				int skip = header ? pdu [p] + 1 : 0;
+				body = Encoding.BigEndianUnicode.GetString (pdu, p + skip, udl - skip);
+			} else {
+				int skipSeptets = header ? ((pdu [p] + 1) * 8 + 6) / 7 : 0;
+				var sb = new StringBuilder ();
+				for (int i = skipSeptets; i < udl; i++) {
+					int bit = i * 7;
+					int v = (pdu [p + bit / 8] >> (bit % 8)) & 0x7f;
+					if (bit % 8 > 1)
+						v = ((pdu [p + bit / 8] >> (bit % 8)) | (pdu [p + bit / 8 + 1] << (8 - bit % 8))) & 0x7f;
+					sb.Append (Gsm7 [v]);
+				}
+				body = sb.ToString ();
+			}
+			var offset = TimeSpan.FromMinutes (((ts [6] & 0x70) >> 4) * 10 * 15 + (ts [6] & 0x0f) * 15);
+			var time = new DateTimeOffset (2000 + ts [0], Math.Max (1, ts [1]), Math.Max (1, ts [2]), ts [3], ts [4], ts [5], TimeSpan.Zero) - offset;
+			return new SmsMessage { OriginatingAddress = address.ToString (), MessageBody = body, TimestampMillis = time.ToUnixTimeMilliseconds () };
+		}
+
+		/// <summary>Builds the SMS-DELIVER PDU a network would hand the phone for this text.</summary>
+		public static byte[] CreateDeliverPdu (string from, string text, DateTimeOffset time)
+		{
+			var pdu = new List<byte> { 0x00, 0x04 };
+			var number = from.TrimStart ('+');
+			pdu.Add ((byte) number.Length);
+			pdu.Add ((byte) (from.StartsWith ("+", StringComparison.Ordinal) ? 0x91 : 0x81));
+			for (int i = 0; i < number.Length; i += 2)
+				pdu.Add ((byte) ((number [i] - '0') | (i + 1 < number.Length ? number [i + 1] - '0' : 0x0f) << 4));
+			pdu.Add (0x00);
+			bool gsm = text.All (c => Gsm7.IndexOf (c) >= 0 && c != '\u001b');
+			pdu.Add ((byte) (gsm ? 0x00 : 0x08));
+			var t = time.ToUniversalTime ();
+			foreach (var v in new[] { t.Year % 100, t.Month, t.Day, t.Hour, t.Minute, t.Second, 0 })
+				pdu.Add ((byte) (v % 10 << 4 | v / 10));
+			if (gsm) {
+				pdu.Add ((byte) text.Length);
+				var packed = new byte [(text.Length * 7 + 7) / 8];
+				for (int i = 0; i < text.Length; i++) {
+					int v = Gsm7.IndexOf (text [i]), bit = i * 7;
+					packed [bit / 8] |= (byte) (v << (bit % 8));
+					if (bit % 8 > 1)
+						packed [bit / 8 + 1] |= (byte) (v >> (8 - bit % 8));
+				}
+				pdu.AddRange (packed);
+			} else {
+				var ucs2 = Encoding.BigEndianUnicode.GetBytes (text);
+				pdu.Add ((byte) ucs2.Length);
+				pdu.AddRange (ucs2);
+			}
+			return pdu.ToArray ();
+		}
+	}
+
+	[Register ("android/telephony/SmsManager", DoNotGenerateAcw = true)]
+	public sealed class SmsManager : Java.Lang.Object
+	{
+		static readonly List<Sent> outbox = new List<Sent> ();
+
+		public static SmsManager Default { get; } = new SmsManager ();
+
+		/// <summary>What the app has sent and the radio has not yet reported on.</summary>
+		public static IList<Sent> Outbox { get { lock (outbox) return outbox.ToArray (); } }
+
+		public IList<string> DivideMessage (string text)
+		{
+			var parts = new List<string> ();
+			for (int i = 0; i < text.Length; i += 153)
+				parts.Add (text.Substring (i, Math.Min (153, text.Length - i)));
+			if (parts.Count == 0)
+				parts.Add ("");
+			return text.Length <= 160 ? new List<string> { text } : parts;
+		}
+
+		public void SendTextMessage (string destinationAddress, string scAddress, string text, PendingIntent sentIntent, PendingIntent deliveryIntent)
+		{
+			Queue (new Sent ("SMS to " + destinationAddress + ": " + text, new[] { sentIntent }, new[] { deliveryIntent }));
+		}
+
+		public void SendMultipartTextMessage (string destinationAddress, string scAddress, IList<string> parts, IList<PendingIntent> sentIntents, IList<PendingIntent> deliveryIntents)
+		{
+			Queue (new Sent ("SMS to " + destinationAddress + ": " + string.Concat (parts), sentIntents, deliveryIntents));
+		}
+
+		public void SendMultimediaMessage (Context context, Android.Net.Uri contentUri, string locationUrl, Android.OS.Bundle configOverrides, PendingIntent sentIntent)
+		{
+			Queue (new Sent ("MMS " + contentUri, new[] { sentIntent }, null));
+		}
+
+		public void DownloadMultimediaMessage (Context context, string locationUrl, Android.Net.Uri contentUri, Android.OS.Bundle configOverrides, PendingIntent downloadedIntent)
+		{
+			Queue (new Sent ("MMS download " + locationUrl + " into " + contentUri, new[] { downloadedIntent }, null));
+		}
+
+		static void Queue (Sent sent)
+		{
+			lock (outbox)
+				outbox.Add (sent);
+			Host.Record (sent.What);
+		}
+
+		public sealed class Sent
+		{
+			readonly IList<PendingIntent> sentIntents, deliveryIntents;
+			internal Sent (string what, IList<PendingIntent> sentIntents, IList<PendingIntent> deliveryIntents) { What = what; this.sentIntents = sentIntents; this.deliveryIntents = deliveryIntents; }
+			public string What { get; }
+
+			/// <summary>The radio's report: sent (Result.Ok) or failed (a generic failure, 1).</summary>
+			public void ReportSent (bool ok)
+			{
+				lock (outbox)
+					outbox.Remove (this);
+				foreach (var p in sentIntents ?? new PendingIntent[0])
+					if (p != null)
+						p.Send (ok ? Result.Ok : Result.FirstUser);
+			}
+
+			/// <summary>The network's delivery report.</summary>
+			public void ReportDelivered ()
+			{
+				foreach (var p in deliveryIntents ?? new PendingIntent[0])
+					if (p != null)
+						p.Send (Result.Ok);
+			}
+		}
+	}
+}

@@ -6,7 +6,7 @@ using System.IO;
 
 namespace Android.Runtime
 {
-	public static class Host
+	public static partial class Host
 	{
 		static string dataDirectory;
 

@@ -355,7 +355,7 @@ namespace Android.Content
 	}
 
 	[Register ("android/content/ContentResolver", DoNotGenerateAcw = true)]
-	public class ContentResolver : Java.Lang.Object
+	public partial class ContentResolver : Java.Lang.Object
 	{
 		internal static readonly ContentResolver Instance = new ContentResolver ();
 

@@ -109,7 +109,7 @@ namespace Android.Provider
 {
 	public enum ThumbnailKind { MiniKind = 1, FullScreenKind = 2, MicroKind = 3 }
 
-	public static class MediaStore
+	public static partial class MediaStore
 	{
 		public const string ActionImageCapture = "android.media.action.IMAGE_CAPTURE", ActionVideoCapture = "android.media.action.VIDEO_CAPTURE", ExtraOutput = "output";
 	}

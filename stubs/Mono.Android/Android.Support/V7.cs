@@ -246,7 +246,7 @@ namespace Android.Support.V7.Widget
 	}
 
 	[Register ("android/support/v7/widget/Toolbar", DoNotGenerateAcw = true)]
-	public class Toolbar : ViewGroup
+	public partial class Toolbar : ViewGroup
 	{
 		public Toolbar (Context context) : base (context) { }
 		public Toolbar (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }

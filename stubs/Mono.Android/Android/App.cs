@@ -169,7 +169,7 @@ namespace Android.App
 	}
 
 	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
-	public class Activity : Android.Views.ContextThemeWrapper
+	public partial class Activity : Android.Views.ContextThemeWrapper
 	{
 		internal static readonly List<Application.IActivityLifecycleCallbacks> LifecycleCallbacks = new List<Application.IActivityLifecycleCallbacks> ();
 		static readonly List<Activity> stack = new List<Activity> ();
@@ -291,7 +291,7 @@ namespace Android.App
 				below = stack.LastOrDefault ();
 			}
 			if (caller != null && requestCode >= 0)
-				caller.OnActivityResult (requestCode, resultCode, resultData);
+				caller.DispatchActivityResult (requestCode, resultCode, resultData);
 			if (wasTop && below != null && !below.IsFinishing) {
 				below.OnRestart ();
 				below.OnStart ();

@@ -77,7 +77,7 @@ namespace Android.Net
 	public enum ConnectivityType { Mobile = 0, Wifi = 1, MobileMms = 2, Bluetooth = 7, Ethernet = 9 }
 
 	[Register ("android/net/NetworkInfo", DoNotGenerateAcw = true)]
-	public class NetworkInfo : Java.Lang.Object
+	public partial class NetworkInfo : Java.Lang.Object
 	{
 		internal NetworkInfo (ConnectivityType type) { Type = type; }
 		public ConnectivityType Type { get; }
@@ -111,7 +111,7 @@ namespace Android.Net
 namespace Android.Telephony
 {
 	[Register ("android/telephony/TelephonyManager", DoNotGenerateAcw = true)]
-	public class TelephonyManager : Java.Lang.Object
+	public partial class TelephonyManager : Java.Lang.Object
 	{
 		/// <summary>The stand-in SIM reports no number and no carrier, as many SIMs do.</summary>
 		public string Line1Number { get { return ""; } }

@@ -201,7 +201,7 @@ namespace Android.Graphics
 	}
 
 	[Register ("android/graphics/Canvas", DoNotGenerateAcw = true)]
-	public class Canvas : Java.Lang.Object
+	public partial class Canvas : Java.Lang.Object
 	{
 		public Canvas () { }
 		public Canvas (Bitmap bitmap) { Width = bitmap.Width; Height = bitmap.Height; }
@@ -252,7 +252,7 @@ namespace Android.Graphics.Drawables
 	}
 
 	[Register ("android/graphics/drawable/Drawable", DoNotGenerateAcw = true)]
-	public abstract class Drawable : Java.Lang.Object
+	public abstract partial class Drawable : Java.Lang.Object
 	{
 		protected Drawable () { }
 		protected Drawable (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }

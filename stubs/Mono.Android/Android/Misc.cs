@@ -219,7 +219,7 @@ namespace Android.Webkit
 	}
 
 	[Register ("android/webkit/WebSettings", DoNotGenerateAcw = true)]
-	public class WebSettings : Java.Lang.Object
+	public partial class WebSettings : Java.Lang.Object
 	{
 		public bool JavaScriptEnabled { get; set; }
 		public bool BuiltInZoomControls { get; set; }

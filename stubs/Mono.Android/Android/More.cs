@@ -22,7 +22,7 @@ namespace Android
 
 namespace Java.Lang
 {
-	public static class JavaSystem
+	public static partial class JavaSystem
 	{
 		public static long CurrentTimeMillis () { return DateTimeOffset.UtcNow.ToUnixTimeMilliseconds (); }
 	}
@@ -178,7 +178,7 @@ namespace Android.Text
 {
 	/// <summary>A text's line layout: one line per text line, lines a fixed 20 px high.</summary>
 	[Register ("android/text/Layout", DoNotGenerateAcw = true)]
-	public class Layout : Java.Lang.Object
+	public partial class Layout : Java.Lang.Object
 	{
 		readonly string text;
 		internal Layout (string text) { this.text = text ?? ""; }

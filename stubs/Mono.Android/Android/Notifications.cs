@@ -14,7 +14,7 @@ namespace Android.App
 		public string Text { get; set; }
 		public Android.Net.Uri Sound { get; set; }
 		public long[] Vibrate { get; set; }
-		public int AudioStreamType { get; set; }
+		public Android.Media.Stream AudioStreamType { get; set; }
 		public PendingIntent ContentIntent { get; set; }
 	}
 

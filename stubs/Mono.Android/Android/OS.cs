@@ -198,7 +198,7 @@ namespace Android.OS
 		public void Vibrate (long[] pattern, int repeat) { Host.Record ("vibrate: " + string.Join (",", pattern)); }
 	}
 
-	public static class Process
+	public static partial class Process
 	{
 		public static int MyPid () { return System.Diagnostics.Process.GetCurrentProcess ().Id; }
 		public static void KillProcess (int pid) { Host.Record ("process killed: " + pid); }

@@ -165,9 +165,9 @@ namespace Android.Graphics
 		public void SetStyle (Style style) { PaintStyle = style; }
 		public Typeface SetTypeface (Typeface typeface) { Typeface = typeface; return typeface; }
 		public ColorFilter SetColorFilter (ColorFilter filter) { ColorFilter = filter; return filter; }
-		public int GetFontMetricsInt (FontMetricsInt fmi) { return GetFontMetricsInt (); }
 		/// <summary>The line spacing: a fixed 20 px, as the stand-in lays out text.</summary>
-		public int GetFontMetricsInt () { return 20; }
+		public int GetFontMetricsInt (FontMetricsInt fmi) { if (fmi != null) { fmi.Ascent = fmi.Top = -16; fmi.Descent = fmi.Bottom = 4; } return 20; }
+		public FontMetricsInt GetFontMetricsInt () { var fmi = new FontMetricsInt (); GetFontMetricsInt (fmi); return fmi; }
 
 		[Register ("android/graphics/Paint$Style", DoNotGenerateAcw = true)]
 		public sealed class Style : Java.Lang.Enum

@@ -26,7 +26,7 @@ namespace Android.Widget
 	}
 
 	[Register ("android/widget/TextView", DoNotGenerateAcw = true)]
-	public class TextView : View
+	public partial class TextView : View
 	{
 		string text = "";
 

@@ -68,5 +68,7 @@ namespace Java.Lang
 
 		public static implicit operator Object (string value) { return value == null ? null : new String (value); }
 		public static explicit operator string (Object value) { return value == null ? null : value.ToString (); }
+		public static implicit operator Object (int value) { return new Integer (value); }
+		public static explicit operator int (Object value) { return ((Integer) value).Value; }
 	}
 }

@@ -24,7 +24,7 @@ namespace Java.IO
 	}
 
 	[Register ("java/io/FileDescriptor", DoNotGenerateAcw = true)]
-	public sealed class FileDescriptor : Java.Lang.Object
+	public sealed partial class FileDescriptor : Java.Lang.Object
 	{
 	}
 }

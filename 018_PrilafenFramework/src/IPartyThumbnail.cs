@@ -1,7 +1,16 @@
+using System;
+
 namespace Prilafen.Framework
 {
-    // Declared here for the signatures of part 1; its members come with the bubble groups part.
+    /// <summary>
+    /// A service that gives the photos of a party's participants, from which the platform
+    /// draws the party's picture (PlatformImplementation.CreatePartyBitmap).
+    /// </summary>
     public interface IPartyThumbnail
     {
+        /// <summary>
+        /// result gets the participant's photo, or null when it has none.
+        /// </summary>
+        void GetParticipantThumbnail(string participantAddress, Action<PrilafenThumbnail> result);
     }
 }

@@ -59,6 +59,30 @@ namespace Prilafen.Framework
             get { return null; }
         }
 
+        /// <summary>
+        /// The GIFs the service sends, or null when it sends none.
+        /// </summary>
+        public virtual GifParameters GifParameters
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// The stickers the service sends as files, or null when it sends none.
+        /// </summary>
+        public virtual StickerParameters StickerParameters
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// The limits on files the service sends, or null when it sets none.
+        /// </summary>
+        public virtual FileParameters FileParameters
+        {
+            get { return null; }
+        }
+
         #region Start and stop
 
         /// <summary>
@@ -112,6 +136,57 @@ namespace Prilafen.Framework
         public abstract Task GetBubbleGroupPartyParticipantPhoto(PrilafenParticipant participant, Action<PrilafenThumbnail> result);
 
         public abstract Task GetBubbleGroupLastOnline(BubbleGroup group, Action<long> result);
+
+        /// <summary>
+        /// result gets whether the user can't write in the conversation (e.g. a channel only
+        /// others post in). Writing is allowed by default.
+        /// </summary>
+        public virtual Task GetBubbleGroupInputDisabled(BubbleGroup group, Action<bool> result)
+        {
+            result(false);
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// Called when the user opens one of the service's conversations, e.g. to mark it read
+        /// at the service. Nothing by default.
+        /// </summary>
+        public virtual Task OpenedBubbleGroup(BubbleGroup group)
+        {
+            return Task.CompletedTask;
+        }
+
+        /// <summary>
+        /// For the service: hands a bubble it received to the framework. A message lands in its
+        /// conversation (made when there is none), a delivery receipt marks its message
+        /// Delivered, a presence is kept on its conversation; the screens are told.
+        /// </summary>
+        public void EventBubble(Bubble b)
+        {
+            if (b.Service == null)
+                b.Service = this;
+            BubbleManager.Receive(b);
+        }
+
+        #endregion
+
+        #region Contacts
+
+        /// <summary>
+        /// The user's own address at the service, or null when the service doesn't say.
+        /// </summary>
+        public virtual string SelfId
+        {
+            get { return null; }
+        }
+
+        /// <summary>
+        /// The contact id of an address at this service.
+        /// </summary>
+        public Contact.ID ProcureID(string address)
+        {
+            return new Contact.ID { Service = this, Id = address };
+        }
 
         #endregion
     }

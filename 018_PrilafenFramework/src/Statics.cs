@@ -53,10 +53,10 @@ namespace Prilafen.Framework
 
         /// <summary>
         /// Starts the framework for the host: builds the platform implementation (and the time
-        /// formatter) from the host's context, then in the background loads the general settings
-        /// and the registered services, and sets Platform.Ready. The result is false when no
-        /// platform implementation takes this context or loading fails. Services are not started
-        /// here.
+        /// formatter) from the host's context, then in the background loads the general settings,
+        /// the registered services and the kept conversations, and sets Platform.Ready. The
+        /// result is false when no platform implementation takes this context or loading fails.
+        /// Services are not started here.
         /// </summary>
         public static Task<bool> PreInitialize(object context)
         {
@@ -82,6 +82,8 @@ namespace Prilafen.Framework
                 {
                     Settings = LoadGeneralSettings();
                     ServiceManager.Initialize();
+                    BubbleGroupManager.Initialize();
+                    Bubbles.BubbleQueueManager.Initialize();
                     Platform.Ready = true;
                     return true;
                 }
@@ -94,13 +96,14 @@ namespace Prilafen.Framework
         }
 
         /// <summary>
-        /// Ends the framework: it stops watching for plugin assemblies and writes out the debug
-        /// log.
+        /// Ends the framework: it stops watching for plugin assemblies, lets go of the
+        /// conversations and their database, and writes out the debug log.
         /// </summary>
         public static void Deinitialize()
         {
             Platform.Ready = false;
             ServiceManager.Deinitialize();
+            BubbleGroupManager.Deinitialize();
             if (PlatformManager.Implementation != null)
                 LogsManager.WriteOut();
         }

@@ -13,7 +13,7 @@ using Android.Views;
 namespace Android.Support.V4.App
 {
 	[Register ("android/support/v4/app/Fragment", DoNotGenerateAcw = true)]
-	public class Fragment : Java.Lang.Object
+	public partial class Fragment : Java.Lang.Object
 	{
 		FragmentManager childFragmentManager;
 
@@ -29,7 +29,7 @@ namespace Android.Support.V4.App
 		public bool IsRemoving { get; private set; }
 		public bool IsVisible { get { return IsAdded && View != null && View.IsShown; } }
 		public bool IsResumed { get; private set; }
-		public bool HasOptionsMenu { get; private set; }
+		public bool HasOptionsMenu { get; set; }
 		public bool RetainInstance { get; set; }
 		public virtual bool UserVisibleHint { get; set; } = true;
 		public string Tag { get; internal set; }
@@ -254,7 +254,7 @@ namespace Android.Support.V4.Content
 namespace Android.Support.V4.View
 {
 	[Register ("android/support/v4/view/PagerAdapter", DoNotGenerateAcw = true)]
-	public abstract class PagerAdapter : Java.Lang.Object
+	public abstract partial class PagerAdapter : Java.Lang.Object
 	{
 		public const int PositionUnchanged = -1, PositionNone = -2;
 		internal event EventHandler Changed;
@@ -263,7 +263,8 @@ namespace Android.Support.V4.View
 		public abstract int Count { get; }
 		public abstract bool IsViewFromObject (Android.Views.View view, Java.Lang.Object @object);
 		public virtual Java.Lang.Object InstantiateItem (ViewGroup container, int position) { return null; }
-		public virtual void DestroyItem (ViewGroup container, int position, Java.Lang.Object @object) { }
+		public virtual void DestroyItem (ViewGroup container, int position, Java.Lang.Object @object) { DestroyItem ((Android.Views.View) container, position, @object); }
+		public virtual void DestroyItem (Android.Views.View container, int position, Java.Lang.Object @object) { }
 		public virtual int GetItemPosition (Java.Lang.Object @object) { return PositionUnchanged; }
 		public virtual Java.Lang.ICharSequence GetPageTitleFormatted (int position) { return null; }
 		public virtual void NotifyDataSetChanged () { var h = Changed; if (h != null) h (this, EventArgs.Empty); }
@@ -271,7 +272,7 @@ namespace Android.Support.V4.View
 
 	/// <summary>All pages are instantiated at once into the pager; only the current one is visible.</summary>
 	[Register ("android/support/v4/view/ViewPager", DoNotGenerateAcw = true)]
-	public class ViewPager : ViewGroup
+	public partial class ViewPager : ViewGroup
 	{
 		PagerAdapter adapter;
 		readonly List<Java.Lang.Object> pages = new List<Java.Lang.Object> ();

@@ -11,7 +11,7 @@ using Android.Views;
 
 namespace Android.Support.V7.App
 {
-	public static class AppCompatDelegate
+	public static partial class AppCompatDelegate
 	{
 		public const int ModeNightNo = 1, ModeNightYes = 2, ModeNightAuto = 0, ModeNightFollowSystem = -1;
 		public static int DefaultNightMode { get; set; } = ModeNightFollowSystem;
@@ -73,7 +73,7 @@ namespace Android.Support.V7.App
 		public new class Builder : Java.Lang.Object
 		{
 			readonly Android.App.AlertDialog.Builder builder;
-			public Builder (Context context) { builder = new Android.App.AlertDialog.Builder (context); }
+			public Builder (Context context) { builder = new Android.App.AlertDialog.Builder (new AlertDialog (context)); }
 			public Builder (Context context, int themeResId) : this (context) { }
 			public Builder SetTitle (string title) { builder.SetTitle (title); return this; }
 			public Builder SetTitle (int titleId) { builder.SetTitle (titleId); return this; }
@@ -89,8 +89,8 @@ namespace Android.Support.V7.App
 			public Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) { builder.SetNeutralButton (text, handler); return this; }
 			public Builder SetNeutralButton (int textId, EventHandler<DialogClickEventArgs> handler) { builder.SetNeutralButton (textId, handler); return this; }
 			public Builder SetItems (string[] items, EventHandler<DialogClickEventArgs> handler) { builder.SetItems (items, handler); return this; }
-			public Android.App.AlertDialog Create () { return builder.Create (); }
-			public Android.App.AlertDialog Show () { return builder.Show (); }
+			public AlertDialog Create () { return (AlertDialog) builder.Create (); }
+			public AlertDialog Show () { return (AlertDialog) builder.Show (); }
 		}
 	}
 }
@@ -263,7 +263,7 @@ namespace Android.Support.V7.Widget
 	}
 
 	[Register ("android/support/v7/widget/AppCompatEditText", DoNotGenerateAcw = true)]
-	public class AppCompatEditText : Android.Widget.EditText
+	public partial class AppCompatEditText : Android.Widget.EditText
 	{
 		public AppCompatEditText (Context context) : base (context) { }
 		public AppCompatEditText (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }

@@ -123,7 +123,7 @@ namespace Android.OS
 	}
 
 	[Register ("android/os/StrictMode", DoNotGenerateAcw = true)]
-	public sealed class StrictMode : Java.Lang.Object { }
+	public sealed partial class StrictMode : Java.Lang.Object { }
 
 	/// <summary>An open file.</summary>
 	[Register ("android/os/ParcelFileDescriptor", DoNotGenerateAcw = true)]

@@ -14,7 +14,7 @@ namespace Android.Content
 	public enum ActivityFlags { NewTask = 0x10000000, ClearTop = 0x4000000, SingleTop = 0x20000000, NoHistory = 0x40000000, ClearTask = 0x8000, GrantReadUriPermission = 1, NoAnimation = 0x10000, ReorderToFront = 0x20000, ExcludeFromRecents = 0x800000, MultipleTask = 0x8000000 }
 
 	[Register ("android/content/Context", DoNotGenerateAcw = true)]
-	public abstract class Context : Java.Lang.Object
+	public abstract partial class Context : Java.Lang.Object
 	{
 		public const string AlarmService = "alarm", ClipboardService = "clipboard", ConnectivityService = "connectivity",
 			InputMethodService = "input_method", LayoutInflaterService = "layout_inflater", NotificationService = "notification",
@@ -79,7 +79,7 @@ namespace Android.Content
 	}
 
 	[Register ("android/content/Intent", DoNotGenerateAcw = true)]
-	public class Intent : Java.Lang.Object
+	public partial class Intent : Java.Lang.Object
 	{
 		public const string ActionMain = "android.intent.action.MAIN", ActionView = "android.intent.action.VIEW",
 			ActionSend = "android.intent.action.SEND", ActionSendto = "android.intent.action.SENDTO",
@@ -369,17 +369,51 @@ namespace Android.Content
 	}
 
 	[Register ("android/content/ClipData", DoNotGenerateAcw = true)]
-	public sealed class ClipData : Java.Lang.Object
+	public sealed partial class ClipData : Java.Lang.Object
 	{
-		ClipData (string label, string text) { Label = label; Text = text; }
+		readonly List<Item> items = new List<Item> ();
+		public ClipData (string label, string[] mimeTypes, Item item) { Label = label; Description = new ClipDescription (label, mimeTypes); items.Add (item); }
 		public string Label { get; }
-		public string Text { get; }
-		public int ItemCount { get { return 1; } }
-		public static ClipData NewPlainText (string label, string text) { return new ClipData (label, text); }
+		public ClipDescription Description { get; }
+		/// <summary>The first item's text.</summary>
+		public string Text { get { return items [0].Text; } }
+		public int ItemCount { get { return items.Count; } }
+		public Item GetItemAt (int index) { return items [index]; }
+		public void AddItem (Item item) { items.Add (item); }
+		public static ClipData NewPlainText (string label, string text) { return new ClipData (label, new[] { ClipDescription.MimetypeTextPlain }, new Item (text)); }
+		public static ClipData NewRawUri (string label, Android.Net.Uri uri) { return new ClipData (label, new[] { ClipDescription.MimetypeTextUrilist }, new Item (uri)); }
+
+		[Register ("android/content/ClipData$Item", DoNotGenerateAcw = true)]
+		public class Item : Java.Lang.Object
+		{
+			public Item (string text) { Text = text; }
+			public Item (Android.Net.Uri uri) { Uri = uri; }
+			public string Text { get; }
+			public Java.Lang.ICharSequence TextFormatted { get { return Text == null ? null : new Java.Lang.String (Text); } }
+			public Android.Net.Uri Uri { get; }
+		}
+	}
+
+	[Register ("android/content/ClipDescription", DoNotGenerateAcw = true)]
+	public class ClipDescription : Java.Lang.Object
+	{
+		public const string MimetypeTextPlain = "text/plain", MimetypeTextUrilist = "text/uri-list";
+		readonly string[] mimeTypes;
+		public ClipDescription (string label, string[] mimeTypes) { Label = label; this.mimeTypes = mimeTypes ?? new string [0]; }
+		public string Label { get; }
+		public int MimeTypeCount { get { return mimeTypes.Length; } }
+		public string GetMimeType (int index) { return mimeTypes [index]; }
+		/// <summary>True if one of the clip's types matches; either side may end in "/*".</summary>
+		public bool HasMimeType (string mimeType) { return mimeTypes.Any (t => CompareMimeTypes (t, mimeType)); }
+		public static bool CompareMimeTypes (string concreteType, string desiredType)
+		{
+			Func<string, string> major = t => t.Split ('/') [0];
+			return concreteType == desiredType || desiredType == "*/*" || (desiredType.EndsWith ("/*", StringComparison.Ordinal) && major (desiredType) == major (concreteType)) || (concreteType.EndsWith ("/*", StringComparison.Ordinal) && major (desiredType) == major (concreteType));
+		}
 	}
 
 	[Register ("android/content/ClipboardManager", DoNotGenerateAcw = true)]
-	public class ClipboardManager : Java.Lang.Object
+	public partial class ClipboardManager : Java.Lang.Object
 	{
 		ClipData primaryClip;
 		public ClipData PrimaryClip {
@@ -387,6 +421,7 @@ namespace Android.Content
 			set { primaryClip = value; Host.Record ("clipboard: " + (value == null ? "" : value.Text)); }
 		}
 		public bool HasPrimaryClip { get { return primaryClip != null; } }
+		public ClipDescription PrimaryClipDescription { get { return primaryClip == null ? null : primaryClip.Description; } }
 	}
 
 	public interface IDialogInterface : IJavaObject
@@ -443,6 +478,7 @@ namespace Android.Content
 			case Context.InputMethodService: return new Android.Views.InputMethods.InputMethodManager ();
 			case Context.ConnectivityService: return new Android.Net.ConnectivityManager ();
 			case Context.TelephonyService: return new Android.Telephony.TelephonyManager ();
+			case Context.WifiService: return new Android.Net.Wifi.WifiManager ();
 			default: return null;
 			}
 		}

@@ -29,7 +29,7 @@ namespace Android.Database
 	}
 
 	[Register ("android/database/ContentObserver", DoNotGenerateAcw = true)]
-	public abstract class ContentObserver : Java.Lang.Object
+	public abstract partial class ContentObserver : Java.Lang.Object
 	{
 		protected ContentObserver (Android.OS.Handler handler) { }
 		public virtual void OnChange (bool selfChange) { }

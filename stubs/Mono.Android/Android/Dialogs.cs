@@ -71,7 +71,7 @@ namespace Android.App
 	}
 
 	[Register ("android/app/ProgressDialog", DoNotGenerateAcw = true)]
-	public class ProgressDialog : AlertDialog
+	public partial class ProgressDialog : AlertDialog
 	{
 		public ProgressDialog (Context context) : base (context) { }
 		public bool Indeterminate { get; set; }
@@ -111,6 +111,8 @@ namespace Android.App
 		{
 			readonly AlertDialog dialog;
 			public Builder (Context context) { dialog = new AlertDialog (context); }
+			/// <summary>Fills the given dialog: the support library's builder hands in its own kind.</summary>
+			internal Builder (AlertDialog dialog) { this.dialog = dialog; }
 			public Builder (Context context, int themeResId) : this (context) { }
 			string Text (int id) { return dialog.Context.GetString (id); }
 			public Builder SetTitle (string title) { dialog.SetTitle (title); return this; }

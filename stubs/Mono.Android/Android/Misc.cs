@@ -87,7 +87,7 @@ namespace Android.Animation
 	}
 
 	[Register ("android/animation/ValueAnimator", DoNotGenerateAcw = true)]
-	public class ValueAnimator : Animator
+	public partial class ValueAnimator : Animator
 	{
 		protected object[] Values;
 		public event EventHandler<AnimatorUpdateEventArgs> Update;
@@ -169,7 +169,7 @@ namespace Android.Views.InputMethods
 	public interface IInputConnection : IJavaObject { }
 
 	[Register ("android/view/inputmethod/EditorInfo", DoNotGenerateAcw = true)]
-	public class EditorInfo : Java.Lang.Object
+	public partial class EditorInfo : Java.Lang.Object
 	{
 		public ImeFlags ImeOptions { get; set; }
 	}
@@ -192,7 +192,7 @@ namespace Android.Views.InputMethods
 namespace Android.Webkit
 {
 	[Register ("android/webkit/WebView", DoNotGenerateAcw = true)]
-	public class WebView : Android.Widget.FrameLayout
+	public partial class WebView : Android.Widget.FrameLayout
 	{
 		WebViewClient client;
 		public WebView (Context context) : base (context) { }

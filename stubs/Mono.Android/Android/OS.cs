@@ -125,7 +125,7 @@ namespace Android.OS
 	}
 
 	[Register ("android/os/Handler", DoNotGenerateAcw = true)]
-	public class Handler : Java.Lang.Object
+	public partial class Handler : Java.Lang.Object
 	{
 		readonly Looper looper;
 		public Handler () : this (Looper.MainLooper) { }

@@ -172,7 +172,7 @@ namespace Android.Content.Res
 	}
 
 	[Register ("android/content/res/ColorStateList", DoNotGenerateAcw = true)]
-	public class ColorStateList : Java.Lang.Object
+	public partial class ColorStateList : Java.Lang.Object
 	{
 		public ColorStateList () { }
 		protected ColorStateList (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }

@@ -48,7 +48,7 @@ namespace Android.Text
 	}
 
 	[Register ("android/text/SpannableStringBuilder", DoNotGenerateAcw = true)]
-	public class SpannableStringBuilder : SpannableString, IEditable
+	public partial class SpannableStringBuilder : SpannableString, IEditable
 	{
 		public SpannableStringBuilder () : base ("") { }
 		public SpannableStringBuilder (string text) : base (text) { }
@@ -85,7 +85,7 @@ namespace Android.Text
 	}
 
 	[Register ("android/text/TextPaint", DoNotGenerateAcw = true)]
-	public class TextPaint : Paint
+	public partial class TextPaint : Paint
 	{
 		public bool UnderlineText { get; set; }
 		public float TextSize { get; set; }

@@ -20,10 +20,13 @@ namespace Android.Views
 	[Flags]
 	public enum SoftInput { StateUnspecified = 0, StateHidden = 2, StateAlwaysHidden = 3, StateVisible = 4, AdjustResize = 16, AdjustPan = 32, AdjustNothing = 48 }
 
-	public interface IViewParent : IJavaObject { }
+	public interface IViewParent : IJavaObject
+	{
+		void RequestDisallowInterceptTouchEvent (bool disallowIntercept);
+	}
 
 	[Register ("android/view/View", DoNotGenerateAcw = true)]
-	public class View : Java.Lang.Object
+	public partial class View : Java.Lang.Object
 	{
 		readonly Dictionary<int, Java.Lang.Object> tags = new Dictionary<int, Java.Lang.Object> ();
 		IOnClickListener clickListener;
@@ -79,7 +82,7 @@ namespace Android.Views
 		public View RootView { get { View v = this; while (v.Parent is View p) v = p; return v; } }
 		public Java.Lang.Object Tag { get; set; }
 		public Drawable Background { get; set; }
-		public Android.Views.Animations.Animation Animation { get; private set; }
+		public Android.Views.Animations.Animation Animation { get; set; }
 		public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver ();
 		public Handler Handler { get { return new Handler (); } }
 		public Resources Resources { get { return Context.Resources; } }
@@ -216,7 +219,7 @@ namespace Android.Views
 	public enum StatusBarVisibility { Visible = 0, Hidden = 1 }
 
 	[Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]
-	public abstract class ViewGroup : View, IViewParent
+	public abstract partial class ViewGroup : View, IViewParent
 	{
 		readonly List<View> children = new List<View> ();
 

@@ -105,7 +105,7 @@ namespace Android.Widget
 	}
 
 	[Register ("android/widget/EditText", DoNotGenerateAcw = true)]
-	public class EditText : TextView
+	public partial class EditText : TextView
 	{
 		public EditText (Context context) : base (context) { }
 		public EditText (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
@@ -292,7 +292,7 @@ namespace Android.Widget
 	}
 
 	[Register ("android/widget/FrameLayout", DoNotGenerateAcw = true)]
-	public class FrameLayout : ViewGroup
+	public partial class FrameLayout : ViewGroup
 	{
 		public FrameLayout (Context context) : base (context) { }
 		public FrameLayout (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
@@ -331,7 +331,7 @@ namespace Android.Widget
 	public interface IListAdapter : IAdapter { }
 
 	[Register ("android/widget/BaseAdapter", DoNotGenerateAcw = true)]
-	public abstract class BaseAdapter : Java.Lang.Object, IListAdapter
+	public abstract class BaseAdapter : Java.Lang.Object, IListAdapter, ISpinnerAdapter
 	{
 		internal event EventHandler Changed;
 		protected BaseAdapter () { }
@@ -553,12 +553,15 @@ namespace Android.Text
 		public IEditable Editable { get; }
 	}
 
-	public interface IEditable : Java.Lang.ICharSequence { }
+	public interface IEditable : Java.Lang.ICharSequence
+	{
+		IEditable Insert (int where, Java.Lang.ICharSequence text);
+	}
 
 	[Flags]
 	public enum InputTypes { Null = 0, ClassText = 1, ClassNumber = 2, ClassPhone = 3, TextFlagMultiLine = 131072, TextFlagCapSentences = 16384, TextVariationPassword = 128 }
 
-	public static class TextUtils
+	public static partial class TextUtils
 	{
 		public static bool IsEmpty (string str) { return string.IsNullOrEmpty (str); }
 		public enum TruncateAt { Start = 0, Middle = 1, End = 2, Marquee = 3 }

@@ -18,11 +18,12 @@ namespace Android.Widget
 		public void SetAllCaps (bool allCaps) { AllCaps = allCaps; }
 		public void SetLinkTextColor (Android.Graphics.Color color) { LinkTextColor = color; }
 
-		internal sealed class Editable : Android.Text.SpannableStringBuilder
+		internal sealed class Editable : Android.Text.SpannableStringBuilder, Android.Text.IEditable
 		{
 			readonly TextView view;
 			public Editable (TextView view) : base (view.Text ?? "") { this.view = view; }
 			public new Android.Text.SpannableStringBuilder Insert (int where, string text) { base.Insert (where, text); view.Text = ToString (); return this; }
+			Android.Text.IEditable Android.Text.IEditable.Insert (int where, Java.Lang.ICharSequence text) { return Insert (where, text == null ? "" : text.ToString ()); }
 		}
 	}
 }

@@ -21,7 +21,7 @@ namespace Java.Lang
 	}
 
 	[Register ("java/lang/Class", DoNotGenerateAcw = true)]
-	public sealed class Class : Object
+	public sealed partial class Class : Object
 	{
 		readonly Type type;
 		public Class (Type type) { this.type = type; }

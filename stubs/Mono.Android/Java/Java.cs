@@ -15,7 +15,7 @@ namespace Java.IO
 	}
 
 	[Register ("java/io/File", DoNotGenerateAcw = true)]
-	public class File : Java.Lang.Object, ISerializable
+	public partial class File : Java.Lang.Object, ISerializable
 	{
 		public File (string path) { Path = path; }
 		public string Path { get; }

@@ -1,0 +1,28 @@
+using Prilafen.Framework.Bubbles;
+
+namespace Prilafen.Framework
+{
+    /// <summary>
+    /// When each conversation last changed, kept in the framework's database.
+    /// </summary>
+    public static class BubbleGroupIndex
+    {
+        /// <summary>
+        /// Records that the conversation's last message is now lastBubble (null when it has
+        /// none), and its last change lastModified (Unix seconds; -1: the last message's time, or
+        /// now when there is none). The conversation list is told.
+        /// </summary>
+        public static void UpdateLastBubbleOrAndLastModifiedIndex(string groupId, VisualBubble lastBubble, long lastModified)
+        {
+            var group = BubbleGroupManager.Find(groupId);
+            if (group == null)
+                return;
+
+            if (lastModified < 0)
+                lastModified = lastBubble != null ? lastBubble.Time : Time.GetNowUnixTimestamp();
+
+            BubbleGroupDatabase.Run(connection => connection.Execute("UPDATE Groups SET LastModified = ? WHERE Id = ?", lastModified, groupId));
+            BubbleGroupEvents.RaiseRefreshed(group);
+        }
+    }
+}

@@ -1,0 +1,191 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.IO;
+using System.IO.Compression;
+using System.Linq;
+using System.Text.Json;
+using System.Threading;
+using System.Threading.Tasks;
+using Prilafen.Framework;
+using Prilafen.Framework.Bots;
+using Prilafen.Framework.Bubbles;
+using Xunit;
+
+namespace Prilafen.Tests
+{
+    // The rules for conversations and messages: sending through a service, receiving from one,
+    // keeping them across a restart, per-conversation settings and the export.
+    [Collection("Framework")]
+    public class BubblesTests
+    {
+        private readonly FrameworkFixture _fixture;
+
+        public BubblesTests(FrameworkFixture fixture)
+        {
+            _fixture = fixture;
+        }
+
+        [Fact]
+        public async Task SendToRunningServiceGoesToItAndLandsInTheGroup()
+        {
+            var service = await Running<MessagingService>("Test Messaging");
+            var bubble = new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Outgoing, "+15550101", null, false, service, "Hello");
+
+            Assert.True(await BubbleManager.Send(bubble));
+
+            Assert.Contains(bubble, service.Sent);
+            Assert.Equal(Bubble.BubbleStatus.Sent, bubble.Status);
+            Assert.Same(bubble, BubbleGroupManager.FindWithAddress(service, "+15550101").LastBubbleSafe());
+        }
+
+        [Fact]
+        public async Task SendToStoppedServiceIsQueuedUntilItStarts()
+        {
+            var service = (QueueingService)ServiceManager.GetByName("Test Queueing");
+            ServiceManager.Register(service);
+            var bubble = new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Outgoing, "+15550102", null, false, service, "Later");
+
+            Assert.True(await BubbleManager.Send(bubble));
+            Assert.Equal(Bubble.BubbleStatus.Queued, bubble.Status);
+            Assert.Empty(service.Sent);
+
+            await ServiceManager.Start(service);
+
+            Assert.True(await WaitFor(() => bubble.Status == Bubble.BubbleStatus.Sent));
+            Assert.Contains(bubble, service.Sent);
+        }
+
+        [Fact]
+        public async Task ReceivedBubbleMakesItsGroupAndTellsTheScreens()
+        {
+            var service = await Running<MessagingService>("Test Messaging");
+            var refreshed = new ConcurrentBag<BubbleGroup>();
+            BubbleGroupEvents.RegisterRefreshed(groups => { foreach (var group in groups) refreshed.Add(group); });
+            var bubble = new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550103", null, false, service, "Hi");
+
+            service.EventBubble(bubble);
+
+            var received = BubbleGroupManager.FindWithAddress(service, "+15550103");
+            Assert.Equal(new[] { bubble }, received.ToArray());
+            Assert.Contains(received, refreshed);
+            Assert.True(BubbleGroupSettingsManager.GetUnread(received));
+        }
+
+        [Fact]
+        public async Task ReceivedBubbleJoinsItsExistingGroup()
+        {
+            var service = await Running<MessagingService>("Test Messaging");
+            var first = new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550104", null, false, service, "One");
+            var second = new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550104", null, false, service, "Two");
+
+            service.EventBubble(first);
+            var group = BubbleGroupManager.FindWithAddress(service, "+15550104");
+            service.EventBubble(second);
+
+            Assert.Equal(new[] { first, second }, group.ToArray());
+            Assert.Single(BubbleGroupManager.DisplayNonUnifiedImmutable, x => x.Service == service && x.Address == "+15550104");
+        }
+
+        [Fact]
+        public async Task RestartKeepsGroupsAndBubbles()
+        {
+            var service = await Running<MessagingService>("Test Messaging");
+            var bubble = new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550105", null, false, service, "Kept")
+            {
+                BubbleMarkups = new List<BubbleMarkup> { new BubbleMarkupBold { Offset = 0, Length = 4 } },
+            };
+            service.EventBubble(bubble);
+            var before = BubbleGroupManager.FindWithAddress(service, "+15550105");
+
+            await Restart();
+
+            var after = BubbleGroupManager.FindWithAddress(service, "+15550105");
+            Assert.NotSame(before, after);
+            Assert.Equal(before.ID, after.ID);
+            var kept = Assert.IsType<TextBubble>(Assert.Single(after));
+            Assert.Equal(bubble.ID, kept.ID);
+            Assert.Equal("Kept", kept.Message);
+            Assert.Equal(Bubble.BubbleDirection.Incoming, kept.Direction);
+            var markup = Assert.IsType<BubbleMarkupBold>(Assert.Single(kept.BubbleMarkups));
+            Assert.Equal(4, markup.Length);
+        }
+
+        [Fact]
+        public async Task GroupSettingPersistsAcrossRestart()
+        {
+            var service = await Running<MessagingService>("Test Messaging");
+            service.EventBubble(new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550106", null, false, service, "Colours"));
+            BubbleGroupSettingsManager.SetSentBubbleColor(BubbleGroupManager.FindWithAddress(service, "+15550106"), 0x336699);
+
+            await Restart();
+
+            Assert.Equal(0x336699, BubbleGroupSettingsManager.GetSentBubbleColor(BubbleGroupManager.FindWithAddress(service, "+15550106")));
+        }
+
+        [Fact]
+        public async Task ExportWritesTheBubblesOfTheChosenTimeSpan()
+        {
+            var service = await Running<MessagingService>("Test Messaging");
+            var now = Time.GetNowUnixTimestamp();
+            service.EventBubble(new TextBubble(now - 2 * 3600, Bubble.BubbleDirection.Incoming, "+15550107", null, false, service, "Old"));
+            service.EventBubble(new TextBubble(now - 60, Bubble.BubbleDirection.Incoming, "+15550107", null, false, service, "Recent"));
+            var group = BubbleGroupManager.FindWithAddress(service, "+15550107");
+
+            var result = await BubbleGroupExport.ExportAsync(group, new CancellationTokenSource(),
+                new BubbleGroupExport.Options { ExportTime = BubbleGroupExport.Options.Time.OneHour });
+
+            Assert.Equal(BubbleGroupExport.Result.State.Success, result.Case);
+            using (var zip = ZipFile.OpenRead(result.OutputLocation))
+            using (var json = JsonDocument.Parse(zip.GetEntry("messages.json").Open()))
+            {
+                Assert.Equal(new[] { "Recent" }, json.RootElement.EnumerateArray().Select(x => x.GetProperty("Text").GetString()));
+            }
+        }
+
+        private static async Task<T> Running<T>(string name) where T : Service
+        {
+            var service = (T)ServiceManager.GetByName(name);
+            if (!ServiceManager.IsRegistered(service))
+                ServiceManager.Register(service);
+            await ServiceManager.Start(service);
+            return service;
+        }
+
+        private async Task Restart()
+        {
+            Statics.Deinitialize();
+            Assert.True(await Statics.PreInitialize(new TestPlatformContext(_fixture.Folder)));
+        }
+
+        private static async Task<bool> WaitFor(Func<bool> condition)
+        {
+            for (var i = 0; i < 100 && !condition(); i++)
+                await Task.Delay(50);
+            return condition();
+        }
+    }
+
+    // A service that records the bubbles it was asked to send; it knows nothing about its
+    // conversations.
+    public abstract class RecordingService : TestService
+    {
+        public readonly ConcurrentQueue<Bubble> Sent = new ConcurrentQueue<Bubble>();
+
+        public override void SendBubble(Bubble b) => Sent.Enqueue(b);
+        public override Task GetBubbleGroupLegibleId(BubbleGroup group, Action<string> result) => Task.CompletedTask;
+        public override Task GetBubbleGroupName(BubbleGroup group, Action<string> result) => Task.CompletedTask;
+        public override Task GetBubbleGroupPhoto(BubbleGroup group, Action<PrilafenThumbnail> result) => Task.CompletedTask;
+        public override Task GetBubbleGroupPartyParticipants(BubbleGroup group, Action<PrilafenParticipant[]> result) => Task.CompletedTask;
+    }
+
+    [ServiceInfo("Test Messaging", false, false, false, false, true, typeof(PrilafenSettings), ServiceInfo.ProcedureType.ConnectAuthenticate, new[] { typeof(VisualBubble) })]
+    public class MessagingService : RecordingService
+    {
+    }
+
+    [ServiceInfo("Test Queueing", false, false, false, false, true, typeof(PrilafenSettings), ServiceInfo.ProcedureType.ConnectAuthenticate, new[] { typeof(VisualBubble) })]
+    public class QueueingService : RecordingService
+    {
+    }
+}

@@ -66,7 +66,8 @@ namespace Prilafen.Framework
         }
 
         /// <summary>
-        /// The option's name as the user reads it, e.g. "Multiple short".
+        /// The option's name as the user reads it, e.g. "Multiple short". The names are the
+        /// framework's own (English); context is the platform's context of the screen asking.
         /// </summary>
         public static string TranslateOptions(object context, Options option)
         {

@@ -11,7 +11,8 @@ namespace Prilafen.Framework.Bots
     {
         /// <summary>
         /// The character that starts each kind of mention the service supports, e.g. '@' for
-        /// MentionUser; a kind left out is taken to use its usual character ('@', '#', '/').
+        /// MentionUser. The app uses '@', '#' and '/' for MentionUser, Hashtag and Command when
+        /// they are left out; a kind without a character (e.g. Bot) isn't offered.
         /// </summary>
         void GetTokens(Action<Dictionary<MentionType, char>> result);
     }

@@ -31,7 +31,8 @@ namespace Android.Content.Res
 			return Unescape (Value (id, "string"));
 		}
 		public string GetString (int id, params Java.Lang.Object[] formatArgs) { return Format (GetString (id), formatArgs); }
-		public Java.Lang.ICharSequence GetText (int id) { return new Java.Lang.String (GetString (id)); }
+		public string GetText (int id) { return GetString (id); }
+		public Java.Lang.ICharSequence GetTextFormatted (int id) { return new Java.Lang.String (GetString (id)); }
 		public int GetInteger (int id) { return int.Parse (Value (id, "integer"), CultureInfo.InvariantCulture); }
 		public Android.Graphics.Color GetColor (int id) { return Android.Graphics.Color.ParseColor (Value (id, "color")); }
 		public Android.Graphics.Color GetColor (int id, Theme theme) { return GetColor (id); }

@@ -1,5 +1,5 @@
 using Prilafen.Framework;
-using Prilafen.Framework.Analytics;
+using static Prilafen.Framework.Analytics;
 namespace Prilafen.Android.Common
 {
     public static class CommonAnalytics

@@ -11,7 +11,7 @@ using Prilafen.Framework.Mobile;
 using System.Security.Cryptography;
 using Mono.Cecil;
 using Prilafen.Framework;
-using Prilafen.Framework.Analytics;
+using static Prilafen.Framework.Analytics;
 using System.Text;
 using ArpanTECH;
 using System.Linq;

@@ -133,7 +133,7 @@ namespace Prilafen.Android.Common
         /// must not be null there.
         /// </summary>
         public static ChannelProperties GetChannelProperties(Context ctx, ChannelLevel level,
-            Framework.Bubbles.Bubble bubble = null, BubbleGroup unifiedOrNotUnifiedGroup = null) {
+            Framework.Bubbles.Bubble bubble, BubbleGroup unifiedOrNotUnifiedGroup = null) {
             string serviceName = null;
             if (level == ChannelLevel.Service) {
                 if (bubble == null)

@@ -6,6 +6,10 @@ namespace Prilafen.Android.Common
 	{
 		public partial class Id
 		{
+			public const int CropImageMenuCrop = 2131559400;
+			public const int CropImageMenuRotate = 2131559399;
+			public const int CropImageView = 2131558790;
+			public const int CropOverlayView = 2131558789;
 			public const int GlideTag = 2131558430;
 			public const int MediaFlipperImage = 2131558861;
 			public const int MediaFlipperLoadingMore = 2131558857;
@@ -36,6 +40,9 @@ namespace Prilafen.Android.Common
 
 		public partial class String
 		{
+			public const int crop_image_menu_crop = 2131296576;
+			public const int crop_image_menu_rotate = 2131296577;
+			public const int crop_image_title = 2131296575;
 			public const int common_choose_photo = 2131296442;
 			public const int common_remove_photo = 2131296443;
 			public const int common_take_photo = 2131296441;
@@ -76,6 +83,7 @@ namespace Prilafen.Android.Common
 
 		public partial class Layout
 		{
+			public const int CropImage = 2130903067;
 			public const int MediaFlipper = 2130903083;
 			public const int MediaFlipperImage = 2130903085;
 			public const int MediaViewer = 2130903086;
@@ -89,6 +97,7 @@ namespace Prilafen.Android.Common
 
 		public partial class Menu
 		{
+			public const int CropImageMenu = 2131623936;
 			public const int MediaFlipperMenu = 2131623937;
 			public const int MediaViewerMenu = 2131623938;
 		}

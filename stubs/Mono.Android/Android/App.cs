@@ -97,10 +97,10 @@ namespace Android.App
 	{
 		static Application current;
 
-		public Application () { current = current ?? this; }
-		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { current = current ?? this; }
+		public Application () { current = this; }
+		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { current = this; }
 
-		/// <summary>The running application: the first one created.</summary>
+		/// <summary>The running application: the one the host created last.</summary>
 		public static Context Context { get { return current; } }
 		public static System.Threading.SynchronizationContext SynchronizationContext { get; } = new UiSynchronizationContext ();
 

@@ -1,0 +1,53 @@
+using System;
+using System.IO;
+using Android.Runtime;
+using Prilafen.Android.Common;
+using Xunit;
+
+namespace Prilafen.Tests
+{
+    // The common library on the Android host stand-in, its data in a temporary folder.
+    [Collection("Android")]
+    public class CommonLibraryTests
+    {
+        static readonly global::Android.App.Application App = NewApp();
+
+        static global::Android.App.Application NewApp()
+        {
+            Host.DataDirectory = Path.Combine(Path.GetTempPath(), "prilafen-common-" + Guid.NewGuid().ToString("N"));
+            return new global::Android.App.Application();
+        }
+
+        [Fact]
+        public void PluginDownloadWithoutAValidSignatureIsRefused()
+        {
+            var file = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".zip");
+            var bytes = new byte[1024];
+            new Random(1).NextBytes(bytes);
+            File.WriteAllBytes(file, bytes);
+
+            Assert.Null(Plugin.DownloadPlugin(App, new Uri(file).AbsoluteUri, p => { }).Result);
+            Assert.NotNull(Plugin.DownloadPlugin(App, new Uri(file).AbsoluteUri, p => { }, verify: false).Result);
+        }
+
+        [Fact]
+        public void FirstRunStateIsKeptOnceTheTermsAreAccepted()
+        {
+            Assert.Equal(PrilafenState.State.TutorialLegalAndOnboarding, PrilafenState.Fetch(App).Result);
+
+            PrilafenState.Write(App, PrilafenState.State.OnboardingFinished).Wait();
+            Assert.Equal(PrilafenState.State.Legal, PrilafenState.Fetch(App).Result);
+
+            PrilafenState.LegalTimestamp.WriteTime(App).Wait();
+            Assert.Equal(PrilafenState.State.OnboardingFinished, PrilafenState.Fetch(App).Result);
+        }
+
+        [Fact]
+        public void MimeTypeComesFromThePathsExtension()
+        {
+            Assert.Equal("audio/opus", MediaUtils.GetMimeTypeFromPath("voice.opus"));
+            Assert.Equal("image/jpeg", MediaUtils.GetMimeTypeFromPath("photo.jpg"));
+            Assert.Equal("text/plain", MediaUtils.GetMimeTypeFromPath("notes.unknown", "text/plain"));
+        }
+    }
+}

@@ -1,5 +1,5 @@
 using Prilafen.Android.Common;
-using Prilafen.Android.Common.Plugin;
+using static Prilafen.Android.Common.Plugin;
 using Prilafen.Framework;
 using System;
 using System.Collections.Generic;

@@ -29,7 +29,6 @@ using Android;
 using Android.OS.Storage;
 using System.Diagnostics;
 using Encoding = System.Text.Encoding;
-using Prilafen.Android.Pictures;
 using Java.Security;
 using Android.Renderscripts;
 using Environment = Android.OS.Environment;
@@ -38,8 +37,6 @@ using Service = Prilafen.Framework.Service;
 using Android.Gms.Common;
 using Android.Graphics;
 using Java.IO;
-using Prilafen.Framework.Notifications;
-using Prilafen.Framework.Sharing;
 using Java.Lang;
 using Android.App.Admin;
 

@@ -16,7 +16,7 @@ using Android.Views;
 using Android.Widget;
 using Prilafen.Android.Common;
 using Prilafen.Framework;
-using Prilafen.Framework.Analytics;
+using static Prilafen.Framework.Analytics;
 using Prilafen.Framework.Bots;
 using Prilafen.Framework.Bubbles;
 using Java.Lang;
@@ -30,7 +30,6 @@ using Android.Support.V7.Widget;
 using Prilafen.Android.Common.SettingsFragments;
 using Xamarin.Forms.Platform.Android;
 using Android.Provider;
-using Prilafen.Framework.Interfaces;
 using Android.Graphics.Drawables.Shapes;
 using Android.Text.Style;
 

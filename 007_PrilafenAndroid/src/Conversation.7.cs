@@ -3,7 +3,7 @@ using Android.Text.Util;
 using Android.Views;
 using Android.Widget;
 using Prilafen.Android.Common;
-using Prilafen.Android.Common.AndroidUtils;
+using static Prilafen.Android.Common.AndroidUtils;
 using Prilafen.Framework;
 using Prilafen.Framework.Bots;
 using Prilafen.Framework.Bubbles;

@@ -24,7 +24,7 @@ namespace Prilafen.Android
 {
     public partial class Conversation
     {
-        public class ConversationAdapter : BaseAdapter<VisualBubble>
+        public partial class ConversationAdapter : BaseAdapter<VisualBubble>
         {
             /// <summary>
             /// Builds or rebinds one row of the conversation list. The view type from

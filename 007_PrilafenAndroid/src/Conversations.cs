@@ -14,7 +14,7 @@ using Com.Github.Clans.Fab;
 using Prilafen.Android.Common;
 using Prilafen.Android.Tips;
 using Prilafen.Framework;
-using Prilafen.Framework.Analytics;
+using static Prilafen.Framework.Analytics;
 using Prilafen.Framework.Bots;
 using Prilafen.Framework.Bubbles;
 using Java.Interop;

@@ -14,7 +14,7 @@ using Android.Support.V7.Widget;
 
 using Prilafen.Framework;
 using Prilafen.Framework.Gifs;
-using Prilafen.Android.Common.AndroidUtils;
+using static Prilafen.Android.Common.AndroidUtils;
 
 namespace Prilafen.Android
 {

@@ -2,7 +2,6 @@ using Android.App;
 using Android.Content;
 using Prilafen.Framework;
 using Prilafen.Framework.Bubbles;
-using Prilafen.Framework.SIM;
 
 namespace Prilafen.Android
 {

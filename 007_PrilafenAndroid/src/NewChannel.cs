@@ -24,7 +24,7 @@ using Android.Widget;
 using Prilafen.Android.Common;
 using Prilafen.Framework;
 using Prilafen.Framework.Bots;
-using Prilafen.Framework.Analytics;
+using static Prilafen.Framework.Analytics;
 using Com.Github.Clans.Fab;
 using PagerSlidingTabStrip;
 using Android.Net;

@@ -10,7 +10,6 @@ using Android.Views;
 using Android.Views.InputMethods;
 using Android.Widget;
 using Prilafen.Android.Common;
-using Prilafen.Enums;
 using Prilafen.Framework;
 using Prilafen.Framework.Bots;
 

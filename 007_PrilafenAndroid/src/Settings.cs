@@ -12,7 +12,7 @@ using Android.Support.V4.View;
 using Android.Support.V7.App;
 using Android.Support.V7.Preferences;
 using Prilafen.Framework;
-using Prilafen.Framework.Analytics;
+using static Prilafen.Framework.Analytics;
 using Prilafen.Android.Common;
 using DE.Ixrono.Android.Widget.Crouton;
 using AlertDialog = Android.Support.V7.App.AlertDialog;

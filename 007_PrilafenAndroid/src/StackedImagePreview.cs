@@ -4,7 +4,6 @@ using Android.Util;
 using Android.Views;
 using Android.Widget;
 using Prilafen.Android.Common;
-using Fresco;
 using System;
 
 namespace Prilafen.Android

@@ -18,7 +18,6 @@ using Android.Widget;
 using Com.Facebook.Drawee.View;
 using Prilafen.Android.Common;
 using Prilafen.Framework;
-using Prilafen.Framework.Attachments;
 using Prilafen.Framework.Stickers;
 using Java.Lang;
 using Thought.vCards;

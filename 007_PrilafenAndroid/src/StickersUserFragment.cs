@@ -11,7 +11,6 @@ using Android.Support.V7.Widget;
 using Android.Views;
 using Android.Widget;
 using Prilafen.Framework;
-using Prilafen.Framework.Abstract;
 using Prilafen.Framework.Stickers;
 using ProtoBuf;
 using Debug = System.Diagnostics.Debug;

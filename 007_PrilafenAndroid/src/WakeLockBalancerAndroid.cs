@@ -3,7 +3,8 @@ using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
 using Prilafen.Framework;
-using Prilafen.Framework.WakeLockBalancer;
+using static Prilafen.Framework.WakeLockBalancer;
+using WakeLock = Prilafen.Framework.WakeLockBalancer.WakeLock;
 
 namespace Prilafen.Android
 {

@@ -42,7 +42,7 @@ namespace Prilafen.Android
 
 			// Leaves straight away if the platform is not ready, before any views or settings are
 			// touched.
-			if (!AndroidPlatform.Initialized || !Platform.Ready)
+			if (!Common.AndroidPlatform.Initialized || !Platform.Ready)
 			{
 				Finish();
 				return;

@@ -794,7 +794,7 @@ namespace Prilafen.Android
                 // with the serial hash. The dashes are then removed.
                 string r =
                     new UUID(
-                        (((Settings.Secure.GetString(_appContext.ContentResolver, Settings.Secure.AndroidId) ?? "")).GetHashCode()),
+                        (((global::Android.Provider.Settings.Secure.GetString(_appContext.ContentResolver, global::Android.Provider.Settings.Secure.AndroidId) ?? "")).GetHashCode()),
                         (long) (deviceId.GetHashCode()) << 32 | serialNumber.GetHashCode()).ToString().Replace("-", "");
 
                 if (r == null || r.Length < minimumLength)

@@ -39,9 +39,11 @@ using IOException = System.IO.IOException;
 using Exception = System.Exception;
 using Java.Util.Logging;
 using Microsoft.AppCenter.Analytics;
+using Analytics = Microsoft.AppCenter.Analytics.Analytics;
 using File = Java.IO.File;
 using Path = System.IO.Path;
 using Uri = Android.Net.Uri;
+using Service = Prilafen.Framework.Service;
 
 namespace Prilafen.Android
 {
@@ -980,7 +982,7 @@ namespace Prilafen.Android
         /// </summary>
         public static async void HandleDispatchedResult(Intent data, int requestCode, Result resultCode, bool forward)
         {
-            if (!(AndroidPlatform.Initialized))
+            if (!(Common.AndroidPlatform.Initialized))
             {
                 Log.DebugPrint("Prilafen is not initialized. Will fire when initialized.");
                 var trackEventDictionary = new Dictionary<string, string>();
@@ -1002,7 +1004,7 @@ namespace Prilafen.Android
                             HandleDispatchedResult(data, requestCode, resultCode, forward);
                         });
                         if (ev != null)
-                            AndroidPlatform.WhenInitialized -= ev;
+                            Common.AndroidPlatform.WhenInitialized -= ev;
                     };
                     // Being initialized is not enough when the activity instance does not exist
                     // yet. The replay then waits for the activity's persist callback.
@@ -1019,7 +1021,7 @@ namespace Prilafen.Android
                         doAction();
                     }
                 };
-                AndroidPlatform.WhenInitialized += ev;
+                Common.AndroidPlatform.WhenInitialized += ev;
                 return;
             }
 

@@ -55,7 +55,7 @@ namespace Prilafen.Android
             }
 
             public void SearchUsernameOrHashtag(IEnumerable<char> textEnum, int position,
-                List<VisualBubble> messageObjects)
+                List<VisualBubble> messageObjects = null)
             {
                 // Empty text closes any inline bot search and hides the panel.
                 if (textEnum == null || textEnum.Count() == 0)

@@ -12,8 +12,8 @@ using Utils = Prilafen.Framework.Utils;
 
 namespace Prilafen.Android
 {
-	public partial class Conversation : global::Android.Support.V4.App.Fragment, MentionsAdapter.IMentionsAdapterDelegate,
-															BubbleKeyboard.IBubbleKeyboardDelegate
+	public partial class Conversation : global::Android.Support.V4.App.Fragment, Conversation.MentionsAdapter.IMentionsAdapterDelegate,
+															Conversation.BubbleKeyboard.IBubbleKeyboardDelegate
 	{
 		private void ProcessNewMessageResult(Prilafen.NewMessageResultType resultType, ConversationStatus oldState)
 		{
@@ -445,6 +445,7 @@ namespace Prilafen.Android
 			Loading = 0,
 			Empty = 1,
 			Full = 2,
+			NotLoaded = 3,
 		}
 	}
 }

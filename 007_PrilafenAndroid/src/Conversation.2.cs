@@ -23,7 +23,7 @@ using Android.Gms.Location.Places;
 
 namespace Prilafen.Android
 {
-    public partial class Conversation : Fragment, MentionsAdapter.IMentionsAdapterDelegate, BubbleKeyboard.IBubbleKeyboardDelegate
+    public partial class Conversation : Fragment, Conversation.MentionsAdapter.IMentionsAdapterDelegate, Conversation.BubbleKeyboard.IBubbleKeyboardDelegate
     {
         /// <summary>
         /// Sends whatever is pending for the active chat: attached previews first, then the typed
@@ -314,7 +314,7 @@ namespace Prilafen.Android
         /// Syncs the open chat in the background. With wait set, it delays 1.5 s and gives up if
         /// the user has switched chats in the meantime.
         /// </summary>
-        private async void Sync(bool wait, bool force = false)
+        private async void Sync(bool wait = false, bool force = false)
         {
             if (ActiveVisualBubbleGroup == null)
             {
@@ -411,7 +411,7 @@ namespace Prilafen.Android
                 // Saves the now-empty selection, so a restart does not reopen the removed
                 // conversation.
                 CurrentConversationSetting.SaveSaved(ActiveVisualBubbleGroup);
-                ConversationLoad(null, false, true);
+                ConversationLoad((BubbleGroup)null, false, true);
             }
         }
 

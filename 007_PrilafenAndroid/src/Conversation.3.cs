@@ -199,25 +199,25 @@ namespace Prilafen.Android
                     Prilafen.NewMessageToggle = false;
                     ProcessNewMessageResult(Prilafen.NewMessageToggleResult);
                 } else if (Statics.NotificationState) {
-                    if (AndroidPlatform.Initialized) {
+                    if (Common.AndroidPlatform.Initialized) {
                         LoadNotificationConvo();
                     } else {
                         // When the platform is not ready yet, the load is deferred. Each handler
                         // unsubscribes itself after running, so it fires only once.
-                        AndroidPlatform.WhenInitialized += OnInitializedNotification;
+                        Common.AndroidPlatform.WhenInitialized += OnInitializedNotification;
                     }
                 } else if (Statics.OnceOffLoadConversation != null) {
-                    if (AndroidPlatform.Initialized) {
+                    if (Common.AndroidPlatform.Initialized) {
                         Statics.OnceOffLoadConversation(Prilafen);
                     }
                     // The one-off load is dropped even if the platform is not initialized, so it
                     // never runs.
                     Statics.OnceOffLoadConversation = null;
                 } else {
-                    if (AndroidPlatform.Initialized) {
+                    if (Common.AndroidPlatform.Initialized) {
                         LoadSavedConvo();
                     } else {
-                        AndroidPlatform.WhenInitialized += OnInitialized;
+                        Common.AndroidPlatform.WhenInitialized += OnInitialized;
                     }
                 }
             } catch (Exception e) {
@@ -261,10 +261,10 @@ namespace Prilafen.Android
                         }
                         // Unsubscribing happens on the UI thread after the load. The outer catch
                         // also unsubscribes when posting to the UI thread fails.
-                        AndroidPlatform.WhenInitialized -= OnInitializedNotification;
+                        Common.AndroidPlatform.WhenInitialized -= OnInitializedNotification;
                     });
             } catch {
-                AndroidPlatform.WhenInitialized -= OnInitializedNotification;
+                Common.AndroidPlatform.WhenInitialized -= OnInitializedNotification;
             }
         }
         void OnInitialized (object sender, EventArgs e) {
@@ -275,16 +275,16 @@ namespace Prilafen.Android
                         } catch (Exception ex) {
                             Utils.DebugPrint("Failed to load saved convo in on initialized: " + ex);
                         }
-                        AndroidPlatform.WhenInitialized -= OnInitialized;
+                        Common.AndroidPlatform.WhenInitialized -= OnInitialized;
                     });
             } catch {
-                AndroidPlatform.WhenInitialized -= OnInitialized;
+                Common.AndroidPlatform.WhenInitialized -= OnInitialized;
             }
         }
 
         public override void OnPause () {
             base.OnPause();
-            if (!AndroidPlatform.Initialized) {
+            if (!Common.AndroidPlatform.Initialized) {
                 return;
             }
             if (Statics.Settings.AutoKeyboard) {
@@ -367,7 +367,7 @@ namespace Prilafen.Android
                 });
             // Shows a loading state until the platform is initialized, and only when nothing has
             // loaded yet.
-            if (!AndroidPlatform.Initialized && ConvoStatus == ConversationStatus.NotLoaded) {
+            if (!Common.AndroidPlatform.Initialized && ConvoStatus == ConversationStatus.NotLoaded) {
                 SetConversationStatus(ConversationStatus.Loading);
             }
             _list.ItemLongClick += (sender, e) => {
@@ -532,7 +532,7 @@ namespace Prilafen.Android
         }
 
         string WriteContactToFile (ContactBubble bubble) {
-            var dirPath = Path.Combine(AndroidPlatform.GetPrilafenPublicStoragePath(), "Prilafen Contacts Share");
+            var dirPath = Path.Combine(Common.AndroidPlatform.GetPrilafenPublicStoragePath(), "Prilafen Contacts Share");
             if (!Directory.Exists(dirPath)) {
                 Directory.CreateDirectory(dirPath);
             }

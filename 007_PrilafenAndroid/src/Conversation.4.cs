@@ -31,6 +31,7 @@ using Prilafen.Framework.Bubbles;
 using Thought.vCards;
 using Uri = Android.Net.Uri;
 using TextAlignment = Android.Views.TextAlignment;
+using Service = Prilafen.Framework.Service;
 
 namespace Prilafen.Android
 {
@@ -323,7 +324,7 @@ namespace Prilafen.Android
 							// The generated destination can differ from the source name, for
 							// example when the name is taken, so the toast uses the final file
 							// name.
-							string destinationLocation = MediaManager.GeneratePrilafenFileLocation(AndroidPlatform.GetDownloadsPath, name);
+							string destinationLocation = MediaManager.GeneratePrilafenFileLocation(Common.AndroidPlatform.GetDownloadsPath, name);
 							name = Path.GetFileName(destinationLocation);
 							try
 							{
@@ -640,7 +641,7 @@ namespace Prilafen.Android
 			}
 		}
 
-		public void RemovePreviewAttach(BubbleGroup group, bool purgeMediaFiles)
+		public void RemovePreviewAttach(BubbleGroup group, bool purgeMediaFiles = false)
 		{
 			ConversationPreviewAttachHolder existingPreviewAttachHolder = _previewsAttach.FirstOrDefault(x => x.BubbleGroup == group);
 			if (existingPreviewAttachHolder != null)

@@ -27,7 +27,6 @@ using Object = Java.Lang.Object;
 using String = System.String;
 using Android.Support.V4.App;
 using Android.Support.V7.Widget;
-using Prilafen.Android.Common.SettingsFragments;
 using Xamarin.Forms.Platform.Android;
 using Android.Provider;
 using Android.Graphics.Drawables.Shapes;
@@ -37,7 +36,7 @@ namespace Prilafen.Android
 {
     public partial class Conversation : global::Android.Support.V4.App.Fragment, Conversation.MentionsAdapter.IMentionsAdapterDelegate, Conversation.BubbleKeyboard.IBubbleKeyboardDelegate
     {
-        public void ConversationLoad(BubbleGroup group, bool openConversations,
+        public void ConversationLoad(BubbleGroup group, bool openConversations = false,
             bool disableOpenConversations = false, bool persistSlidingMenuState = false)
         {
 
@@ -211,7 +210,7 @@ namespace Prilafen.Android
 			Statics.NotificationInService = false;
         }
 
-        public void ConversationLoad(string id, bool openConversations, bool killConversationsFilter, bool disableOpenConversations = false)
+        public void ConversationLoad(string id, bool openConversations = false, bool killConversationsFilter = false, bool disableOpenConversations = false)
         {
             var group = id != null ? BubbleGroupManager.Find(id) : null;
             // killConversationsFilter is not passed on.
@@ -422,7 +421,7 @@ namespace Prilafen.Android
         private void UpdateCustomKeyboard(BubbleGroup sendingGroup)
         {
             // The old keyboard is hidden without animation before the new properties apply.
-            BubbleKeyboard.HideCustomKeyboard(this, includingAnimation : false);
+            BubbleKeyboard.HideCustomKeyboard(this, false);
 
             VisualBubble previousBubble = null;
 
@@ -443,7 +442,7 @@ namespace Prilafen.Android
                 this,
                 sendingGroup, 
                 previousBubble, 
-                keyboardDelegate: this);
+                conversation: this);
         }
 
         private void UpdateMentions(BubbleGroup sendingGroup)

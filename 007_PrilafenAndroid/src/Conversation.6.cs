@@ -61,7 +61,7 @@ using Uri = System.Uri;
 namespace Prilafen.Android
 {
     public partial class Conversation : global::Android.Support.V4.App.Fragment,
-        MentionsAdapter.IMentionsAdapterDelegate,
+        Conversation.MentionsAdapter.IMentionsAdapterDelegate,
         Conversation.BubbleKeyboard.IBubbleKeyboardDelegate
     {
         /// <summary>
@@ -530,7 +530,7 @@ namespace Prilafen.Android
         /// </summary>
         private void CheckStates()
         {
-            if (AndroidPlatform.Initialized)
+            if (Common.AndroidPlatform.Initialized)
             {
                 if (Statics.Settings.HideEmojiKeyboard)
                 {

@@ -520,7 +520,7 @@ namespace Prilafen.Android
                                     if (Time.GetNowUnixTimestampMilliseconds() - conversation.ConvoAdapter.TimeSwapped < 3000)
                                     {
                                         // Wait some time to see if the bubbles appear in sequence
-                                        await Prilafen.Framework.Utils.Delay(2000);
+                                        await global::Prilafen.Framework.Utils.Delay(2000);
                                     }
                                     // The callback may resume off the UI thread after the delay,
                                     // so view changes are posted back to it.

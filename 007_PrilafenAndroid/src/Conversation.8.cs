@@ -17,7 +17,7 @@ using Service = Prilafen.Framework.Service;
 
 namespace Prilafen.Android
 {
-    public partial class Conversation: Fragment, MentionsAdapter.IMentionsAdapterDelegate, BubbleKeyboard.IBubbleKeyboardDelegate
+    public partial class Conversation: Fragment, Conversation.MentionsAdapter.IMentionsAdapterDelegate, Conversation.BubbleKeyboard.IBubbleKeyboardDelegate
     {
         public partial class ConversationAdapter: BaseAdapter<VisualBubble>
         {
@@ -54,7 +54,7 @@ namespace Prilafen.Android
                 {
                     // Taps that arrive before the platform has finished initializing are ignored
                     // rather than opening a dialog against state that is not ready.
-                    if (!AndroidPlatform.Initialized)
+                    if (!Common.AndroidPlatform.Initialized)
                         return;
 
                     // A unified group gets the group-level information dialog; any other group
@@ -188,15 +188,15 @@ namespace Prilafen.Android
                 private void SetType(Type t)
                 {
                     if (_bubble is ImageBubble image)
-                        image.ImageType = t;
+                        image.ImageType = t == Type.File ? ImageBubble.Type.Downloaded : ImageBubble.Type.Link;
                     else if (_bubble is VideoBubble video)
-                        video.VideoType = t;
+                        video.VideoType = t == Type.File ? VideoBubble.Type.Downloaded : VideoBubble.Type.Link;
                     else if (_bubble is AudioBubble audio)
-                        audio.AudioType = t;
+                        audio.AudioType = t == Type.File ? AudioBubble.Type.Saved : AudioBubble.Type.Unsaved;
                     else if (_bubble is FileBubble file)
-                        file.PathType = t;
+                        file.PathType = t == Type.File ? FileBubble.Type.Downloaded : FileBubble.Type.Linked;
                     else if (_bubble is StickerBubble sticker)
-                        sticker.StickerType = t;
+                        { } // a sticker's type tells its format, not where it is kept
                 }
 
                 /// <summary>
@@ -718,7 +718,7 @@ namespace Prilafen.Android
                 /// Defaults to the current time when none is given, and is always marked as a party
                 /// bubble.
                 /// </summary>
-                public PartyReadContainer(Service service = null, long? time = null): base(time ?? Time.GetNowUnixTimestamp(), BubbleDirection.Incoming, null, null, true, service, null, null) 
+                public PartyReadContainer(Service service = null, long? time = null): base(time ?? Framework.Time.GetNowUnixTimestamp(), BubbleDirection.Incoming, null, null, true, service, null, null) 
                 {}
 
                 public readonly List<PrilafenReadTime> ReadTimes = new List<PrilafenReadTime>();

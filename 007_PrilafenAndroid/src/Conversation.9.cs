@@ -388,7 +388,7 @@ namespace Prilafen.Android
 		            // against 200 density-scaled pixels. A zero or negative width or height falls
 		            // back to a 200 by 200 square.
 		            if (((ImageBubble) imageBubble).Width > 0 && ((ImageBubble) imageBubble).Height > 0)
-                        Prilafen.Android.Common.BubbleImageLoader.SetImageViewSize(imageBubbleIncomingHolder.MessagePhoto,
+                        global::Prilafen.Android.Common.BubbleImageLoader.SetImageViewSize(imageBubbleIncomingHolder.MessagePhoto,
                             scope.adapter.GetPixels(200), ((ImageBubble) imageBubble).Width,
                             ((ImageBubble) imageBubble).Height);
                     else

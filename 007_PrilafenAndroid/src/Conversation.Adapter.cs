@@ -2841,11 +2841,11 @@ namespace Prilafen.Android
                                 // group photo rather than a participant photo.
                                 if (readTime.ParticipantAddress != PrilafenReadTime.SingletonPartyParticipantAddress)
                                 {
-                                    MediaUtils.SetImageViewWithParticipantPhoto(group, readTime.ParticipantAddress, _context.Activity, imageView, setDefault: true);
+                                    MediaUtils.SetImageViewWithParticipantPhoto(group, readTime.ParticipantAddress, _context.Activity, imageView);
                                 }
                                 else
                                 {
-                                    MediaUtils.SetImageViewWithBubbleGroupPhoto(group, _context.Activity, imageView, setDefault: true);
+                                    MediaUtils.SetImageViewWithBubbleGroupPhoto(group, _context.Activity, imageView);
                                 }
 
                                 // An animation stored on the read time is played once and then
@@ -2989,11 +2989,11 @@ namespace Prilafen.Android
                                     // address. In a one-to-one chat it gets the photo of the chat.
                                     if (primary.IsParty)
                                     {
-                                        MediaUtils.SetImageViewWithParticipantPhoto(primary, action.Address, _context.Prilafen, addressImageView, setDefault: false);
+                                        MediaUtils.SetImageViewWithParticipantPhoto(primary, action.Address, _context.Prilafen, addressImageView);
                                     }
                                     else
                                     {
-                                        MediaUtils.SetImageViewWithBubbleGroupPhoto(primary, _context.Prilafen, addressImageView, setDefault: false);
+                                        MediaUtils.SetImageViewWithBubbleGroupPhoto(primary, _context.Prilafen, addressImageView);
                                     }
 
                                     // An animated drawable needs its callback set to the view, and

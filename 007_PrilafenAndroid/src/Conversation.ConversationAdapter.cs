@@ -562,7 +562,7 @@ namespace Prilafen.Android
 					BubbleGroupUpdater.UpdateUnknownPartyParticipant(group, bubble.ParticipantAddress,
 						() =>
 						{
-							bubble.Service.Conversation.InvalidateNames();
+							InvalidateNames();
 						});
 
 					name.Visibility = ViewStates.Gone;

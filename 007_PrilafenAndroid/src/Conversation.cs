@@ -24,18 +24,15 @@ using Android.Views.Accessibility;
 using Android.Views.InputMethods;
 using Android.Widget;
 
-using Prilafen.Android.Common.LocationPicker;
 using Prilafen.Framework;
 using Prilafen.Framework.Bots;
 using Prilafen.Framework.Bubbles;
 using Prilafen.Framework.Mobile;
 using Prilafen.Framework.Stickers;
 using Prilafen.Android.Common;
-using Prilafen.Android.Common.KeyboardAwareness;
 using Android.Support.Design.Widget;
 using Android.Support.V7.App;
 using Android.Support.V4.Content;
-using Prilafen.Android.Common.LinkPreview;
 using static Prilafen.Android.Common.AndroidUtils;
 using Android.Gms.Maps.Model;
 using Android.App.Assist;
@@ -46,12 +43,8 @@ using Android.Gms.Common.Apis;
 using Android.Gms.Location.Places.UI;
 using Android.Support.V7.Widget.Helper;
 using Uri = Android.Net.Uri;
-using Prilafen.Android.Common.Views.CacheFragment;
-using Prilafen.Android.Common.Views.LiveEditText;
-using Prilafen.Android.Common.Views.Platform.Helpers;
 using System.Runtime.CompilerServices;
 using Android.Views.Animations;
-using Prilafen.Android.Common.Compat.Views;
 using Action = System.Action;
 using Android.Gms.Location.Places;
 
@@ -264,7 +257,7 @@ namespace Prilafen.Android {
         }
 
         private bool PrilafenNotInitializedOrNullActiveBubbleGroup() {
-            if (!AndroidPlatform.Initialized) {
+            if (!Common.AndroidPlatform.Initialized) {
                 return true;
             }
 

@@ -1,8 +1,8 @@
 namespace Prilafen.Android
 {
     using global::Android.Graphics;
-    using Prilafen.Framework;
-    using Prilafen.Framework.Bubbles;
+    using global::Prilafen.Framework;
+    using global::Prilafen.Framework.Bubbles;
 
     /// <summary>
     /// A holder used to return the result of creating an attachment

@@ -325,7 +325,7 @@ namespace Prilafen.Android
                 fab.SetImageResource(Resource.Drawable.ic_build_48px);
                 fab.Click += (sender, e) =>
                 {
-                    if (AndroidPlatform.Initialized)
+                    if (Common.AndroidPlatform.Initialized)
                     {
                         Intent intent = new Intent(Prilafen, typeof(Settings));
                         intent.PutExtra("OpenPluginManager", true);
@@ -352,7 +352,7 @@ namespace Prilafen.Android
 
                 fab.Click += (sender, e) =>
                 {
-                    if (AndroidPlatform.Initialized)
+                    if (Common.AndroidPlatform.Initialized)
                     {
                         // A chat can only be started on a running service. Otherwise the user sees
                         // a notice with the service name put in place of "[service]".
@@ -608,7 +608,7 @@ namespace Prilafen.Android
             Prilafen?.RunOnUiThread(() =>
             {
                 UpdateConversationsAndStopLoadingProgressAndDisplayMergingConversationTipIfNeeded();
-                AndroidPlatform.WhenInitialized -= OnInitialized;
+                Common.AndroidPlatform.WhenInitialized -= OnInitialized;
             });
         }
 
@@ -625,14 +625,14 @@ namespace Prilafen.Android
 
             // If the platform is already up, the list loads at once. Otherwise a spinner shows
             // until WhenInitialized fires.
-            if (AndroidPlatform.Initialized)
+            if (Common.AndroidPlatform.Initialized)
             {
                 UpdateConversationsAndStopLoadingProgressAndDisplayMergingConversationTipIfNeeded();
             }
             else
             {
                 _loading.Visibility = ViewStates.Visible;
-                AndroidPlatform.WhenInitialized += OnInitialized;
+                Common.AndroidPlatform.WhenInitialized += OnInitialized;
             }
 
             ConvosAdapter = new ConversationsAdapter(this);
@@ -862,7 +862,7 @@ namespace Prilafen.Android
 
                 // The empty notice is shown only when the platform is up and no search is active,
                 // so an empty search result does not look like an empty inbox.
-                if (Count == 0 && _filter == null && AndroidPlatform.Initialized) _context._empty.Visibility = ViewStates.Visible;
+                if (Count == 0 && _filter == null && Common.AndroidPlatform.Initialized) _context._empty.Visibility = ViewStates.Visible;
                 else _context._empty.Visibility = ViewStates.Gone;
             }
 

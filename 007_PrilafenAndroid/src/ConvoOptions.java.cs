@@ -456,7 +456,7 @@ namespace Prilafen.Android
                                                                                                                                       SetNotificationLedSummary();
                                                                                                                                       _preferencesListAdapter.NotifyDataSetChanged();
                                                                                                                                       AndroidUtils.SetListViewHeightBasedOnChildren(_preferencesList);
-                                                                                                                                  });
+                                                                                                                                  }, true);
                               customColorDialog.Show();
                           }
             };

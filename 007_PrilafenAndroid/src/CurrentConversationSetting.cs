@@ -14,7 +14,7 @@ namespace Prilafen.Android
     {
         static string GetLocation()
         {
-            return Path.Combine(Prilafen.Framework.Platform.GetSettingsPath(), "CurrentConversation.txt");
+            return Path.Combine(global::Prilafen.Framework.Platform.GetSettingsPath(), "CurrentConversation.txt");
         }
 
         public static void Purge(global::Android.Content.Context c)
@@ -25,7 +25,7 @@ namespace Prilafen.Android
 
                 // The path here comes from the Android settings path for the given context, not
                 // GetLocation.
-                string location = Path.Combine(AndroidPlatform.GetSettingsPath(c), "CurrentConversation.txt");
+                string location = Path.Combine(Common.AndroidPlatform.GetSettingsPath(c), "CurrentConversation.txt");
                 if (File.Exists(location))
                 {
                     File.Delete(location);

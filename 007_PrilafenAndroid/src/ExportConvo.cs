@@ -6,6 +6,7 @@ using Prilafen.Android.Forms.ResX;
 using Prilafen.Framework;
 using Xamarin.Forms;
 using static Prilafen.Framework.BubbleGroupExport.Options;
+using Time = Prilafen.Framework.BubbleGroupExport.Options.Time;
 
 namespace Prilafen.Android
 {
@@ -25,7 +26,7 @@ namespace Prilafen.Android
         {
             // Set before BuildExportConvo reads any AppResources string, so every label and the
             // time-span matching strings share one culture.
-            AppResources.Culture = new CultureInfo(Platform.GetCurrentLocale());
+            AppResources.Culture = new CultureInfo(Framework.Platform.GetCurrentLocale());
             _group = group;
             Content = BuildExportConvo();
         }
@@ -276,7 +277,7 @@ namespace Prilafen.Android
             // so a stale path is not offered.
             exportFinishedShare.Clicked += (sender, e) =>
             {
-                Platform.ShareContent("application/zip", "file://" + _outputLocation);
+                Framework.Platform.ShareContent("application/zip", "file://" + _outputLocation);
             };
             exportFinishedLayout.Children.Add(exportFinishedText);
             exportFinishedLayout.Children.Add(exportFinishedShare);

@@ -14,7 +14,7 @@ using Android.Support.V7.Widget;
 
 using Prilafen.Framework;
 using Prilafen.Framework.Gifs;
-using static Prilafen.Android.Common.AndroidUtils;
+using Prilafen.Android.Common;
 
 namespace Prilafen.Android
 {

@@ -19,6 +19,7 @@ using Android.Views.InputMethods;
 using Android.Preferences;
 using Prilafen.Framework;
 using Prilafen.Framework.Gifs;
+using Service = Prilafen.Framework.Service;
 
 namespace Prilafen.Android
 {

@@ -38,7 +38,7 @@ namespace Prilafen.Android
 
 			SupportActionBar.SetDisplayHomeAsUpEnabled(true);
 
-			this.SetActionBarColorIfNotAndroidL(setStatusBar: true);
+			this.SetActionBarColorIfNotAndroidL(true);
 
 			_list = FindViewById<RecyclerView>(Resource.Id.list);
 			_list.HasFixedSize = true;
@@ -160,8 +160,8 @@ namespace Prilafen.Android
 				}
 				else if (sh != null)
 				{
-					sh.SocialMediaContainer.HorizontalSpacing = 10.GetPixels(sh.SocialMediaContainer.Context);
-					sh.SocialMediaContainer.VerticalSpacing = 10.GetPixels(sh.SocialMediaContainer.Context);
+					sh.SocialMediaContainer.HorizontalSpacing = MediaUtils.GetPixels(sh.SocialMediaContainer.Context, 10);
+					sh.SocialMediaContainer.VerticalSpacing = MediaUtils.GetPixels(sh.SocialMediaContainer.Context, 10);
 
 					// Each child of the social-media container is assumed to be a ViewGroup whose
 					// first child is the clickable icon.

@@ -22,7 +22,7 @@ namespace Prilafen.Android
 	/// Lets keyboards commit GIF/PNG/JPEG content. The content is copied to a local media file and
 	/// sent to the chat that was active at commit time.
 	/// </summary>
-	public class ImageKeyboardEditText : Prilafen.Android.Common.EmojiEditText.IOnCreateInputConnection
+	public class ImageKeyboardEditText : global::Prilafen.Android.Common.EmojiEditText.IOnCreateInputConnection
 	{
 		const string TAG = "[ImageKeyboardEditText]";
 

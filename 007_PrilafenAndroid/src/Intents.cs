@@ -16,6 +16,7 @@ using Prilafen.Framework;
 using Prilafen.Framework.Bubbles;
 using Prilafen.Framework.Text.Android;
 using Thought.vCards;
+using Service = Prilafen.Framework.Service;
 
 namespace Prilafen.Android
 {

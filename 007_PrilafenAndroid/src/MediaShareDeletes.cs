@@ -24,7 +24,7 @@ namespace Prilafen.Android
 
 		private static string GetLocation()
 		{
-			return Path.Combine(Prilafen.Framework.Platform.GetDatabasePath(), "MediaShareDeletes.db");
+			return Path.Combine(global::Prilafen.Framework.Platform.GetDatabasePath(), "MediaShareDeletes.db");
 		}
 
 		public static void Add(string path)
@@ -89,7 +89,7 @@ namespace Prilafen.Android
 						});
 		}
 
-		public static void Remove(string[] paths, bool purgeMediaFiles)
+		public static void Remove(string[] paths, bool purgeMediaFiles = false)
 		{
 			lock (_lock)
 			{

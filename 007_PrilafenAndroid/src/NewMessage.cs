@@ -37,7 +37,7 @@ using Service = Prilafen.Framework.Service;
 namespace Prilafen.Android
 {
     [Activity(Theme = "@style/Prilafen.DarkActionBar.Light", ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize)]
-    public class NewMessage : AppCompatActivity
+    public partial class NewMessage : AppCompatActivity
     {
         public const int IntentForward = 3739;
         public const int IntentAddParticipant = 3849;

@@ -28,7 +28,7 @@ namespace Prilafen.Android
         {
             // The resource culture is set before InitializeComponent and Title, so every
             // AppResources lookup on this page uses the platform locale.
-            AppResources.Culture = new System.Globalization.CultureInfo(Platform.GetCurrentLocale());
+            AppResources.Culture = new System.Globalization.CultureInfo(Framework.Platform.GetCurrentLocale());
             InitializeComponent();
             this.Title = AppResources.PartyOptionsSettingsTitle;
             _service = service;

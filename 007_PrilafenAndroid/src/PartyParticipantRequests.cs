@@ -12,6 +12,7 @@ using Android.Widget;
 using Prilafen.Android.Common;
 using Prilafen.Framework;
 using Prilafen.Framework.Bots;
+using Service = Prilafen.Framework.Service;
 
 namespace Prilafen.Android
 {

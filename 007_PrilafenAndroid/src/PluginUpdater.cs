@@ -378,8 +378,8 @@ namespace Prilafen.Android {
 			finalPluginLocation = path;
 			success = true;
 
-			AndroidAnalytics.SendPluginEvent(Prilafen.Framework.Analytics.EventAction.Installed, Prilafen.Framework.Analytics.EventCategory.Settings, plugin.Name);
-			AndroidAnalytics.SendServiceEvent(Prilafen.Framework.Analytics.EventAction.Added, Prilafen.Framework.Analytics.EventCategory.Network, plugin);
+			AndroidAnalytics.SendPluginEvent(global::Prilafen.Framework.Analytics.EventAction.Installed, global::Prilafen.Framework.Analytics.EventCategory.Settings, plugin.Name);
+			AndroidAnalytics.SendServiceEvent(global::Prilafen.Framework.Analytics.EventAction.Added, global::Prilafen.Framework.Analytics.EventCategory.Network, plugin);
 
 			if (closeSuccessName != null)
 				onboardingClose.Text = closeSuccessName;

@@ -83,7 +83,7 @@ namespace Prilafen.Android
 
 		public bool Check ()
 		{
-			if (!AndroidPlatform.Initialized) {
+			if (!Common.AndroidPlatform.Initialized) {
 				return false;
 			}
 

@@ -53,11 +53,11 @@ namespace Prilafen.Android
                 }
             }
 
-            Prilafen.Android.Common.PrilafenNotificationChannel.CreateAlertsNotificationChannel(this);
+            global::Prilafen.Android.Common.PrilafenNotificationChannel.CreateAlertsNotificationChannel(this);
 
             // Without storage access, the framework is not started, but notification channels
             // already exist.
-            if (!Prilafen.Android.Common.Permissions.HasStoragePermission(this))
+            if (!global::Prilafen.Android.Common.Permissions.HasStoragePermission(this))
                 return;
 
             if (!PreInitializedDispatched)
@@ -65,7 +65,7 @@ namespace Prilafen.Android
                 // The flag is set before awaiting and is never reset, so preinitialization starts
                 // at most once per process, even if it fails.
                 PreInitializedDispatched = true;
-                var ret = Prilafen.Framework.Statics.PreInitialize(this.ApplicationContext);
+                var ret = global::Prilafen.Framework.Statics.PreInitialize(this.ApplicationContext);
                 // A null task counts as success. A false result throws from this async void
                 // method, which crashes the app and runs the purge handler.
                 if (ret == null || await ret)
@@ -93,7 +93,7 @@ namespace Prilafen.Android
             // rethrown.
             try
             {
-                var path = System.IO.Path.Combine(Prilafen.Android.Common.AndroidPlatform.GetPrilafenPath(c), "database", "thumbnailcache");
+                var path = System.IO.Path.Combine(global::Prilafen.Android.Common.AndroidPlatform.GetPrilafenPath(c), "database", "thumbnailcache");
                 if (System.IO.Directory.Exists(path))
                 {
                     System.IO.Directory.Delete(path, true);
@@ -116,7 +116,7 @@ namespace Prilafen.Android
 
             try
             {
-                Prilafen.Framework.Statics.Deinitialize();
+                global::Prilafen.Framework.Statics.Deinitialize();
             }
             catch (System.Exception x)
             {

@@ -14,7 +14,7 @@ using Service = Prilafen.Framework.Service;
 
 namespace Prilafen.Android
 {
-	public static class PrilafenExtensions
+	public static partial class PrilafenExtensions
 	{
 		private static readonly int _emojiSize = -1;
 
@@ -94,7 +94,7 @@ namespace Prilafen.Android
 			// Shared tap action for mentions. It does nothing until the platform is initialized,
 			// or when no dialog can be built for the address.
 			var setting = new System.Action<string> ((address) => {
-				if (!AndroidPlatform.Initialized)
+				if (!Common.AndroidPlatform.Initialized)
 					return;
 
 				var ui = UserInformation.CreateDialog (markupActivity, markupService, address);

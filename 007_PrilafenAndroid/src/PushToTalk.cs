@@ -18,6 +18,7 @@ using Android.Graphics;
 using Android.Graphics.Drawables;
 using Android.Views.Animations;
 using Prilafen.Android.Common;
+using Orientation = Android.Widget.Orientation;
 using Android.Graphics.Drawables.Shapes;
 using Android.Animation;
 using Android.Hardware.Display;
@@ -246,7 +247,7 @@ namespace Prilafen.Android
                 // Releases the prepared recorder without sending anything.
                 StopRecording(false, false);
 
-                Common.Tooltip.Show("PTT", _pttButton, this.Resources.GetString(libPrilafenAndroid.Resource.String.ptt_failed));
+                Common.Tooltip.Show("PTT", _pttButton, this.Resources.GetString(Resource.String.ptt_failed));
                 return false;
             }
 
@@ -420,7 +421,7 @@ namespace Prilafen.Android
             var textView = new TextView(context);
             textView.Text = Context.Resources.GetString(Resource.String.slide_to_cancel);
 
-            if (AppCompatDelegate.DefaultNightMode == AppCompatDelegate.NightYes)
+            if (AppCompatDelegate.DefaultNightMode == AppCompatDelegate.ModeNightYes)
             {
                 textView.SetTextColor(this.Resources.GetColor(Resource.Color.grayTextColor));
             }

@@ -482,6 +482,7 @@ namespace Prilafen.Android
 
 		public partial class String
 		{
+			public const int ptt_failed = 0x7f092300;
 			public const int AddStickerPackMenuOption = 2131297177;
 			public const int AddedStickerPackMenuOption = 2131297178;
 			public const int ArchivedStickerPacksNotFoundTextKey = 2131297179;

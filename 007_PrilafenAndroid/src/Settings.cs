@@ -56,7 +56,7 @@ namespace Prilafen.Android
             // When the platform is not ready, the activity closes right after base.OnCreate and
             // before any view is built, so nothing below ever touches uninitialised framework
             // state.
-            if (!AndroidPlatform.Initialized || !Platform.Ready)
+            if (!Common.AndroidPlatform.Initialized || !Platform.Ready)
             {
                 Finish();
                 return;
@@ -226,7 +226,7 @@ namespace Prilafen.Android
 			alert.SetMessage(Resource.String.enable_public_storage_dialog_message);
 			alert.SetPositiveButton(Resource.String.dialog_ok, delegate
 			{
-				AndroidPlatform.SetPublicStorage(activity, isChecked);
+				Common.AndroidPlatform.SetPublicStorage(activity, isChecked);
 				PrilafenApp.Restart(activity);
 			});
 

@@ -25,10 +25,11 @@ namespace Prilafen.Android
 
 	using Java.IO;
 
-	using Prilafen.Android.Common;
-	using Prilafen.Framework;
+	using global::Prilafen.Android.Common;
+	using global::Prilafen.Framework;
 	using File = Java.IO.File;
 	using Path = System.IO.Path;
+	using Service = global::Prilafen.Framework.Service;
 	using Thread = System.Threading.Thread;
 	using Uri = global::Android.Net.Uri;
 	using AlertDialog = global::Android.Support.V7.App.AlertDialog;
@@ -93,7 +94,7 @@ namespace Prilafen.Android
 		{
 			base.OnResume();
 
-			AndroidAnalytics.SendScreenName(Prilafen.Framework.Analytics.ScreenName.SettingsBackup);
+			AndroidAnalytics.SendScreenName(global::Prilafen.Framework.Analytics.ScreenName.SettingsBackup);
 		}
 
 		private Location ConvertLocationIndex(int index)
@@ -300,7 +301,7 @@ namespace Prilafen.Android
 				// Services are aborted before the data directory is emptied so none of them writes
 				// into it while files are deleted. The process is then killed, and the app starts
 				// with empty data on its next launch.
-				Empty(new DirectoryInfo(AndroidPlatform.GetPrilafenPath(c)));
+				Empty(new DirectoryInfo(Common.AndroidPlatform.GetPrilafenPath(c)));
 				global::Android.OS.Process.KillProcess(global::Android.OS.Process.MyPid());
 				Java.Lang.JavaSystem.Exit(0);
 				System.Environment.Exit(0);

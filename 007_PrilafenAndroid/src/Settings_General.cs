@@ -47,7 +47,7 @@ namespace Prilafen.Android
 				_autoDownload.Checked = Settings._generalSettings.AutoDownload;
 				_disableNoMedias.Checked = Settings._generalSettings.DisableNoMedias;
 				_disableLogging.Checked = Settings._generalSettings.Logging;
-				_saveToPublicStorage.Checked = AndroidPlatform.IsUsingPublicStorage(Activity);
+				_saveToPublicStorage.Checked = Common.AndroidPlatform.IsUsingPublicStorage(Activity);
 				_foreground.Checked = ForegroundServiceSetting.GetEnabled(Activity);
 				_lowReceptionBackoff.Checked = Settings._generalSettings.LowReceptionBackoff;
 				_darkMode.Checked = AppCompatDelegate.DefaultNightMode == AppCompatDelegate.ModeNightYes;

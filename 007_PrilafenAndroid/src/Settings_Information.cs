@@ -38,7 +38,7 @@ namespace Prilafen.Android
 					{
 						if (Settings._generalSettings.Logging)
 						{
-							var path = Path.Combine(AndroidPlatform.GetPublicStoragePath(), "PrilafenDebug.txt");
+							var path = Path.Combine(Common.AndroidPlatform.GetPublicStoragePath(), "PrilafenDebug.txt");
 
 							// Any earlier copy is deleted first because File.Copy without
 							// overwrite throws if the target already exists.

@@ -856,10 +856,10 @@ namespace Prilafen.Android
                                 lock (_serviceStickerPacksDatabaseLock)
                                 {
                                     // Create database access.
-                                    using (SqlDatabase<ServiceStickerPacksEntry> serviceStickerPacksDatabase = new SqlDatabase<ServiceStickerPacksEntry>(_serviceStickerPacksDatabaseLocation))
+                                    using (SqlDatabase<ServiceStickerPacksEntry> serviceStickerPacksDatabaseUpdate = new SqlDatabase<ServiceStickerPacksEntry>(_serviceStickerPacksDatabaseLocation))
                                     {
                                         // Update the database.
-                                        serviceStickerPacksDatabase.Update(serviceStickerPacksEntry);
+                                        serviceStickerPacksDatabaseUpdate.Update(serviceStickerPacksEntry);
                                     }
                                 }
 

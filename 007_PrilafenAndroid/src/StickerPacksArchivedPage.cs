@@ -86,7 +86,7 @@ namespace Prilafen.Android
                     // before custom icons are attached to them.
                     NotifyDataSetChanged();
 
-                    var jellyfishResName = _context.Resources.GetResourceEntryName(Prilafen.Android.Resource.Mipmap.nonexistent_service);
+                    var jellyfishResName = _context.Resources.GetResourceEntryName(global::Prilafen.Android.Resource.Mipmap.nonexistent_service);
                     Action<Exception> loadServiceIconFailure = exception =>
                     {
                         Utils.DebugPrint("Image Loading Error Response", $"NotifyAndUpdateIcons exception getting sticker: {exception}");
@@ -110,7 +110,7 @@ namespace Prilafen.Android
 
                             // A fresh tab view is inflated per tab on every call, replacing any
                             // custom view set previously.
-                            var icon = inflater.Inflate(Prilafen.Android.Resource.Layout.StickerPacksTabTemplate, null).FindViewById<SimpleDraweeView>(Prilafen.Android.Resource.Id.socialNetworkTabImageView);
+                            var icon = inflater.Inflate(global::Prilafen.Android.Resource.Layout.StickerPacksTabTemplate, null).FindViewById<SimpleDraweeView>(global::Prilafen.Android.Resource.Id.socialNetworkTabImageView);
                             var service = ServiceManager.GetByName(pageInfo.ServiceName);
 
                             if (service != null)
@@ -167,10 +167,10 @@ namespace Prilafen.Android
                     Utils.DebugPrint(TAG, "OnCreateView stickerPacksPageHelper is null in StickerPacksArchivedPage.");
                 }
 
-                var view = inflater.Inflate(Prilafen.Android.Resource.Layout.StickerPacksArchivedPageContent, container, false);
-                var archivedStickerPacksNotFound = view.FindViewById<TextView>(Prilafen.Android.Resource.Id.archivedStickerPacksNotFoundText);
+                var view = inflater.Inflate(global::Prilafen.Android.Resource.Layout.StickerPacksArchivedPageContent, container, false);
+                var archivedStickerPacksNotFound = view.FindViewById<TextView>(global::Prilafen.Android.Resource.Id.archivedStickerPacksNotFoundText);
 
-                var archivedStickersView = view.FindViewById<RecyclerView>(Prilafen.Android.Resource.Id.archivedStickersView);
+                var archivedStickersView = view.FindViewById<RecyclerView>(global::Prilafen.Android.Resource.Id.archivedStickersView);
                 // The "not found" text is set only when the pack list exists and holds no archived
                 // entries; a null list leaves the text view as the layout defines it.
                 if (_archivedPageInfo.ServiceStickerPacks != null && _archivedPageInfo.ServiceStickerPacks.StickerPacks != null)
@@ -178,7 +178,7 @@ namespace Prilafen.Android
                     var count = _archivedPageInfo.ServiceStickerPacks.StickerPacks.Where(x => x.Archived).Count();
                     if (count == 0)
                     {
-                        archivedStickerPacksNotFound.Text = Resources.GetString(Prilafen.Android.Resource.String.ArchivedStickerPacksNotFoundTextKey);
+                        archivedStickerPacksNotFound.Text = Resources.GetString(global::Prilafen.Android.Resource.String.ArchivedStickerPacksNotFoundTextKey);
                     }
                 }
 
@@ -193,7 +193,7 @@ namespace Prilafen.Android
                 var dividerItemDecoration = new DividerItemDecoration(Activity, layoutManager.Orientation);
                 archivedStickersView.AddItemDecoration(dividerItemDecoration);
 
-                var stickersAttributionLogo = view.FindViewById<ImageView>(Prilafen.Android.Resource.Id.stickersAttributionLogoImageView);
+                var stickersAttributionLogo = view.FindViewById<ImageView>(global::Prilafen.Android.Resource.Id.stickersAttributionLogoImageView);
                 var service = ServiceManager.GetByName(_archivedPageInfo.ServiceName);
                 if (service == null)
                 {
@@ -278,16 +278,16 @@ namespace Prilafen.Android
 
             public override RecyclerView.ViewHolder OnCreateViewHolder(ViewGroup parent, int viewType)
             {
-                var itemView = LayoutInflater.From(parent.Context).Inflate(Prilafen.Android.Resource.Layout.StickerPacksArchivedEntry, parent, false);
+                var itemView = LayoutInflater.From(parent.Context).Inflate(global::Prilafen.Android.Resource.Layout.StickerPacksArchivedEntry, parent, false);
                 var vh = new ArchivedStickerViewHolder(itemView);
                 // The unarchive button is made visible only when the holder is created; a click
                 // hides it and rebinding does not restore it, so a recycled holder may show a row
                 // with no button.
                 vh.UnarchiveButton.Visibility = ViewStates.Visible;
-                vh.UnarchiveButton.Text = parent.Context.Resources.GetString(Prilafen.Android.Resource.String.StickerPackUnarchive);
+                vh.UnarchiveButton.Text = parent.Context.Resources.GetString(global::Prilafen.Android.Resource.String.StickerPackUnarchive);
                 if (AppCompatDelegate.DefaultNightMode == AppCompatDelegate.ModeNightYes)
                 {
-                    vh.UnarchiveButton.SetBackgroundResource(Prilafen.Android.Resource.Drawable.main_button_background_dark);
+                    vh.UnarchiveButton.SetBackgroundResource(global::Prilafen.Android.Resource.Drawable.main_button_background_dark);
                 }
 
                 return vh;
@@ -394,12 +394,12 @@ namespace Prilafen.Android
 
                 public ArchivedStickerViewHolder(View itemView) : base(itemView)
                 {
-                    ReorderHandle = itemView.FindViewById<ImageView>(Prilafen.Android.Resource.Id.reorderStickerPackView);
-                    Title = itemView.FindViewById<TextView>(Prilafen.Android.Resource.Id.stickerPackTitle);
-                    Count = itemView.FindViewById<TextView>(Prilafen.Android.Resource.Id.stickerPackCount);
-                    UnarchiveButton = itemView.FindViewById<Button>(Prilafen.Android.Resource.Id.stickerPackUnarchive);
-                    Checkmark = itemView.FindViewById<ImageView>(Prilafen.Android.Resource.Id.stickerPackSelectedView);
-                    Image = itemView.FindViewById<SimpleDraweeView>(Prilafen.Android.Resource.Id.stickerPackThumb);
+                    ReorderHandle = itemView.FindViewById<ImageView>(global::Prilafen.Android.Resource.Id.reorderStickerPackView);
+                    Title = itemView.FindViewById<TextView>(global::Prilafen.Android.Resource.Id.stickerPackTitle);
+                    Count = itemView.FindViewById<TextView>(global::Prilafen.Android.Resource.Id.stickerPackCount);
+                    UnarchiveButton = itemView.FindViewById<Button>(global::Prilafen.Android.Resource.Id.stickerPackUnarchive);
+                    Checkmark = itemView.FindViewById<ImageView>(global::Prilafen.Android.Resource.Id.stickerPackSelectedView);
+                    Image = itemView.FindViewById<SimpleDraweeView>(global::Prilafen.Android.Resource.Id.stickerPackThumb);
                 }
             }
         }
@@ -433,7 +433,7 @@ namespace Prilafen.Android
             {
                 var view = base.OnCreateView(inflater, container, savedInstanceState);
 
-                var unarchiveMenuItem = _toolbar.Menu.Add(Menu.None, MENU_OPTION_UNARCHIVE_STICKER_PACK, Menu.First, Resources.GetString(Prilafen.Android.Resource.String.StickerPackUnarchive));
+                var unarchiveMenuItem = _toolbar.Menu.Add(Menu.None, MENU_OPTION_UNARCHIVE_STICKER_PACK, Menu.First, Resources.GetString(global::Prilafen.Android.Resource.String.StickerPackUnarchive));
                 unarchiveMenuItem.SetShowAsAction(ShowAsAction.Always);
                 unarchiveMenuItem.SetOnMenuItemClickListener(new AndroidUtils.MenuItemClick(() => {
                     ProgressDialog unarchiveProgressDialog;
@@ -522,7 +522,7 @@ namespace Prilafen.Android
                 {
                     var count = deltaResult.StickerPacks.Count;
                 }
-            }, fromCache: false);
+            }, false);
         }
 
         public override bool OnOptionsItemSelected(IMenuItem item)

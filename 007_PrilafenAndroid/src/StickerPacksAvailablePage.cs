@@ -328,7 +328,7 @@ namespace Prilafen.Android
 
                             View tabView = inflater.Inflate(Resource.Layout.availabletabview, null);
                             SimpleDraweeView tabViewIcon = tabView.FindViewById<SimpleDraweeView>(Resource.Id.tabViewIcon);
-                            Prilafen.Framework.Service tabService = ServiceManager.GetByName(pageInfo.ServiceName);
+                            global::Prilafen.Framework.Service tabService = ServiceManager.GetByName(pageInfo.ServiceName);
 
                             if (tabService != null)
                             {
@@ -425,7 +425,7 @@ namespace Prilafen.Android
 
                 ImageView stickersAttributionLogo = view.FindViewById<ImageView>(Resource.Id.stickersAttributionLogo);
 
-                Prilafen.Framework.Service tabService = ServiceManager.GetByName(_availablePageInfo.ServiceName);
+                global::Prilafen.Framework.Service tabService = ServiceManager.GetByName(_availablePageInfo.ServiceName);
 
                 // Without a matching service there is no attribution logo to request. The list is
                 // still returned, and the logo keeps its default visibility from the layout.

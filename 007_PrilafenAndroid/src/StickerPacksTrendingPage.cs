@@ -24,6 +24,7 @@ using System.Threading;
 using Android.Content;
 using Android.Preferences;
 using static ProtoBuf.Serializer;
+using Service = Prilafen.Framework.Service;
 
 namespace Prilafen.Android
 {
@@ -319,7 +320,7 @@ namespace Prilafen.Android
 
 				// The button switches to the checkmark before the install starts, and stays that
 				// way even if the install fails; only the error toast reports a failure.
-				vh.AddButton.SetOnClickListener(new Prilafen.Android.Common.AndroidUtils.ButtonClicked(() => {
+				vh.AddButton.SetOnClickListener(new global::Prilafen.Android.Common.AndroidUtils.ButtonClicked(() => {
 					vh.AddButton.Clickable = false;
 					vh.AddButton.Visibility = ViewStates.Gone;
 					vh.Checkmark.Visibility = ViewStates.Visible;
@@ -358,7 +359,7 @@ namespace Prilafen.Android
 					});
 				}));
 
-				vh.ItemView.SetOnClickListener(new Prilafen.Android.Common.AndroidUtils.ButtonClicked(() => {
+				vh.ItemView.SetOnClickListener(new global::Prilafen.Android.Common.AndroidUtils.ButtonClicked(() => {
 					// The sticker pack is serialized into the sheet's arguments, so the sheet
 					// works on a copy and reports changes back through its refresh callback.
 					var modal = TrendingBottomSheetDialogFragment.NewInstance(StickerManager.StickerPackType.Trending, stickerPack);
@@ -459,7 +460,7 @@ namespace Prilafen.Android
 				if(_stickerPack.Installed)
 					installItem.SetTitle(Resources.GetString(Resource.String.AddedStickerPackMenuOption));
 				installItem.SetShowAsAction(ShowAsAction.Always);
-				installItem.SetOnMenuItemClickListener(new Prilafen.Android.Common.AndroidUtils.MenuItemClick(() => {
+				installItem.SetOnMenuItemClickListener(new global::Prilafen.Android.Common.AndroidUtils.MenuItemClick(() => {
 					ProgressDialog installProgressDialog = null;
 					if(AppCompatDelegate.DefaultNightMode == (int)AppCompatDelegate.ModeNightYes)
 					{

@@ -239,7 +239,7 @@ namespace Prilafen.Android
 
 			collapsingToolbarLayout.SetTitle(_stickerPack.Title);
 
-			Prilafen.Framework.Service service = ServiceManager.GetByName(_stickerPack.ServiceName);
+			global::Prilafen.Framework.Service service = ServiceManager.GetByName(_stickerPack.ServiceName);
 
 			// An unknown service returns early, so the attribution logo stays as inflated and the
 			// toolbar keeps its layout colours.

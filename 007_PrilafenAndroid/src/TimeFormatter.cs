@@ -82,7 +82,7 @@ namespace Prilafen.Android
 
 		public static string UnixToWeekTime(Context context, long unixTime)
 		{
-			var dtDateTime = Prilafen.Framework.Time.Epoch;
+			var dtDateTime = global::Prilafen.Framework.Time.Epoch;
 			dtDateTime = dtDateTime.AddSeconds(Convert.ToDouble(unixTime));
 			DateTime lastSeenTime = dtDateTime.ToLocalTime();
 
@@ -100,7 +100,7 @@ namespace Prilafen.Android
 		/// </summary>
 		public string GetLastSeenDisplayTime(long unixTime)
 		{
-			var dtDateTime = Prilafen.Framework.Time.Epoch;
+			var dtDateTime = global::Prilafen.Framework.Time.Epoch;
 			dtDateTime = dtDateTime.AddSeconds(Convert.ToDouble(unixTime));
 			DateTime lastSeenTime = dtDateTime.ToLocalTime();
 
@@ -178,7 +178,7 @@ namespace Prilafen.Android
 				return (int)((now - unixTime) / 60) + "m";
 			}
 
-			var dtDateTime = Prilafen.Framework.Time.Epoch;
+			var dtDateTime = global::Prilafen.Framework.Time.Epoch;
 			dtDateTime = dtDateTime.AddSeconds(Convert.ToDouble(unixTime));
 			DateTime lastSeenTime = dtDateTime.ToLocalTime();
 

@@ -19,6 +19,7 @@ using Prilafen.Framework.Bubbles;
 using Prilafen.Framework.Text.Android;
 using GenericImageLoader = Prilafen.Android.Common.GenericImageLoader;
 using AlertDialog = Android.Support.V7.App.AlertDialog;
+using Service = Prilafen.Framework.Service;
 
 namespace Prilafen.Android
 {

@@ -60,7 +60,7 @@ namespace Prilafen.Android
 			SetContentView(Resource.Layout.WhatsNew);
 			SupportActionBar.SetDisplayHomeAsUpEnabled(true);
 
-			this.SetActionBarColorIfNotAndroidL(setStatusBar: true);
+			this.SetActionBarColorIfNotAndroidL(true);
 
 			// Slides are built before FindViews and HookViews, which size the progress dots and
 			// the pager from this array.

@@ -62,7 +62,7 @@ namespace Prilafen.Android.Common
         /// or night theme resource. On API 21 and later it only sets the flag that lets the window
         /// draw the system bar backgrounds; primary and primaryDark are not used there.
         /// </summary>
-        public static void SetActionBarColorIfNotAndroidL(AppCompatActivity activity, bool falseTrue = true, Color? primary = null, Color? primaryDark = null)
+        public static void SetActionBarColorIfNotAndroidL(this AppCompatActivity activity, bool falseTrue = true, Color? primary = null, Color? primaryDark = null)
         {
             if ((int) Build.VERSION.SdkInt <= 20)
             {

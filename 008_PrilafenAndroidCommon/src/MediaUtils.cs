@@ -749,7 +749,11 @@ namespace Prilafen.Android.Common
 		{
 			Small,
 			Large,
-			Fab
+			Fab,
+			MediumSmall = Small,
+			Size32 = Small,
+			MEDIUM = Small,
+			Thumbnail = Large
 		}
 
 		private static readonly List<Tuple<string, Bitmap>> SmallIconCache = new List<Tuple<string, Bitmap>>();
@@ -1016,7 +1020,7 @@ namespace Prilafen.Android.Common
 			}
 		}
 
-		public static void SetServiceIconSync(ImageView view, Service service, ServiceIconSize size)
+		public static void SetServiceIconSync(ImageView view, Service service, ServiceIconSize size = ServiceIconSize.Fab)
 		{
 			Bitmap bmp = GetServiceIcon(service, size);
 
@@ -1029,7 +1033,7 @@ namespace Prilafen.Android.Common
 			SetServiceIcon(view, service, bmp, null, false);
 		}
 
-		public static void SetServiceIcon(ImageView view, Service service, ServiceIconSize size, ListView listView,
+		public static void SetServiceIcon(ImageView view, Service service, ServiceIconSize size, ListView listView = null,
 			bool async = false)
 		{
 			Bitmap bitmap = GetServiceIcon(service, size);

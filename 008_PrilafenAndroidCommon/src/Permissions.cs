@@ -79,7 +79,11 @@ namespace Prilafen.Android.Common
             Camera,
             Contacts,
             Location,
-            Telephone
+            Telephone,
+            VoiceRecording = Microphone,
+            ReadContact = Contacts,
+            PhoneBook = Contacts,
+            CallPhone = Telephone
         }
     }
 }

@@ -23,6 +23,7 @@ namespace Prilafen.Android.Common
             None,
             Conversation,
             Service,
+            Sms,
             Global
         }
 

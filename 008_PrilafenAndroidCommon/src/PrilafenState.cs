@@ -27,7 +27,9 @@ namespace Prilafen.Android.Common
 			OnboardingStart,
 			OnboardingNew,
 			OnboardingFinished,
-			LaunchServiceSettings
+			LaunchServiceSettings,
+			SettingsRestored,
+			ServiceDelayedActivationAfterRestart
 		}
 
 		public static class LegalTimestamp

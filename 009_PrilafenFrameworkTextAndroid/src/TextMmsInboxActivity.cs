@@ -14,12 +14,10 @@ namespace Prilafen.Framework.Text.Android
     using global::Android.Views;
     using global::Android.Widget;
 
-    using Binding;
     using Com.Prilafen.Googlemmswrapper;
 
     using Prilafen.Android.Common;
     using static Prilafen.Android.Common.AndroidUtils;
-    using Prilafen.Framework.Utilities.Android.Mobile;
 
     using AlertDialog = global::Android.Support.V7.App.AlertDialog;
 
@@ -100,7 +98,8 @@ namespace Prilafen.Framework.Text.Android
             // The same lock guards every read and write of the inbox store and of _mmss.
             lock (MmsHandler.MmsInboxLock)
             {
-                using var index = new SqlDatabase<DownloadFailedMms>(MmsHandler.GetMmsInboxLocation(this));
+                using (var index = new SqlDatabase<DownloadFailedMms>(MmsHandler.GetMmsInboxLocation(this)))
+                {
 
                 // Holders start with Downloading false; items already in _mmss keep their own
                 // holders, so a retry in progress keeps its state.
@@ -119,6 +118,7 @@ namespace Prilafen.Framework.Text.Android
                         if (item != null)
                             _mmss.Add(item);
                     }
+                }
             }
 
             // The receiver reaches this screen only through these static hooks, and OnDestroy
@@ -142,7 +142,8 @@ namespace Prilafen.Framework.Text.Android
         {
             lock (MmsHandler.MmsInboxLock)
             {
-                using var index = new SqlDatabase<DownloadFailedMms>(MmsHandler.GetMmsInboxLocation(this));
+                using (var index = new SqlDatabase<DownloadFailedMms>(MmsHandler.GetMmsInboxLocation(this)))
+                {
 
                 index.Remove(item.Mms);
 
@@ -158,6 +159,7 @@ namespace Prilafen.Framework.Text.Android
                 }
 
                 ((Adapter)_list.Adapter).NotifyDataSetChanged();
+                }
             }
         }
 
@@ -169,7 +171,8 @@ namespace Prilafen.Framework.Text.Android
         {
             lock (MmsHandler.MmsInboxLock)
             {
-                using var index = new SqlDatabase<DownloadFailedMms>(MmsHandler.GetMmsInboxLocation(activity));
+                using (var index = new SqlDatabase<DownloadFailedMms>(MmsHandler.GetMmsInboxLocation(activity)))
+                {
 
                 index.Remove(item.Mms);
 
@@ -188,6 +191,7 @@ namespace Prilafen.Framework.Text.Android
                         WarningToasts.MmsInbox.Instance.CheckWarningToasts();
                     }
                 });
+                }
             }
         }
 

@@ -13,7 +13,6 @@ using Android.Support.V4.Content;
 using Android.Provider;
 using System.Linq;
 using Android.Database;
-using Com.Prilafen.Shared;
 using MMS = Android.Provider.Telephony.Mms;
 using SMS = Android.Provider.Telephony.Sms;
 

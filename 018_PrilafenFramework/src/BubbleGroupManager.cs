@@ -203,10 +203,10 @@ namespace Prilafen.Framework
         /// <summary>
         /// A unified group's groups, or the group itself.
         /// </summary>
-        public static IEnumerable<BubbleGroup> GetInner(BubbleGroup group)
+        public static List<BubbleGroup> GetInner(BubbleGroup group)
         {
             if (group == null)
-                return Enumerable.Empty<BubbleGroup>();
+                return new List<BubbleGroup>();
 
             var unified = group as UnifiedBubbleGroup;
             return unified != null ? unified.Groups.ToList() : new List<BubbleGroup> { group };

@@ -50,8 +50,8 @@ namespace Prilafen.Tests
         public void EveryLayoutMenuXmlStringAndIdTheCodeNamesExists(string part)
         {
             var res = Path.Combine(Root(), part, "Resources");
-            var strings = new HashSet<string>(XDocument.Load(Path.Combine(res, "values", "strings.xml")).Root
-                .Elements("string").Select(e => (string)e.Attribute("name")));
+            var strings = new HashSet<string>(Directory.GetFiles(Path.Combine(res, "values"), "*.xml")
+                .SelectMany(f => XDocument.Load(f).Root.Elements("string")).Select(e => (string)e.Attribute("name")));
             var ids = new HashSet<string>(Ids(Directory.GetFiles(res, "*.xml", SearchOption.AllDirectories)));
             var missing = new List<string>();
             foreach (var text in Sources(part))

@@ -9,6 +9,7 @@ using Prilafen.Framework.Text.Android;
 
 namespace Prilafen.Android.WarningToasts
 {
+    using AndroidPlatform = global::Prilafen.Android.Common.AndroidPlatform;
     /// <summary>
     /// Banner shown while another package is the default SMS app; while that holds, Check also
     /// aborts the running text service.

@@ -31,7 +31,7 @@ namespace Android.OS
 			if (v is string s)
 				return new Java.Lang.String (s);
 			if (v is Array a)
-				return new Java.Lang.Object (JNIEnv.NewValue (a), JniHandleOwnership.TransferLocalRef);
+				return new Java.Lang.Object (JNIEnv.NewValue (a));
 			if (v is bool b)
 				return new Java.Lang.Boolean (b);
 			if (v is int i)

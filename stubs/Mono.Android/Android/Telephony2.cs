@@ -65,9 +65,9 @@ namespace Android.Telephony
 
 namespace Android.Provider
 {
-	public static class Telephony
+	public static partial class Telephony
 	{
-		public static class Sms
+		public static partial class Sms
 		{
 			public static class Intents
 			{

@@ -42,7 +42,7 @@ namespace Android.Widget
 				text = value ?? "";
 				OnTextChanged (new Java.Lang.String (text), 0, before.Length, text.Length);
 				var h = TextChanged;
-				if (h != null) h (this, new Android.Text.TextChangedEventArgs (new Java.Lang.String (text), 0, before.Length, text.Length));
+				if (h != null) h (this, new Android.Text.TextChangedEventArgs (text, 0, before.Length, text.Length));
 				var a = AfterTextChanged;
 				if (a != null) a (this, new Android.Text.AfterTextChangedEventArgs (null));
 			}
@@ -540,8 +540,8 @@ namespace Android.Text
 {
 	public class TextChangedEventArgs : EventArgs
 	{
-		public TextChangedEventArgs (Java.Lang.ICharSequence text, int start, int before, int after) { Text = text; Start = start; BeforeCount = before; AfterCount = after; }
-		public Java.Lang.ICharSequence Text { get; }
+		public TextChangedEventArgs (IEnumerable<char> text, int start, int before, int after) { Text = text; Start = start; BeforeCount = before; AfterCount = after; }
+		public IEnumerable<char> Text { get; }
 		public int Start { get; }
 		public int BeforeCount { get; }
 		public int AfterCount { get; }

@@ -1,0 +1,41 @@
+using System;
+using Prilafen.Framework;
+
+namespace Prilafen.Android
+{
+    public partial class Conversation
+    {
+        /// <summary>
+        /// An attachment being prepared for a chat. While it lasts, the chat shows its preview's
+        /// loading state; the finished preview is added once it is disposed.
+        /// </summary>
+        public sealed class PreviewAttachAsyncOperation : IDisposable
+        {
+            private readonly Tuple<BubbleGroup, bool> _loading;
+
+            public PreviewAttachAsyncOperation(bool stacked, BubbleGroup group, Conversation conversation)
+            {
+                _loading = Tuple.Create(group, stacked);
+                lock (_previewsAttachLoading)
+                    _previewsAttachLoading.Add(_loading);
+                if (conversation != null && conversation.Activity != null && ActiveVisualBubbleGroup == group)
+                    conversation.Activity.RunOnUiThread(() => conversation.ShowPreviewAttachLoading(stacked));
+            }
+
+            public void Dispose()
+            {
+                lock (_previewsAttachLoading)
+                    _previewsAttachLoading.Remove(_loading);
+            }
+        }
+
+        /// <summary>
+        /// With no image or colour chosen, or the chosen image unreadable, the chat shows the
+        /// theme's own background.
+        /// </summary>
+        private void SetDefaultBackground()
+        {
+            _layout.SetBackgroundDrawable(null);
+        }
+    }
+}

@@ -1,0 +1,717 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+
+using Android.App;
+using Android.Content;
+using Android.Content.PM;
+using Android.Graphics.Drawables;
+using Android.OS;
+using Android.Preferences;
+using Android.Support.V4.App;
+using Android.Support.V7.App;
+using Android.Views;
+using Android.Widget;
+
+using Prilafen.Android.Common;
+using Prilafen.Android.WarningToasts;
+using Prilafen.Framework;
+using Prilafen.Framework.Bubbles;
+using Prilafen.Framework.Text.Android.WarningToasts;
+
+using Color = Android.Graphics.Color;
+using Fragment = Android.Support.V4.App.Fragment;
+using SearchView = Android.Support.V7.Widget.SearchView;
+
+namespace Prilafen.Android
+{
+    /// <summary>
+    /// The main screen and the app's launcher: the conversation list (page 0, the sliding menu)
+    /// and the open conversation (page 1) in one pager, the warning banners above them, and the
+    /// results of the screens it starts (new message, forward, new channel, pickers).
+    /// </summary>
+    [Activity(Label = "@string/app_name", MainLauncher = true, Icon = "@drawable/Icon",
+        Theme = "@style/Prilafen.DarkActionBar.Light", LaunchMode = LaunchMode.SingleTop,
+        ConfigurationChanges = ConfigChanges.Orientation | ConfigChanges.ScreenSize,
+        WindowSoftInputMode = SoftInput.AdjustResize)]
+    [IntentFilter(new[] { Intent.ActionMain }, Categories = new[] { Intent.CategoryLauncher })]
+    public class Prilafen : AppCompatActivity
+    {
+        /// <summary>
+        /// What the new-message screen was left with: a conversation to create or open (Create),
+        /// a channel to create (CreateChannel), or a conversation to forward to (Forward).
+        /// </summary>
+        public enum NewMessageResultType
+        {
+            Create,
+            CreateChannel,
+            Forward
+        }
+
+        private const int PageConversations = 0;
+        private const int PageConversation = 1;
+
+        /// <summary>
+        /// Request code of the introduction tour (tutorial and terms).
+        /// </summary>
+        private const int IntentTutorial = 3737;
+
+        private const int AttachmentRequestCodeFirst = 142;
+        private const int AttachmentRequestCodeLast = 153;
+
+        /// <summary>
+        /// Set when the new-message screen returned a result; the conversation processes it
+        /// (NewMessageToggleResult) when it resumes.
+        /// </summary>
+        public static bool NewMessageToggle { get; set; }
+
+        public static NewMessageResultType NewMessageToggleResult { get; set; }
+
+        /// <summary>
+        /// A picker's result, run by the conversation when it resumes.
+        /// </summary>
+        public static Action AttachmentAction { get; set; }
+
+        private readonly List<IWarningToast> _warningToasts = new List<IWarningToast>();
+        private int _warningToastsCheck;
+
+        private Conversations _conversations;
+        private Conversation _conversation;
+
+        private LinearLayout _warningToastsLayout;
+        private View _actionBarView;
+        private TextView _actionBarTitle;
+        private View _conversationInfo;
+
+        private bool _optionsVisibility;
+        private bool _conversationInfoVisibility;
+
+        public LockableViewPager Pager { get; private set; }
+
+        /// <summary>
+        /// Whether this screen is the one in front (between resume and pause).
+        /// </summary>
+        public bool IsOnTop { get; private set; }
+
+        /// <summary>
+        /// Whether the conversation's options show in the action bar (on the conversation page).
+        /// </summary>
+        public bool OptionsVisibility
+        {
+            get { return _optionsVisibility; }
+            set
+            {
+                if (_optionsVisibility == value)
+                    return;
+                _optionsVisibility = value;
+                SupportInvalidateOptionsMenu();
+            }
+        }
+
+        /// <summary>
+        /// Whether the conversation's title and presence show in the action bar (on the
+        /// conversation page).
+        /// </summary>
+        public bool ConversationInfoVisibility
+        {
+            get { return _conversationInfoVisibility; }
+            set
+            {
+                _conversationInfoVisibility = value;
+                UpdateActionBar();
+            }
+        }
+
+        private class PagerAdapter : FragmentPagerAdapter
+        {
+            private readonly Prilafen _prilafen;
+
+            public PagerAdapter(Prilafen prilafen) : base(prilafen.SupportFragmentManager)
+            {
+                _prilafen = prilafen;
+            }
+
+            public override int Count => 2;
+
+            public override Fragment GetItem(int position)
+            {
+                return position == PageConversations ? (Fragment)_prilafen.GetConversations() : _prilafen.GetConversation();
+            }
+        }
+
+        public Conversations GetConversations()
+        {
+            return _conversations ?? (_conversations = new Conversations());
+        }
+
+        public Conversation GetConversation()
+        {
+            return _conversation ?? (_conversation = new Conversation());
+        }
+
+        /// <summary>
+        /// Starts the new-message screen, e.g. with a party to start; its result comes back here.
+        /// </summary>
+        public static void LaunchNewMessageCreate(Intent intent)
+        {
+            var prilafen = PrilafenInstance.Prilafen;
+            if (prilafen == null)
+            {
+                Utils.DebugPrint("No main screen to launch the new message screen from.");
+                return;
+            }
+            prilafen.StartActivityForResult(intent, NewMessage.IntentCreate);
+        }
+
+        protected override void OnCreate(Bundle savedInstanceState)
+        {
+            var darkMode = PreferenceManager.GetDefaultSharedPreferences(ApplicationContext).GetBoolean(Settings.DARK_MODE_STATE, false);
+            AppCompatDelegate.DefaultNightMode = darkMode ? AppCompatDelegate.ModeNightYes : AppCompatDelegate.ModeNightNo;
+            SetTheme(darkMode ? Resource.Style.Prilafen_DarkActionBar_Light_Dark : Resource.Style.Prilafen_DarkActionBar_Light);
+
+            base.OnCreate(savedInstanceState);
+
+            PrilafenInstance.PersistPrilafenInstance(this);
+
+            if (Statics.Settings != null && Statics.Settings.Portrait)
+            {
+                RequestedOrientation = ScreenOrientation.Portrait;
+            }
+
+            SetContentView(Resource.Layout.prilafen_main);
+
+            _actionBarView = LayoutInflater.Inflate(Resource.Layout.prilafen_action_bar, null);
+            _actionBarTitle = _actionBarView.FindViewById<TextView>(Resource.Id.prilafen_action_bar_title);
+            _conversationInfo = _actionBarView.FindViewById<View>(Resource.Id.actionbar_title_conversation_info);
+            SupportActionBar.SetDisplayShowTitleEnabled(false);
+            SupportActionBar.SetDisplayShowCustomEnabled(true);
+            SupportActionBar.SetCustomView(_actionBarView);
+
+            _warningToastsLayout = FindViewById<LinearLayout>(Resource.Id.prilafen_warning_toasts);
+
+            Statics.MenuShowing = true;
+            Pager = FindViewById<LockableViewPager>(Resource.Id.prilafen_pager);
+            Pager.PageSelected += (sender, e) => PersistSlidingMenuState();
+            Pager.Adapter = new PagerAdapter(this);
+            Pager.SetCurrentItem(PageConversations, false);
+
+            PersistSlidingMenuState();
+
+            CreateWarningToasts();
+
+            CheckState();
+
+            MainService.Start(this);
+
+            // The services' states change the banners (and the framework may still be starting).
+            Common.AndroidPlatform.WhenInitialized += OnFrameworkStateChanged;
+            Common.AndroidPlatform.WhenServicesInitiallyStarted += OnFrameworkStateChanged;
+            CheckWarningToasts();
+        }
+
+        protected override void OnNewIntent(Intent intent)
+        {
+            base.OnNewIntent(intent);
+            Intent = intent;
+        }
+
+        protected override void OnResume()
+        {
+            base.OnResume();
+            IsOnTop = true;
+            PrilafenInstance.PersistPrilafenInstance(this);
+            PersistActionBarColor();
+            CheckWarningToasts();
+        }
+
+        protected override void OnPause()
+        {
+            IsOnTop = false;
+            base.OnPause();
+        }
+
+        protected override void OnDestroy()
+        {
+            Common.AndroidPlatform.WhenInitialized -= OnFrameworkStateChanged;
+            Common.AndroidPlatform.WhenServicesInitiallyStarted -= OnFrameworkStateChanged;
+
+            foreach (var warningToast in _warningToasts)
+            {
+                try
+                {
+                    warningToast.Destroy();
+                }
+                catch (Exception e)
+                {
+                    Utils.DebugPrint("Failed to destroy a warning toast: " + e);
+                }
+            }
+            _warningToasts.Clear();
+
+            if (PrilafenInstance.Prilafen == this)
+            {
+                PrilafenInstance.DerefPrilafenInstance();
+            }
+
+            base.OnDestroy();
+        }
+
+        private void OnFrameworkStateChanged(object sender, EventArgs e)
+        {
+            RunOnUiThread(CheckWarningToasts);
+        }
+
+        #region First run
+
+        /// <summary>
+        /// The first-run steps that are still to do: the introduction tour and the terms, then
+        /// the onboarding (adding the first service) in Settings.
+        /// </summary>
+        private async void CheckState()
+        {
+            try
+            {
+                if (!Permissions.HasStoragePermission(this))
+                    return;
+
+                var state = await PrilafenState.Fetch(this);
+                switch (state)
+                {
+                    case PrilafenState.State.TutorialLegalAndOnboarding:
+                    case PrilafenState.State.Tutorial:
+                    case PrilafenState.State.Legal:
+                        var tutorial = new Intent(this, typeof(TutorialIntroduction));
+                        tutorial.PutExtra("State", (int)state);
+                        StartActivityForResult(tutorial, IntentTutorial);
+                        break;
+                    case PrilafenState.State.OnboardingStart:
+                    case PrilafenState.State.OnboardingNew:
+                        LaunchOnboarding();
+                        break;
+                    case PrilafenState.State.LaunchServiceSettings:
+                        await LaunchServiceSettings();
+                        break;
+                }
+            }
+            catch (Exception e)
+            {
+                Utils.DebugPrint("Failed to check the first-run state: " + e);
+            }
+        }
+
+        private void LaunchOnboarding()
+        {
+            var settings = new Intent(this, typeof(Settings));
+            settings.PutExtra("Onboarding", true);
+            StartActivity(settings);
+        }
+
+        private async Task LaunchServiceSettings()
+        {
+            await PrilafenState.Write(this, PrilafenState.State.None);
+
+            var serviceName = await PrilafenState.ServiceLaunch.GetServiceThatNeedsSetup();
+            await PrilafenState.ServiceLaunch.KillServiceThatNeedsSetup();
+            if (string.IsNullOrEmpty(serviceName))
+                return;
+
+            var service = ServiceManager.GetByName(serviceName);
+            if (service != null)
+            {
+                AndroidUtils.LaunchPluginSettings(service, this);
+            }
+        }
+
+        private async void OnTutorialResult(Result resultCode, Intent data)
+        {
+            if (resultCode != Result.Ok)
+            {
+                // The tour (and with it the terms) must be gone through to use the app.
+                Finish();
+                return;
+            }
+
+            var state = data == null ? PrilafenState.State.Tutorial
+                : (PrilafenState.State)data.GetIntExtra("State", (int)PrilafenState.State.Tutorial);
+            try
+            {
+                if (state == PrilafenState.State.TutorialLegalAndOnboarding || state == PrilafenState.State.Legal)
+                {
+                    await PrilafenState.LegalTimestamp.WriteTime(this);
+                }
+
+                if (state == PrilafenState.State.TutorialLegalAndOnboarding)
+                {
+                    await PrilafenState.Write(this, PrilafenState.State.OnboardingStart);
+                    LaunchOnboarding();
+                }
+                else
+                {
+                    await PrilafenState.Write(this, PrilafenState.State.None);
+                }
+            }
+            catch (Exception e)
+            {
+                Utils.DebugPrint("Failed to save the first-run state: " + e);
+            }
+        }
+
+        #endregion
+
+        #region Sliding menu
+
+        public void EnableSlidingMenu()
+        {
+            if (Pager == null)
+                return;
+            Pager.IsPagerDisabled = false;
+            Pager.SetAllowedSwipeDirection(LockableViewPager.SwipeDirection.All);
+        }
+
+        public void DisableSlidingMenu()
+        {
+            if (Pager == null)
+                return;
+            Pager.IsPagerDisabled = true;
+            Pager.SetAllowedSwipeDirection(LockableViewPager.SwipeDirection.None);
+        }
+
+        /// <summary>
+        /// Opens the conversation list when the conversation shows, and the other way round.
+        /// </summary>
+        public void ToggleSlidingMenu(bool animate)
+        {
+            if (Pager == null)
+                return;
+            Pager.SetCurrentItem(Pager.CurrentItem == PageConversations ? PageConversation : PageConversations, animate);
+            PersistSlidingMenuState();
+        }
+
+        /// <summary>
+        /// Makes Statics.MenuShowing, the action bar and its options follow the page on screen.
+        /// </summary>
+        public void PersistSlidingMenuState()
+        {
+            if (Pager == null)
+                return;
+
+            var menuShowing = Pager.CurrentItem == PageConversations;
+            var changed = Statics.MenuShowing != menuShowing;
+            Statics.MenuShowing = menuShowing;
+
+            if (changed && menuShowing)
+            {
+                AndroidUtils.HideKeyboard(this, Window);
+            }
+
+            UpdateActionBar();
+            PersistActionBarColor();
+            SupportInvalidateOptionsMenu();
+        }
+
+        private void UpdateActionBar()
+        {
+            if (_actionBarTitle == null || _conversationInfo == null)
+                return;
+
+            var menuShowing = Statics.MenuShowing;
+            _actionBarTitle.Visibility = menuShowing ? ViewStates.Visible : ViewStates.Gone;
+            _conversationInfo.Visibility = !menuShowing && _conversationInfoVisibility ? ViewStates.Visible : ViewStates.Gone;
+            SupportActionBar.SetDisplayHomeAsUpEnabled(!menuShowing);
+        }
+
+        /// <summary>
+        /// Colours the action bar (and the status bar) for the theme in use.
+        /// </summary>
+        public void PersistActionBarColor()
+        {
+            var dark = AppCompatDelegate.DefaultNightMode == AppCompatDelegate.ModeNightYes;
+            var color = Resources.GetColor(dark ? Resource.Color.ActionBarBlack : Resource.Color.colorPrimary);
+            SupportActionBar.SetBackgroundDrawable(new ColorDrawable(color));
+            if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
+            {
+                Window.SetStatusBarColor(Resources.GetColor(dark ? Resource.Color.ActionBarBlack : Resource.Color.colorPrimaryDark));
+            }
+        }
+
+        public override void OnBackPressed()
+        {
+            var conversation = GetConversation();
+            if (!Statics.MenuShowing)
+            {
+                if (conversation.AttachmentManager != null && conversation.AttachmentManager.OnBackPressed(false))
+                    return;
+
+                ToggleSlidingMenu(true);
+                return;
+            }
+
+            base.OnBackPressed();
+        }
+
+        #endregion
+
+        #region Options menu
+
+        public override bool OnCreateOptionsMenu(IMenu menu)
+        {
+            MenuInflater.Inflate(Resource.Menu.prilafen, menu);
+
+            var search = menu.FindItem(Resource.Id.menu_search);
+            if (search != null && search.ActionView == null)
+            {
+                search.SetActionView(new SearchView(this));
+            }
+
+            return base.OnCreateOptionsMenu(menu);
+        }
+
+        public override bool OnPrepareOptionsMenu(IMenu menu)
+        {
+            var menuShowing = Statics.MenuShowing;
+            SetVisible(menu, Resource.Id.menu_search, menuShowing);
+            SetVisible(menu, Resource.Id.snooze, menuShowing);
+            SetVisible(menu, Resource.Id.settings, menuShowing);
+            SetVisible(menu, Resource.Id.helpAndFeedback, menuShowing);
+            SetVisible(menu, Resource.Id.ConversationOverflow, !menuShowing && _optionsVisibility);
+            return base.OnPrepareOptionsMenu(menu);
+        }
+
+        private static void SetVisible(IMenu menu, int id, bool visible)
+        {
+            var item = menu.FindItem(id);
+            if (item != null)
+            {
+                item.SetVisible(visible);
+            }
+        }
+
+        public override bool OnOptionsItemSelected(IMenuItem item)
+        {
+            if (item.ItemId == global::Android.Resource.Id.Home)
+            {
+                if (!Statics.MenuShowing)
+                {
+                    var conversation = GetConversation();
+                    if (conversation.AttachmentManager != null && conversation.AttachmentManager.OnBackPressed(true))
+                        return true;
+                    ToggleSlidingMenu(true);
+                }
+                return true;
+            }
+
+            return base.OnOptionsItemSelected(item);
+        }
+
+        #endregion
+
+        #region Results
+
+        private static void ToggleNewMessage(NewMessageResultType resultType)
+        {
+            NewMessageToggleResult = resultType;
+            NewMessageToggle = true;
+        }
+
+        protected override void OnActivityResult(int requestCode, Result resultCode, Intent data)
+        {
+            base.OnActivityResult(requestCode, resultCode, data);
+
+            switch (requestCode)
+            {
+                case IntentTutorial:
+                    OnTutorialResult(resultCode, data);
+                    return;
+                case NewMessage.IntentCreate:
+                    if (resultCode == Result.Ok)
+                    {
+                        ToggleNewMessage(NewMessageResultType.Create);
+                    }
+                    else if (resultCode == NewMessage.LaunchNewChannel)
+                    {
+                        // The new-message screen asked for a new channel of this service.
+                        var newChannel = new Intent(this, typeof(NewChannel));
+                        newChannel.PutExtra(NewChannel.ServiceIdExtra, data == null ? null : data.GetStringExtra(NewChannel.ServiceIdExtra));
+                        StartActivityForResult(newChannel, NewChannel.IntentCreate);
+                    }
+                    return;
+                case NewChannel.IntentCreate:
+                    if (resultCode == Result.Ok)
+                    {
+                        ToggleNewMessage(NewMessageResultType.CreateChannel);
+                    }
+                    return;
+                case NewMessage.IntentForward:
+                    if (resultCode == Result.Ok)
+                    {
+                        ToggleNewMessage(NewMessageResultType.Forward);
+                    }
+                    return;
+            }
+
+            if (requestCode >= AttachmentRequestCodeFirst && requestCode <= AttachmentRequestCodeLast)
+            {
+                // The picker's result is attached once the conversation is back on screen.
+                AttachmentAction = () => AttachmentManager.HandleDispatchedResult(data, requestCode, resultCode, false);
+                return;
+            }
+
+            // The rest was started for the conversation (e.g. the place picker).
+            GetConversation().OnActivityResult(requestCode, (int)resultCode, data);
+        }
+
+        #endregion
+
+        #region Sending
+
+        /// <summary>
+        /// Sends a bubble made outside the message field (e.g. a bot's inline result). With
+        /// doSuspendInput the screen waits, blocked, until the service took it.
+        /// </summary>
+        public async void SendBubble(Bubble bubble, bool doSuspendInput = true)
+        {
+            if (bubble == null)
+                return;
+
+            ProgressDialog progress = null;
+            if (doSuspendInput)
+            {
+                DisableSlidingMenu();
+                progress = new ProgressDialog(this);
+                progress.SetMessage(Resources.GetString(Resource.String.prilafen_sending));
+                progress.SetCancelable(false);
+                progress.Show();
+            }
+
+            bool sent;
+            try
+            {
+                sent = await BubbleManager.Send(bubble);
+            }
+            catch (Exception e)
+            {
+                Utils.DebugPrint("Failed to send the bubble: " + e);
+                sent = false;
+            }
+
+            if (progress != null)
+            {
+                progress.Dismiss();
+                EnableSlidingMenu();
+            }
+
+            if (!sent)
+            {
+                Toast.MakeText(this, Resource.String.prilafen_send_failed, ToastLength.Short).Show();
+            }
+        }
+
+        #endregion
+
+        #region Warning toasts
+
+        private void CreateWarningToasts()
+        {
+            var serviceExpired = new ServiceExpired(this);
+            var serviceManualSettingsNeeded = new ServiceManualSettingsNeeded(this);
+            if (Platform.Ready)
+            {
+                serviceExpired.Add(ServiceManager.Expired);
+                serviceManualSettingsNeeded.Add(ServiceManager.ManualSettingsNeeded);
+            }
+
+            _warningToasts.Add(new DefaultSMS(this));
+            _warningToasts.Add(new SnoozeNotifications(this));
+            _warningToasts.Add(new NoInternet(this));
+            _warningToasts.Add(serviceExpired);
+            _warningToasts.Add(serviceManualSettingsNeeded);
+            _warningToasts.Add(new ServiceAnnouncement(this));
+            _warningToasts.Add(new PluginUpdates(this));
+            _warningToasts.Add(new MmsInbox(this, CheckWarningToasts));
+        }
+
+        /// <summary>
+        /// Checks every warning and shows the ones that apply above the pager, the most important
+        /// first. Checks that may take long run in the background; the newest call wins.
+        /// </summary>
+        public async void CheckWarningToasts()
+        {
+            if (_warningToastsLayout == null)
+                return;
+
+            var check = ++_warningToastsCheck;
+            var showing = new List<IWarningToast>();
+            foreach (var warningToast in _warningToasts.ToList())
+            {
+                bool show;
+                try
+                {
+                    show = warningToast.DoAsyncCheck
+                        ? await Task.Factory.StartNew(() => warningToast.Check())
+                        : warningToast.Check();
+                }
+                catch (Exception e)
+                {
+                    Utils.DebugPrint("Failed to check a warning toast: " + e);
+                    show = false;
+                }
+                if (show)
+                {
+                    showing.Add(warningToast);
+                }
+            }
+
+            if (check != _warningToastsCheck || IsDestroyed)
+                return;
+
+            _warningToastsLayout.RemoveAllViews();
+            foreach (var warningToast in showing.OrderByDescending(x => x.Priority))
+            {
+                try
+                {
+                    _warningToastsLayout.AddView(CreateWarningToastView(warningToast));
+                }
+                catch (Exception e)
+                {
+                    Utils.DebugPrint("Failed to show a warning toast: " + e);
+                }
+            }
+            _warningToastsLayout.Visibility = showing.Any() ? ViewStates.Visible : ViewStates.Gone;
+        }
+
+        private View CreateWarningToastView(IWarningToast warningToast)
+        {
+            var view = warningToast.GetView();
+            if (view.Parent is ViewGroup parent)
+            {
+                parent.RemoveView(view);
+            }
+            warningToast.Update();
+
+            var row = new LinearLayout(this) { Orientation = Orientation.Horizontal };
+            try
+            {
+                row.SetBackgroundColor(Color.ParseColor(warningToast.Color));
+            }
+            catch (Exception)
+            {
+                // A colour that isn't one leaves the banner uncoloured.
+            }
+            row.AddView(view, new LinearLayout.LayoutParams(0, ViewGroup.LayoutParams.WrapContent, 1));
+
+            if (warningToast.SupportsAction)
+            {
+                var action = new ImageView(this);
+                action.SetImageResource(warningToast.ActionIcon);
+                row.AddView(action, new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent));
+                action.Click += (sender, e) => warningToast.Action(action);
+                view.Click += (sender, e) => warningToast.Action(action);
+            }
+
+            return row;
+        }
+
+        #endregion
+    }
+}

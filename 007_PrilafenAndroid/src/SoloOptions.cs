@@ -1,0 +1,102 @@
+using Android.App;
+using Android.Content.PM;
+using Android.OS;
+using Android.Views;
+using Android.Widget;
+using Prilafen.Android.Common;
+using Prilafen.Framework;
+
+namespace Prilafen.Android
+{
+    /// <summary>
+    /// Details of a one-to-one conversation: who it is with, and the per-chat options of
+    /// ConvoOptions. The conversation comes from SoloOptionsArgs.
+    /// </summary>
+    [Activity(Theme = "@style/Prilafen.DarkActionBar.Light", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation)]
+    public class SoloOptions : ConvoOptions
+    {
+        private TextView _name, _address;
+
+        protected override void OnCreate(Bundle bundle)
+        {
+            base.OnCreate(bundle);
+
+            _group = SoloOptionsArgs.Group;
+            // Started without a group (e.g. recreated after the process died), there is nothing
+            // to show.
+            if (_group == null)
+            {
+                Finish();
+                return;
+            }
+
+            SetContentView(Resource.Layout.SoloOptions);
+            Title = Resources.GetString(Resource.String.solo_options_title);
+            if (SupportActionBar != null)
+            {
+                SupportActionBar.SetDisplayHomeAsUpEnabled(true);
+            }
+
+            _name = FindViewById<TextView>(Resource.Id.SoloOptionsName);
+            _address = FindViewById<TextView>(Resource.Id.SoloOptionsAddress);
+            _preferencesList = FindViewById<ListView>(Resource.Id.SoloOptionsPreferencesList);
+
+            _name.Text = _group.Title;
+            _address.Text = _group.LegibleId ?? _group.Address;
+            // The name opens the contact's information (or the merged contacts of a unified chat).
+            _name.SetOnClickListener(new AndroidUtils.ButtonClicked(() =>
+            {
+                var unified = _group as UnifiedBubbleGroup;
+                var dialog = unified != null
+                    ? UserInformation.CreateDialog(this, unified)
+                    : UserInformation.CreateDialog(this, _group);
+                if (dialog != null)
+                {
+                    dialog.Show();
+                }
+            }));
+
+            FetchPreferencesOptions();
+            SetupPreferences();
+        }
+
+        public override bool OnCreateOptionsMenu(IMenu menu)
+        {
+            MenuInflater.Inflate(Resource.Menu.SoloOptionsMenu, menu);
+            return base.OnCreateOptionsMenu(menu);
+        }
+
+        public override bool OnPrepareOptionsMenu(IMenu menu)
+        {
+            var mute = menu.FindItem(Resource.Id.SoloOptionsMenuMuteNotifications);
+            if (mute != null && _group != null)
+            {
+                mute.SetTitle(Resources.GetString(BubbleGroupSettingsManager.GetMute(_group) ? Resource.String.party_options_unmute : Resource.String.party_options_mute));
+            }
+            return base.OnPrepareOptionsMenu(menu);
+        }
+
+        public override bool OnOptionsItemSelected(IMenuItem item)
+        {
+            if (item.ItemId == global::Android.Resource.Id.Home)
+            {
+                Finish();
+                return true;
+            }
+            if (item.ItemId == Resource.Id.SoloOptionsMenuMuteNotifications)
+            {
+                var muted = !BubbleGroupSettingsManager.GetMute(_group);
+                BubbleGroupSettingsManager.SetMute(_group, muted);
+                Toast.MakeText(this, muted ? Resource.String.muted : Resource.String.unmuted, ToastLength.Short).Show();
+                InvalidateOptionsMenu();
+                return true;
+            }
+            if (item.ItemId == Resource.Id.SoloOptionsMenuExportConvo)
+            {
+                OpenExportConvo();
+                return true;
+            }
+            return base.OnOptionsItemSelected(item);
+        }
+    }
+}

@@ -1,0 +1,662 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using Android.Content;
+using Android.Telephony;
+using Com.Prilafen.Googlemmswrapper;
+using Prilafen.Framework.Bubbles;
+
+namespace Prilafen.Framework.Text.Android
+{
+	/// <summary>
+	/// The phone's own messaging as a service: text messages go out as SMS, media and messages to
+	/// a party as MMS (when an MMS access point is set up), and what the phone receives comes in
+	/// through SmsHandler and MmsHandler. Its contacts are the phone book's.
+	/// </summary>
+	[ServiceInfo("Text", false, false, false, true, true, typeof(TextSettings), ServiceInfo.ProcedureType.ConnectAuthenticate,
+		new[] { typeof(TextBubble), typeof(ImageBubble), typeof(VideoBubble), typeof(AudioBubble), typeof(ContactBubble) })]
+	public class Text : Service, INewMessage, IUserInformation, IMessageIntent, IPartyThumbnail, TextThreadIntent, IMmsInbox
+	{
+		/// <summary>
+		/// How long a picture message may wait for the MMS connection and its sending pass.
+		/// </summary>
+		private const int MmsSendTimeoutMilliseconds = 3 * 60 * 1000;
+
+		/// <summary>
+		/// Carriers take group messages to about this many people.
+		/// </summary>
+		private const int MaximumMmsParticipants = 20;
+
+		private static readonly object _privacyListLock = new object();
+
+		public Text()
+		{
+			ServiceEvents.Started += (sender, service) =>
+			{
+				if (service == this)
+					ProcessWaiting();
+			};
+		}
+
+		public TextSettings Settings { get; private set; }
+
+		private static Context Context
+		{
+			get { return global::Android.App.Application.Context; }
+		}
+
+		#region Start and stop
+
+		public override bool Initialize(PrilafenSettings settings)
+		{
+			Settings = settings as TextSettings ?? new TextSettings();
+			return true;
+		}
+
+		/// <summary>
+		/// Texts need no settings; MMS stays off until an access point is chosen.
+		/// </summary>
+		public override bool InitializeDefault()
+		{
+			Settings = new TextSettings();
+			return true;
+		}
+
+		public override void Connect(WakeLock wakeLock)
+		{
+			SmsHandler.Register(Settings, this);
+			MmsHandler.Register(Settings, this);
+		}
+
+		public override bool Authenticate(WakeLock wakeLock)
+		{
+			return true;
+		}
+
+		public override void Deauthenticate()
+		{
+		}
+
+		public override void Disconnect()
+		{
+			SmsHandler.Unregister();
+			MmsHandler.Unregister();
+		}
+
+		/// <summary>
+		/// Once running, takes in what arrived or was reported while it wasn't: sends that never
+		/// got their result fail, kept results are applied, kept messages are received.
+		/// </summary>
+		private void ProcessWaiting()
+		{
+			var context = Context;
+			try
+			{
+				TextQueuedManager.SetQueuedToFailed(this);
+				SmsHandler.ProcessOutgoingAcknowledgements(context);
+				SmsHandler.ProcessIncoming(context);
+				MmsHandler.ProcessOutgoingAcknowledgements(context);
+				if (Settings.MmsEnabled)
+					MmsHandler.ProcessIncoming(context);
+			}
+			catch (Exception e)
+			{
+				Utils.DebugPrint("Text failed to process what waited for it: " + e);
+			}
+		}
+
+		#endregion
+
+		public override string GetIcon(bool large)
+		{
+			return large
+				? "iVBORw0KGgoAAAANSUhEUgAAAJAAAACQCAYAAADnRuK4AAABK0lEQVR42u3UwQ2AQAwEMfpvGiqAx6DjpGCXsBnlOAAAAAAAAAAAAAAAAAAAAAAAAAAAgHnOG5bhMZC3LCsYQbE3GjGJRkzCERKDwxGSeEQkHCGJR0QIR0jiEZF4RCQeESEeEQlIQOIRkXhEJCAEJB4RCUhA4hGRgBCQeEQkIAEJSEACQkACEpCABCQgAQlIQAJCQAISkIAEJCABiQjxCEhAAhKQiMQjIAQkIvGISDwCEpCIxIOIxCMi8YhIPCISDyISj4jEIyDhCEg8/CsgVxWQcAQkGgEJh5UBfRmgSw0LaOVXc5XhAVmNHJDFyAFZixyQpcgBWYkckIXIAVmHHJBlEBB7ArIKOSCLkAOyBjkgS5ADsgIAAAAAAAAAAAAAAAAAAAAAAAAAjHQBzcNj2sbKFaYAAAAASUVORK5CYII="
+				: "iVBORw0KGgoAAAANSUhEUgAAAGAAAABgCAYAAADimHc4AAABeElEQVR42u3d0XECMRBEwYuIhJybUzUx2GU0s6ueKgLg9Q8FJ/E8Zla+1/fXz19eyh2MDaU4Ooyi6NdjtIW/BqI9/FqIaeFXQUyPPxZhS/iREFvjj0DYHr8W4ZbwlRC3xq9AuD1+FEH4IILgYQSxgwBCBxEEDiIIG0YQNQggaBBByDBCyxv57VYATIndjjIG4NRGAGyLnsaoBGhZHcAt4U9DVAC0bzXAlEUBbo8fRxD/swjHAabvKID4YQQAiwC2DQAAAB8FED+MAAAAAAAAAABYAOBjKAAAAMIAvowDAMAPMgUAfpIEMAMAQjj+zU/EnYwfBbj90UQABfEBBMNHng1qBag9LbMdoP7MWAvAf2GNPDWZBrj+yGoSwJlhAPvPiYlfCODKguBxJfGDAC7sCJ4ZEz8I4Loadwa5NUt8AG5OFB+C23PFB+AGdfEh+BcN8SH4NyXhIcyNvx3hmTbhIdwdfzLEs3XCg7g7fBPGY+cxFD6IopxZ+96usCYFXWrc/wAAAABJRU5ErkJggg==";
+		}
+
+		public override string SelfId
+		{
+			get
+			{
+				try
+				{
+					var telephonyManager = (TelephonyManager)Context.GetSystemService(global::Android.Content.Context.TelephonyService);
+					var number = telephonyManager == null ? null : telephonyManager.Line1Number;
+					return string.IsNullOrWhiteSpace(number) ? null : number;
+				}
+				catch (Exception)
+				{
+					return null;
+				}
+			}
+		}
+
+		#region Sending and receiving
+
+		/// <summary>
+		/// Received messages come in through SmsHandler and MmsHandler, not by polling.
+		/// </summary>
+		public override IEnumerable<Bubble> ProcessBubbles()
+		{
+			return Enumerable.Empty<Bubble>();
+		}
+
+		/// <summary>
+		/// Returns once the phone reported the message sent; throws when it failed.
+		/// </summary>
+		public override void SendBubble(Bubble b)
+		{
+			var composeBubble = b as ComposeBubble;
+			if (composeBubble != null)
+			{
+				SendCompose(composeBubble);
+				return;
+			}
+
+			var textBubble = b as TextBubble;
+			if (textBubble != null && !textBubble.Party && !IsForMms(textBubble))
+			{
+				SendSms(textBubble);
+				return;
+			}
+
+			var visualBubble = b as VisualBubble;
+			if (visualBubble == null)
+				throw new NotSupportedException("Text doesn't send " + b.GetType().Name + ".");
+
+			SendMms(visualBubble);
+		}
+
+		/// <summary>
+		/// A text too long for one SMS goes as MMS when the user asked for that and MMS is set up.
+		/// </summary>
+		private bool IsForMms(TextBubble bubble)
+		{
+			if (Settings == null || !Settings.ConvertToMms || !Settings.MmsEnabled)
+				return false;
+
+			return SmsManager.Default.DivideMessage(bubble.Message ?? string.Empty).Count > 1;
+		}
+
+		private void SendCompose(ComposeBubble composeBubble)
+		{
+			var bubble = composeBubble.BubbleToSend;
+			var numbers = composeBubble.Ids.Select(x => x.Id).ToList();
+
+			bubble.Party = numbers.Count > 1;
+			bubble.Address = bubble.Party ? TextPartyHelper.GeneratePartyAddress(numbers) : numbers.Single();
+
+			SendBubble(bubble);
+		}
+
+		private void SendSms(TextBubble bubble)
+		{
+			var context = Context;
+			var manager = SmsManager.Default;
+			var parts = manager.DivideMessage(bubble.Message ?? string.Empty);
+
+			var registration = SmsHandler.RegisterForSend(context, parts.Count, bubble);
+			var waitTask = registration.Item1;
+
+			TextQueuedManager.Enqueue(bubble.Address, bubble.ID);
+			try
+			{
+				if (parts.Count > 1)
+					manager.SendMultipartTextMessage(bubble.Address, null, parts, registration.Item2, registration.Item3);
+				else
+					manager.SendTextMessage(bubble.Address, null, parts[0], registration.Item2[0],
+						registration.Item3 == null ? null : registration.Item3[0]);
+			}
+			catch (Exception)
+			{
+				waitTask.WaitDone = true;
+				TextQueuedManager.Dequeue(bubble.ID);
+				throw;
+			}
+
+			// The first sent report for the bubble decides.
+			var sent = waitTask.Result;
+			TextQueuedManager.Dequeue(bubble.ID);
+
+			if (!sent)
+				throw new Exception("The phone failed to send the SMS " + bubble.ID + ".");
+		}
+
+		private void SendMms(VisualBubble bubble)
+		{
+			if (Settings == null || !Settings.MmsEnabled)
+				throw new InvalidOperationException("MMS is not set up.");
+
+			var context = Context;
+			var tuple = MmsHandler.RegisterForSend(bubble);
+			TextQueuedManager.Enqueue(bubble.Address, bubble.ID);
+			try
+			{
+				if (Settings.DisableWifi)
+					TextMmsHelper.ChangeWifiState(context, false);
+
+				// Without the MMS connection now, the pass runs when it comes up
+				// (MmsConnectivityReceiver).
+				if (TextMmsHelper.IsUsingSystemMms(Settings) || MmsNetwork.EnableMms(context) == 0)
+				{
+					using (Platform.AquireWakeLock("OutgoingMMS"))
+						MmsHandler.Process(context).Wait();
+				}
+
+				var waited = 0;
+				while (!tuple.IsFinished && waited < MmsSendTimeoutMilliseconds)
+				{
+					Utils.Delay(1000).Wait();
+					waited += 1000;
+				}
+
+				if (tuple.MmsStatus != MmsSendingTuple.Status.Success)
+					throw new Exception("The MMS " + bubble.ID + " was not sent: " + tuple.MmsStatus);
+			}
+			finally
+			{
+				MmsHandler.UnregisterForSend(tuple);
+				TextQueuedManager.Dequeue(bubble.ID);
+			}
+		}
+
+		#endregion
+
+		#region Privacy list
+
+		internal static string GetPrivacyListLocation(Context context)
+		{
+			return Path.Combine(Prilafen.Android.Common.AndroidPlatform.GetSettingsPath(context), "TextPrivacyList.db");
+		}
+
+		/// <summary>
+		/// Whether the number is on the user's list of blocked numbers, whose messages are
+		/// dropped.
+		/// </summary>
+		public static bool NumberInPrivaxyList(Context context, string number)
+		{
+			if (string.IsNullOrWhiteSpace(number))
+				return false;
+
+			lock (_privacyListLock)
+			{
+				var path = GetPrivacyListLocation(context);
+				if (!File.Exists(path))
+					return false;
+
+				using (var db = new SqlDatabase<PrivacyList>(path))
+					return db.Store.ToList().Any(x => PhoneBook.PhoneNumberComparer(x.Number, number));
+			}
+		}
+
+		#endregion
+
+		#region Bubble groups
+
+		public override bool BubbleGroupComparer(string first, string second)
+		{
+			return TextHelper.BubbleGroupComparer(first, second);
+		}
+
+		private TextContact FindContact(string number)
+		{
+			TextContact found = null;
+			TextContactsHelper.FindNumber(this, number, (contact, id) =>
+			{
+				found = contact;
+				return true;
+			});
+			return found;
+		}
+
+		private static PrilafenThumbnail GetContactThumbnail(TextContact contact)
+		{
+			if (contact == null)
+				return null;
+			if (contact.Thumbnail == null && contact.ThumbnailUri != null)
+				contact.Thumbnail = new PrilafenThumbnail(contact.ThumbnailUri);
+			return contact.Thumbnail;
+		}
+
+		public override Task GetBubbleGroupLegibleId(BubbleGroup group, Action<string> result)
+		{
+			result(group.IsParty ? null : PhoneBook.TryGetPhoneNumberLegible(group.Address));
+			return Task.CompletedTask;
+		}
+
+		public override Task GetBubbleGroupName(BubbleGroup group, Action<string> result)
+		{
+			result(group.IsParty ? TextPartyHelper.GetPartyBubbleGroupName(this, group.Address) : GetContactName(group.Address));
+			return Task.CompletedTask;
+		}
+
+		/// <summary>
+		/// A party has no photo of its own; it is drawn from its participants' photos
+		/// (IPartyThumbnail).
+		/// </summary>
+		public override Task GetBubbleGroupPhoto(BubbleGroup group, Action<PrilafenThumbnail> result)
+		{
+			result(group.IsParty ? null : GetContactThumbnail(FindContact(group.Address)));
+			return Task.CompletedTask;
+		}
+
+		public override Task GetBubbleGroupPartyParticipants(BubbleGroup group, Action<PrilafenParticipant[]> result)
+		{
+			result(TextPartyHelper.GetPartyParticipants(group.Address)
+				.Select(x => new PrilafenParticipant(TextPartyHelper.GetParticipantName(this, x), x))
+				.ToArray());
+			return Task.CompletedTask;
+		}
+
+		public override Task GetBubbleGroupUnknownPartyParticipant(BubbleGroup group, string unknownPartyParticipant, Action<PrilafenParticipant> result)
+		{
+			result(new PrilafenParticipant(TextPartyHelper.GetParticipantName(this, unknownPartyParticipant), unknownPartyParticipant));
+			return Task.CompletedTask;
+		}
+
+		public override Task GetBubbleGroupPartyParticipantPhoto(PrilafenParticipant participant, Action<PrilafenThumbnail> result)
+		{
+			result(GetContactThumbnail(FindContact(participant.Address)));
+			return Task.CompletedTask;
+		}
+
+		/// <summary>
+		/// Texts tell nothing about presence.
+		/// </summary>
+		public override Task GetBubbleGroupLastOnline(BubbleGroup group, Action<long> result)
+		{
+			return Task.CompletedTask;
+		}
+
+		public void GetParticipantThumbnail(string participantAddress, Action<PrilafenThumbnail> result)
+		{
+			result(GetContactThumbnail(FindContact(participantAddress)));
+		}
+
+		/// <summary>
+		/// The phone book's name for the number, or the number itself.
+		/// </summary>
+		public string GetContactName(string address)
+		{
+			var contact = FindContact(address);
+			return contact != null ? contact.FullName : PhoneBook.TryGetPhoneNumberLegible(address);
+		}
+
+		#endregion
+
+		#region INewMessage
+
+		public bool FastSearch
+		{
+			get { return true; }
+		}
+
+		public bool CanAddContact
+		{
+			get { return true; }
+		}
+
+		public bool SupportsShareLinks
+		{
+			[PrilafenFrameworkNOP]
+			get { return false; }
+		}
+
+		/// <summary>
+		/// A party needs MMS.
+		/// </summary>
+		public int MaximumParticipants
+		{
+			get { return Settings != null && Settings.MmsEnabled ? MaximumMmsParticipants : 0; }
+		}
+
+		public string SearchHint
+		{
+			[PrilafenFrameworkNOP]
+			get { return null; }
+		}
+
+		/// <summary>
+		/// Contacts whose name or number holds the query, by name; for parties, the text parties
+		/// whose name holds it.
+		/// </summary>
+		public void GetContacts(string query, bool searchForParties, Action<List<Contact>> result)
+		{
+			var text = string.IsNullOrWhiteSpace(query) ? null : query.Trim();
+
+			if (searchForParties)
+			{
+				var parties = BubbleGroupManager.DisplayNonUnifiedImmutable
+					.Where(x => x.Service == this && x.IsParty)
+					.Select(x => new TextPartyContact(this, x.Address,
+						string.IsNullOrWhiteSpace(x.Title) ? TextPartyHelper.GetPartyBubbleGroupName(this, x.Address) : x.Title,
+						TextPartyHelper.GetPartyParticipants(x.Address)
+							.Select(y => Tuple.Create(y, TextPartyHelper.GetParticipantName(this, y))).ToList()))
+					.Where(x => text == null || x.FullName.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0)
+					.Cast<Contact>()
+					.ToList();
+				result(parties);
+				return;
+			}
+
+			var digits = text == null ? null : new string(text.Where(char.IsDigit).ToArray());
+			var contacts = TextContactsHelper.GetContacts(this)
+				.Where(x => text == null ||
+				            x.FullName.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0 ||
+				            (digits.Length > 0 && x.Ids.Any(y => new string(y.Id.Where(char.IsDigit).ToArray()).Contains(digits))))
+				.OrderBy(x => x.FullName, StringComparer.CurrentCultureIgnoreCase)
+				.Cast<Contact>()
+				.ToList();
+			result(contacts);
+		}
+
+		/// <summary>
+		/// The contacts of the latest one-to-one text conversations.
+		/// </summary>
+		public void GetContactsFavorites(Action<List<Contact>> result)
+		{
+			var favorites = new List<Contact>();
+			var groups = BubbleGroupManager.DisplayNonUnifiedImmutable
+				.Where(x => x.Service == this && !x.IsParty)
+				.OrderByDescending(x =>
+				{
+					var last = x.LastBubbleSafe();
+					return last == null ? 0 : last.Time;
+				});
+
+			foreach (var group in groups)
+			{
+				var contact = FindContact(group.Address);
+				if (contact != null && !favorites.Any(x => ((TextContact)x).ContactId == contact.ContactId))
+					favorites.Add(contact);
+				if (favorites.Count == 8)
+					break;
+			}
+
+			result(favorites);
+		}
+
+		[PrilafenFrameworkNOP]
+		public void GetContactsByUsername(string username, Action<List<Contact>> result)
+		{
+		}
+
+		public void GetContactFromAddress(string address, Action<Contact, Contact.ID> result)
+		{
+			TextContact found = null;
+			Contact.ID foundId = null;
+			TextContactsHelper.FindNumber(this, address, (contact, id) =>
+			{
+				found = contact;
+				foundId = id;
+				return true;
+			});
+			result(found, foundId);
+		}
+
+		public void GetContactPhoto(Contact contact, bool preview, Action<PrilafenThumbnail> result)
+		{
+			var partyContact = contact as TextPartyContact;
+			if (partyContact != null)
+			{
+				result(null);
+				return;
+			}
+
+			result(GetContactThumbnail(contact as TextContact));
+		}
+
+		public void FetchBubbleGroup(Contact.ID[] contactIds, Action<BubbleGroup> result)
+		{
+			var address = GetAddress(contactIds.Select(x => x.Id).ToList());
+			result(address == null ? null : BubbleGroupManager.FindWithAddress(this, address));
+		}
+
+		/// <summary>
+		/// One number is its own address; several make a party, which needs MMS.
+		/// </summary>
+		public void FetchBubbleGroupAddress(Tuple<Contact, Contact.ID>[] contacts, Action<bool, string> result)
+		{
+			var numbers = contacts.Select(x => x.Item2.Id).ToList();
+			if (numbers.Count > 1 && MaximumParticipants == 0)
+			{
+				result(false, null);
+				return;
+			}
+
+			var address = GetAddress(numbers);
+			result(address != null, address);
+		}
+
+		[PrilafenFrameworkNOP]
+		public void FetchBubbleGroupAddressFromLink(string link, Action<Tuple<Contact, Contact.ID>> result)
+		{
+		}
+
+		private static string GetAddress(List<string> numbers)
+		{
+			if (!numbers.Any())
+				return null;
+			return numbers.Count == 1 ? numbers[0] : TextPartyHelper.GeneratePartyAddress(numbers);
+		}
+
+		#endregion
+
+		#region IUserInformation
+
+		public void GetUserInformationThumbnail(string address, bool preview, Action<PrilafenThumbnail> result)
+		{
+			result(GetContactThumbnail(FindContact(address)));
+		}
+
+		/// <summary>
+		/// The name, and the number with its label after a four-per-em space; copying the number
+		/// leaves the label out.
+		/// </summary>
+		public void GetUserInformation(string address, Action<UserInformation> result)
+		{
+			TextContact found = null;
+			Contact.ID foundId = null;
+			TextContactsHelper.FindNumber(this, address, (contact, id) =>
+			{
+				found = contact;
+				foundId = id;
+				return true;
+			});
+
+			var legible = PhoneBook.TryGetPhoneNumberLegible(address);
+			result(new UserInformation
+			{
+				Title = found != null ? found.FullName : legible,
+				Subtitle = legible + (foundId != null && !string.IsNullOrWhiteSpace(foundId.Name) ? "\u2005" + foundId.Name : string.Empty),
+				SubtitleType = UserInformation.TypeSubtitle.UserHandle
+			});
+		}
+
+		/// <summary>
+		/// The primary action calls the number.
+		/// </summary>
+		public void GetUserInformationPrimaryActionThumbnail(string address, Action<byte[]> result)
+		{
+			result(Platform.GetIcon(IconType.Phone));
+		}
+
+		public void ClickUserInformationPrimaryAction(string address)
+		{
+			var intent = new Intent(Intent.ActionDial, global::Android.Net.Uri.Parse("tel:" + address));
+			intent.AddFlags(ActivityFlags.NewTask);
+			Context.StartActivity(intent);
+		}
+
+		public void GetUserInformationSecondaryActionThumbnail(string address, Action<byte[]> result)
+		{
+			result(null);
+		}
+
+		public void ClickUserInformationSecondaryAction(string address)
+		{
+		}
+
+		#endregion
+
+		public string PhoneNumberToServiceAddress(string phoneNumber)
+		{
+			return PhoneBook.IsPossibleNumber(phoneNumber) ? phoneNumber.Trim() : null;
+		}
+
+		/// <summary>
+		/// The address of the phone's conversation thread: its one number, or a party of its
+		/// numbers; null when the phone doesn't know the thread.
+		/// </summary>
+		public string ThreadIdToPrilafenAddress(long threadId)
+		{
+			try
+			{
+				string recipientIds = null;
+				var threads = Context.ContentResolver.Query(global::Android.Net.Uri.Parse("content://mms-sms/conversations?simple=true"),
+					new[] { "recipient_ids" }, "_id = ?", new[] { threadId.ToString() }, null);
+				if (threads == null)
+					return null;
+				try
+				{
+					if (threads.MoveToFirst())
+						recipientIds = threads.GetString(threads.GetColumnIndex("recipient_ids"));
+				}
+				finally
+				{
+					threads.Close();
+				}
+
+				if (string.IsNullOrWhiteSpace(recipientIds))
+					return null;
+
+				var numbers = new List<string>();
+				foreach (var recipientId in recipientIds.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+				{
+					var addresses = Context.ContentResolver.Query(global::Android.Net.Uri.Parse("content://mms-sms/canonical-addresses"),
+						new[] { "address" }, "_id = ?", new[] { recipientId }, null);
+					if (addresses == null)
+						continue;
+					try
+					{
+						if (addresses.MoveToFirst())
+							numbers.Add(addresses.GetString(addresses.GetColumnIndex("address")));
+					}
+					finally
+					{
+						addresses.Close();
+					}
+				}
+
+				return GetAddress(numbers.Where(x => !string.IsNullOrWhiteSpace(x)).ToList());
+			}
+			catch (Exception e)
+			{
+				Utils.DebugPrint("Failed to find the thread " + threadId + ": " + e);
+				return null;
+			}
+		}
+	}
+}

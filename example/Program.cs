@@ -1,0 +1,165 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text;
+using System.Threading;
+using Android.App;
+using Android.Content;
+using Android.Runtime;
+using Android.Views;
+using Android.Widget;
+
+// The host's part: what the phone does for the app. It creates the application, starts the
+// launcher activity, then runs the commands given as arguments (or one per line on standard
+// input) and prints the screen after each.
+static class Program
+{
+    static int Main(string[] args)
+    {
+        var app = new Prilafen.Android.PrilafenApp(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+        app.OnCreate();
+        Settle();
+        app.StartActivity(new Intent(Intent.ActionMain).AddCategory(Intent.CategoryLauncher));
+        Settle();
+        Print();
+        var commands = args.Length > 0 ? args : ReadLines();
+        foreach (var command in commands)
+        {
+            Console.WriteLine("> " + command);
+            try
+            {
+                Run(command.Split(new[] { ' ' }, 3));
+            }
+            catch (Exception e)
+            {
+                Console.WriteLine("! " + e.GetType().Name + ": " + e.Message);
+            }
+            Settle();
+            Print();
+        }
+        return 0;
+    }
+
+    static string[] ReadLines()
+    {
+        return Console.In.ReadToEnd().Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0).ToArray();
+    }
+
+    static void Run(string[] c)
+    {
+        var top = Activity.Stack.LastOrDefault();
+        switch (c[0])
+        {
+            case "open":
+                top.StartActivity(new Intent(top, Application_FindType(c[1])));
+                break;
+            case "tap":
+                View(c[1]).PerformClick();
+                break;
+            case "hold":
+                View(c[1]).PerformLongClick();
+                break;
+            case "type":
+                ((TextView)View(c[1])).Text = c.Length > 2 ? c[2] : "";
+                break;
+            case "item":
+                var list = (AdapterView)View(c[1]);
+                int position = int.Parse(c[2]);
+                list.PerformItemClick(list.GetChildAt(position), position, position);
+                break;
+            case "menu":
+                var item = top.OptionsMenu.FindItem(IdOf(c[1]));
+                if (!top.OnOptionsItemSelected(item))
+                    throw new InvalidOperationException("menu item " + c[1] + " did nothing");
+                break;
+            case "dialog":
+                ((AlertDialog)Dialog.Showing.Last()).Press(c[1] == "ok" ? DialogButtonType.Positive : c[1] == "cancel" ? DialogButtonType.Negative : DialogButtonType.Neutral);
+                break;
+            case "back":
+                top.OnBackPressed();
+                break;
+            case "sms":
+                var intent = new Intent("android.provider.Telephony.SMS_RECEIVED");
+                intent.PutExtras(new Android.OS.Bundle());
+                intent.Extras.PutByteArrays("pdus", new[] { Android.Telephony.SmsMessage.CreateDeliverPdu(c[1], c.Length > 2 ? c[2] : "", DateTimeOffset.Now) });
+                Application.Context.SendBroadcast(intent);
+                break;
+            case "sent":
+                Android.Telephony.SmsManager.Outbox.First().ReportSent(c.Length < 2 || c[1] != "fail");
+                break;
+            case "contact":
+                Host.AddContact(c[1], c[2]);
+                break;
+            case "records":
+                foreach (var r in Host.Records)
+                    Console.WriteLine("  " + r);
+                break;
+            case "wait":
+                Thread.Sleep(int.Parse(c[1]));
+                break;
+            default:
+                throw new ArgumentException("unknown command " + c[0]);
+        }
+    }
+
+    static Type Application_FindType(string name)
+    {
+        return typeof(Prilafen.Android.PrilafenApp).Assembly.GetTypes().First(t => t.Name == name && typeof(Activity).IsAssignableFrom(t));
+    }
+
+    static int IdOf(string name)
+    {
+        return (int)typeof(Prilafen.Android.Resource.Id).GetField(name).GetValue(null);
+    }
+
+    static View View(string idName)
+    {
+        var root = Dialog.Showing.Count > 0 ? Dialog.Showing.Last().ContentView : Activity.Stack.Last().Window.DecorView;
+        var view = root == null ? null : root.FindViewById(IdOf(idName));
+        if (view == null)
+            throw new ArgumentException("no view " + idName + " on screen");
+        return view;
+    }
+
+    /// <summary>Runs the UI loop until the app is idle: nothing due and nothing posted for a while.</summary>
+    static void Settle()
+    {
+        var quiet = 0;
+        while (quiet < 5)
+        {
+            quiet = Android.OS.Looper.RunPending() > 0 ? 0 : quiet + 1;
+            Thread.Sleep(20);
+        }
+    }
+
+    static void Print()
+    {
+        var top = Activity.Stack.LastOrDefault();
+        Console.WriteLine("[" + (top == null ? "no activity" : top.GetType().Name) + "]");
+        if (top != null)
+            Print(top.Window.DecorView, 1);
+        foreach (var d in Dialog.Showing)
+        {
+            Console.WriteLine("[dialog] " + d.Title + (d is AlertDialog a ? " " + a.Message : ""));
+            if (d.ContentView != null)
+                Print(d.ContentView, 1);
+        }
+    }
+
+    static void Print(View v, int depth)
+    {
+        if (v.Visibility != ViewStates.Visible)
+            return;
+        var line = new StringBuilder(new string(' ', depth * 2)).Append(v.GetType().Name);
+        if (v.IdName != null)
+            line.Append(" #").Append(v.IdName);
+        if (v is TextView t && t.Text.Length > 0)
+            line.Append(" \"").Append(t.Text).Append('"');
+        if (v is CompoundButton b)
+            line.Append(b.Checked ? " [x]" : " [ ]");
+        Console.WriteLine(line);
+        if (v is ViewGroup g)
+            for (int i = 0; i < g.ChildCount; i++)
+                Print(g.GetChildAt(i), depth + 1);
+    }
+}

@@ -76,13 +76,22 @@ static class Program
                 ((AlertDialog)Dialog.Showing.Last()).Press(c[1] == "ok" ? DialogButtonType.Positive : c[1] == "cancel" ? DialogButtonType.Negative : DialogButtonType.Neutral);
                 break;
             case "back":
-                top.OnBackPressed();
+                var dialog = Dialog.Showing.LastOrDefault();
+                if (dialog != null && dialog.Cancelable)
+                    dialog.Cancel();
+                else if (dialog == null)
+                    top.OnBackPressed();
                 break;
             case "sms":
-                var intent = new Intent("android.provider.Telephony.SMS_RECEIVED");
-                intent.PutExtras(new Android.OS.Bundle());
-                intent.Extras.PutByteArrays("pdus", new[] { Android.Telephony.SmsMessage.CreateDeliverPdu(c[1], c.Length > 2 ? c[2] : "", DateTimeOffset.Now) });
-                Application.Context.SendBroadcast(intent);
+                // A phone gives the default SMS app SMS_DELIVER, and every app SMS_RECEIVED.
+                var pdu = Android.Telephony.SmsMessage.CreateDeliverPdu(c[1], c.Length > 2 ? c[2] : "", DateTimeOffset.Now);
+                foreach (var action in new[] { "android.provider.Telephony.SMS_DELIVER", "android.provider.Telephony.SMS_RECEIVED" })
+                {
+                    var intent = new Intent(action);
+                    intent.PutExtras(new Android.OS.Bundle());
+                    intent.Extras.PutByteArrays("pdus", new[] { pdu });
+                    Application.Context.SendBroadcast(intent);
+                }
                 break;
             case "sent":
                 Android.Telephony.SmsManager.Outbox.First().ReportSent(c.Length < 2 || c[1] != "fail");

@@ -84,7 +84,7 @@ namespace Android.Support.V7.Preferences
 			var row = new LinearLayout (Context);
 			row.AddView (new TextView (Context) { Id = Android.Resource.Id.Title, IdName = "Title", Text = Title });
 			row.AddView (new TextView (Context) { Id = Android.Resource.Id.Summary, IdName = "Summary", Text = Summary ?? "" });
-			row.AddView (new FrameLayout (Context) { Id = Android.Resource.Id.WidgetFrame, IdName = "WidgetFrame" });
+			row.AddView (new LinearLayout (Context) { Id = Android.Resource.Id.WidgetFrame, IdName = "WidgetFrame" });
 			row.Visibility = Visible ? ViewStates.Visible : ViewStates.Gone;
 			row.Enabled = Enabled;
 			return row;
@@ -164,6 +164,8 @@ namespace Android.Support.V7.Preferences
 
 		public Preference FindPreference (string key)
 		{
+			if (Key == key)
+				return this;
 			foreach (var p in children) {
 				if (p.Key == key)
 					return p;

@@ -35,7 +35,8 @@ namespace Android.Support.V7.App
 		public void SetBackgroundDrawable (Android.Graphics.Drawables.Drawable d) { }
 		public void SetElevation (float elevation) { }
 		public void SetCustomView (Android.Views.View view) { CustomView = view; }
-		public void SetCustomView (int resId) { }
+		public void SetCustomView (int resId) { CustomView = Android.Views.LayoutInflater.From (Context).Inflate (resId, null); }
+		internal Android.Content.Context Context;
 	}
 
 	[Register ("android/support/v7/app/AppCompatActivity", DoNotGenerateAcw = true)]
@@ -44,8 +45,8 @@ namespace Android.Support.V7.App
 		ActionBar actionBar;
 		public AppCompatActivity () { }
 		protected AppCompatActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public ActionBar SupportActionBar { get { return actionBar ?? (actionBar = new ActionBar ()); } }
-		public void SetSupportActionBar (Android.Support.V7.Widget.Toolbar toolbar) { actionBar = new ActionBar (); }
+		public ActionBar SupportActionBar { get { return actionBar ?? (actionBar = new ActionBar { Context = this }); } }
+		public void SetSupportActionBar (Android.Support.V7.Widget.Toolbar toolbar) { actionBar = new ActionBar { Context = this }; }
 		public void SupportInvalidateOptionsMenu () { InvalidateOptionsMenu (); }
 
 		/// <summary>Views are looked up in the content, then in the action bar's custom view.</summary>

@@ -243,6 +243,8 @@ namespace Android.Views
 			if (child.Parent != null)
 				throw new Java.Lang.IllegalStateException ("The specified child already has a parent.");
 			child.Parent = this;
+			if (child.LayoutParameters == null)
+				child.LayoutParameters = NewLayoutParams (LayoutParams.WrapContent, LayoutParams.WrapContent);
 			if (index < 0 || index > children.Count)
 				children.Add (child);
 			else

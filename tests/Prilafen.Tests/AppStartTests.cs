@@ -1,0 +1,49 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using Xunit;
+
+namespace Prilafen.Tests
+{
+    // The app as the README starts it: the example host in its own process, its data in a
+    // temporary folder that the second start finds again.
+    public class AppStartTests
+    {
+        static string Start(string data, string commands)
+        {
+            var info = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "prilafen.dll"))
+            {
+                RedirectStandardInput = true,
+                RedirectStandardOutput = true,
+                UseShellExecute = false,
+            };
+            info.Environment["PRILAFEN_DATA"] = data;
+            using (var process = Process.Start(info))
+            {
+                process.StandardInput.Write(commands);
+                process.StandardInput.Close();
+                var output = process.StandardOutput.ReadToEnd();
+                Assert.True(process.WaitForExit(120000));
+                return output;
+            }
+        }
+
+        [Fact]
+        public void FirstStartShowsTheTourAndALaterStartTheChatList()
+        {
+            var data = Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));
+
+            // The tour's three pages, then the onboarding asks for a first service.
+            var first = Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nwait 1000\n");
+            Assert.Contains("[TutorialIntroduction]", first);
+            Assert.Contains("[AddService]", first.Substring(first.IndexOf("> wait 1000", StringComparison.Ordinal)));
+
+            // The onboarding ends once a service is added; the terms accepted in the first run stay.
+            File.WriteAllBytes(Path.Combine(data, "files", "settings", "PrilafenState.txt"), new byte[] { 0 });
+            var second = Start(data, "");
+            Assert.DoesNotContain("[TutorialIntroduction]", second);
+            Assert.Contains("[Prilafen]", second);
+            Assert.Contains("ListView #conversation_items", second);
+        }
+    }
+}

@@ -171,10 +171,17 @@ namespace Prilafen.Android
                 }
 
                 // The built-in SMS service: using its type loads its assembly, and the framework
-                // gets to know the services of each assembly loaded.
-                if (ServiceManager.Get(typeof(global::Prilafen.Framework.Text.Android.Text)) == null)
+                // gets to know the services of each assembly loaded. It is registered once, so it
+                // is started with the others.
+                var text = ServiceManager.Get(typeof(global::Prilafen.Framework.Text.Android.Text));
+                if (text == null)
                 {
                     Utils.DebugPrint("The built-in SMS service is not known to the framework.");
+                }
+                else if (!ServiceManager.IsRegistered(text))
+                {
+                    ServiceManager.Register(text);
+                    ServiceManager.RegisteredServicesDatabase.SaveAllRegistered();
                 }
 
                 AndroidPlatform.InitializeCellularListener(context);

@@ -28,6 +28,28 @@ namespace Prilafen.Tests
             }
         }
 
+        // The data of a user who went through the tour, accepted the terms and ended the
+        // onboarding.
+        static string ReturningUser()
+        {
+            var data = Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));
+            var settings = Directory.CreateDirectory(Path.Combine(data, "files", "settings")).FullName;
+            File.WriteAllBytes(Path.Combine(settings, "PrilafenState.txt"), new byte[] { 0 });
+            File.WriteAllText(Path.Combine(settings, "LegalTimestamp.txt"), DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString());
+            return data;
+        }
+
+        [Fact]
+        public void SmsFromOneNumberMakesOneConversationInTheChatList()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550001111 Second one\nwait 1000\n");
+            var last = output.Substring(output.LastIndexOf("[Prilafen]", StringComparison.Ordinal));
+
+            Assert.Contains("TextView #conversationName \"+15550001111\"", last);
+            Assert.Contains("TextView #conversationMessage \"Second one\"", last);
+            Assert.Equal(last.IndexOf("#conversationName", StringComparison.Ordinal), last.LastIndexOf("#conversationName", StringComparison.Ordinal));
+        }
+
         [Fact]
         public void FirstStartShowsTheTourAndALaterStartTheChatList()
         {

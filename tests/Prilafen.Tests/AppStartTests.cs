@@ -51,6 +51,19 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TappingAConversationShowsItsMessagesAndAReplyGoesOutAsSms()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550001111 Second one\nwait 1000\nitem conversation_items 0\nwait 1000\n"
+                + "type conversation_message Hi back\ntap bottombar_send\nwait 1000\nrecords\n");
+            var opened = output.Substring(output.IndexOf("> item", StringComparison.Ordinal));
+
+            Assert.Contains("TextView #messageText \"Hello there\"", opened);
+            Assert.Contains("TextView #messageText \"Second one\"", opened);
+            Assert.Contains("TextView #messageText \"Hi back\"", opened.Substring(opened.IndexOf("> tap bottombar_send", StringComparison.Ordinal)));
+            Assert.Contains("  SMS to +15550001111: Hi back", output.Substring(output.IndexOf("> records", StringComparison.Ordinal)));
+        }
+
+        [Fact]
         public void FirstStartShowsTheTourAndALaterStartTheChatList()
         {
             var data = Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));

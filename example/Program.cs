@@ -57,7 +57,14 @@ static class Program
                 View(c[1]).PerformClick();
                 break;
             case "hold":
-                View(c[1]).PerformLongClick();
+                if (c.Length > 2)
+                {
+                    var held = (AdapterView)View(c[1]);
+                    int row = int.Parse(c[2]);
+                    held.PerformItemLongClick(held.GetChildAt(row), row, row);
+                }
+                else
+                    View(c[1]).PerformLongClick();
                 break;
             case "type":
                 ((TextView)View(c[1])).Text = c.Length > 2 ? c[2] : "";

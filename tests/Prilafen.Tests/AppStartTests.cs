@@ -64,6 +64,18 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AHeldConversationIsMutedAndDeletedFromTheChatList()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nhold conversation_items 0\ntap conversationMute\nrecords\n"
+                + "tap conversationDelete\ndialog ok\nwait 1000\n");
+
+            Assert.Contains("  toast: Muted", output.Substring(output.IndexOf("> records", StringComparison.Ordinal)));
+            var deleting = output.Substring(output.IndexOf("> tap conversationDelete", StringComparison.Ordinal));
+            Assert.Contains("[dialog] Conversation delete confirm title", deleting);
+            Assert.DoesNotContain("#conversationName", deleting.Substring(deleting.IndexOf("> dialog ok", StringComparison.Ordinal)));
+        }
+
+        [Fact]
         public void FirstStartShowsTheTourAndALaterStartTheChatList()
         {
             var data = Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));

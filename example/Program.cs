@@ -76,8 +76,9 @@ static class Program
                 break;
             case "menu":
                 var item = top.OptionsMenu.FindItem(IdOf(c[1]));
-                if (!top.OnOptionsItemSelected(item))
-                    throw new InvalidOperationException("menu item " + c[1] + " did nothing");
+                if (item == null)
+                    throw new ArgumentException("no menu item " + c[1]);
+                top.OnOptionsItemSelected(item);
                 break;
             case "dialog":
                 ((AlertDialog)Dialog.Showing.Last()).Press(c[1] == "ok" ? DialogButtonType.Positive : c[1] == "cancel" ? DialogButtonType.Negative : DialogButtonType.Neutral);

@@ -309,6 +309,7 @@ namespace Prilafen.Framework
         {
             var rows = BubbleGroupDatabase.LoadGroups();
             var unifiedRows = BubbleGroupDatabase.LoadUnifiedGroups();
+            var loaded = new List<BubbleGroup>();
             lock (_lock)
             {
                 foreach (var row in rows)
@@ -336,12 +337,16 @@ namespace Prilafen.Framework
                     }
                     BubbleGroupFactory.LoadLatest(group);
                     _groups.Add(group);
+                    loaded.Add(group);
 
                     var unifiedRow = row.UnifiedId == null ? null : unifiedRows.FirstOrDefault(x => x.Id == row.UnifiedId);
                     if (unifiedRow != null)
                         Join(group, unifiedRow);
                 }
             }
+            // The lists on screen show the groups of a service that became known late.
+            if (loaded.Count > 0)
+                BubbleGroupEvents.RaiseRefreshed(loaded.ToArray());
         }
 
         // Puts a loaded group into its kept unified group, making that when it isn't loaded.

@@ -42,12 +42,16 @@ namespace Prilafen.Tests
         [Fact]
         public void SmsFromOneNumberMakesOneConversationInTheChatList()
         {
-            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550001111 Second one\nwait 1000\n");
+            var data = ReturningUser();
+            var output = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550001111 Second one\nwait 1000\n");
             var last = output.Substring(output.LastIndexOf("[Prilafen]", StringComparison.Ordinal));
 
             Assert.Contains("TextView #conversationName \"+15550001111\"", last);
             Assert.Contains("TextView #conversationMessage \"Second one\"", last);
             Assert.Equal(last.IndexOf("#conversationName", StringComparison.Ordinal), last.LastIndexOf("#conversationName", StringComparison.Ordinal));
+
+            // The next start finds it in the database once the SMS service is up.
+            Assert.Contains("TextView #conversationMessage \"Second one\"", Start(data, "wait 1000\n"));
         }
 
         [Fact]

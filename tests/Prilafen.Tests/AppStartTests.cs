@@ -80,6 +80,18 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AConversationsNotificationSwitchIsKeptAfterARestart()
+        {
+            var data = ReturningUser();
+            const string options = "wait 1000\nitem conversation_items 0\nwait 1000\nmenu ConversationOverflow\nwait 500\n";
+            var first = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\n" + options + "tap convoOptionsItemSwitch\n");
+            Assert.Contains("[SoloOptions]", first);
+            Assert.Contains("SwitchCompat #convoOptionsItemSwitch [x]", first);
+
+            Assert.Contains("SwitchCompat #convoOptionsItemSwitch [x]", Start(data, options));
+        }
+
+        [Fact]
         public void FirstStartShowsTheTourAndALaterStartTheChatList()
         {
             var data = Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));

@@ -42,10 +42,33 @@ namespace Android.App
 	[Register ("android/app/NotificationManager", DoNotGenerateAcw = true)]
 	public class NotificationManager : Java.Lang.Object
 	{
-		static readonly Dictionary<string, NotificationChannel> channels = new Dictionary<string, NotificationChannel> ();
-		public NotificationChannel GetNotificationChannel (string channelId) { lock (channels) { NotificationChannel c; return channels.TryGetValue (channelId, out c) ? c : null; } }
-		public void CreateNotificationChannel (NotificationChannel channel) { lock (channels) channels [channel.Id] = channel; }
-		public void DeleteNotificationChannel (string channelId) { lock (channels) channels.Remove (channelId); }
+		// The phone keeps an app's channels across its starts: here in a file in its data folder.
+		static Dictionary<string, NotificationChannel> channels;
+		static string ChannelsFile { get { return System.IO.Path.Combine (Host.DataDirectory, "notification_channels"); } }
+		static Dictionary<string, NotificationChannel> Channels {
+			get {
+				if (channels == null) {
+					channels = new Dictionary<string, NotificationChannel> ();
+					if (System.IO.File.Exists (ChannelsFile))
+						foreach (var line in System.IO.File.ReadAllLines (ChannelsFile)) {
+							var f = line.Split ('\t');
+							channels [f [0]] = new NotificationChannel (f [0], f [1], (NotificationImportance) int.Parse (f [2])) { LightColor = int.Parse (f [3]) };
+						}
+				}
+				return channels;
+			}
+		}
+		static void SaveChannels ()
+		{
+			System.IO.Directory.CreateDirectory (Host.DataDirectory);
+			var lines = new List<string> ();
+			foreach (var c in Channels.Values)
+				lines.Add (c.Id + "\t" + c.Name + "\t" + (int) c.Importance + "\t" + c.LightColor);
+			System.IO.File.WriteAllLines (ChannelsFile, lines);
+		}
+		public NotificationChannel GetNotificationChannel (string channelId) { lock (typeof (NotificationManager)) { NotificationChannel c; return Channels.TryGetValue (channelId, out c) ? c : null; } }
+		public void CreateNotificationChannel (NotificationChannel channel) { lock (typeof (NotificationManager)) { Channels [channel.Id] = channel; SaveChannels (); } }
+		public void DeleteNotificationChannel (string channelId) { lock (typeof (NotificationManager)) { Channels.Remove (channelId); SaveChannels (); } }
 		public void Notify (int id, Notification notification) { Host.Record ("notification " + id + ": " + notification.Title + " - " + notification.Text); }
 		public void Cancel (int id) { Host.Record ("notification " + id + " cancelled"); }
 		public void CancelAll () { Host.Record ("notifications cancelled"); }

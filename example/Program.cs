@@ -37,6 +37,8 @@ static class Program
             Settle();
             Print();
         }
+        // The phone ends the app's process, whatever threads it left running.
+        Environment.Exit(0);
         return 0;
     }
 

@@ -22,9 +22,11 @@ namespace Prilafen.Tests
             {
                 process.StandardInput.Write(commands);
                 process.StandardInput.Close();
-                var output = process.StandardOutput.ReadToEnd();
-                Assert.True(process.WaitForExit(120000));
-                return output;
+                var output = process.StandardOutput.ReadToEndAsync();
+                if (!process.WaitForExit(120000))
+                    process.Kill();
+                Assert.True(process.HasExited && output.Wait(10000));
+                return output.Result;
             }
         }
 

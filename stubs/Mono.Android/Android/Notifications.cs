@@ -60,7 +60,6 @@ namespace Android.App
 		}
 		static void SaveChannels ()
 		{
-			System.IO.Directory.CreateDirectory (Host.DataDirectory);
 			var lines = new List<string> ();
 			foreach (var c in Channels.Values)
 				lines.Add (c.Id + "\t" + c.Name + "\t" + (int) c.Importance + "\t" + c.LightColor);

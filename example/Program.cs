@@ -16,6 +16,9 @@ static class Program
 {
     static int Main(string[] args)
     {
+        // The phone's MMS service reaches the carrier's MMSC.
+        Android.Telephony.SmsManager.MmscFetch = Com.Prilafen.Googlemmswrapper.MmsCarrier.Fetch;
+        Android.Telephony.SmsManager.MmscSend = Com.Prilafen.Googlemmswrapper.MmsCarrier.Take;
         var app = new Prilafen.Android.PrilafenApp(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
         app.OnCreate();
         Settle();
@@ -47,6 +50,8 @@ static class Program
         return Console.In.ReadToEnd().Split('\n').Select(l => l.Trim()).Where(l => l.Length > 0).ToArray();
     }
 
+    static Android.Telephony.SmsManager.Sent reported;
+
     static void Run(string[] c)
     {
         var top = Activity.Stack.LastOrDefault();
@@ -54,6 +59,10 @@ static class Program
         {
             case "open":
                 top.StartActivity(new Intent(top, Application_FindType(c[1])));
+                break;
+            case "settings":
+                // What a tap on the service's row in the services list (drawn by Java) runs.
+                Prilafen.Android.Common.AndroidUtils.LaunchPluginSettings(Prilafen.Framework.ServiceManager.GetByName(c[1]), top);
                 break;
             case "tap":
                 View(c[1]).PerformClick();
@@ -74,7 +83,9 @@ static class Program
             case "item":
                 var list = (AdapterView)View(c[1]);
                 int position = int.Parse(c[2]);
-                list.PerformItemClick(list.GetChildAt(position), position, position);
+                // A row that takes its own taps keeps them from the list, as on a phone.
+                if (!list.GetChildAt(position).PerformClick())
+                    list.PerformItemClick(list.GetChildAt(position), position, position);
                 break;
             case "menu":
                 var item = top.OptionsMenu.FindItem(IdOf(c[1]));
@@ -103,8 +114,25 @@ static class Program
                     Application.Context.SendBroadcast(intent);
                 }
                 break;
+            case "mms":
+                // The carrier's MMSC takes a picture for the phone, and the network pushes its notification.
+                var push = Com.Prilafen.Googlemmswrapper.MmsCarrier.Offer(c[1], new[] { "+15550100" },
+                    new Com.Prilafen.Googlemmswrapper.MmsPart(Path.GetExtension(c[2]), "image/" + Path.GetExtension(c[2]).TrimStart('.'), File.ReadAllBytes(c[2]), 0, 0));
+                var wap = new Intent("android.provider.Telephony.WAP_PUSH_DELIVER");
+                wap.SetType("application/vnd.wap.mms-message");
+                wap.PutExtra("data", push);
+                Application.Context.SendBroadcast(wap);
+                break;
+            case "pick":
+                // The phone's picker, which the app asked for a file, answers with this one.
+                Activity.AnswerOutside(Result.Ok, new Intent().SetData(Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(c[1])))));
+                break;
             case "sent":
-                Android.Telephony.SmsManager.Outbox.First().ReportSent(c.Length < 2 || c[1] != "fail");
+                reported = Android.Telephony.SmsManager.Outbox.First();
+                reported.ReportSent(c.Length < 2 || c[1] != "fail");
+                break;
+            case "delivered":
+                reported.ReportDelivered();
                 break;
             case "contact":
                 Host.AddContact(c[1], c[2]);
@@ -123,7 +151,8 @@ static class Program
 
     static Type Application_FindType(string name)
     {
-        return typeof(Prilafen.Android.PrilafenApp).Assembly.GetTypes().First(t => t.Name == name && typeof(Activity).IsAssignableFrom(t));
+        return new[] { typeof(Prilafen.Android.PrilafenApp), typeof(Prilafen.Framework.Text.Android.TextSettings), typeof(Prilafen.Android.Common.AndroidUtils) }
+            .SelectMany(t => t.Assembly.GetTypes()).First(t => t.Name == name && typeof(Activity).IsAssignableFrom(t));
     }
 
     static int IdOf(string name)
@@ -134,10 +163,23 @@ static class Program
     static View View(string idName)
     {
         var root = Dialog.Showing.Count > 0 ? Dialog.Showing.Last().ContentView : Activity.Stack.Last().Window.DecorView;
-        var view = root == null ? null : root.FindViewById(IdOf(idName));
+        var id = typeof(Prilafen.Android.Resource.Id).GetField(idName);
+        var view = root == null ? null : id != null ? root.FindViewById((int)id.GetValue(null)) : Named(root, idName);
         if (view == null)
             throw new ArgumentException("no view " + idName + " on screen");
         return view;
+    }
+
+    /// <summary>A view with no resource id, such as a preference's row, by the name the host gave it.</summary>
+    static View Named(View v, string name)
+    {
+        if (v.IdName == name)
+            return v;
+        var g = v as ViewGroup;
+        for (int i = 0; g != null && i < g.ChildCount; i++)
+            if (Named(g.GetChildAt(i), name) is View found)
+                return found;
+        return null;
     }
 
     /// <summary>Runs the UI loop until the app is idle: nothing due and nothing posted for a while.</summary>

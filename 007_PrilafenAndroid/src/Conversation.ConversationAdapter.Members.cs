@@ -466,12 +466,39 @@ namespace Prilafen.Android
 			}
 
 			/// <summary>
-			/// What every row gets once it is bound: the row's message is kept on the view.
+			/// What every row gets once it is bound: the row's message is kept on the view, and a
+			/// message row shows its time and, when outgoing, how far it has got.
 			/// </summary>
 			private View PostProcessView(View view, VisualBubble bubble)
 			{
 				view.Tag = bubble == null ? null : new Java.Lang.String(bubble.ID);
+
+				var holder = view.GetTag(Resource.Id.tagHolder) as BubbleInfo;
+				if (holder == null || bubble == null)
+					return view;
+
+				if (holder.MessageDate != null)
+					holder.MessageDate.Text = Time.GetBubbleDisplayTime(bubble.Time, false, Statics.Settings.AbsoluteTime);
+
+				if (holder.MessageStatus != null && bubble.Direction == Bubble.BubbleDirection.Outgoing)
+					holder.MessageStatus.SetText(GetStatusText(bubble.Status));
+
 				return view;
+			}
+
+			private static int GetStatusText(Bubble.BubbleStatus status)
+			{
+				switch (status)
+				{
+					case Bubble.BubbleStatus.Sent:
+						return Resource.String.conversation_message_status_sent;
+					case Bubble.BubbleStatus.Delivered:
+						return Resource.String.conversation_message_status_delivered;
+					case Bubble.BubbleStatus.Failed:
+						return Resource.String.prilafen_message_status_failed;
+					default:
+						return Resource.String.conversation_message_status_sending;
+				}
 			}
 
 			private void OpenMedia(ImageBubble bubble)

@@ -57,6 +57,11 @@ namespace Prilafen.Android
         /// </summary>
         private const int IntentTutorial = 3737;
 
+        /// <summary>
+        /// Request code of the onboarding in Settings, which finishes once the first service is set up.
+        /// </summary>
+        private const int IntentOnboarding = 3738;
+
         private const int AttachmentRequestCodeFirst = 142;
         private const int AttachmentRequestCodeLast = 153;
 
@@ -304,7 +309,7 @@ namespace Prilafen.Android
         {
             var settings = new Intent(this, typeof(Settings));
             settings.PutExtra("Onboarding", true);
-            StartActivity(settings);
+            StartActivityForResult(settings, IntentOnboarding);
         }
 
         private async Task LaunchServiceSettings()
@@ -522,6 +527,9 @@ namespace Prilafen.Android
             {
                 case IntentTutorial:
                     OnTutorialResult(resultCode, data);
+                    return;
+                case IntentOnboarding:
+                    PrilafenState.Write(this, PrilafenState.State.OnboardingFinished);
                     return;
                 case NewMessage.IntentCreate:
                     if (resultCode == Result.Ok)

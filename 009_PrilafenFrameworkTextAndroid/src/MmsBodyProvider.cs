@@ -8,11 +8,24 @@ namespace Prilafen.Framework.Text.Android
 	/// Temporary files that carry a picture message's body between the app and the phone's
 	/// messaging service: the app writes a message to send (or an acknowledgement) into one and
 	/// hands over its content uri, or hands over an empty one for a download to be written into.
-	/// A pointer lives until Close, which deletes its file.
+	/// A pointer lives until Close, which deletes its file. The messaging service opens a body
+	/// through this provider.
 	/// </summary>
-	public static class MmsBodyProvider
+	[ContentProvider(new[] { Authority }, GrantUriPermissions = true)]
+	public class MmsBodyProvider : ContentProvider
 	{
 		public const string Authority = "prilafen.framework.text.android.mmsbody";
+
+		public override bool OnCreate()
+		{
+			return true;
+		}
+
+		public override global::Android.OS.ParcelFileDescriptor OpenFile(global::Android.Net.Uri uri, string mode)
+		{
+			return global::Android.OS.ParcelFileDescriptor.Open(new Java.IO.File(new Pointer(Context, uri).FilePath),
+				mode == "r" ? global::Android.OS.ParcelFileMode.ReadOnly : global::Android.OS.ParcelFileMode.ReadWrite);
+		}
 
 		private static string GetFolder(Context context)
 		{

@@ -69,6 +69,53 @@ namespace Prilafen.Tests
             Assert.Contains("  SMS to +15550001111: Hi back", output.Substring(output.IndexOf("> records", StringComparison.Ordinal)));
         }
 
+        static string After(string output, string command)
+        {
+            return output.Substring(output.IndexOf("> " + command, StringComparison.Ordinal));
+        }
+
+        const string Reply = "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\n"
+            + "type conversation_message Hi back\ntap bottombar_send\nwait 1000\n";
+
+        [Fact]
+        public void AReplyShowsSentThenDeliveredWhenTheServiceAsksForDeliveryReports()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsettings Text\nwait 500\ntap TextSettingsSMSDelivery\nback\nwait 2000\n"
+                + Reply + "sent\nwait 2000\ndelivered\nwait 2000\n");
+
+            Assert.Contains("[TextSettingsActivity]", output);
+            Assert.Contains("TextView #messageStatus \"Conversation message status sending\"", After(output, "tap bottombar_send"));
+            Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", After(output, "sent"));
+            Assert.Contains("TextView #messageStatus \"Conversation message status delivered\"", After(output, "delivered"));
+        }
+
+        [Fact]
+        public void AnEmptyFieldSendsNothingAndAFailedReplyIsResentByATap()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\ntap bottombar_send\n"
+                + "type conversation_message Hi back\ntap bottombar_send\nwait 1000\nsent fail\nwait 2000\nitem conversation_list 3\nwait 1000\nrecords\n");
+
+            Assert.Contains("TextView #messageStatus \"Prilafen message status failed\"", After(output, "sent fail"));
+            var records = After(output, "records");
+            Assert.Equal(2, records.Split("SMS to +15550001111: Hi back").Length - 1);
+            Assert.DoesNotContain("SMS to +15550001111: \n", records);
+        }
+
+        [Fact]
+        public void APictureMessageArrivesAsAnImageAndAPictureGoesOutAsMms()
+        {
+            var picture = Path.Combine(Path.GetTempPath(), "prilafen-picture-" + Guid.NewGuid().ToString("N") + ".png");
+            File.WriteAllBytes(picture, Convert.FromBase64String(TextServiceTests.Picture));
+            // The SMS service's settings screen sets up picture messages (the phone's own APN) when it closes.
+            var output = Start(ReturningUser(), "wait 1000\nsettings Text\nwait 500\nback\nwait 2000\nmms +15550002222 " + picture + "\nwait 2000\nitem conversation_items 0\nwait 1000\n"
+                + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + picture + "\nwait 500\ntap bottombar_send\nwait 2000\nrecords\n");
+
+            Assert.Contains("TextView #conversationMessage \"Conversation image\"", After(output, "mms"));
+            Assert.Contains("ImageView #messagePhoto", After(output, "item conversation_items 0"));
+            Assert.Contains("StackedImagePreview #conversation_preview_attach", After(output, "pick"));
+            Assert.Contains("  MMS to +15550002222 through the phone's MMS service: image/jpeg", After(output, "records"));
+        }
+
         [Fact]
         public void AHeldConversationIsMutedAndDeletedFromTheChatList()
         {

@@ -231,7 +231,8 @@ namespace Com.Prilafen.Googlemmswrapper
 			w.Bytes (bytes);
 		}
 
-		internal static byte[] Fetch (string location)
+		/// <summary>The message kept at a location, as the MMSC serves it; null when there is none.</summary>
+		public static byte[] Fetch (string location)
 		{
 			lock (waiting) {
 				byte[] pdu;
@@ -255,6 +256,17 @@ namespace Com.Prilafen.Googlemmswrapper
 			conf.Octet (PduCodec.ResponseStatus, PduCodec.ResponseOk);
 			conf.Text (PduCodec.MessageId, PduCodec.NewTransactionId () + "@mmsc");
 			return conf.ToArray ();
+		}
+
+		/// <summary>What the MMSC answers a PDU the phone's own MMS service sends: an M-Send.req is taken
+		/// and answered with its M-Send.conf, an acknowledgement of a download with nothing.</summary>
+		public static byte[] Take (byte[] pdu)
+		{
+			var headers = PduCodec.Parse (pdu);
+			if (headers.MessageType == PduCodec.SendReq)
+				return Receive (string.Join (";", headers.To), "the phone's MMS service", null, 0, pdu);
+			Host.Record ("MMS acknowledged: " + headers.TransactionId);
+			return new byte [0];
 		}
 
 		/// <summary>Keeps a message in the phone's store, giving its uri (content://sms/inbox/1, …).</summary>

@@ -78,10 +78,10 @@ namespace Android.Support.V7.Preferences
 			return e.Handled;
 		}
 
-		/// <summary>The row the fragment shows: the OS's title, summary and widget frame views.</summary>
+		/// <summary>The row the fragment shows: the OS's title, summary and widget frame views; the host names it by the key.</summary>
 		internal virtual Android.Views.View CreateRow ()
 		{
-			var row = new LinearLayout (Context);
+			var row = new LinearLayout (Context) { IdName = Key };
 			row.AddView (new TextView (Context) { Id = Android.Resource.Id.Title, IdName = "Title", Text = Title });
 			row.AddView (new TextView (Context) { Id = Android.Resource.Id.Summary, IdName = "Summary", Text = Summary ?? "" });
 			row.AddView (new LinearLayout (Context) { Id = Android.Resource.Id.WidgetFrame, IdName = "WidgetFrame" });

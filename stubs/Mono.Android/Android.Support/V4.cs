@@ -62,8 +62,8 @@ namespace Android.Support.V4.App
 		public virtual bool OnContextItemSelected (IMenuItem item) { return false; }
 		public virtual void OnRequestPermissionsResult (int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
 
-		/// <summary>Runs the fragment from attach to resumed; its view goes into the container.</summary>
-		internal void Attach (FragmentActivity activity, ViewGroup container)
+		/// <summary>Runs the fragment from attach to resumed (to started, when its activity resumes it later); its view goes into the container.</summary>
+		internal void Attach (FragmentActivity activity, ViewGroup container, bool resume = true)
 		{
 			Activity = activity;
 			IsRemoving = false;
@@ -80,6 +80,8 @@ namespace Android.Support.V4.App
 			}
 			OnActivityCreated (null);
 			OnStart ();
+			if (!resume)
+				return;
 			OnResume ();
 			IsResumed = true;
 		}
@@ -171,7 +173,7 @@ namespace Android.Support.V4.App
 		public bool ExecutePendingTransactions () { return false; }
 		public void PopBackStack () { }
 
-		internal void Add (Fragment f, ViewGroup container) { added.Add (f); f.Attach (Activity, container); }
+		internal void Add (Fragment f, ViewGroup container, bool resume = true) { added.Add (f); f.Attach (Activity, container, resume); }
 		internal void Remove (Fragment f) { if (added.Remove (f)) f.Detach (); }
 	}
 

@@ -127,7 +127,7 @@ namespace Android.App
 			return (type.Namespace ?? type.Name).ToLowerInvariant ();
 		}
 
-		static IEnumerable<Type> AppTypes ()
+		internal static IEnumerable<Type> AppTypes ()
 		{
 			foreach (var a in AppDomain.CurrentDomain.GetAssemblies ()) {
 				if (a.IsDynamic || a.GetName ().Name.StartsWith ("System", StringComparison.Ordinal) || a.GetName ().Name.StartsWith ("Microsoft", StringComparison.Ordinal))
@@ -320,6 +320,21 @@ namespace Android.App
 				call (c);
 		}
 
+		static Tuple<Activity, int> outside;
+
+		/// <summary>Another app's screen (a picker, the camera) answers what the app last asked it for.</summary>
+		public static void AnswerOutside (Result resultCode, Intent data)
+		{
+			var asked = outside;
+			outside = null;
+			if (asked == null)
+				return;
+			asked.Item1.DispatchActivityResult (asked.Item2, resultCode, data);
+			asked.Item1.OnRestart ();
+			asked.Item1.OnStart ();
+			asked.Item1.OnResume ();
+		}
+
 		/// <summary>Starts the activity an intent names (by component, else by a declared
 		/// [IntentFilter] action) and runs it to resumed, as the phone does.</summary>
 		internal static Activity Start (Context from, Intent intent, int requestCode)
@@ -327,6 +342,12 @@ namespace Android.App
 			var type = intent.Component != null ? Application.FindType (intent.Component.ClassName) : Application.DeclaredActivity (intent.Action);
 			if (type == null) {
 				Host.Record ("no activity for " + intent);
+				if (requestCode >= 0 && from is Activity asking) {
+					// The other app's screen covers the asking one until it answers.
+					outside = Tuple.Create (asking, requestCode);
+					asking.OnPause ();
+					asking.OnStop ();
+				}
 				return null;
 			}
 			var activity = (Activity) Activator.CreateInstance (type);

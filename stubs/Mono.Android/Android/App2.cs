@@ -122,6 +122,14 @@ namespace Android.OS
 		public long GetSerialNumberForUser (UserHandle user) { return 0; }
 	}
 
+	[Flags]
+	public enum ParcelFileMode
+	{
+		ReadOnly = 0x10000000,
+		WriteOnly = 0x20000000,
+		ReadWrite = 0x30000000,
+	}
+
 	[Register ("android/os/StrictMode", DoNotGenerateAcw = true)]
 	public sealed partial class StrictMode : Java.Lang.Object { }
 
@@ -130,6 +138,7 @@ namespace Android.OS
 	public class ParcelFileDescriptor : Java.Lang.Object
 	{
 		internal ParcelFileDescriptor (string path) { FileDescriptor = new Java.IO.FileDescriptor { Path = path }; }
+		public static ParcelFileDescriptor Open (Java.IO.File file, ParcelFileMode mode) { return new ParcelFileDescriptor (file.Path); }
 		public Java.IO.FileDescriptor FileDescriptor { get; }
 		public void Close () { }
 	}

@@ -362,10 +362,53 @@ namespace Android.Content
 		public ContentResolver () { }
 		protected ContentResolver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		/// <summary>Opens a file: or content: uri whose path is a file on this machine.</summary>
-		public Stream OpenInputStream (Android.Net.Uri uri) { return File.OpenRead (uri.Path); }
-		public Stream OpenOutputStream (Android.Net.Uri uri) { return File.Create (uri.Path); }
+		/// <summary>Opens a content: uri of a provider the app declares (through its OpenFile), or a file: or content: uri whose path is a file on this machine.</summary>
+		public Stream OpenInputStream (Android.Net.Uri uri) { return File.OpenRead (FileOf (uri, "r")); }
+		public Stream OpenOutputStream (Android.Net.Uri uri) { return File.Create (FileOf (uri, "w")); }
+
+		static string FileOf (Android.Net.Uri uri, string mode)
+		{
+			var provider = uri.Scheme == "content" ? ContentProvider.Declared (uri.SchemeSpecificPart.TrimStart ('/').Split ('/') [0]) : null;
+			return provider == null ? uri.Path : provider.OpenFile (uri, mode).FileDescriptor.Path;
+		}
 		public string GetType (Android.Net.Uri uri) { var ext = Path.GetExtension (uri.Path ?? ""); return Android.Webkit.MimeTypeMap.Singleton.GetMimeTypeFromExtension (ext.TrimStart ('.')); }
+	}
+
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed class ContentProviderAttribute : Attribute
+	{
+		public ContentProviderAttribute (string[] authorities) { Authorities = authorities; }
+		public string[] Authorities { get; }
+		public bool Exported { get; set; }
+		public bool GrantUriPermissions { get; set; }
+	}
+
+	/// <summary>A provider the app declares with [ContentProvider]: the device creates it when a uri of its authority is first opened.</summary>
+	[Register ("android/content/ContentProvider", DoNotGenerateAcw = true)]
+	public abstract class ContentProvider : Java.Lang.Object
+	{
+		static readonly Dictionary<string, ContentProvider> created = new Dictionary<string, ContentProvider> ();
+
+		public Context Context { get; private set; }
+		public abstract bool OnCreate ();
+		public virtual Android.OS.ParcelFileDescriptor OpenFile (Android.Net.Uri uri, string mode) { throw new Java.IO.FileNotFoundException (uri.ToString ()); }
+
+		internal static ContentProvider Declared (string authority)
+		{
+			lock (created) {
+				ContentProvider provider;
+				if (!created.TryGetValue (authority, out provider)) {
+					var type = Android.App.Application.AppTypes ().FirstOrDefault (t => t.GetCustomAttributes (typeof (ContentProviderAttribute), false).Cast<ContentProviderAttribute> ().Any (a => a.Authorities.Contains (authority)));
+					if (type != null) {
+						provider = (ContentProvider) Activator.CreateInstance (type);
+						provider.Context = Android.App.Application.Context;
+						provider.OnCreate ();
+					}
+					created [authority] = provider;
+				}
+				return provider;
+			}
+		}
 	}
 
 	[Register ("android/content/ClipData", DoNotGenerateAcw = true)]

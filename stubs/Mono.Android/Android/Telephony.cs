@@ -1,6 +1,7 @@
 // Stand-in for the Android host: the phone's radio. Text messages are encoded and parsed as real
 // GSM 03.40 PDUs. What the app sends waits in SmsManager.Outbox until the host reports it sent
-// (or failed) and delivered, which fires the app's pending intents as the radio would.
+// (or failed) and delivered, which fires the app's pending intents as the radio would. Picture
+// messages go through the phone's MMS service, which reaches the carrier's MMSC and reports at once.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -132,14 +133,33 @@ namespace Android.Telephony
 			Queue (new Sent ("SMS to " + destinationAddress + ": " + string.Concat (parts), sentIntents, deliveryIntents));
 		}
 
+		/// <summary>The carrier's MMSC as the phone's own MMS service reaches it: MmscFetch gives the
+		/// message kept at a location (null when there is none), MmscSend takes a PDU the phone sends
+		/// and gives the MMSC's answer (null when it refused it). The carrier stand-in provides them.</summary>
+		public static Func<string, byte[]> MmscFetch { get; set; }
+		public static Func<byte[], byte[]> MmscSend { get; set; }
+
+		/// <summary>The phone's MMS service reads the PDU from the app's uri, sends it to the MMSC and reports at once.</summary>
 		public void SendMultimediaMessage (Context context, Android.Net.Uri contentUri, string locationUrl, Android.OS.Bundle configOverrides, PendingIntent sentIntent)
 		{
-			Queue (new Sent ("MMS " + contentUri, new[] { sentIntent }, null));
+			var pdu = new System.IO.MemoryStream ();
+			using (var body = context.ContentResolver.OpenInputStream (contentUri))
+				body.CopyTo (pdu);
+			var answer = MmscSend == null ? null : MmscSend (pdu.ToArray ());
+			if (sentIntent != null)
+				sentIntent.Send (answer != null ? Result.Ok : Result.FirstUser);
 		}
 
+		/// <summary>The phone's MMS service fetches the message from the MMSC into the app's uri and reports at once.</summary>
 		public void DownloadMultimediaMessage (Context context, string locationUrl, Android.Net.Uri contentUri, Android.OS.Bundle configOverrides, PendingIntent downloadedIntent)
 		{
-			Queue (new Sent ("MMS download " + locationUrl + " into " + contentUri, new[] { downloadedIntent }, null));
+			Host.Record ("MMS download " + locationUrl);
+			var pdu = MmscFetch == null ? null : MmscFetch (locationUrl);
+			if (pdu != null)
+				using (var body = context.ContentResolver.OpenOutputStream (contentUri))
+					body.Write (pdu, 0, pdu.Length);
+			if (downloadedIntent != null)
+				downloadedIntent.Send (pdu != null ? Result.Ok : Result.FirstUser);
 		}
 
 		static void Queue (Sent sent)

@@ -373,10 +373,22 @@ namespace Android.Views
 					SetId (included, id, assembly);
 				return included;
 			}
+			if (e.Name.LocalName == "fragment") {
+				// A <fragment> joins the activity's fragments; the activity resumes it with itself.
+				var name = Attr (e, "name");
+				var type = AppDomain.CurrentDomain.GetAssemblies ().Select (a => a.GetType (name) ?? a.GetType (Nested (name))).First (t => t != null);
+				var fragment = (Android.Support.V4.App.Fragment) Activator.CreateInstance (type);
+				fragment.Tag = Attr (e, "tag");
+				((Android.Support.V4.App.FragmentActivity) Context).SupportFragmentManager.Add (fragment, parent, false);
+				return fragment.View;
+			}
 			var view = Create (e);
 			var idAttr = Attr (e, "id");
 			if (idAttr != null)
 				SetId (view, idAttr, assembly);
+			var background = Attr (e, "background");
+			if (background != null && background.StartsWith ("@drawable/", StringComparison.Ordinal))
+				view.Background = Context.Resources.GetDrawable (ResourceTable.IdOf ("Drawable", background.Substring (10)));
 			var visibility = Attr (e, "visibility");
 			if (visibility == "gone")
 				view.Visibility = ViewStates.Gone;
@@ -414,6 +426,12 @@ namespace Android.Views
 				name = string.Concat (name.Split ('_').Select (p => char.ToUpperInvariant (p [0]) + p.Substring (1)));
 			view.IdName = name;
 			view.Id = ResourceTable.IdOf ("Id", name);
+		}
+
+		static string Nested (string name)
+		{
+			int dot = name.LastIndexOf ('.');
+			return name.Substring (0, dot) + "+" + name.Substring (dot + 1);
 		}
 
 		static int Size (string value)

@@ -9,7 +9,7 @@ namespace Prilafen.Tests
     // temporary folder that the second start finds again.
     public class AppStartTests
     {
-        static string Start(string data, string commands)
+        internal static string Start(string data, string commands)
         {
             var info = new ProcessStartInfo("dotnet", Path.Combine(AppContext.BaseDirectory, "prilafen.dll"))
             {
@@ -32,7 +32,7 @@ namespace Prilafen.Tests
 
         // The data of a user who went through the tour, accepted the terms and ended the
         // onboarding.
-        static string ReturningUser()
+        internal static string ReturningUser()
         {
             var data = Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));
             var settings = Directory.CreateDirectory(Path.Combine(data, "files", "settings")).FullName;
@@ -69,7 +69,7 @@ namespace Prilafen.Tests
             Assert.Contains("  SMS to +15550001111: Hi back", output.Substring(output.IndexOf("> records", StringComparison.Ordinal)));
         }
 
-        static string After(string output, string command)
+        internal static string After(string output, string command)
         {
             return output.Substring(output.IndexOf("> " + command, StringComparison.Ordinal));
         }

@@ -58,7 +58,11 @@ static class Program
         switch (c[0])
         {
             case "open":
-                top.StartActivity(new Intent(top, Application_FindType(c[1])));
+                var open = new Intent(top, Application_FindType(c[1]));
+                // Extras given as name=value.
+                foreach (var extra in c.Length > 2 ? c[2].Split(' ') : new string[0])
+                    open.PutExtra(extra.Split('=', 2)[0], extra.Split('=', 2)[1]);
+                top.StartActivity(open);
                 break;
             case "settings":
                 // What a tap on the service's row in the services list (drawn by Java) runs.
@@ -83,6 +87,12 @@ static class Program
             case "item":
                 var list = (AdapterView)View(c[1]);
                 int position = int.Parse(c[2]);
+                // A spinner's row is picked from its drop-down.
+                if (list is AbsSpinner spinner)
+                {
+                    spinner.SetSelection(position);
+                    break;
+                }
                 // A row that takes its own taps keeps them from the list, as on a phone.
                 if (!list.GetChildAt(position).PerformClick())
                     list.PerformItemClick(list.GetChildAt(position), position, position);
@@ -123,6 +133,26 @@ static class Program
                 wap.PutExtra("data", push);
                 Application.Context.SendBroadcast(wap);
                 break;
+            case "broadcast":
+                // The phone's state changes as the broadcast tells (airplane mode, network, default
+                // SMS app), then the phone sends it.
+                var broadcast = new Intent(c[1]);
+                foreach (var extra in c.Length > 2 ? c[2].Split(' ') : new string[0])
+                {
+                    var pair = extra.Split('=', 2);
+                    if (bool.TryParse(pair[1], out var flag))
+                        broadcast.PutExtra(pair[0], flag);
+                    else
+                        broadcast.PutExtra(pair[0], pair[1]);
+                }
+                if (c[1] == Intent.ActionAirplaneModeChanged)
+                    Android.Provider.Settings.System.PutInt(Application.Context.ContentResolver, Android.Provider.Settings.System.AirplaneModeOn, broadcast.GetBooleanExtra("state", false) ? 1 : 0);
+                else if (c[1] == Android.Net.ConnectivityManager.ConnectivityAction)
+                    Android.Net.ConnectivityManager.SetConnected(!broadcast.GetBooleanExtra("noConnectivity", false));
+                else if (c[1] == "android.provider.action.DEFAULT_SMS_PACKAGE_CHANGED")
+                    Host.DefaultSmsPackage = broadcast.GetBooleanExtra("android.provider.extra.IS_DEFAULT_SMS_APP", true) ? null : "com.android.messaging";
+                Application.Context.SendBroadcast(broadcast);
+                break;
             case "pick":
                 // The phone's picker, which the app asked for a file, answers with this one.
                 Activity.AnswerOutside(Result.Ok, new Intent().SetData(Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(c[1])))));
@@ -140,6 +170,10 @@ static class Program
             case "records":
                 foreach (var r in Host.Records)
                     Console.WriteLine("  " + r);
+                break;
+            case "jni":
+                // The last Java method the app called through a binding.
+                Console.WriteLine("  " + JNIEnv.LastCall);
                 break;
             case "wait":
                 Thread.Sleep(int.Parse(c[1]));
@@ -170,10 +204,11 @@ static class Program
         return view;
     }
 
-    /// <summary>A view with no resource id, such as a preference's row, by the name the host gave it.</summary>
+    /// <summary>A view with no resource id, such as a preference's row, by the name the host gave it,
+    /// or by its type, such as a dialog's only field.</summary>
     static View Named(View v, string name)
     {
-        if (v.IdName == name)
+        if (v.IdName == name || (v.IdName == null && v.GetType().Name == name))
             return v;
         var g = v as ViewGroup;
         for (int i = 0; g != null && i < g.ChildCount; i++)

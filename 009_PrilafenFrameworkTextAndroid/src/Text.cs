@@ -56,11 +56,13 @@ namespace Prilafen.Framework.Text.Android
 		}
 
 		/// <summary>
-		/// Texts need no settings; MMS stays off until an access point is chosen.
+		/// Texts need no settings; MMS stays off until an access point is chosen. The defaults are
+		/// saved, so the screens that read the saved settings (the MMS inbox) find them.
 		/// </summary>
 		public override bool InitializeDefault()
 		{
 			Settings = new TextSettings();
+			SettingsManager.Save(this, Settings);
 			return true;
 		}
 

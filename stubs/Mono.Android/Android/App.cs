@@ -154,11 +154,25 @@ namespace Android.App
 				.OrderByDescending (t => t.GetCustomAttributes<IntentFilterAttribute> ().Max (f => f.Priority));
 		}
 
-		/// <summary>The [Activity] classes whose [IntentFilter] names the action.</summary>
-		internal static Type DeclaredActivity (string action)
+		/// <summary>The [Activity] classes whose [IntentFilter] names the intent's action and takes
+		/// its data (scheme and MIME type), as the phone matches them.</summary>
+		internal static Type DeclaredActivity (Intent intent)
 		{
 			return AppTypes ().FirstOrDefault (t => typeof (Activity).IsAssignableFrom (t) && !t.IsAbstract
-				&& t.GetCustomAttributes<IntentFilterAttribute> ().Any (f => f.Actions.Contains (action)));
+				&& t.GetCustomAttributes<IntentFilterAttribute> ().Any (f => f.Actions.Contains (intent.Action) && TakesData (f, intent)));
+		}
+
+		static bool TakesData (IntentFilterAttribute f, Intent intent)
+		{
+			var schemes = (f.DataSchemes ?? new string [0]).Concat (f.DataScheme == null ? new string [0] : new [] { f.DataScheme }).ToArray ();
+			var types = (f.DataMimeTypes ?? new string [0]).Concat (f.DataMimeType == null ? new string [0] : new [] { f.DataMimeType }).ToArray ();
+			var scheme = intent.Scheme;
+			var type = intent.Type;
+			bool schemeTaken = schemes.Length > 0 ? schemes.Contains (scheme) : scheme == null || (types.Length > 0 && (scheme == "content" || scheme == "file"));
+			bool typeTaken = types.Length > 0
+				? type != null && types.Any (m => m == "*/*" || m == type || (m.EndsWith ("/*", StringComparison.Ordinal) && type.StartsWith (m.Substring (0, m.Length - 1), StringComparison.Ordinal)))
+				: type == null;
+			return schemeTaken && typeTaken;
 		}
 
 		sealed class UiSynchronizationContext : System.Threading.SynchronizationContext
@@ -339,7 +353,7 @@ namespace Android.App
 		/// [IntentFilter] action) and runs it to resumed, as the phone does.</summary>
 		internal static Activity Start (Context from, Intent intent, int requestCode)
 		{
-			var type = intent.Component != null ? Application.FindType (intent.Component.ClassName) : Application.DeclaredActivity (intent.Action);
+			var type = intent.Component != null ? Application.FindType (intent.Component.ClassName) : Application.DeclaredActivity (intent);
 			if (type == null) {
 				Host.Record ("no activity for " + intent);
 				if (requestCode >= 0 && from is Activity asking) {

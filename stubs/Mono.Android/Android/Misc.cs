@@ -201,11 +201,10 @@ namespace Android.Webkit
 		public string Url { get; private set; }
 		public void SetWebViewClient (WebViewClient client) { this.client = client; }
 
-		/// <summary>No page is fetched: the url is kept and the client hears the page start and finish.</summary>
+		/// <summary>No page is fetched: the url is kept and the client hears the page start and finish.
+		/// As on a phone, the client is asked to override only the page's own navigations, not this load.</summary>
 		public void LoadUrl (string url)
 		{
-			if (client != null && client.ShouldOverrideUrlLoading (this, url))
-				return;
 			Url = url;
 			if (client != null) {
 				client.OnPageStarted (this, url, null);

@@ -38,7 +38,7 @@ namespace Android.Content.PM
 		}
 
 		/// <summary>The app's activities that answer the intent: the one it names, or those whose
-		/// [IntentFilter] has its action. Activities of other packages are not installed.</summary>
+		/// [IntentFilter] takes it. Activities of other packages are not installed.</summary>
 		public IList<ResolveInfo> QueryIntentActivities (Intent intent, PackageInfoFlags flags)
 		{
 			Type type = null;
@@ -46,7 +46,7 @@ namespace Android.Content.PM
 				if (intent.Component.PackageName == null || intent.Component.PackageName == OwnPackage)
 					type = Android.App.Application.FindType (intent.Component.ClassName);
 			} else if (intent.Action != null)
-				type = Android.App.Application.DeclaredActivity (intent.Action);
+				type = Android.App.Application.DeclaredActivity (intent);
 			var list = new List<ResolveInfo> ();
 			if (type != null)
 				list.Add (new ResolveInfo { ActivityInfo = new ActivityInfo { Name = type.FullName, PackageName = OwnPackage } });

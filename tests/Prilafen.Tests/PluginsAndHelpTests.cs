@@ -1,0 +1,133 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace Prilafen.Tests
+{
+    // The plugin store, the SMS service's settings page, help, what's new, the web browser, the
+    // warning banners and the system broadcasts, through the example host.
+    public class PluginsAndHelpTests
+    {
+        const string Start = "wait 1000\n";
+
+        [Fact]
+        public void TheStoreShowsItsTutorialBannerOnlyDuringTheOnboardingAndItsCloseButtonHidesIt()
+        {
+            Assert.DoesNotContain("#tutorial", AppStartTests.After(AppStartTests.Start(AppStartTests.ReturningUser(), Start + "open AddService\n"), "open AddService"));
+
+            var data = Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));
+            var output = AppStartTests.Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nwait 1000\ntap tutorialCloseButton\n");
+            Assert.Contains("FrameLayout #tutorial", AppStartTests.After(output, "wait 1000"));
+            Assert.DoesNotContain("#tutorial", AppStartTests.After(output, "tap tutorialCloseButton"));
+        }
+
+        [Fact]
+        public void ACustomApnIsAddedEditedAndRemovedInTheSmsSettings()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\nitem TextSettingsSelectedAPN 2\n"
+                + "tap NewAPNNameClick\ntype EditText Carrier X\ndialog ok\ntap NewAPNMMSCClick\ntype EditText http://mmsc.example/mms\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\n"
+                + "tap TextSettingsEditCustomApn\ntap NewAPNNameClick\ntype EditText Carrier Y\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\n"
+                + "tap TextSettingsRemoveCustomApn\ndialog ok\n");
+
+            Assert.Contains("[TextSettingsNewApnActivity]", AppStartTests.After(output, "item TextSettingsSelectedAPN 2"));
+            Assert.Contains("TextView \"Carrier X\"", AppStartTests.After(output, "menu TextSettingsNewApnActivityMenuFinish"));
+            Assert.Contains("TextView #NewAPNMMSCSetting \"http://mmsc.example/mms\"", AppStartTests.After(output, "tap TextSettingsEditCustomApn"));
+            var edited = AppStartTests.After(AppStartTests.After(output, "type EditText Carrier Y"), "menu TextSettingsNewApnActivityMenuFinish");
+            Assert.Contains("TextView \"Carrier Y\"", edited.Substring(0, edited.IndexOf("> tap TextSettingsRemoveCustomApn", StringComparison.Ordinal)));
+            var removed = AppStartTests.After(AppStartTests.After(output, "tap TextSettingsRemoveCustomApn"), "dialog ok");
+            Assert.DoesNotContain("Carrier Y", removed);
+            Assert.DoesNotContain("#TextSettingsCustomApnControls", removed);
+        }
+
+        [Fact]
+        public void TheSmsServicesBlockedNumbersOpenFromItsSettings()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsPrivacyList\n");
+
+            Assert.Contains("[PrivacyList]", AppStartTests.After(output, "tap TextSettingsPrivacyList"));
+            Assert.Contains("TextView #PrivacyListEmpty \"Nobody is blocked\"", AppStartTests.After(output, "tap TextSettingsPrivacyList"));
+        }
+
+        [Fact]
+        public void TheMmsInboxOpensBeforeAnySettingsWereSavedAndTellsWhenThePhoneIsOffline()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsMmsInbox\nback\n"
+                + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\ntap TextSettingsMmsInbox\n");
+
+            var online = AppStartTests.After(output, "tap TextSettingsMmsInbox");
+            online = online.Substring(0, online.IndexOf("> back", StringComparison.Ordinal));
+            Assert.DoesNotContain("\n! ", online);
+            Assert.Contains("LinearLayout #TextMmsInboxEmpty", online);
+            Assert.DoesNotContain("#TextMmsInboxNoInternet", online);
+            Assert.Contains("LinearLayout #TextMmsInboxNoInternet", AppStartTests.After(AppStartTests.After(output, "broadcast"), "tap TextSettingsMmsInbox"));
+        }
+
+        [Fact]
+        public void HelpAndFeedbackOpensItsLinksInTheBrowserAndItsMenuTheTour()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu PrilafenMenuHelpAndFeedback\ntap help_and_feedback_entry\nrecords\nmenu whats_new\n");
+
+            Assert.Contains("TextView #title \"Help and feedback item support faq\"", AppStartTests.After(output, "menu PrilafenMenuHelpAndFeedback"));
+            Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=http://www.messenger.example/faq.html }", AppStartTests.After(output, "records"));
+            Assert.Contains("[TutorialIntroduction]", AppStartTests.After(output, "menu whats_new"));
+        }
+
+        [Fact]
+        public void WhatsNewEndsOnTheChatListAfterItsLastSlide()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "open WhatsNew\ntap bottomBarRight\ntap bottomBarRight\ntap bottomBarRight\ntap bottomBarRight\nwait 10\ntap bottomBarRight\n");
+
+            Assert.Contains("ImageView #whatsNewProgress5", AppStartTests.After(output, "wait 10"));
+            Assert.Contains("[WhatsNew]", AppStartTests.After(output, "wait 10"));
+            Assert.Contains("[Prilafen]", AppStartTests.After(AppStartTests.After(output, "wait 10"), "tap bottomBarRight"));
+        }
+
+        [Fact]
+        public void TheWebBrowserLoadsTheUrlItIsGivenAndClosesWithoutOne()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "open WebBrowser\nopen WebBrowser URL=http://www.messenger.example/help.html Title=Help\n");
+
+            Assert.Contains("[Prilafen]", AppStartTests.After(output, "open WebBrowser\n"));
+            var opened = AppStartTests.After(output, "open WebBrowser URL");
+            Assert.Contains("[WebBrowser]", opened);
+            Assert.Contains("WebView #WebBrowser_WebView", opened);
+            Assert.DoesNotContain("#WebBrowser_Progress", opened);
+        }
+
+        [Fact]
+        public void ABannerShowsWhileTheAppIsNotTheDefaultSmsAppAndLeadsToTheSmsSettings()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "broadcast android.provider.action.DEFAULT_SMS_PACKAGE_CHANGED android.provider.extra.IS_DEFAULT_SMS_APP=false\n"
+                + "open WhatsNew\nback\nwait 1000\ntap ImageView\nrecords\nbroadcast android.provider.action.DEFAULT_SMS_PACKAGE_CHANGED android.provider.extra.IS_DEFAULT_SMS_APP=true\nback\nwait 2000\n");
+
+            Assert.DoesNotContain("#prilafen_warning_toasts", output.Substring(0, output.IndexOf("> back", StringComparison.Ordinal)));
+            Assert.Contains("LinearLayout #prilafen_warning_toasts", AppStartTests.After(output, "wait 1000"));
+            Assert.Contains("[TextSettingsActivity]", AppStartTests.After(output, "tap ImageView"));
+            Assert.Contains("  no activity for Intent { act=android.provider.Telephony.ACTION_CHANGE_DEFAULT }", AppStartTests.After(output, "records"));
+            Assert.DoesNotContain("#prilafen_warning_toasts", AppStartTests.After(output, "wait 2000"));
+        }
+
+        [Fact]
+        public void AirplaneModeNetworkChangesAndWakeBroadcastsLeaveTheSmsServiceRunning()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "broadcast android.intent.action.AIRPLANE_MODE state=true\nwait 500\n"
+                + "broadcast android.intent.action.AIRPLANE_MODE state=false\nwait 500\nbroadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\n"
+                + "broadcast android.net.conn.CONNECTIVITY_CHANGE\nbroadcast android.provider.Telephony.WAP_PUSH_RECEIVED\nwait 500\nsms +15550001111 Still here\nwait 1000\n");
+
+            Assert.Contains("Airplane mode enabled. Stopping all non-aborted internet services...", output);
+            Assert.Contains("Airplane mode disabled. Starting all internet services...", output);
+            // The stopped list was kept when airplane mode came on, so it is not rebuilt.
+            Assert.DoesNotContain("Last stopped services not in memory", output);
+            Assert.DoesNotContain("\n! ", AppStartTests.After(output, "broadcast"));
+            Assert.Contains("TextView #conversationMessage \"Still here\"", AppStartTests.After(output, "sms"));
+        }
+
+        [Fact]
+        public void SettingsCallsTheCroutonBindingWhenItCloses()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "open Settings\nwait 500\nback\njni\n");
+
+            Assert.Contains("  de/ixrono/android/widget/crouton/Crouton.cancelAllCroutons()V", AppStartTests.After(output, "jni"));
+        }
+    }
+}

@@ -68,8 +68,14 @@ static class Program
                 // What a tap on the service's row in the services list (drawn by Java) runs.
                 Prilafen.Android.Common.AndroidUtils.LaunchPluginSettings(Prilafen.Framework.ServiceManager.GetByName(c[1]), top);
                 break;
+            case "pause":
+                // What Pause in the service's menu in the services list (drawn by Java) runs.
+                Prilafen.Framework.ServiceManager.Abort(Prilafen.Framework.ServiceManager.GetByName(c[1]));
+                break;
             case "tap":
-                View(c[1]).PerformClick();
+                // "tap <id> <n>": the n-th view with that id on screen, such as a row's part in a list;
+                // otherwise the words name one view.
+                (c.Length > 2 && int.TryParse(c[2], out var nth) ? All(c[1]).ElementAt(nth) : View(string.Join(" ", c.Skip(1)))).PerformClick();
                 break;
             case "hold":
                 if (c.Length > 2)
@@ -81,12 +87,21 @@ static class Program
                 else
                     View(c[1]).PerformLongClick();
                 break;
+            case "touch":
+                // A finger goes down on the view, or is lifted.
+                View(c[1]).DispatchTouchEvent(MotionEvent.Obtain(0, 0, c[2] == "down" ? MotionEventActions.Down : MotionEventActions.Up, 0, 0, 0));
+                break;
             case "type":
                 ((TextView)View(c[1])).Text = c.Length > 2 ? c[2] : "";
                 break;
             case "item":
-                var list = (AdapterView)View(c[1]);
                 int position = int.Parse(c[2]);
+                if (!(View(c[1]) is AdapterView list))
+                {
+                    // Another view group: a tap on its n-th child, such as a button of a floating menu.
+                    ((ViewGroup)View(c[1])).GetChildAt(position).PerformClick();
+                    break;
+                }
                 // A spinner's row is picked from its drop-down.
                 if (list is AbsSpinner spinner)
                 {
@@ -97,7 +112,23 @@ static class Program
                 if (!list.GetChildAt(position).PerformClick())
                     list.PerformItemClick(list.GetChildAt(position), position, position);
                 break;
+            case "page":
+                // A swipe of the pager to its page n.
+                ((Android.Support.V4.View.ViewPager)View(c[1])).CurrentItem = int.Parse(c[2]);
+                break;
             case "menu":
+                if (top.ContextMenu != null)
+                {
+                    // An open context menu's item, by its title.
+                    var menu = top.ContextMenu;
+                    var title = string.Join(" ", c.Skip(1));
+                    var picked = Enumerable.Range(0, menu.Size()).Select(menu.GetItem).FirstOrDefault(i => i.TitleFormatted == title);
+                    if (picked == null)
+                        throw new ArgumentException("no context menu item " + title);
+                    top.CloseContextMenu();
+                    top.OnContextItemSelected(picked);
+                    break;
+                }
                 var item = top.OptionsMenu.FindItem(IdOf(c[1]));
                 if (item == null)
                     throw new ArgumentException("no menu item " + c[1]);
@@ -108,7 +139,9 @@ static class Program
                 break;
             case "back":
                 var dialog = Dialog.Showing.LastOrDefault();
-                if (dialog != null && dialog.Cancelable)
+                if (top.ContextMenu != null)
+                    top.CloseContextMenu();
+                else if (dialog != null && dialog.Cancelable)
                     dialog.Cancel();
                 else if (dialog == null)
                     top.OnBackPressed();
@@ -155,7 +188,9 @@ static class Program
                 break;
             case "pick":
                 // The phone's picker, which the app asked for a file, answers with this one.
-                Activity.AnswerOutside(Result.Ok, new Intent().SetData(Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(c[1])))));
+                // A content: URI (a contact the contacts app picked) is given as is.
+                Activity.AnswerOutside(Result.Ok, new Intent().SetData(c[1].StartsWith("content:") ? Android.Net.Uri.Parse(c[1])
+                    : Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(c[1])))));
                 break;
             case "sent":
                 reported = Android.Telephony.SmsManager.Outbox.First();
@@ -204,11 +239,29 @@ static class Program
         return view;
     }
 
+    /// <summary>The visible views with that id name on screen, in the order they are printed.</summary>
+    static System.Collections.Generic.IEnumerable<View> All(string idName)
+    {
+        var root = Dialog.Showing.Count > 0 ? Dialog.Showing.Last().ContentView : Activity.Stack.Last().Window.DecorView;
+        return Tree(root).Where(v => v.IdName == idName);
+    }
+
+    static System.Collections.Generic.IEnumerable<View> Tree(View v)
+    {
+        if (v.Visibility != ViewStates.Visible)
+            yield break;
+        yield return v;
+        if (v is ViewGroup g)
+            for (int i = 0; i < g.ChildCount; i++)
+                foreach (var d in Tree(g.GetChildAt(i)))
+                    yield return d;
+    }
+
     /// <summary>A view with no resource id, such as a preference's row, by the name the host gave it,
-    /// or by its type, such as a dialog's only field.</summary>
+    /// or by its type, such as a dialog's only field, or else by its text (the views of a Forms page).</summary>
     static View Named(View v, string name)
     {
-        if (v.IdName == name || (v.IdName == null && v.GetType().Name == name))
+        if (v.IdName == name || (v.IdName == null && (v.GetType().Name == name || (v is TextView t && t.Text == name))))
             return v;
         var g = v as ViewGroup;
         for (int i = 0; g != null && i < g.ChildCount; i++)
@@ -234,6 +287,12 @@ static class Program
         Console.WriteLine("[" + (top == null ? "no activity" : top.GetType().Name) + "]");
         if (top != null)
             Print(top.Window.DecorView, 1);
+        if (top != null && top.ContextMenu != null)
+        {
+            Console.WriteLine("[context menu]");
+            for (int i = 0; i < top.ContextMenu.Size(); i++)
+                Console.WriteLine("  " + top.ContextMenu.GetItem(i).TitleFormatted);
+        }
         foreach (var d in Dialog.Showing)
         {
             Console.WriteLine("[dialog] " + d.Title + (d is AlertDialog a ? " " + a.Message : ""));

@@ -81,7 +81,7 @@ namespace Prilafen.Android
                 {
                     // The list is handed on so the icon can be set once it is decoded, after the
                     // row was drawn.
-                    MediaUtils.SetServiceIcon(holder.ServiceIcon, group.Service, MediaUtils.ServiceIconSize.Small, list, true);
+                    MediaUtils.SetServiceIcon(holder.ServiceIcon, group.Service, MediaUtils.ServiceIconSize.Small, list);
                 }
                 return view;
             }

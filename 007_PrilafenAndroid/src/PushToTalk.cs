@@ -339,7 +339,7 @@ namespace Prilafen.Android
                 {
                     int duration = _ellapsedTime;
                     Service service = a.Service;
-                    var bubble = new AudioBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, a.Address, null, a.IsParty, service, _generatedPath, AudioBubble.Type.Ogg, true, duration);
+                    var bubble = new AudioBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Outgoing, a.Address, null, a.IsParty, service, _generatedPath, AudioBubble.Type.Ogg, true, duration);
 
                     if (a.IsExtendedParty)
                     {

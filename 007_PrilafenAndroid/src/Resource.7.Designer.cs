@@ -13,5 +13,10 @@ namespace Prilafen.Android
 		{
 			public const int ServiceSwitcherItem = 2130911744;
 		}
+
+		public partial class String
+		{
+			public const int conversation_gallery_no_items = 2131304960;
+		}
 	}
 }

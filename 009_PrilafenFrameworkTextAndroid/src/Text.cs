@@ -135,6 +135,14 @@ namespace Prilafen.Framework.Text.Android
 			}
 		}
 
+		/// <summary>
+		/// Voice messages are recorded as MMS takes them: narrow-band AMR.
+		/// </summary>
+		public override AudioParameters AudioParameters
+		{
+			get { return new AudioParameters(AudioParameters.RecordType.Amr, -1, -1, "3gp", "amr"); }
+		}
+
 		#region Sending and receiving
 
 		/// <summary>

@@ -42,8 +42,9 @@ namespace Prilafen.Framework
             }
 
             /// <summary>
-            /// The next older page, or null when there are no more messages. A page holds only
-            /// messages the selection accepts, so it may be empty.
+            /// The next older page, or null once all messages were fetched. A page holds only
+            /// messages the selection accepts, so it may be empty (the first one too, when there
+            /// are none).
             /// </summary>
             public Task<List<VisualBubble>> FetchNextAsync()
             {
@@ -51,8 +52,12 @@ namespace Prilafen.Framework
                 {
                     lock (_oldest)
                     {
+                        var pending = _groups.Where(x => !_exhausted.Contains(x)).ToList();
+                        if (pending.Count == 0)
+                            return null;
+
                         var fetched = new List<VisualBubble>();
-                        foreach (var group in _groups.Where(x => !_exhausted.Contains(x)))
+                        foreach (var group in pending)
                         {
                             VisualBubble oldest;
                             _oldest.TryGetValue(group, out oldest);
@@ -63,9 +68,6 @@ namespace Prilafen.Framework
                                 _oldest[group] = page[page.Count - 1];
                             fetched.AddRange(page);
                         }
-
-                        if (fetched.Count == 0)
-                            return null;
 
                         var comparer = _selection.Comparer;
                         return fetched.OrderByDescending(x => x.Time).Where(x => comparer == null || comparer(x)).ToList();

@@ -1,6 +1,6 @@
 // Stand-in for the Android host: the support library's preferences (android.support.v7.preference).
 // A preference screen is read from its XML file; its fragment shows one row per preference (title,
-// summary, switch) and a tap on a row toggles a switch and reaches OnPreferenceTreeClick. Switch
+// summary, switch) and a tap on an enabled row toggles a switch and reaches OnPreferenceTreeClick. Switch
 // values persist under their keys in the default shared preferences.
 using System;
 using System.Collections.Generic;
@@ -54,6 +54,15 @@ namespace Android.Support.V7.Preferences
 		public event EventHandler<PreferenceChangeEventArgs> PreferenceChange;
 
 		public virtual void OnBindViewHolder (PreferenceViewHolder holder) { }
+
+		/// <summary>The fragment shows the preference's row again.</summary>
+		internal void NotifyChanged ()
+		{
+			var root = this;
+			while (root.Parent != null)
+				root = root.Parent;
+			(root as PreferenceScreen)?.RowsChanged?.Invoke ();
+		}
 
 		/// <summary>What a tap on the preference's row does before the fragment hears of it.</summary>
 		protected internal virtual void OnClick () { }
@@ -121,6 +130,7 @@ namespace Android.Support.V7.Preferences
 				isChecked = value;
 				if (Key != null)
 					Android.Preferences.PreferenceManager.GetDefaultSharedPreferences (Context).Edit ().PutBoolean (Key, value).Apply ();
+				NotifyChanged ();
 			}
 		}
 
@@ -158,7 +168,7 @@ namespace Android.Support.V7.Preferences
 
 		public int PreferenceCount { get { return children.Count; } }
 		public Preference GetPreference (int index) { return children [index]; }
-		public bool AddPreference (Preference preference) { children.Add (preference); preference.Parent = this; return true; }
+		public bool AddPreference (Preference preference) { if (!children.Contains (preference)) children.Add (preference); preference.Parent = this; return true; }
 		public bool RemovePreference (Preference preference) { preference.Parent = null; return children.Remove (preference); }
 		public void RemoveAll () { children.Clear (); }
 
@@ -198,6 +208,7 @@ namespace Android.Support.V7.Preferences
 	public sealed class PreferenceScreen : PreferenceGroup
 	{
 		public PreferenceScreen (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
+		internal Action RowsChanged;
 	}
 
 	[Register ("android/support/v7/preference/PreferenceViewHolder", DoNotGenerateAcw = true)]
@@ -256,12 +267,16 @@ namespace Android.Support.V7.Preferences
 			OnCreatePreferences (savedInstanceState, null);
 			list = new Android.Support.V7.Widget.RecyclerView (Activity);
 			list.SetAdapter (new RowAdapter (this));
+			if (PreferenceScreen != null)
+				PreferenceScreen.RowsChanged = () => list.GetAdapter ().NotifyDataSetChanged ();
 			return list;
 		}
 
 		/// <summary>A tap on a preference's row, as the user would make it.</summary>
 		public void Click (Preference preference)
 		{
+			if (!preference.Enabled)
+				return;
 			preference.OnClick ();
 			if (!preference.Clicked ())
 				OnPreferenceTreeClick (preference);

@@ -40,7 +40,7 @@ namespace Android.Support.V4.App
 		public void SetHasOptionsMenu (bool hasMenu) { HasOptionsMenu = hasMenu; }
 		public void StartActivity (Intent intent) { Activity.StartActivity (intent); }
 		public void StartActivityForResult (Intent intent, int requestCode) { Activity.StartActivityForResult (intent, requestCode, this); }
-		public void RegisterForContextMenu (Android.Views.View view) { view.LongClickable = true; }
+		public void RegisterForContextMenu (Android.Views.View view) { view.LongClickable = true; view.CreateContextMenu = menu => OnCreateContextMenu (menu, view, null); }
 
 		public virtual void OnAttach (Context context) { }
 		public virtual void OnCreate (Bundle savedInstanceState) { }
@@ -158,6 +158,11 @@ namespace Android.Support.V4.App
 		{
 			return SupportFragmentManager.Fragments.Where (f => f.HasOptionsMenu).Any (f => f.OnOptionsItemSelected (item));
 		}
+
+		public override bool OnContextItemSelected (IMenuItem item)
+		{
+			return SupportFragmentManager.Fragments.Where (f => f.UserVisibleHint).Any (f => f.OnContextItemSelected (item));
+		}
 	}
 
 	[Register ("android/support/v4/app/FragmentManager", DoNotGenerateAcw = true)]
@@ -217,14 +222,20 @@ namespace Android.Support.V4.App
 		public abstract Fragment GetItem (int position);
 		public virtual long GetItemId (int position) { return position; }
 
+		readonly Dictionary<int, Fragment> held = new Dictionary<int, Fragment> ();
+
+		/// <summary>The fragment already held for the position, or a new one from GetItem.</summary>
 		public override Java.Lang.Object InstantiateItem (ViewGroup container, int position)
 		{
+			if (held.TryGetValue (position, out var existing))
+				return existing;
 			var fragment = GetItem (position);
 			manager.Add (fragment, container);
+			held [position] = fragment;
 			return fragment;
 		}
 
-		public override void DestroyItem (ViewGroup container, int position, Java.Lang.Object @object) { manager.Remove ((Fragment) @object); }
+		public override void DestroyItem (ViewGroup container, int position, Java.Lang.Object @object) { held.Remove (position); manager.Remove ((Fragment) @object); }
 		public override bool IsViewFromObject (Android.Views.View view, Java.Lang.Object @object) { return ((Fragment) @object).View == view; }
 	}
 

@@ -252,9 +252,14 @@ namespace Android.App
 		public void OpenContextMenu (Android.Views.View view)
 		{
 			var menu = new Android.Views.MenuStandIn (this);
-			OnCreateContextMenu (menu, view, null);
+			if (view.CreateContextMenu != null)
+				view.CreateContextMenu (menu);
+			else
+				OnCreateContextMenu (menu, view, null);
 			ContextMenu = menu;
 		}
+
+		public void CloseContextMenu () { ContextMenu = null; }
 
 		/// <summary>The context menu that OpenContextMenu last built, for the host to tap.</summary>
 		public Android.Views.IContextMenu ContextMenu { get; internal set; }

@@ -92,7 +92,7 @@ namespace Android.App
 		public Fragment FindFragmentByTag (string tag) { return Added.FirstOrDefault (f => f.Tag == tag); }
 	}
 
-	/// <summary>Starts its intents in order, each above the last.</summary>
+	/// <summary>Starts its intents in order, each above the last, in place of the task's activities.</summary>
 	[Register ("android/app/TaskStackBuilder", DoNotGenerateAcw = true)]
 	public sealed class TaskStackBuilder : Java.Lang.Object
 	{
@@ -101,7 +101,14 @@ namespace Android.App
 		TaskStackBuilder (Context context) { this.context = context; }
 		public static TaskStackBuilder Create (Context context) { return new TaskStackBuilder (context); }
 		public TaskStackBuilder AddNextIntent (Intent nextIntent) { intents.Add (nextIntent); return this; }
-		public void StartActivities () { foreach (var i in intents) context.StartActivity (i); }
+		public void StartActivities ()
+		{
+			var task = Activity.Stack;
+			foreach (var i in intents)
+				context.StartActivity (i);
+			foreach (var a in task.Reverse ())
+				a.Finish ();
+		}
 	}
 }
 

@@ -141,7 +141,8 @@ namespace Android.Views
 	public class Window : Java.Lang.Object
 	{
 		readonly Context context;
-		internal Window (Context context) { this.context = context; DecorView = new Android.Widget.FrameLayout (context); }
+		/// <summary>The decor view is also the content frame (android.R.id.content) that holds the content view.</summary>
+		internal Window (Context context) { this.context = context; DecorView = new Android.Widget.FrameLayout (context) { Id = Android.Resource.Id.Content }; }
 		public View DecorView { get; }
 		public WindowManagerFlags Flags { get; private set; }
 		public int StatusBarColor { get; private set; }

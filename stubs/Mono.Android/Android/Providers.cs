@@ -1,6 +1,7 @@
 // Stand-in for the Android host: the device's content providers. The phone book holds the contacts
-// the host adds (Host.Contacts); a file URI answers with its name and path. Other providers have
-// nothing to give, and a query to them returns null, as for a provider that isn't installed.
+// the host adds (Host.Contacts) and answers for one a picker gave; a file URI answers with its name
+// and path. Other providers have nothing to give, and a query to them returns null, as for a
+// provider that isn't installed.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -112,6 +113,16 @@ namespace Android.Content
 				var cursor = new MatrixCursor (projection ?? new[] { Android.Provider.OpenableColumns.DisplayName, Android.Provider.MediaStore.MediaColumns.Data });
 				cursor.AddRow (Values (cursor, new Dictionary<string, object> { { Android.Provider.OpenableColumns.DisplayName, Path.GetFileName (uri.Path) }, { Android.Provider.MediaStore.MediaColumns.Data, uri.Path } }));
 				return cursor;
+			}
+			var contactsUri = Android.Provider.ContactsContract.Contacts.ContentUri + "/";
+			int picked;
+			if (text.StartsWith (contactsUri, StringComparison.Ordinal) && int.TryParse (uri.LastPathSegment, out picked)) {
+				// A contact the contacts app's picker answers with (.../contacts/lookup/<key>/<id>).
+				var all = Host.Contacts;
+				var one = new MatrixCursor (projection ?? new[] { "_id", "display_name", "lookup" });
+				if (picked >= 1 && picked <= all.Count)
+					one.AddRow (Values (one, new Dictionary<string, object> { { "_id", picked }, { "display_name", all [picked - 1].Name }, { "lookup", "contact" + picked } }));
+				return one;
 			}
 			var phones = Android.Provider.ContactsContract.CommonDataKinds.Phone.ContentUri.ToString ();
 			var lookup = Android.Provider.ContactsContract.PhoneLookup.ContentFilterUri.ToString ();

@@ -73,7 +73,8 @@ namespace Android.Views
 		public int MinimumWidth { get; private set; }
 		public StatusBarVisibility SystemUiVisibility { get; set; }
 		public bool DrawingCacheEnabled { get; set; }
-		public Bitmap DrawingCache { get { return null; } }
+		/// <summary>With the cache on, a bitmap of the view's size.</summary>
+		public Bitmap DrawingCache { get { return DrawingCacheEnabled ? Bitmap.CreateBitmap (Width, Height, Bitmap.Config.Argb8888) : null; } }
 		public bool IsInEditMode { get { return false; } }
 		public bool IsShown { get { for (View v = this; v != null; v = v.Parent as View) if (v.Visibility != ViewStates.Visible) return false; return true; } }
 		public bool HasFocus { get; private set; }
@@ -134,6 +135,9 @@ namespace Android.Views
 		public void SetOnClickListener (IOnClickListener l) { clickListener = l; Clickable = true; }
 		public void SetOnLongClickListener (IOnLongClickListener l) { longClickListener = l; LongClickable = true; }
 		public void SetOnTouchListener (IOnTouchListener l) { touchListener = l; }
+
+		/// <summary>Builds the view's context menu, for the fragment that registered it.</summary>
+		internal Action<IContextMenu> CreateContextMenu { get; set; }
 
 		/// <summary>A tap: the click listener and Click handlers run, as the phone runs them.</summary>
 		public virtual bool PerformClick ()
@@ -315,7 +319,9 @@ namespace Android.Views
 	{
 		readonly View view;
 		Action end;
-		internal ViewPropertyAnimator (View view) { this.view = view; }
+		bool ended;
+		/// <summary>The animation starts by itself on the next frame, as on a phone, if Start is not called.</summary>
+		internal ViewPropertyAnimator (View view) { this.view = view; view.Post (End); }
 		public ViewPropertyAnimator Alpha (float value) { view.Alpha = value; return this; }
 		public ViewPropertyAnimator TranslationX (float value) { view.TranslationX = value; return this; }
 		public ViewPropertyAnimator TranslationY (float value) { view.TranslationY = value; return this; }
@@ -328,7 +334,8 @@ namespace Android.Views
 		public ViewPropertyAnimator WithEndAction (Action action) { end = action; return this; }
 		public ViewPropertyAnimator SetListener (Android.Animation.Animator.IAnimatorListener listener) { end = () => { if (listener != null) listener.OnAnimationEnd (null); }; return this; }
 		/// <summary>Animations end at once here: the values are set, then the end action runs.</summary>
-		public void Start () { if (end != null) view.Post (end); }
+		public void Start () { view.Post (End); }
+		void End () { if (ended || end == null) return; ended = true; end (); }
 	}
 
 	[Register ("android/view/LayoutInflater", DoNotGenerateAcw = true)]

@@ -1,0 +1,135 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+using static Prilafen.Tests.AppStartTests;
+
+namespace Prilafen.Tests
+{
+    // The parts of a conversation of the SMS service, run through the example host.
+    public class ConversationPartsTests
+    {
+        // Picture messages set up (the SMS service's settings screen), and a chat opened.
+        const string Mms = "wait 1000\nsettings Text\nwait 500\nback\nwait 2000\n";
+        const string Chat = "sms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\n";
+
+        static string PictureFile()
+        {
+            var picture = Path.Combine(Path.GetTempPath(), "prilafen-picture-" + Guid.NewGuid().ToString("N") + ".png");
+            File.WriteAllBytes(picture, Convert.FromBase64String(TextServiceTests.Picture));
+            return picture;
+        }
+
+        [Fact]
+        public void TheContactTileSendsTheContactThePhonesPickerGives()
+        {
+            var output = Start(ReturningUser(), "contact Ann +15550003333\n" + Mms + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 4\nrecords\n"
+                + "pick content://com.android.contacts/contacts/lookup/contact1/1\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
+
+            var sheet = After(After(output, "tap bottombar_attach"), "wait 500");
+            Assert.Equal(new[] { "Close", "Camera", "Video", "Image", "Contact", "Audio" },
+                sheet.Substring(0, sheet.IndexOf("> item", StringComparison.Ordinal)).Split('\n').Where(l => l.Contains("TextView #Text ")).Select(l => l.Split('"')[1]).ToArray());
+            Assert.Contains("no activity for Intent { act=android.intent.action.PICK dat=content://com.android.contacts/contacts }", After(output, "records"));
+            Assert.Contains("StackedImagePreview #conversation_preview_attach", After(output, "pick"));
+            Assert.Contains("TextView #contactName \"Ann\"", After(output, "tap bottombar_send"));
+            Assert.Contains("MMS to +15550001111 through the phone's MMS service: text/x-vcard", output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal)));
+        }
+
+        [Fact]
+        public void AHeldMicrophoneRecordsAVoiceMessageThatGoesOutAndPlays()
+        {
+            var output = Start(ReturningUser(), Mms + Chat + "touch bottombar_send down\nwait 2500\ntouch bottombar_send up\nwait 3000\ntap messageControl\nwait 500\nrecords\n");
+
+            var records = After(output, "records");
+            Assert.Contains("  audio record: ", records);
+            Assert.Contains("MMS to +15550001111 through the phone's MMS service: video/3gpp", records);
+            Assert.Contains("  audio play: ", records);
+            var sent = After(output, "wait 3000");
+            Assert.Contains("ImageButton #messageControl", sent);
+            Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", sent);
+        }
+
+        [Fact]
+        public void AHeldBubbleOffersItsActionsAndCopiesItsText()
+        {
+            var output = Start(ReturningUser(), "wait 1000\n" + Chat + "hold conversation_list 2\nmenu Generic copy\nrecords\n");
+
+            var menu = After(output, "hold conversation_list 2");
+            menu = menu.Substring(menu.IndexOf("[context menu]", StringComparison.Ordinal));
+            Assert.Contains("  Generic copy", menu);
+            Assert.Contains("  Conversation delete", menu);
+            // The SMS service sends no quotes.
+            Assert.DoesNotContain("Conversation quote", menu.Substring(0, menu.IndexOf("> menu", StringComparison.Ordinal)));
+            Assert.Contains("  clipboard: Hello there", After(output, "records"));
+        }
+
+        [Fact]
+        public void ABubblesSenderShowsTheContactsCardWithItsActions()
+        {
+            var output = Start(ReturningUser(), "contact Ann +15550001111\n" + Mms + Chat + "tap messageImage\nwait 1000\nhold PrimaryAction\ntap PrimaryAction\nrecords\n");
+
+            var card = After(output, "tap messageImage");
+            Assert.Contains("TextView #PrimaryActionTitle \"Ann\"", card);
+            Assert.Contains("FloatingActionButton #TertiaryAction", card);
+            Assert.DoesNotContain("#SecondaryActionThumbnail", card);
+            var records = After(output, "records");
+            Assert.Contains("  clipboard: +15550001111\n", records);
+            Assert.Contains("no activity for Intent { act=android.intent.action.DIAL dat=tel:+15550001111 }", records);
+        }
+
+        [Fact]
+        public void TheGalleryOfAChatWithoutAUserCardShowsItsPicturesOrSaysThereAreNone()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nmms +15550002222 " + PictureFile() + "\n" + Mms + Chat + "pause Text\nmenu ConversationOverflow\nwait 1000\n"
+                + "back\nback\nitem conversation_items 1\nwait 1000\nmenu ConversationOverflow\nwait 1000\nitem conversationGallery_gridView 0\nwait 1000\n");
+
+            var empty = After(output, "menu ConversationOverflow");
+            empty = empty.Substring(0, empty.IndexOf("> back", StringComparison.Ordinal));
+            Assert.Contains("[ConversationGallery]", empty);
+            Assert.Contains("TextView #conversationGallery_noItemsLabel \"Conversation gallery no items\"", empty);
+            var pictures = After(output, "item conversation_items 1");
+            pictures = pictures.Substring(pictures.IndexOf("> menu ConversationOverflow", StringComparison.Ordinal));
+            Assert.Contains("SquareImageView", pictures);
+            Assert.DoesNotContain("#conversationGallery_noItemsLabel", pictures.Substring(0, pictures.IndexOf("> item", StringComparison.Ordinal)));
+            Assert.Contains("[MediaFlipper]", After(output, "item conversationGallery_gridView 0"));
+        }
+
+        [Fact]
+        public void ATappedPictureOpensTheFlipperWhichForwardsIt()
+        {
+            var output = Start(ReturningUser(), Mms + "mms +15550002222 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\n"
+                + "item conversation_list 2\nwait 1000\nmenu MediaFlipperMenuForward\nwait 500\n");
+
+            var flipper = After(output, "item conversation_list 2");
+            flipper = flipper.Substring(0, flipper.IndexOf("> menu", StringComparison.Ordinal));
+            Assert.Contains("[MediaFlipper]", flipper);
+            Assert.Contains("ImageView #MediaFlipperImage", flipper);
+            Assert.Contains("TextView #MergeRowName \"+15550002222\"", After(output, "menu MediaFlipperMenuForward"));
+        }
+
+        [Fact]
+        public void TheStickerPackScreensOpenEmptyWithoutAStickerService()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nopen StickerPacksAvailablePage\nwait 1000\nback\nopen StickerPacksUserPage\nwait 1000\n");
+
+            var available = After(output, "open StickerPacksAvailablePage");
+            Assert.Contains("TabLayout #availableStickerPackTabs\n", available);
+            Assert.Contains("[Prilafen]", After(available, "back"));
+            Assert.Contains("TextView #StickerPacksUserPageEmpty \"No sticker packs installed\"", After(output, "open StickerPacksUserPage"));
+        }
+
+        [Fact]
+        public void AChatIsExportedToAZip()
+        {
+            var data = ReturningUser();
+            var output = Start(data, "wait 1000\n" + Chat + "menu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuExportConvo\nwait 1000\n"
+                + "tap Select export length\ntap Export\nwait 2000\n");
+
+            Assert.Contains("[ExportConvoBootstrapper]", After(output, "menu SoloOptionsMenuExportConvo"));
+            Assert.Contains("TextView \"Export finished\"", After(output, "tap Export"));
+            var zip = Directory.GetFiles(data, "*.zip", SearchOption.AllDirectories).Single();
+            Assert.Contains("+15550001111", Path.GetFileName(zip));
+            Assert.True(new FileInfo(zip).Length > 0);
+        }
+    }
+}

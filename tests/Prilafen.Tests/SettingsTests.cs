@@ -1,0 +1,174 @@
+using System;
+using System.IO;
+using System.Linq;
+using Xunit;
+
+namespace Prilafen.Tests
+{
+    // Settings as the chat list's menu opens it: its tabs, their switches and lists kept over a
+    // restart, and the backup screen its own menu opens.
+    public class SettingsTests
+    {
+        const string Open = "wait 1000\nmenu settings\nwait 500\n";
+
+        /// <summary>What the host printed after the command, up to the next command.</summary>
+        static string Screen(string output, string command)
+        {
+            var after = AppStartTests.After(output, command);
+            var next = after.IndexOf("\n> ", 1, StringComparison.Ordinal);
+            return next < 0 ? after : after.Substring(0, next);
+        }
+
+        /// <summary>The switch of the preference row with that key, as the screen shows it.</summary>
+        static string Row(string screen, string key)
+        {
+            var row = screen.Substring(screen.IndexOf("#" + key + "\n", StringComparison.Ordinal));
+            return row.Substring(row.IndexOf("SwitchCompat", StringComparison.Ordinal), 16);
+        }
+
+        /// <summary>The position of the row holding the mark in a grid of colour rows.</summary>
+        static int Marked(string screen, string row, string mark)
+        {
+            return screen.Substring(0, screen.IndexOf(mark, StringComparison.Ordinal)).Split(row).Length - 2;
+        }
+
+        [Fact]
+        public void TheChatListMenuOpensSettingsWhoseTabsEachShowTheirPageOnce()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Open + "page stMainPager 1\npage stMainPager 2\npage stMainPager 3\npage stMainPager 4\n");
+
+            Assert.Contains("RecyclerView #stServicesListRecyclerView", Screen(output, "menu settings"));
+            Assert.Single(Screen(output, "page stMainPager 1").Split("#SettingsNotificationWakeScreen").Skip(1));
+            var general = Screen(output, "page stMainPager 2");
+            Assert.Single(general.Split("#SettingsPortrait").Skip(1));
+            Assert.DoesNotContain("#AdvancedHeaderGeneral", general);
+            Assert.Single(Screen(output, "page stMainPager 3").Split("#SettingsFastServiceSwitch").Skip(1));
+            Assert.Contains("TextView #informationAboutVersion \"v. ", Screen(output, "page stMainPager 4"));
+        }
+
+        [Fact]
+        public void TheChatListsFloatingMenuOpensThePluginManagerThroughSettings()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nitem FabMenu 0\nitem FabMenu 1\nwait 1000\nback\n");
+
+            Assert.Contains("[AddService]", Screen(output, "item FabMenu 1"));
+            Assert.Contains("[Prilafen]", Screen(output, "back"));
+        }
+
+        [Fact]
+        public void TheAdvancedSwitchHidesTheAdvancedSectionsAndStaysOffAfterARestart()
+        {
+            var data = AppStartTests.ReturningUser();
+            File.WriteAllText(Path.Combine(data, "files", "settings", "General.xml"), "<PrilafenGeneralSettings><AdvancedMode>true</AdvancedMode></PrilafenGeneralSettings>");
+            var first = AppStartTests.Start(data, Open + "page stMainPager 3\ntap advancedSettingsSwitch\n");
+            Assert.Contains("#AdvancedHeaderConversations", Screen(first, "page stMainPager 3"));
+            Assert.DoesNotContain("#AdvancedHeaderConversations", Screen(first, "tap advancedSettingsSwitch"));
+
+            var second = Screen(AppStartTests.Start(data, Open + "page stMainPager 2\n"), "page stMainPager 2");
+            Assert.Contains("SwitchCompat #advancedSettingsSwitch [ ]", second);
+            Assert.DoesNotContain("#AdvancedHeaderGeneral", second);
+        }
+
+        [Fact]
+        public void NotificationSwitchesAreKeptAfterARestartAndCustomizeOpensTheChannelSettings()
+        {
+            var data = AppStartTests.ReturningUser();
+            var first = AppStartTests.Start(data, Open + "page stMainPager 1\ntap SettingsNotificationWakeScreen\ntap SettingsRepeatNotifications\ntap SettingsCustomize\nrecords\n");
+            Assert.Contains("  no activity for Intent { act=android.settings.CHANNEL_NOTIFICATION_SETTINGS", Screen(first, "records"));
+
+            var second = Screen(AppStartTests.Start(data, Open + "page stMainPager 1\n"), "page stMainPager 1");
+            Assert.Equal("SwitchCompat [x]", Row(second, "SettingsNotificationWakeScreen"));
+            Assert.Equal("SwitchCompat [x]", Row(second, "SettingsRepeatNotifications"));
+        }
+
+        [Fact]
+        public void GeneralSwitchesAreKeptAfterARestartAndADeclinedRestartTurnsTheSwitchBack()
+        {
+            var data = AppStartTests.ReturningUser();
+            var first = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsPortrait\ntap SettingsAutoDownload\ntap SettingsSIMCardLocale\ndialog cancel\ntap SettingsForeground\n");
+            Assert.Contains("[dialog] Restart required dialog title", Screen(first, "tap SettingsSIMCardLocale"));
+            Assert.Equal("SwitchCompat [ ]", Row(Screen(first, "dialog cancel"), "SettingsSIMCardLocale"));
+            // From API 26 the foreground service switch can't be changed.
+            Assert.DoesNotContain("[dialog]", Screen(first, "tap SettingsForeground"));
+
+            var second = Screen(AppStartTests.Start(data, Open + "page stMainPager 2\n"), "page stMainPager 2");
+            Assert.Equal("SwitchCompat [x]", Row(second, "SettingsPortrait"));
+            Assert.Equal("SwitchCompat [ ]", Row(second, "SettingsAutoDownload"));
+            Assert.Equal("SwitchCompat [ ]", Row(second, "SettingsSIMCardLocale"));
+        }
+
+        [Fact]
+        public void DarkModeRelaunchesTheChatListAndSettingsOnTheGeneralTab()
+        {
+            var data = AppStartTests.ReturningUser();
+            var first = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsDarkMode\nwait 900\nback\nback\n");
+            var relaunched = Screen(first, "wait 900");
+            Assert.Contains("[Settings]", relaunched);
+            Assert.Equal("SwitchCompat [x]", Row(relaunched, "SettingsDarkMode"));
+            // Below it the chat list, and nothing else: the relaunch replaced the earlier screens.
+            Assert.Contains("[Prilafen]", Screen(first, "back"));
+            Assert.Contains("[no activity]", first.Substring(first.LastIndexOf("> back", StringComparison.Ordinal)));
+
+            Assert.Equal("SwitchCompat [x]", Row(Screen(AppStartTests.Start(data, Open + "page stMainPager 2\n"), "page stMainPager 2"), "SettingsDarkMode"));
+        }
+
+        [Fact]
+        public void ConversationSwitchesAndChosenColoursAreKeptAfterARestart()
+        {
+            var data = AppStartTests.ReturningUser();
+            AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsFastServiceSwitch\ntap SettingsAbsoluteTime\n"
+                + "tap SettingsBubbleColors\nitem grid1 6\ntap yesColors\ntap SettingsBackgroundPicker\nitem gridBackgrounds 8\ntap partySaveButton\n");
+
+            var second = AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap noColors\ntap SettingsBackgroundPicker\n");
+            var tab = Screen(second, "page stMainPager 3");
+            Assert.Equal("SwitchCompat [x]", Row(tab, "SettingsFastServiceSwitch"));
+            Assert.Equal("SwitchCompat [x]", Row(tab, "SettingsAbsoluteTime"));
+            Assert.Equal("SwitchCompat [ ]", Row(tab, "SettingsHideEmojiKeyboard"));
+            Assert.Equal(6, Marked(Screen(second, "tap SettingsBubbleColors"), "ImageView #color\n", "ImageView #checkmark"));
+            Assert.Equal(8, Marked(Screen(second, "tap SettingsBackgroundPicker"), "ImageView #circleColor\n", "ImageView #circleCheck"));
+        }
+
+        [Fact]
+        public void InformationEntriesOpenWhatsNewTheTermsAndTheDebugLogEmail()
+        {
+            var data = AppStartTests.ReturningUser();
+            var output = AppStartTests.Start(data, Open + "page stMainPager 4\ntap informationEntryContainer 0\nback\ntap informationEntryContainer 1\n"
+                + "tap informationEntryContainer 2\nwait 900\ndialog ok\ntap informationEntryContainer 2\nwait 1500\nrecords\n");
+
+            Assert.Contains("[WhatsNew]", Screen(output, "tap informationEntryContainer 0"));
+            // Logging is off at first: the entry offers to turn it on, then sends the log.
+            Assert.Contains("[dialog]  Settings information share log unable", Screen(output, "wait 900"));
+            var records = Screen(output, "records");
+            Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=http://www.vendor.example/tosandprivacy.html", records);
+            Assert.Contains("  no activity for Intent { act=android.intent.action.CHOOSER", records);
+            Assert.True(File.Exists(Path.Combine(data, "storage", "PrilafenDebug.txt")));
+        }
+
+        [Fact]
+        public void ALocalBackupIsWrittenAndItsRestoreBringsBackTheSettings()
+        {
+            var data = AppStartTests.ReturningUser();
+            var first = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap backupButton\nwait 2000\n"
+                + "tap doneButton\nback\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalRestore\ntap restoreButton\nwait 8000\nrecords\n");
+            Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip"));
+            Assert.Contains("RadioButton #restoreItemCheck [x]", Screen(first, "tap SettingsBackupLocalRestore"));
+            // The restore restarts the app.
+            Assert.Contains("  process killed: ", Screen(first, "records"));
+
+            Assert.Equal("SwitchCompat [x]", Row(Screen(AppStartTests.Start(data, Open + "page stMainPager 2\n"), "page stMainPager 2"), "SettingsPortrait"));
+        }
+
+        [Fact]
+        public void DriveBackupAsksPlayServicesForAnAccountAndResetToDefaultsEmptiesTheData()
+        {
+            var data = AppStartTests.ReturningUser();
+            var first = AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupDriveBackup\ntap backupButton\nwait 1000\nrecords\n"
+                + "open SettingsBackup\ntap SettingsBackupRestoreDefaults\ndialog ok\n");
+            Assert.Contains("TextView #driveAccount \"Google none\"", Screen(first, "tap SettingsBackupDriveBackup"));
+            Assert.Contains("  no activity for Intent { act=com.google.android.gms.common.account.CHOOSE_ACCOUNT", Screen(first, "records"));
+            Assert.Contains("[dialog] P restore defaults warning", Screen(first, "tap SettingsBackupRestoreDefaults"));
+
+            Assert.Contains("[TutorialIntroduction]", AppStartTests.Start(data, ""));
+        }
+    }
+}

@@ -202,6 +202,22 @@ static class Program
             case "contact":
                 Host.AddContact(c[1], c[2]);
                 break;
+            case "share":
+                // Another app's share sheet, with this app picked: a file goes as a stream, else text.
+                var share = new Intent(Intent.ActionSend).SetType(c[1]);
+                if (File.Exists(c[2]))
+                    share.PutExtra(Intent.ExtraStream, Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(c[2]))));
+                else
+                    share.PutExtra(Intent.ExtraText, c[2]);
+                Application.Context.StartActivity(share.AddFlags(ActivityFlags.NewTask));
+                break;
+            case "view":
+                // A tapped link (sms:, smsto:); an app that starts it may give the text as sms_body.
+                var view = new Intent(Intent.ActionView, Android.Net.Uri.Parse(c[1]));
+                if (c.Length > 2)
+                    view.PutExtra("sms_body", c[2]);
+                Application.Context.StartActivity(view.AddFlags(ActivityFlags.NewTask));
+                break;
             case "records":
                 foreach (var r in Host.Records)
                     Console.WriteLine("  " + r);

@@ -76,6 +76,8 @@ namespace Prilafen.Android
                     Prilafen.Pager.SetCurrentItem(1, true);
                 });
             Prilafen.DisableSlidingMenu();
+            ProcessNewMessageResult(resultType, oldState);
+            return;
             // @continue is never assigned in the code shown, so the calls to it below rely on it
             // being set first.
             Action @continue = null;

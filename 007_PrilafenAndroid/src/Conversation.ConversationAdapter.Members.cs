@@ -187,6 +187,7 @@ namespace Prilafen.Android
 			{
 				_activeBubbleGroup = group;
 				_olderMessages = null;
+				_messages = new List<VisualBubble>();
 				AddingMoreBubbles = false;
 				EndOfAddingMoreBubbles = false;
 				TimeSwapped = Time.GetNowUnixTimestampMilliseconds();

@@ -419,7 +419,7 @@ namespace Prilafen.Framework.Text.Android
 		/// </summary>
 		public int MaximumParticipants
 		{
-			get { return Settings != null && Settings.MmsEnabled ? MaximumMmsParticipants : 0; }
+			get { return Settings != null && Settings.MmsEnabled ? MaximumMmsParticipants : 1; }
 		}
 
 		public string SearchHint
@@ -530,7 +530,7 @@ namespace Prilafen.Framework.Text.Android
 		public void FetchBubbleGroupAddress(Tuple<Contact, Contact.ID>[] contacts, Action<bool, string> result)
 		{
 			var numbers = contacts.Select(x => x.Item2.Id).ToList();
-			if (numbers.Count > 1 && MaximumParticipants == 0)
+			if (numbers.Count > MaximumParticipants)
 			{
 				result(false, null);
 				return;

@@ -28,7 +28,7 @@ namespace Prilafen.Framework
         bool SupportsShareLinks { get; }
 
         /// <summary>
-        /// How many contacts a new party can start with; 0 when the service has no parties.
+        /// How many contacts a new conversation can start with; 1 when the service has no parties.
         /// </summary>
         int MaximumParticipants { get; }
 

@@ -369,6 +369,27 @@ namespace Android.App
 				}
 				return null;
 			}
+			// CLEAR_TOP to a single-top activity already running: it hears the intent in OnNewIntent
+			// and those above it close, the top one last, which resumes it.
+			Activity running;
+			lock (stack)
+				running = stack.LastOrDefault (a => a.GetType () == type && !a.IsFinishing);
+			if (running != null && (intent.Flags & ActivityFlags.ClearTop) != 0 && ((intent.Flags & ActivityFlags.SingleTop) != 0
+				|| type.GetCustomAttribute<ActivityAttribute> ()?.LaunchMode == Android.Content.PM.LaunchMode.SingleTop)) {
+				var above = Stack.SkipWhile (a => a != running).Skip (1).ToList ();
+				if (above.Count == 0) {
+					running.OnPause ();
+					Each (c => c.OnActivityPaused (running));
+				}
+				running.OnNewIntent (intent);
+				foreach (var a in above)
+					a.Finish ();
+				if (above.Count == 0) {
+					running.OnResume ();
+					Each (c => c.OnActivityResumed (running));
+				}
+				return running;
+			}
 			var activity = (Activity) Activator.CreateInstance (type);
 			activity.Intent = intent;
 			activity.caller = from as Activity;

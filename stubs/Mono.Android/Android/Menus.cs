@@ -116,7 +116,7 @@ namespace Android.Views
 		readonly Context context;
 		public MenuInflater (Context context) { this.context = context; }
 
-		/// <summary>Adds the items of menu/&lt;name&gt;.xml, with their ids and titles.</summary>
+		/// <summary>Adds the items of menu/&lt;name&gt;.xml, with their ids, titles and action views.</summary>
 		public void Inflate (int menuRes, IMenu menu)
 		{
 			var entry = ResourceTable.Find (menuRes);
@@ -128,7 +128,10 @@ namespace Android.Views
 				var title = e.Attributes ().FirstOrDefault (a => a.Name.LocalName == "title");
 				var text = title == null ? "" : title.Value.StartsWith ("@string/", StringComparison.Ordinal)
 					? context.GetString (ResourceTable.IdOf ("String", title.Value.Substring (8))) : title.Value;
-				menu.Add (0, id == null ? 0 : ResourceTable.IdOf ("Id", id.Value.Substring (id.Value.IndexOf ('/') + 1)), 0, text);
+				var item = menu.Add (0, id == null ? 0 : ResourceTable.IdOf ("Id", id.Value.Substring (id.Value.IndexOf ('/') + 1)), 0, text);
+				var actionViewClass = e.Attributes ().FirstOrDefault (a => a.Name.LocalName == "actionViewClass");
+				if (actionViewClass != null)
+					item.SetActionView ((View) Activator.CreateInstance (LayoutInflater.FindViewType (actionViewClass.Value), context));
 			}
 		}
 	}

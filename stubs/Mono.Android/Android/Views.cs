@@ -468,7 +468,7 @@ namespace Android.Views
 			return (View) (ctor != null ? ctor.Invoke (new object[] { Context, attrs }) : Activator.CreateInstance (type, Context));
 		}
 
-		static Type FindViewType (string tag)
+		internal static Type FindViewType (string tag)
 		{
 			if (!tag.Contains ('.'))
 				return widgetNamespaces.Select (ns => typeof (View).Assembly.GetType (ns + tag)).FirstOrDefault (t => t != null);

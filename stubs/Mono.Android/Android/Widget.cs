@@ -478,14 +478,20 @@ namespace Android.Widget
 		public event EventHandler<ScrollStateChangedEventArgs> ScrollStateChanged;
 		public void SetOnScrollListener (IOnScrollListener l) { }
 
+		List<int> types = new List<int> ();
+
 		void Refresh (object sender, EventArgs e)
 		{
 			var old = Enumerable.Range (0, ChildCount).Select (GetChildAt).ToList ();
+			var oldTypes = types;
+			types = new List<int> ();
 			RemoveAllViews ();
 			if (adapter == null)
 				return;
 			for (int i = 0; i < adapter.Count; i++) {
-				var view = adapter.GetView (i, i < old.Count ? old [i] : null, this);
+				// As on a phone, a row is handed back only a view of its own type.
+				types.Add (adapter is BaseAdapter typed ? typed.GetItemViewType (i) : 0);
+				var view = adapter.GetView (i, i < old.Count && i < oldTypes.Count && oldTypes [i] == types [i] ? old [i] : null, this);
 				if (view.Parent is ViewGroup p)
 					p.RemoveView (view);
 				AddView (view);

@@ -1,0 +1,81 @@
+using System;
+using System.IO;
+using Xunit;
+
+namespace Prilafen.Tests
+{
+    // New chats from the chat list's button, forwarding a message, sharing into the app and
+    // sms: links, through the example host.
+    public class NewChatsTests
+    {
+        const string Contacts = "contact Alice +15550003333\ncontact Bob +15550004444\nwait 1000\n";
+
+        [Fact]
+        public void ANewMessageListsThePhoneBookAndOpensAChatWithThePickedContact()
+        {
+            // The menu's own button, then the SMS service's (after the one that adds a service).
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\n"
+                + "item FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Alice\ntap bottombar_send\nwait 1000\nrecords\nback\n");
+
+            var picker = AppStartTests.After(output, "item FabMenu 2");
+            Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Bob\"", picker);
+            Assert.Contains("TextView #FragmentNewMessageSelectedContactName \"Alice (Mobile)\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
+            Assert.Contains("EmojiEditText #conversation_message", AppStartTests.After(output, "menu MenuNewSend"));
+            Assert.Contains("  SMS to +15550003333: Hi Alice", AppStartTests.After(output, "records"));
+            Assert.Contains("TextView #conversationName \"Alice\"", AppStartTests.After(output, "back"));
+        }
+
+        [Fact]
+        public void AForwardedMessageGoesToTheChatPickedForIt()
+        {
+            // Bob's chat is the newest, so it opens; its row 2 is his message.
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "sms +15550003333 Hello there\nwait 1000\nsms +15550004444 Hi from Bob\nwait 1000\n"
+                + "item conversation_items 0\nwait 1000\nhold conversation_list 2\nmenu Conversation share file\nwait 1500\nitem FragmentNewMessageListView 1\nwait 1500\ntap bottombar_send\nwait 1000\nrecords\n");
+
+            Assert.Contains("[context menu]", AppStartTests.After(output, "hold"));
+            var picker = AppStartTests.After(output, "menu Conversation share file");
+            Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
+            Assert.Contains("TextView #MergeRowName \"Alice\"", picker);
+            Assert.Contains("EmojiEditText #conversation_message \"Hi from Bob\"", AppStartTests.After(output, "item FragmentNewMessageListView 1"));
+            Assert.Contains("  SMS to +15550003333: Hi from Bob", AppStartTests.After(output, "records"));
+        }
+
+        [Fact]
+        public void SharedTextPictureAndContactCardGoToTheChatPickedForThem()
+        {
+            var picture = Path.Combine(Path.GetTempPath(), "prilafen-picture-" + Guid.NewGuid().ToString("N") + ".png");
+            File.WriteAllBytes(picture, Convert.FromBase64String(TextServiceTests.Picture));
+            var card = Path.Combine(Path.GetTempPath(), "prilafen-card-" + Guid.NewGuid().ToString("N") + ".vcf");
+            File.WriteAllText(card, "BEGIN:VCARD\nVERSION:3.0\nFN:Carol Jones\nTEL;TYPE=CELL:+15550005555\nEND:VCARD\n");
+            const string pick = "wait 1500\nitem FragmentNewMessageListView 0\nwait 1500\n";
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "settings Text\nwait 500\nback\nwait 2000\nsms +15550003333 Hello there\nwait 1000\n"
+                + "share text/plain Look at this\n" + pick + "share image/png " + picture + "\n" + pick + "tap bottombar_send\nwait 2000\n"
+                + "share text/x-vcard " + card + "\n" + pick + "records\n");
+
+            var picker = AppStartTests.After(output, "share text/plain");
+            Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
+            Assert.Contains("TextView #MergeRowName \"Alice\"", picker);
+            Assert.Contains("EmojiEditText #conversation_message \"Look at this\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
+            Assert.Contains("TextView #StackedImage_Title \"Carol Jones\"", AppStartTests.After(output, "share text/x-vcard"));
+            var records = AppStartTests.After(output, "records");
+            Assert.Contains("  MMS to +15550003333 through the phone's MMS service: image/jpeg", records);
+            Assert.Contains("  SMS to +15550003333: Look at this", records);
+        }
+
+        [Fact]
+        public void SmsLinksOpenTheChatOrStartANewOneWithTheBodyFilledIn()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550003333 Hello there\nwait 1000\n"
+                + "view sms:+15550003333 Reply text\nwait 1500\nview smsto:+15550006666 New one\nwait 1500\nback\n");
+
+            var existing = AppStartTests.After(output, "view sms:");
+            Assert.Contains("TextView #messageText \"Hello there\"", existing);
+            Assert.Contains("EmojiEditText #conversation_message \"Reply text\"", existing);
+            var created = AppStartTests.After(output, "view smsto:");
+            Assert.DoesNotContain("TextView #messageText \"Hello there\"", created.Substring(0, created.IndexOf("> wait", StringComparison.Ordinal)));
+            Assert.Contains("EmojiEditText #conversation_message \"New one\"", created);
+            Assert.Contains("TextView #conversationName \"+15550006666\"", AppStartTests.After(output, "back"));
+        }
+    }
+}

@@ -493,17 +493,23 @@ namespace Prilafen.Framework.Text.Android
 		{
 		}
 
+		/// <summary>
+		/// The phone book is searched off the caller's thread, as the callers expect.
+		/// </summary>
 		public void GetContactFromAddress(string address, Action<Contact, Contact.ID> result)
 		{
-			TextContact found = null;
-			Contact.ID foundId = null;
-			TextContactsHelper.FindNumber(this, address, (contact, id) =>
+			System.Threading.Tasks.Task.Factory.StartNew(() =>
 			{
-				found = contact;
-				foundId = id;
-				return true;
+				TextContact found = null;
+				Contact.ID foundId = null;
+				TextContactsHelper.FindNumber(this, address, (contact, id) =>
+				{
+					found = contact;
+					foundId = id;
+					return true;
+				});
+				result(found, foundId);
 			});
-			result(found, foundId);
 		}
 
 		public void GetContactPhoto(Contact contact, bool preview, Action<PrilafenThumbnail> result)

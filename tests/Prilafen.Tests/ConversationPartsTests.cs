@@ -66,7 +66,8 @@ namespace Prilafen.Tests
         [Fact]
         public void ABubblesSenderShowsTheContactsCardWithItsActions()
         {
-            var output = Start(ReturningUser(), "contact Ann +15550001111\n" + Mms + Chat + "tap messageImage\nwait 1000\nhold PrimaryAction\ntap PrimaryAction\nrecords\n");
+            var output = Start(ReturningUser(), "contact Ann +15550001111\n" + Mms + Chat + "tap messageImage\nwait 1000\nhold PrimaryAction\ntap PrimaryAction\nrecords\n"
+                + "tap TertiaryAction\nwait 1500\n");
 
             var card = After(output, "tap messageImage");
             Assert.Contains("TextView #PrimaryActionTitle \"Ann\"", card);
@@ -75,6 +76,8 @@ namespace Prilafen.Tests
             var records = After(output, "records");
             Assert.Contains("  clipboard: +15550001111\n", records);
             Assert.Contains("no activity for Intent { act=android.intent.action.DIAL dat=tel:+15550001111 }", records);
+            // Starting a party opens the contact picker with the contact already picked.
+            Assert.Contains("TextView #FragmentNewMessageSelectedContactName \"Ann (Mobile)\"", After(output, "tap TertiaryAction"));
         }
 
         [Fact]

@@ -135,7 +135,12 @@ static class Program
                 top.OnOptionsItemSelected(item);
                 break;
             case "dialog":
-                ((AlertDialog)Dialog.Showing.Last()).Press(c[1] == "ok" ? DialogButtonType.Positive : c[1] == "cancel" ? DialogButtonType.Negative : DialogButtonType.Neutral);
+                var alert = (AlertDialog)Dialog.Showing.Last();
+                // "dialog <n>": a tap on item n of the dialog's list.
+                if (int.TryParse(c[1], out var which))
+                    alert.PressItem(which);
+                else
+                    alert.Press(c[1] == "ok" ? DialogButtonType.Positive : c[1] == "cancel" ? DialogButtonType.Negative : DialogButtonType.Neutral);
                 break;
             case "back":
                 var dialog = Dialog.Showing.LastOrDefault();
@@ -312,6 +317,8 @@ static class Program
         foreach (var d in Dialog.Showing)
         {
             Console.WriteLine("[dialog] " + d.Title + (d is AlertDialog a ? " " + a.Message : ""));
+            foreach (var listed in (d as AlertDialog)?.Items ?? new string[0])
+                Console.WriteLine("  " + listed);
             if (d.ContentView != null)
                 Print(d.ContentView, 1);
         }

@@ -108,6 +108,15 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void SnoozingNotificationsShowsItsBannerWithTheTimeItEnds()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu snooze\ndialog 1\n");
+
+            Assert.Contains("  15 minutes", AppStartTests.After(output, "menu snooze"));
+            Assert.Matches("TextView #snooze_time \"Snooze until \\d{1,2}:\\d{2} (AM|PM)\"", AppStartTests.After(output, "dialog 1"));
+        }
+
+        [Fact]
         public void AirplaneModeNetworkChangesAndWakeBroadcastsLeaveTheSmsServiceRunning()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "broadcast android.intent.action.AIRPLANE_MODE state=true\nwait 500\n"

@@ -81,7 +81,8 @@ namespace Android.App
 	public class AlertDialog : Dialog
 	{
 		internal readonly Dictionary<DialogButtonType, Tuple<string, EventHandler<DialogClickEventArgs>>> Buttons = new Dictionary<DialogButtonType, Tuple<string, EventHandler<DialogClickEventArgs>>> ();
-		internal string[] Items;
+		/// <summary>The list the dialog shows, when it was given one.</summary>
+		public string[] Items { get; internal set; }
 		internal EventHandler<DialogClickEventArgs> ItemsHandler;
 
 		protected internal AlertDialog (Context context) : base (context) { }

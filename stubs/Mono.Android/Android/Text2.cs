@@ -58,7 +58,7 @@ namespace Android.Text.Format
 		public static bool Is24HourFormat (Context context) { return false; }
 		public static Java.Text.DateFormat GetLongDateFormat (Context context) { return new Java.Text.SimpleDateFormat ("MMMM d, yyyy"); }
 		public static Java.Text.DateFormat GetDateFormat (Context context) { return new Java.Text.SimpleDateFormat ("M/d/yy"); }
-		public static Java.Text.DateFormat GetTimeFormat (Context context) { return new Java.Text.SimpleDateFormat (Is24HourFormat (context) ? "H:mm" : "h:mm a"); }
+		public static Java.Text.DateFormat GetTimeFormat (Context context) { return new Java.Text.SimpleDateFormat (Is24HourFormat (context) ? "H:mm" : "h:mm tt"); }
 	}
 }
 

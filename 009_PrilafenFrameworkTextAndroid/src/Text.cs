@@ -312,12 +312,20 @@ namespace Prilafen.Framework.Text.Android
 
 		private TextContact FindContact(string number)
 		{
+			return FindContact(number, out _);
+		}
+
+		private TextContact FindContact(string number, out Contact.ID foundId)
+		{
 			TextContact found = null;
+			Contact.ID matched = null;
 			TextContactsHelper.FindNumber(this, number, (contact, id) =>
 			{
 				found = contact;
+				matched = id;
 				return true;
 			});
+			foundId = matched;
 			return found;
 		}
 
@@ -500,14 +508,7 @@ namespace Prilafen.Framework.Text.Android
 		{
 			System.Threading.Tasks.Task.Factory.StartNew(() =>
 			{
-				TextContact found = null;
-				Contact.ID foundId = null;
-				TextContactsHelper.FindNumber(this, address, (contact, id) =>
-				{
-					found = contact;
-					foundId = id;
-					return true;
-				});
+				var found = FindContact(address, out var foundId);
 				result(found, foundId);
 			});
 		}
@@ -573,14 +574,7 @@ namespace Prilafen.Framework.Text.Android
 		/// </summary>
 		public void GetUserInformation(string address, Action<UserInformation> result)
 		{
-			TextContact found = null;
-			Contact.ID foundId = null;
-			TextContactsHelper.FindNumber(this, address, (contact, id) =>
-			{
-				found = contact;
-				foundId = id;
-				return true;
-			});
+			var found = FindContact(address, out var foundId);
 
 			var legible = PhoneBook.TryGetPhoneNumberLegible(address);
 			result(new UserInformation

@@ -250,9 +250,15 @@ static class Program
         return (int)typeof(Prilafen.Android.Resource.Id).GetField(name).GetValue(null);
     }
 
+    /// <summary>What a tap reaches: the dialog on top, else the top activity's window.</summary>
+    static View Root()
+    {
+        return Dialog.Showing.Count > 0 ? Dialog.Showing.Last().ContentView : Activity.Stack.Last().Window.DecorView;
+    }
+
     static View View(string idName)
     {
-        var root = Dialog.Showing.Count > 0 ? Dialog.Showing.Last().ContentView : Activity.Stack.Last().Window.DecorView;
+        var root = Root();
         var id = typeof(Prilafen.Android.Resource.Id).GetField(idName);
         var view = root == null ? null : id != null ? root.FindViewById((int)id.GetValue(null)) : Named(root, idName);
         if (view == null)
@@ -263,8 +269,7 @@ static class Program
     /// <summary>The visible views with that id name on screen, in the order they are printed.</summary>
     static System.Collections.Generic.IEnumerable<View> All(string idName)
     {
-        var root = Dialog.Showing.Count > 0 ? Dialog.Showing.Last().ContentView : Activity.Stack.Last().Window.DecorView;
-        return Tree(root).Where(v => v.IdName == idName);
+        return Tree(Root()).Where(v => v.IdName == idName);
     }
 
     static System.Collections.Generic.IEnumerable<View> Tree(View v)

@@ -382,9 +382,7 @@ namespace Android.Views
 			}
 			if (e.Name.LocalName == "fragment") {
 				// A <fragment> joins the activity's fragments; the activity resumes it with itself.
-				var name = Attr (e, "name");
-				var type = AppDomain.CurrentDomain.GetAssemblies ().Select (a => a.GetType (name) ?? a.GetType (Nested (name))).First (t => t != null);
-				var fragment = (Android.Support.V4.App.Fragment) Activator.CreateInstance (type);
+				var fragment = (Android.Support.V4.App.Fragment) Activator.CreateInstance (Android.App.Application.FindType (Attr (e, "name")));
 				fragment.Tag = Attr (e, "tag");
 				((Android.Support.V4.App.FragmentActivity) Context).SupportFragmentManager.Add (fragment, parent, false);
 				return fragment.View;
@@ -433,12 +431,6 @@ namespace Android.Views
 				name = string.Concat (name.Split ('_').Select (p => char.ToUpperInvariant (p [0]) + p.Substring (1)));
 			view.IdName = name;
 			view.Id = ResourceTable.IdOf ("Id", name);
-		}
-
-		static string Nested (string name)
-		{
-			int dot = name.LastIndexOf ('.');
-			return name.Substring (0, dot) + "+" + name.Substring (dot + 1);
 		}
 
 		static int Size (string value)

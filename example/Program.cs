@@ -72,6 +72,17 @@ static class Program
                 // What Pause in the service's menu in the services list (drawn by Java) runs.
                 Prilafen.Framework.ServiceManager.Abort(Prilafen.Framework.ServiceManager.GetByName(c[1]));
                 break;
+            case "add":
+                // What a tap on a row of the add-service list (drawn by Java) runs: the screen's own
+                // handler, given that row's entry from the screen's own list.
+                var hidden = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                var listed = (System.Threading.Tasks.Task)top.GetType().GetMethod("FetchAllPlugins", hidden).Invoke(top, null);
+                while (!listed.IsCompleted)
+                    Android.OS.Looper.RunPending();
+                var entry = ((System.Collections.IEnumerable)listed.GetType().GetProperty("Result").GetValue(listed)).Cast<object>()
+                    .First(e => (string)e.GetType().GetProperty("Name").GetValue(e) == c[1]);
+                top.GetType().GetMethod("OnClick", hidden).Invoke(top, new[] { entry });
+                break;
             case "tap":
                 // "tap <id> <n>": the n-th view with that id on screen, such as a row's part in a list;
                 // otherwise the words name one view.

@@ -141,20 +141,21 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void FirstStartShowsTheTourAndALaterStartTheChatList()
+        public void FirstStartGoesThroughTheTourAndOnboardingToTheChatListAndALaterStartFindsIt()
         {
             var data = Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));
 
-            // The tour's three pages, then the onboarding asks for a first service.
-            var first = Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nwait 1000\n");
+            // The tour's three pages, then the onboarding asks for a first service and its setup.
+            var first = Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nwait 1000\n"
+                + "add Text\ntap TextSettingsCompleteSetup\nwait 1000\n");
             Assert.Contains("[TutorialIntroduction]", first);
-            Assert.Contains("[AddService]", first.Substring(first.IndexOf("> wait 1000", StringComparison.Ordinal)));
+            Assert.Contains("[AddService]", After(first, "wait 1000"));
+            Assert.Contains("[TextSettingsActivity]", After(first, "add Text"));
+            Assert.Contains("ListView #conversation_items", After(first, "tap TextSettingsCompleteSetup"));
 
-            // The onboarding ends once a service is added; the terms accepted in the first run stay.
-            File.WriteAllBytes(Path.Combine(data, "files", "settings", "PrilafenState.txt"), new byte[] { 0 });
             var second = Start(data, "");
             Assert.DoesNotContain("[TutorialIntroduction]", second);
-            Assert.Contains("[Prilafen]", second);
+            Assert.DoesNotContain("[AddService]", second);
             Assert.Contains("ListView #conversation_items", second);
         }
     }

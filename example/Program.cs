@@ -146,7 +146,7 @@ static class Program
                 top.OnOptionsItemSelected(item);
                 break;
             case "dialog":
-                var alert = (AlertDialog)Dialog.Showing.Last();
+                var alert = (AlertDialog)Dialogs().Last();
                 // "dialog <n>": a tap on item n of the dialog's list.
                 if (int.TryParse(c[1], out var which))
                     alert.PressItem(which);
@@ -154,7 +154,7 @@ static class Program
                     alert.Press(c[1] == "ok" ? DialogButtonType.Positive : c[1] == "cancel" ? DialogButtonType.Negative : DialogButtonType.Neutral);
                 break;
             case "back":
-                var dialog = Dialog.Showing.LastOrDefault();
+                var dialog = Dialogs().LastOrDefault();
                 if (top.ContextMenu != null)
                     top.CloseContextMenu();
                 else if (dialog != null && dialog.Cancelable)
@@ -216,7 +216,9 @@ static class Program
                 reported.ReportDelivered();
                 break;
             case "contact":
-                Host.AddContact(c[1], c[2]);
+                // "contact <name> <number> [picture file]"
+                var number = c[2].Split(' ', 2);
+                Host.AddContact(c[1], number[0], number.Length > 1 ? Path.GetFullPath(number[1]) : null);
                 break;
             case "share":
                 // Another app's share sheet, with this app picked: a file goes as a stream, else text.
@@ -261,10 +263,16 @@ static class Program
         return (int)typeof(Prilafen.Android.Resource.Id).GetField(name).GetValue(null);
     }
 
+    /// <summary>The dialogs showing over the top activity; one of an activity below stays under it.</summary>
+    static System.Collections.Generic.IEnumerable<Dialog> Dialogs()
+    {
+        return Dialog.Showing.Where(d => !(d.Context is Activity owner) || owner == Activity.Stack.LastOrDefault());
+    }
+
     /// <summary>What a tap reaches: the dialog on top, else the top activity's window.</summary>
     static View Root()
     {
-        return Dialog.Showing.Count > 0 ? Dialog.Showing.Last().ContentView : Activity.Stack.Last().Window.DecorView;
+        return Dialogs().Any() ? Dialogs().Last().ContentView : Activity.Stack.Last().Window.DecorView;
     }
 
     static View View(string idName)
@@ -330,7 +338,7 @@ static class Program
             for (int i = 0; i < top.ContextMenu.Size(); i++)
                 Console.WriteLine("  " + top.ContextMenu.GetItem(i).TitleFormatted);
         }
-        foreach (var d in Dialog.Showing)
+        foreach (var d in Dialogs())
         {
             Console.WriteLine("[dialog] " + d.Title + (d is AlertDialog a ? " " + a.Message : ""));
             foreach (var listed in (d as AlertDialog)?.Items ?? new string[0])

@@ -563,9 +563,36 @@ namespace Prilafen.Framework.Text.Android
 
 		#region IUserInformation
 
+		/// <summary>
+		/// The preview is the phone book's thumbnail. The full photo, for the viewer, is read from
+		/// the phone book once and kept in a file, per number; a contact without one gives the
+		/// thumbnail.
+		/// </summary>
 		public void GetUserInformationThumbnail(string address, bool preview, Action<PrilafenThumbnail> result)
 		{
-			result(GetContactThumbnail(FindContact(address)));
+			var contact = FindContact(address);
+			PrilafenThumbnail large;
+			if (preview || contact == null || contact.ContactId == null)
+			{
+				result(GetContactThumbnail(contact));
+				return;
+			}
+			if (!contact.LargeThumbnails.TryGetValue(address, out large))
+			{
+				var contactUri = ContentUris.WithAppendedId(global::Android.Provider.ContactsContract.Contacts.ContentUri, long.Parse(contact.ContactId));
+				using (var photo = global::Android.Provider.ContactsContract.Contacts.OpenContactPhotoInputStream(Context.ContentResolver, contactUri, true))
+				{
+					if (photo == null)
+					{
+						result(GetContactThumbnail(contact));
+						return;
+					}
+					var bytes = new MemoryStream();
+					photo.CopyTo(bytes);
+					large = contact.LargeThumbnails[address] = new PrilafenThumbnail(this, bytes.ToArray(), "photo");
+				}
+			}
+			result(large);
 		}
 
 		/// <summary>

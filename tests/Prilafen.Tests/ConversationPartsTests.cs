@@ -81,6 +81,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TheCardsPhotoOpensInTheViewerWhichSharesIt()
+        {
+            var output = Start(ReturningUser(), "contact Ann +15550001111 " + PictureFile() + "\n" + Chat + "tap messageImage\nwait 1000\ntap Thumbnail\nwait 1000\n"
+                + "menu MediaViewerMenuShare\nwait 1000\nrecords\n");
+
+            Assert.Contains("[MediaViewer]", After(output, "tap Thumbnail"));
+            Assert.Contains("act=android.intent.action.CHOOSER", After(output, "records"));
+        }
+
+        [Fact]
         public void TheGalleryOfAChatWithoutAUserCardShowsItsPicturesOrSaysThereAreNone()
         {
             var output = Start(ReturningUser(), "wait 1000\nmms +15550002222 " + PictureFile() + "\n" + Mms + Chat + "pause Text\nmenu ConversationOverflow\nwait 1000\n"

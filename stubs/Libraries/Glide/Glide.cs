@@ -1,4 +1,4 @@
-// Stand-in for the Glide image loading library (com.bumptech.glide, 3.x API): With(context).Load(model)…Into(imageView) decodes local files and bytes with BitmapFactory, fetches URLs through the OkHttp stand-in, and calls listeners as Glide does.
+// Stand-in for the Glide image loading library (com.bumptech.glide, 3.x API): With(context).Load(model)…Into(imageView) decodes local files, content uris and bytes with BitmapFactory, fetches URLs through the OkHttp stand-in, and calls listeners as Glide does.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -188,6 +188,13 @@ namespace Com.Bumptech.Glide
 					return bytes;
 				if (IsRemote) {
 					using (var stream = manager.Glide.UrlLoader (context).LoadData (new GlideUrl (location))) {
+						var m = new MemoryStream ();
+						stream.CopyTo (m);
+						return m.ToArray ();
+					}
+				}
+				if (location.StartsWith ("content:", StringComparison.OrdinalIgnoreCase)) {
+					using (var stream = context.ContentResolver.OpenInputStream (Android.Net.Uri.Parse (location))) {
 						var m = new MemoryStream ();
 						stream.CopyTo (m);
 						return m.ToArray ();

@@ -362,14 +362,14 @@ namespace Android.Content
 		public ContentResolver () { }
 		protected ContentResolver (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		/// <summary>Opens a content: uri of a provider the app declares (through its OpenFile), or a file: or content: uri whose path is a file on this machine.</summary>
+		/// <summary>Opens a content: uri of a provider the app declares (through its OpenFile), a contact's photo, or a file: or content: uri whose path is a file on this machine.</summary>
 		public Stream OpenInputStream (Android.Net.Uri uri) { return File.OpenRead (FileOf (uri, "r")); }
 		public Stream OpenOutputStream (Android.Net.Uri uri) { return File.Create (FileOf (uri, "w")); }
 
 		static string FileOf (Android.Net.Uri uri, string mode)
 		{
 			var provider = uri.Scheme == "content" ? ContentProvider.Declared (uri.SchemeSpecificPart.TrimStart ('/').Split ('/') [0]) : null;
-			return provider == null ? uri.Path : provider.OpenFile (uri, mode).FileDescriptor.Path;
+			return provider != null ? provider.OpenFile (uri, mode).FileDescriptor.Path : Host.PhotoOf (uri) ?? uri.Path;
 		}
 		public string GetType (Android.Net.Uri uri) { var ext = Path.GetExtension (uri.Path ?? ""); return Android.Webkit.MimeTypeMap.Singleton.GetMimeTypeFromExtension (ext.TrimStart ('.')); }
 	}

@@ -73,6 +73,13 @@ namespace Android.Provider
 			public static readonly Android.Net.Uri ContentUri = Android.Net.Uri.Parse ("content://com.android.contacts/contacts");
 			public static readonly Android.Net.Uri ContentLookupUri = Android.Net.Uri.Parse ("content://com.android.contacts/contacts/lookup");
 			public static readonly Android.Net.Uri ContentVcardUri = Android.Net.Uri.Parse ("content://com.android.contacts/contacts/as_vcard");
+
+			/// <summary>The photo the device keeps for a contact (.../contacts/&lt;id&gt;), or null.</summary>
+			public static Stream OpenContactPhotoInputStream (Android.Content.ContentResolver cr, Android.Net.Uri contactUri, bool preferHighres)
+			{
+				var photo = Host.PhotoOf (contactUri);
+				return photo == null ? null : File.OpenRead (photo);
+			}
 		}
 
 		public static class PhoneLookup
@@ -137,7 +144,7 @@ namespace Android.Content
 				if (digits != null && !(number.EndsWith (digits, StringComparison.Ordinal) || digits.EndsWith (number, StringComparison.Ordinal)))
 					continue;
 				result.AddRow (Values (result, new Dictionary<string, object> {
-					{ "raw_contact_id", i + 1 }, { "contact_id", i + 1 }, { "photo_thumb_uri", null }, { "display_name", c.Name },
+					{ "raw_contact_id", i + 1 }, { "contact_id", i + 1 }, { "photo_thumb_uri", c.Photo == null ? null : contactsUri + (i + 1) + "/photo" }, { "display_name", c.Name },
 					{ "data1", c.Number }, { "data2", (int) Android.Provider.PhoneDataKind.Mobile }, { "data3", null }, { "lookup", "contact" + (i + 1) } }));
 			}
 			return result;
@@ -165,13 +172,26 @@ namespace Android.Runtime
 		/// <summary>The device's phone book.</summary>
 		public static IList<Contact> Contacts { get { lock (contacts) return contacts.ToArray (); } }
 
-		public static void AddContact (string name, string number) { lock (contacts) contacts.Add (new Contact (name, number)); }
+		public static void AddContact (string name, string number, string photo = null) { lock (contacts) contacts.Add (new Contact (name, number, photo)); }
+
+		/// <summary>The photo file of the contact a uri names (.../contacts/&lt;id&gt;[/photo]), or null.</summary>
+		internal static string PhotoOf (Android.Net.Uri uri)
+		{
+			var all = Contacts;
+			var contactsUri = Android.Provider.ContactsContract.Contacts.ContentUri + "/";
+			var text = uri.ToString ();
+			int id;
+			return text.StartsWith (contactsUri, StringComparison.Ordinal) && int.TryParse (text.Substring (contactsUri.Length).Split ('/') [0], out id)
+				&& id >= 1 && id <= all.Count ? all [id - 1].Photo : null;
+		}
 
 		public sealed class Contact
 		{
-			public Contact (string name, string number) { Name = name; Number = number; }
+			public Contact (string name, string number, string photo) { Name = name; Number = number; Photo = photo; }
 			public string Name { get; }
 			public string Number { get; }
+			/// <summary>A picture file, or null.</summary>
+			public string Photo { get; }
 		}
 	}
 }

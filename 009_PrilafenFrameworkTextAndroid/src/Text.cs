@@ -571,28 +571,25 @@ namespace Prilafen.Framework.Text.Android
 		public void GetUserInformationThumbnail(string address, bool preview, Action<PrilafenThumbnail> result)
 		{
 			var contact = FindContact(address);
+			result((preview || contact == null || contact.ContactId == null ? null : GetLargeThumbnail(contact, address))
+				?? GetContactThumbnail(contact));
+		}
+
+		/// <summary>The contact's full photo, or null when the phone book has none.</summary>
+		private PrilafenThumbnail GetLargeThumbnail(TextContact contact, string address)
+		{
 			PrilafenThumbnail large;
-			if (preview || contact == null || contact.ContactId == null)
+			if (contact.LargeThumbnails.TryGetValue(address, out large))
+				return large;
+			var contactUri = ContentUris.WithAppendedId(global::Android.Provider.ContactsContract.Contacts.ContentUri, long.Parse(contact.ContactId));
+			using (var photo = global::Android.Provider.ContactsContract.Contacts.OpenContactPhotoInputStream(Context.ContentResolver, contactUri, true))
 			{
-				result(GetContactThumbnail(contact));
-				return;
+				if (photo == null)
+					return null;
+				var bytes = new MemoryStream();
+				photo.CopyTo(bytes);
+				return contact.LargeThumbnails[address] = new PrilafenThumbnail(this, bytes.ToArray(), "photo");
 			}
-			if (!contact.LargeThumbnails.TryGetValue(address, out large))
-			{
-				var contactUri = ContentUris.WithAppendedId(global::Android.Provider.ContactsContract.Contacts.ContentUri, long.Parse(contact.ContactId));
-				using (var photo = global::Android.Provider.ContactsContract.Contacts.OpenContactPhotoInputStream(Context.ContentResolver, contactUri, true))
-				{
-					if (photo == null)
-					{
-						result(GetContactThumbnail(contact));
-						return;
-					}
-					var bytes = new MemoryStream();
-					photo.CopyTo(bytes);
-					large = contact.LargeThumbnails[address] = new PrilafenThumbnail(this, bytes.ToArray(), "photo");
-				}
-			}
-			result(large);
 		}
 
 		/// <summary>

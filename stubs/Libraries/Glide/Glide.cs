@@ -186,15 +186,9 @@ namespace Com.Bumptech.Glide
 			try {
 				if (bytes != null)
 					return bytes;
-				if (IsRemote) {
-					using (var stream = manager.Glide.UrlLoader (context).LoadData (new GlideUrl (location))) {
-						var m = new MemoryStream ();
-						stream.CopyTo (m);
-						return m.ToArray ();
-					}
-				}
-				if (location.StartsWith ("content:", StringComparison.OrdinalIgnoreCase)) {
-					using (var stream = context.ContentResolver.OpenInputStream (Android.Net.Uri.Parse (location))) {
+				if (IsRemote || location.StartsWith ("content:", StringComparison.OrdinalIgnoreCase)) {
+					using (var stream = IsRemote ? manager.Glide.UrlLoader (context).LoadData (new GlideUrl (location))
+						: context.ContentResolver.OpenInputStream (Android.Net.Uri.Parse (location))) {
 						var m = new MemoryStream ();
 						stream.CopyTo (m);
 						return m.ToArray ();

@@ -617,15 +617,16 @@ namespace Prilafen.Framework
 
         private static void OnAssemblyLoad(object sender, AssemblyLoadEventArgs e)
         {
-            Discover(e.LoadedAssembly);
+            Discover(e.LoadedAssembly, true);
         }
 
         /// <summary>
         /// Creates one instance of each service class: concrete, with a [ServiceInfo] that names
         /// it, and a public parameterless constructor. A service whose name was saved as
-        /// registered is registered.
+        /// registered is registered. The kept conversations of a service that becomes known after
+        /// the start (late) load with it.
         /// </summary>
-        private static void Discover(Assembly assembly)
+        private static void Discover(Assembly assembly, bool late = false)
         {
             if (!ReferencesFramework(assembly))
                 return;
@@ -667,6 +668,8 @@ namespace Prilafen.Framework
                         continue;
                     Know(service).Registered = _savedNames.Contains(information.ServiceName);
                 }
+                if (late)
+                    BubbleGroupManager.Load(service);
             }
         }
 

@@ -5,7 +5,7 @@ using Xunit;
 namespace Prilafen.Tests
 {
     // The plugin store, the SMS service's settings page, help, what's new, the web browser, the
-    // warning banners and the system broadcasts, through the example host.
+    // warning banners, the tips and the system broadcasts, through the example host.
     public class PluginsAndHelpTests
     {
         const string Start = "wait 1000\n";
@@ -105,6 +105,19 @@ namespace Prilafen.Tests
             Assert.Contains("[TextSettingsActivity]", AppStartTests.After(output, "tap ImageView"));
             Assert.Contains("  no activity for Intent { act=android.provider.Telephony.ACTION_CHANGE_DEFAULT }", AppStartTests.After(output, "records"));
             Assert.DoesNotContain("#prilafen_warning_toasts", AppStartTests.After(output, "wait 2000"));
+        }
+
+        [Fact]
+        public void TheMergingTipShowsAtAStartWithTwoChatsUntilItIsClosed()
+        {
+            var data = AppStartTests.ReturningUser();
+            Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.Start(data, Start + "sms +15550001111 Hello\nsms +15550002222 Hi\nwait 1000\n"));
+
+            var output = AppStartTests.Start(data, Start + "tap TipMessageActionLayout\nrecords\ntap TipMessageHideImageView\n");
+            Assert.Contains("TextView #TipMessageTitleTextView \"Tips merging conversations title\"", output.Substring(0, output.IndexOf("> tap", StringComparison.Ordinal)));
+            Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=https://www.youtube.com/", AppStartTests.After(output, "records"));
+            Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.After(output, "tap TipMessageHideImageView"));
+            Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.Start(data, Start));
         }
 
         [Fact]

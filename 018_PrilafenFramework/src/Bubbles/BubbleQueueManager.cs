@@ -112,7 +112,6 @@ namespace Prilafen.Framework.Bubbles
 
         private static void OnStarted(object sender, Service service)
         {
-            BubbleGroupManager.Load(service);
             if (service != null && service.Information != null)
                 Send(new[] { service.Information.ServiceName });
 

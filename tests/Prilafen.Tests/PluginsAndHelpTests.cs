@@ -63,6 +63,24 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void APictureMessageLeftForManualDownloadShowsItsBannerWhoseInboxDownloadsItIntoTheChatList()
+        {
+            var picture = Path.Combine(Path.GetTempPath(), "prilafen-picture-" + Guid.NewGuid().ToString("N") + ".png");
+            File.WriteAllBytes(picture, Convert.FromBase64String(TextServiceTests.Picture));
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsAutoDownloadMms\nback\nwait 1000\n"
+                + "mms +15550003333 " + picture + "\nwait 1000\ntap ImageView\ntap TextMmsInboxRowDownload\nwait 2000\nback\n");
+
+            var waiting = AppStartTests.After(output, "mms");
+            Assert.Contains("TextView #WarningToastMmsInboxTitle", waiting);
+            Assert.DoesNotContain("Conversation image", waiting.Substring(0, waiting.IndexOf("> tap ImageView", StringComparison.Ordinal)));
+            Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550003333\"", AppStartTests.After(output, "tap ImageView"));
+            Assert.Contains("LinearLayout #TextMmsInboxEmpty", AppStartTests.After(output, "wait 2000"));
+            var back = output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal));
+            Assert.Contains("TextView #conversationMessage \"Conversation image\"", back);
+            Assert.DoesNotContain("#WarningToastMmsInboxTitle", back);
+        }
+
+        [Fact]
         public void HelpAndFeedbackOpensItsLinksInTheBrowserAndItsMenuTheTour()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu PrilafenMenuHelpAndFeedback\ntap help_and_feedback_entry\nrecords\nmenu whats_new\n");
@@ -118,6 +136,18 @@ namespace Prilafen.Tests
             Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=https://www.youtube.com/", AppStartTests.After(output, "records"));
             Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.After(output, "tap TipMessageHideImageView"));
             Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.Start(data, Start));
+        }
+
+        [Fact]
+        public void UnreadableSmsSettingsShowTheSettingsNeededBannerUntilTheSettingsScreenSavesThem()
+        {
+            var data = AppStartTests.ReturningUser();
+            File.WriteAllText(Path.Combine(data, "files", "settings", "Text.xml"), "<broken");
+
+            var output = AppStartTests.Start(data, Start + "tap ImageView\nwait 500\nback\nwait 2000\n");
+            Assert.Contains("TextView #warning_settings_needed_title \"Text Prilafen warning settings needed\"", output.Substring(0, output.IndexOf("> tap", StringComparison.Ordinal)));
+            Assert.Contains("[TextSettingsActivity]", AppStartTests.After(output, "tap ImageView"));
+            Assert.DoesNotContain("#warning_settings_needed_title", AppStartTests.After(output, "wait 2000"));
         }
 
         [Fact]

@@ -113,9 +113,10 @@ namespace Android.Telephony
 	[Register ("android/telephony/TelephonyManager", DoNotGenerateAcw = true)]
 	public partial class TelephonyManager : Java.Lang.Object
 	{
-		/// <summary>The stand-in SIM reports no number and no carrier, as many SIMs do.</summary>
+		/// <summary>The stand-in SIM reports no number, as many SIMs do; the phone is registered on
+		/// the test network (MCC 001, MNC 01), which no carrier list names.</summary>
 		public string Line1Number { get { return ""; } }
-		public string NetworkOperator { get { return ""; } }
+		public string NetworkOperator { get { return "00101"; } }
 		public string NetworkCountryIso { get { return "us"; } }
 		public string SimCountryIso { get { return "us"; } }
 		public string SimSerialNumber { get { return ""; } }

@@ -129,6 +129,28 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TwoHeldConversationsAreMergedIntoOneRowThatALaterStartKeepsAndDisbandSplits()
+        {
+            var data = ReturningUser();
+            var merged = After(Start(data, "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\n"
+                + "tap conversationMerge\ntap MergeButton\nwait 1000\n"), "tap MergeButton");
+            Assert.Equal(1, Rows(merged.Substring(merged.IndexOf("> wait", StringComparison.Ordinal))));
+
+            // The merged chats' own rows stay in the list, empty; the merged row is held.
+            var list = After(Start(data, "wait 1000\n"), "wait 1000");
+            Assert.Equal(1, Rows(list));
+            var rows = list.Substring(list.IndexOf("#conversation_items", StringComparison.Ordinal));
+            var held = rows.Substring(0, rows.IndexOf("#conversationName", StringComparison.Ordinal)).Split(new[] { "\n            LinearLayout" }, StringSplitOptions.None).Length - 2;
+            var output = Start(data, "wait 1000\nhold conversation_items " + held + "\ntap conversationDisband\nwait 1000\n");
+            Assert.Equal(2, Rows(output.Substring(output.LastIndexOf("> wait", StringComparison.Ordinal))));
+        }
+
+        static int Rows(string screen)
+        {
+            return screen.Split(new[] { "#conversationName" }, StringSplitOptions.None).Length - 1;
+        }
+
+        [Fact]
         public void AConversationsNotificationSwitchIsKeptAfterARestart()
         {
             var data = ReturningUser();

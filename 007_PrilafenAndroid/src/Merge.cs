@@ -182,8 +182,9 @@ namespace Prilafen.Android
             }
 
             // The groups are handed over once; a later merge sets its own. The factory has already
-            // told the chat list that the groups changed.
+            // told the chat list that the groups changed, and the chat list leaves its selection.
             MergeArgs.Groups = null;
+            Conversations.ScheduleUpdateSelections(Conversations.SelectionState.None);
             Finish();
         }
 

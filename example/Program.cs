@@ -52,6 +52,16 @@ static class Program
 
     static Android.Telephony.SmsManager.Sent reported;
 
+    // The menu item whose view the toolbar shows while its activity is on top and keeps that menu.
+    static IMenuItem expanded;
+    static Activity expandedIn;
+
+    static View Expanded()
+    {
+        var top = Activity.Stack.LastOrDefault();
+        return top != null && top == expandedIn && top.OptionsMenu.FindItem(expanded.ItemId) == expanded ? expanded.ActionView : null;
+    }
+
     static void Run(string[] c)
     {
         var top = Activity.Stack.LastOrDefault();
@@ -103,7 +113,11 @@ static class Program
                 View(c[1]).DispatchTouchEvent(MotionEvent.Obtain(0, 0, c[2] == "down" ? MotionEventActions.Down : MotionEventActions.Up, 0, 0, 0));
                 break;
             case "type":
-                ((TextView)View(c[1])).Text = c.Length > 2 ? c[2] : "";
+                var typed = View(c[1]);
+                if (typed is Android.Support.V7.Widget.SearchView search)
+                    search.SetQuery(c.Length > 2 ? c[2] : "", false);
+                else
+                    ((TextView)typed).Text = c.Length > 2 ? c[2] : "";
                 break;
             case "item":
                 int position = int.Parse(c[2]);
@@ -144,6 +158,12 @@ static class Program
                 if (item == null)
                     throw new ArgumentException("no menu item " + c[1]);
                 top.OnOptionsItemSelected(item);
+                // An item with a view of its own, such as a search field, opens it in the toolbar.
+                if (item.ActionView != null)
+                {
+                    expanded = item;
+                    expandedIn = top;
+                }
                 break;
             case "dialog":
                 var alert = (AlertDialog)Dialogs().Last();
@@ -280,6 +300,8 @@ static class Program
         var root = Root();
         var id = typeof(Prilafen.Android.Resource.Id).GetField(idName);
         var view = root == null ? null : id != null ? root.FindViewById((int)id.GetValue(null)) : Named(root, idName);
+        if (view == null && Expanded() != null && !Dialogs().Any())
+            view = Named(Expanded(), idName);
         if (view == null)
             throw new ArgumentException("no view " + idName + " on screen");
         return view;
@@ -332,6 +354,11 @@ static class Program
         Console.WriteLine("[" + (top == null ? "no activity" : top.GetType().Name) + "]");
         if (top != null)
             Print(top.Window.DecorView, 1);
+        if (Expanded() != null)
+        {
+            Console.WriteLine("[toolbar]");
+            Print(Expanded(), 1);
+        }
         if (top != null && top.ContextMenu != null)
         {
             Console.WriteLine("[context menu]");

@@ -146,6 +146,18 @@ namespace Prilafen.Tests
             Assert.Equal(2, Rows(output.Substring(output.LastIndexOf("> wait", StringComparison.Ordinal))));
         }
 
+        [Fact]
+        public void TheChatListsSearchShowsTheMatchingChatsUntilItIsCleared()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nmenu menu_search\ntype SearchView 2222\ntype SearchView\n");
+
+            var found = After(output, "type SearchView 2222");
+            Assert.Contains("[toolbar]\n  SearchView", found);
+            Assert.Equal(1, Rows(found.Substring(0, found.IndexOf("> type SearchView\n", StringComparison.Ordinal))));
+            Assert.Contains("TextView #conversationName \"+15550002222\"", found);
+            Assert.Equal(2, Rows(After(output, "type SearchView\n")));
+        }
+
         static int Rows(string screen)
         {
             return screen.Split(new[] { "#conversationName" }, StringSplitOptions.None).Length - 1;

@@ -27,6 +27,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void ThePickersSearchListsTheMatchingContacts()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nmenu MenuNewSearch\ntype SearchView Bob\n");
+
+            var found = AppStartTests.After(output, "type SearchView Bob");
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Bob\"", found);
+            Assert.DoesNotContain("\"Alice\"", found);
+        }
+
+        [Fact]
         public void AForwardedMessageGoesToTheChatPickedForIt()
         {
             // Bob's chat is the newest, so it opens; its row 2 is his message.

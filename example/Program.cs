@@ -82,6 +82,14 @@ static class Program
                 // What Pause in the service's menu in the services list (drawn by Java) runs.
                 Prilafen.Framework.ServiceManager.Abort(Prilafen.Framework.ServiceManager.GetByName(c[1]));
                 break;
+            case "start":
+                // What Start in the service's menu in the services list runs.
+                Prilafen.Framework.ServiceManager.Start(Prilafen.Framework.ServiceManager.GetByName(c[1]), true, 10);
+                break;
+            case "personalize":
+                // What Personalize in the service's menu in the services list runs.
+                top.StartActivity(new Intent(top, typeof(Prilafen.Android.ServiceUserSettings)).PutExtra("guid", Prilafen.Framework.ServiceManager.GetByName(c[1]).Guid));
+                break;
             case "add":
                 // What a tap on a row of the add-service list (drawn by Java) runs: the screen's own
                 // handler, given that row's entry from the screen's own list.

@@ -53,10 +53,11 @@ namespace Prilafen.Framework
         }
 
         /// <summary>
-        /// For whoever changes a service's UserSettings.
+        /// For whoever changes a service's UserSettings, which are kept from then on.
         /// </summary>
         public static void RaiseServiceUserSettingsChanged(Service service)
         {
+            SettingsManager.SaveUserSettings(service);
             Raise(ServiceUserSettingsChanged, service, nameof(ServiceUserSettingsChanged));
         }
 

@@ -662,6 +662,7 @@ namespace Prilafen.Framework
                     continue;
                 }
 
+                SettingsManager.LoadUserSettings(service);
                 lock (_lock)
                 {
                     if (_services.Any(x => Name(x) == information.ServiceName))

@@ -62,5 +62,38 @@ namespace Prilafen.Framework
         {
             new XmlSerializer(type).Serialize(stream, settings);
         }
+
+        /// <summary>
+        /// A service's personalization is kept beside its settings, as "[service name].user.xml".
+        /// </summary>
+        internal static void SaveUserSettings(Service service)
+        {
+            using (var stream = new MemoryStream())
+            {
+                Save(stream, typeof(PrilafenServiceUserSettings), service.UserSettings);
+                File.WriteAllBytes(GetPath(service.Information.ServiceName + ".user"), stream.ToArray());
+            }
+        }
+
+        /// <summary>
+        /// A service whose personalization can't be read keeps the defaults.
+        /// </summary>
+        internal static void LoadUserSettings(Service service)
+        {
+            var path = GetPath(service.Information.ServiceName + ".user");
+            if (!File.Exists(path))
+                return;
+            try
+            {
+                using (var reader = new StreamReader(path))
+                {
+                    service.UserSettings = (PrilafenServiceUserSettings)Load(reader, typeof(PrilafenServiceUserSettings));
+                }
+            }
+            catch (Exception e)
+            {
+                Utils.DebugPrint("The personalization of " + service.Information.ServiceName + " can't be read: " + e.Message);
+            }
+        }
     }
 }

@@ -129,6 +129,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AServicesPersonalizedBubbleColoursAreKeptAfterARestart()
+        {
+            var data = AppStartTests.ReturningUser();
+            AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 1\nitem grid1 6\ntap yesColors\n");
+
+            var second = AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 1\n");
+            Assert.Equal(6, Marked(Screen(second, "item ServiceUserSettingsList 1"), "ImageView #color\n", "ImageView #checkmark"));
+        }
+
+        [Fact]
         public void InformationEntriesOpenWhatsNewTheTermsAndTheDebugLogEmail()
         {
             var data = AppStartTests.ReturningUser();

@@ -143,6 +143,14 @@ namespace Prilafen.Framework.Text.Android
 			get { return new AudioParameters(AudioParameters.RecordType.Amr, -1, -1, "3gp", "amr"); }
 		}
 
+		/// <summary>
+		/// Videos go out in the containers MMS carries, MPEG-4 and 3GPP; the service sets no limit.
+		/// </summary>
+		public override VideoParameters VideoParameters
+		{
+			get { return new VideoParameters(-1, -1, "mp4", "3gp"); }
+		}
+
 		#region Sending and receiving
 
 		/// <summary>

@@ -36,6 +36,17 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TheVideoTileSendsA3gppVideoAsItIs()
+        {
+            var video = Path.Combine(Path.GetTempPath(), "prilafen-video-" + Guid.NewGuid().ToString("N") + ".3gp");
+            File.WriteAllBytes(video, new byte[2048]);
+            var output = Start(ReturningUser(), Mms + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 2\npick " + video + "\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
+
+            Assert.Contains("StackedImagePreview #conversation_preview_attach", After(output, "pick"));
+            Assert.Contains("MMS to +15550001111 through the phone's MMS service: video/3gpp", After(output, "records"));
+        }
+
+        [Fact]
         public void AHeldMicrophoneRecordsAVoiceMessageThatGoesOutAndPlays()
         {
             var output = Start(ReturningUser(), Mms + Chat + "touch bottombar_send down\nwait 2500\ntouch bottombar_send up\nwait 3000\ntap messageControl\nwait 500\nrecords\n");

@@ -231,6 +231,13 @@ static class Program
                 Application.Context.SendBroadcast(broadcast);
                 break;
             case "pick":
+                // A camera writes its photo where the app asked and answers without data.
+                if (Activity.OutsideRequest?.GetParcelableExtra(Android.Provider.MediaStore.ExtraOutput) is Android.Net.Uri output)
+                {
+                    File.Copy(c[1], output.Path, true);
+                    Activity.AnswerOutside(Result.Ok, new Intent());
+                    break;
+                }
                 // The phone's picker, which the app asked for a file, answers with this one.
                 // A content: URI (a contact the contacts app picked) is given as is.
                 Activity.AnswerOutside(Result.Ok, new Intent().SetData(c[1].StartsWith("content:") ? Android.Net.Uri.Parse(c[1])

@@ -36,6 +36,15 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TheCameraTilesPhotoGoesOutAsAPicture()
+        {
+            var output = Start(ReturningUser(), Mms + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 1\npick " + PictureFile() + "\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
+
+            Assert.Contains("no activity for Intent { act=android.media.action.IMAGE_CAPTURE }", After(output, "records"));
+            Assert.Contains("MMS to +15550001111 through the phone's MMS service: image/jpeg", After(output, "records"));
+        }
+
+        [Fact]
         public void TheVideoTileSendsA3gppVideoAsItIs()
         {
             var video = Path.Combine(Path.GetTempPath(), "prilafen-video-" + Guid.NewGuid().ToString("N") + ".3gp");

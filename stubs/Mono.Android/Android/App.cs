@@ -339,7 +339,10 @@ namespace Android.App
 				call (c);
 		}
 
-		static Tuple<Activity, int> outside;
+		static Tuple<Activity, int, Intent> outside;
+
+		/// <summary>What the app last asked another app's screen for, until that answers.</summary>
+		public static Intent OutsideRequest { get { return outside == null ? null : outside.Item3; } }
 
 		/// <summary>Another app's screen (a picker, the camera) answers what the app last asked it for.</summary>
 		public static void AnswerOutside (Result resultCode, Intent data)
@@ -363,7 +366,7 @@ namespace Android.App
 				Host.Record ("no activity for " + intent);
 				if (requestCode >= 0 && from is Activity asking) {
 					// The other app's screen covers the asking one until it answers.
-					outside = Tuple.Create (asking, requestCode);
+					outside = Tuple.Create (asking, requestCode, intent);
 					asking.OnPause ();
 					asking.OnStop ();
 				}

@@ -315,8 +315,9 @@ static class Program
         var root = Root();
         var id = typeof(Prilafen.Android.Resource.Id).GetField(idName);
         var view = root == null ? null : id != null ? root.FindViewById((int)id.GetValue(null)) : Named(root, idName);
-        if (view == null && Expanded() != null && !Dialogs().Any())
-            view = Named(Expanded(), idName);
+        var toolbar = Expanded();
+        if (view == null && toolbar != null && !Dialogs().Any())
+            view = Named(toolbar, idName);
         if (view == null)
             throw new ArgumentException("no view " + idName + " on screen");
         return view;
@@ -369,10 +370,11 @@ static class Program
         Console.WriteLine("[" + (top == null ? "no activity" : top.GetType().Name) + "]");
         if (top != null)
             Print(top.Window.DecorView, 1);
-        if (Expanded() != null)
+        var toolbar = Expanded();
+        if (toolbar != null)
         {
             Console.WriteLine("[toolbar]");
-            Print(Expanded(), 1);
+            Print(toolbar, 1);
         }
         if (top != null && top.ContextMenu != null)
         {

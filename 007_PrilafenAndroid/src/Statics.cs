@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 
 using Android.App;
@@ -109,23 +110,7 @@ namespace Prilafen.Android
             if (context == null || group == null)
                 return;
 
-            try
-            {
-                var manager = (NotificationManager)context.GetSystemService(Context.NotificationService);
-                if (manager != null)
-                {
-                    var groups = new[] { group }.Concat(BubbleGroupManager.GetInner(group)).Where(x => x != null && x.ID != null);
-                    foreach (var id in groups.Select(GetNotificationId).Distinct())
-                    {
-                        manager.Cancel(id);
-                    }
-                }
-            }
-            catch (Exception e)
-            {
-                Utils.DebugPrint("Failed to remove the notification lines: " + e);
-            }
-
+            Cancel(context, new[] { group }.Concat(BubbleGroupManager.GetInner(group)), "the notification lines");
             done?.Invoke();
         }
 
@@ -137,21 +122,26 @@ namespace Prilafen.Android
             if (context == null)
                 return;
 
+            Cancel(context, BubbleGroupManager.DisplayNonUnifiedImmutable, "the notification");
+        }
+
+        // Cancels the notification of each of the conversations; what names them in the log.
+        private static void Cancel(Context context, IEnumerable<BubbleGroup> groups, string what)
+        {
             try
             {
                 var manager = (NotificationManager)context.GetSystemService(Context.NotificationService);
                 if (manager == null)
                     return;
 
-                var groups = BubbleGroupManager.DisplayNonUnifiedImmutable.Where(x => x != null && x.ID != null);
-                foreach (var id in groups.Select(GetNotificationId).Distinct())
+                foreach (var id in groups.Where(x => x != null && x.ID != null).Select(GetNotificationId).Distinct())
                 {
                     manager.Cancel(id);
                 }
             }
             catch (Exception e)
             {
-                Utils.DebugPrint("Failed to remove the notification: " + e);
+                Utils.DebugPrint("Failed to remove " + what + ": " + e);
             }
         }
 

@@ -28,13 +28,18 @@ namespace Prilafen.Framework
         /// </summary>
         public static PrilafenSettings Load(Service service)
         {
-            var path = GetPath(service.Information.ServiceName);
+            return Read(service.Information.ServiceName, service.Information.Settings);
+        }
+
+        private static PrilafenSettings Read(string name, Type type)
+        {
+            var path = GetPath(name);
             if (!File.Exists(path))
                 return null;
 
             using (var reader = new StreamReader(path))
             {
-                return Load(reader, service.Information.Settings);
+                return Load(reader, type);
             }
         }
 
@@ -49,13 +54,18 @@ namespace Prilafen.Framework
         /// </summary>
         public static void Save(Service service, PrilafenSettings settings)
         {
+            Write(service.Information.ServiceName, service.Information.Settings, settings);
+        }
+
+        private static void Write(string name, Type type, PrilafenSettings settings)
+        {
             byte[] data;
             using (var stream = new MemoryStream())
             {
-                Save(stream, service.Information.Settings, settings);
+                Save(stream, type, settings);
                 data = stream.ToArray();
             }
-            File.WriteAllBytes(GetPath(service.Information.ServiceName), data);
+            File.WriteAllBytes(GetPath(name), data);
         }
 
         public static void Save(Stream stream, Type type, PrilafenSettings settings)
@@ -68,11 +78,7 @@ namespace Prilafen.Framework
         /// </summary>
         internal static void SaveUserSettings(Service service)
         {
-            using (var stream = new MemoryStream())
-            {
-                Save(stream, typeof(PrilafenServiceUserSettings), service.UserSettings);
-                File.WriteAllBytes(GetPath(service.Information.ServiceName + ".user"), stream.ToArray());
-            }
+            Write(service.Information.ServiceName + ".user", typeof(PrilafenServiceUserSettings), service.UserSettings);
         }
 
         /// <summary>
@@ -80,15 +86,11 @@ namespace Prilafen.Framework
         /// </summary>
         internal static void LoadUserSettings(Service service)
         {
-            var path = GetPath(service.Information.ServiceName + ".user");
-            if (!File.Exists(path))
-                return;
             try
             {
-                using (var reader = new StreamReader(path))
-                {
-                    service.UserSettings = (PrilafenServiceUserSettings)Load(reader, typeof(PrilafenServiceUserSettings));
-                }
+                var saved = (PrilafenServiceUserSettings)Read(service.Information.ServiceName + ".user", typeof(PrilafenServiceUserSettings));
+                if (saved != null)
+                    service.UserSettings = saved;
             }
             catch (Exception e)
             {

@@ -41,6 +41,14 @@ namespace Prilafen.Tests
             return data;
         }
 
+        // A small picture in a file of its own, for the phone's picker or the carrier to offer.
+        internal static string PictureFile()
+        {
+            var picture = Path.Combine(Path.GetTempPath(), "prilafen-picture-" + Guid.NewGuid().ToString("N") + ".png");
+            File.WriteAllBytes(picture, Convert.FromBase64String(TextServiceTests.Picture));
+            return picture;
+        }
+
         [Fact]
         public void SmsFromOneNumberMakesOneConversationInTheChatList()
         {
@@ -104,8 +112,7 @@ namespace Prilafen.Tests
         [Fact]
         public void APictureMessageArrivesAsAnImageAndAPictureGoesOutAsMms()
         {
-            var picture = Path.Combine(Path.GetTempPath(), "prilafen-picture-" + Guid.NewGuid().ToString("N") + ".png");
-            File.WriteAllBytes(picture, Convert.FromBase64String(TextServiceTests.Picture));
+            var picture = PictureFile();
             // The SMS service's settings screen sets up picture messages (the phone's own APN) when it closes.
             var output = Start(ReturningUser(), "wait 1000\nsettings Text\nwait 500\nback\nwait 2000\nmms +15550002222 " + picture + "\nwait 2000\nitem conversation_items 0\nwait 1000\n"
                 + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + picture + "\nwait 500\ntap bottombar_send\nwait 2000\nrecords\n");

@@ -13,13 +13,6 @@ namespace Prilafen.Tests
         const string Mms = "wait 1000\nsettings Text\nwait 500\nback\nwait 2000\n";
         const string Chat = "sms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\n";
 
-        static string PictureFile()
-        {
-            var picture = Path.Combine(Path.GetTempPath(), "prilafen-picture-" + Guid.NewGuid().ToString("N") + ".png");
-            File.WriteAllBytes(picture, Convert.FromBase64String(TextServiceTests.Picture));
-            return picture;
-        }
-
         [Fact]
         public void TheContactTileSendsTheContactThePhonesPickerGives()
         {

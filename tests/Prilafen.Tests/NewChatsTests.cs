@@ -54,8 +54,7 @@ namespace Prilafen.Tests
         [Fact]
         public void SharedTextPictureAndContactCardGoToTheChatPickedForThem()
         {
-            var picture = Path.Combine(Path.GetTempPath(), "prilafen-picture-" + Guid.NewGuid().ToString("N") + ".png");
-            File.WriteAllBytes(picture, Convert.FromBase64String(TextServiceTests.Picture));
+            var picture = AppStartTests.PictureFile();
             var card = Path.Combine(Path.GetTempPath(), "prilafen-card-" + Guid.NewGuid().ToString("N") + ".vcf");
             File.WriteAllText(card, "BEGIN:VCARD\nVERSION:3.0\nFN:Carol Jones\nTEL;TYPE=CELL:+15550005555\nEND:VCARD\n");
             const string pick = "wait 1500\nitem FragmentNewMessageListView 0\nwait 1500\n";

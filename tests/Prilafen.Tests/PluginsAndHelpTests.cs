@@ -65,8 +65,7 @@ namespace Prilafen.Tests
         [Fact]
         public void APictureMessageLeftForManualDownloadShowsItsBannerWhoseInboxDownloadsItIntoTheChatList()
         {
-            var picture = Path.Combine(Path.GetTempPath(), "prilafen-picture-" + Guid.NewGuid().ToString("N") + ".png");
-            File.WriteAllBytes(picture, Convert.FromBase64String(TextServiceTests.Picture));
+            var picture = AppStartTests.PictureFile();
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsAutoDownloadMms\nback\nwait 1000\n"
                 + "mms +15550003333 " + picture + "\nwait 1000\ntap ImageView\ntap TextMmsInboxRowDownload\nwait 2000\nback\n");
 

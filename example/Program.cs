@@ -314,7 +314,8 @@ static class Program
     {
         var root = Root();
         var id = typeof(Prilafen.Android.Resource.Id).GetField(idName);
-        var view = root == null ? null : id != null ? root.FindViewById((int)id.GetValue(null)) : Named(root, idName);
+        // One on screen first, such as the list of the pager's current page.
+        var view = root == null ? null : id != null ? All(idName).FirstOrDefault() ?? root.FindViewById((int)id.GetValue(null)) : Named(root, idName);
         var toolbar = Expanded();
         if (view == null && toolbar != null && !Dialogs().Any())
             view = Named(toolbar, idName);

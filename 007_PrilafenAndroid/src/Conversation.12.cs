@@ -191,6 +191,8 @@ namespace Prilafen.Android
 			{
 				case Prilafen.NewMessageResultType.Create:
 				case Prilafen.NewMessageResultType.CreateChannel:
+				// A contact picked to forward to has its conversation found or made as for Create.
+				case Prilafen.NewMessageResultType.Forward when NewMessage.UnformedBubbleGroup == null:
 					{
 						var contactIds = NewMessage.FetchContactIds();
 						var virginContacts = NewMessage.VirginContacts;

@@ -574,6 +574,9 @@ namespace Prilafen.Android
                                     mediaPhotoSetup();
                                 }
 
+                                // The photo shows the bubble's thumbnail, or fetches it.
+                                new BubbleScope(this, group, bubble, holder).LoadIncomingThumbnail();
+
                                 // The caption is hidden when it is null or empty. The Gone state
                                 // is also what the rounded-corner check below reads.
                                 if (!string.IsNullOrEmpty(bubble.Caption))
@@ -819,6 +822,8 @@ namespace Prilafen.Android
                                 {
                                     mediaPhotoSetup();
                                 }
+
+                                new BubbleScope(this, group, bubble, holder).LoadOutgoingThumbnail();
 
                                 // Download controls are considered only for a Delivered or Failure
                                 // bubble that points to a link. Every other case clears Transfer

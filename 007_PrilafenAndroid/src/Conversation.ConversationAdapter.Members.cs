@@ -40,6 +40,11 @@ namespace Prilafen.Android
 
 			private int _unreadMessages;
 
+			/// <summary>
+			/// The first of the unread messages, which the unread mark stays above.
+			/// </summary>
+			private string _firstUnreadId;
+
 			private readonly TypingPane _typingPane = new TypingPane();
 
 			private BubbleGroupFactory.Cursor _olderMessages;
@@ -193,15 +198,18 @@ namespace Prilafen.Android
 				TimeSwapped = Time.GetNowUnixTimestampMilliseconds();
 				_typingPane.SendBubbleActions = null;
 				_unreadMessages = 0;
+				_firstUnreadId = null;
 
 				if (group != null)
 				{
 					var unified = BubbleGroupManager.GetUnifiedIfPossible(group);
 					if (markAsRead && BubbleGroupSettingsManager.GetUnread(unified))
 					{
-						_unreadMessages = group.Reverse()
+						var unread = group.Reverse()
 							.TakeWhile(x => x.Direction == Bubble.BubbleDirection.Incoming)
-							.Count(x => !(x is NewBubble));
+							.Where(x => !(x is NewBubble)).ToList();
+						_unreadMessages = unread.Count;
+						_firstUnreadId = unread.Select(x => x.ID).LastOrDefault();
 					}
 				}
 
@@ -326,7 +334,6 @@ namespace Prilafen.Android
 				_bubbles.Clear();
 
 				var group = _activeBubbleGroup;
-				var unreadAt = _unreadMessages > 0 ? Math.Max(0, _messages.Count - _unreadMessages) : -1;
 				DateTime? lastDay = null;
 
 				for (var i = 0; i < _messages.Count; i++)
@@ -339,7 +346,7 @@ namespace Prilafen.Android
 						lastDay = day;
 					}
 
-					if (i == unreadAt)
+					if (_firstUnreadId != null && bubble.ID == _firstUnreadId)
 						_bubbles.Add(new UnreadIndicator(bubble.Time, bubble.Party));
 
 					_bubbles.Add(bubble);
@@ -530,6 +537,17 @@ namespace Prilafen.Android
 				private ImageBubbleOutgoingHolder imageBubbleOutgoingHolder;
 				private VideoBubbleIncomingHolder videoBubbleIncomingHolder;
 				private AudioBubbleOutgoingHolder audioBubbleOutgoingHolder;
+
+				/// <summary>
+				/// The scope of an image bubble's row, bound through its holder.
+				/// </summary>
+				internal BubbleScope(ConversationAdapter adapter, BubbleGroup group, ImageBubble bubble, Java.Lang.Object holder)
+				{
+					scope = new ViewScope { adapter = adapter, group = group };
+					imageBubble = bubble;
+					imageBubbleIncomingHolder = holder as ImageBubbleIncomingHolder;
+					imageBubbleOutgoingHolder = holder as ImageBubbleOutgoingHolder;
+				}
 			}
 		}
 	}

@@ -220,6 +220,7 @@ namespace Prilafen.Android
 	            layout.Height = _previewHeight;
 	            _preview.LayoutParameters = layout;
 	            _adapter.SetCheckmark(-1);
+                _picturePath = picture;
                 set = true;
             }
 	        if (!set)

@@ -58,9 +58,10 @@ namespace Prilafen.Android
 		static string SaveBackgroundImage (string tempPath, string filename)
 		{
 			var path = GetBackgroundImagePath (filename);
-			// Overwrites any existing image and leaves tempPath in place. Returns the destination
-			// path.
-			File.Copy (tempPath, path, true);
+			// Overwrites any existing image and leaves tempPath in place; the image already saved
+			// there stays as it is. Returns the destination path.
+			if (tempPath != path)
+				File.Copy (tempPath, path, true);
 			return path;
 		}
 

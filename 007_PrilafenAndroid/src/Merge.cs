@@ -75,8 +75,10 @@ namespace Prilafen.Android
                     view.SetTag(Resource.Id.MergeRowItems, holder);
                 }
 
-                holder.Name.Text = group.Title;
-                holder.Id.Text = group.LegibleId ?? group.Address;
+                // A merged conversation shows as its primary one.
+                var primary = BubbleGroupManager.GetPrimary(group);
+                holder.Name.Text = primary.Title;
+                holder.Id.Text = primary.LegibleId ?? primary.Address;
                 if (group.Service != null)
                 {
                     // The list is handed on so the icon can be set once it is decoded, after the

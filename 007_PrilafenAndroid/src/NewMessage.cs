@@ -1302,6 +1302,7 @@ namespace Prilafen.Android
                             // Leaving search restores the full unfiltered list built at load time,
                             // replacing the search results.
                             _items = _allItems.ToList();
+                            NotifyDataSetChanged();
                             if (Count == 0)
                             {
                                 _noItems.Visibility = ViewStates.Visible;

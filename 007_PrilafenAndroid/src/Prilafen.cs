@@ -408,6 +408,8 @@ namespace Prilafen.Android
             if (changed && menuShowing)
             {
                 AndroidUtils.HideKeyboard(this, Window);
+                // The list kept its rows while the chat was on screen; they follow its new order.
+                GetConversations()?.ConvosAdapter?.UpdateConversations();
             }
 
             UpdateActionBar();

@@ -894,6 +894,12 @@ namespace Prilafen.Android
 			public const int yes = 2131297559;
 			public const int yesReply = 2131297560;
 			public const int you = 2131297561;
+			public const int help_and_feedback_social_media_facebook = 2131297562;
+			public const int help_and_feedback_social_media_google_plus = 2131297563;
+			public const int help_and_feedback_social_media_reddit = 2131297564;
+			public const int help_and_feedback_social_media_twitter = 2131297565;
+			public const int help_and_feedback_social_media_youtube = 2131297566;
+			public const int warning_default_sms = 2131297567;
 		}
 
 		public partial class Layout

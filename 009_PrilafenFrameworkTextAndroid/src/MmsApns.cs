@@ -60,7 +60,7 @@ namespace Prilafen.Framework.Text.Android
 
 		/// <summary>
 		/// The access points for the network mcc/mnc (none are looked up when they are unknown):
-		/// the carrier's, the one in use first, then the custom ones, then the fixed entries.
+		/// the one in use first, then the carrier's, the custom ones and the fixed entries.
 		/// </summary>
 		public static IEnumerable<MmsApn> GetApns(TextSettings settings, Context context, int? mcc, int? mnc)
 		{
@@ -68,13 +68,6 @@ namespace Prilafen.Framework.Text.Android
 
 			if (mcc.HasValue && mnc.HasValue)
 				apns.AddRange(GetCarrierApns(context, mcc.Value, mnc.Value));
-
-			var inUse = apns.FirstOrDefault(x => settings != null && x.Carrier == settings.Carrier && x.Mmsc == settings.Mmsc);
-			if (inUse != null)
-			{
-				apns.Remove(inUse);
-				apns.Insert(0, inUse);
-			}
 
 			// A custom access point made for another network is left out.
 			if (settings != null && settings.CustomApns != null)
@@ -86,6 +79,17 @@ namespace Prilafen.Framework.Text.Android
 				apns.Add(new SystemMmsApn { Carrier = context.Resources.GetString(Resource.String.text_settings_system_default_android), Mmsc = SystemMmsc });
 			apns.Add(new NoMmsApn { Carrier = context.Resources.GetString(Resource.String.text_settings_no_apn) });
 			apns.Add(new AddMmsApn { Carrier = context.Resources.GetString(Resource.String.text_settings_add_custom_apn) });
+
+			// The settings screen takes the first entry as chosen: the access point saved, or no
+			// MMS once that was chosen (a choice keeps the SIM serial with it).
+			var inUse = settings == null ? null : settings.MmsEnabled
+				? apns.FirstOrDefault(x => x.Carrier == settings.Carrier && x.Mmsc == settings.Mmsc)
+				: settings.SimSerial != null ? apns.OfType<NoMmsApn>().First() : null;
+			if (inUse != null)
+			{
+				apns.Remove(inUse);
+				apns.Insert(0, inUse);
+			}
 
 			return apns;
 		}

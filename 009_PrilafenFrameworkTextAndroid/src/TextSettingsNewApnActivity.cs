@@ -15,7 +15,8 @@ namespace Prilafen.Framework.Text.Android
 	/// Lets the user enter an MMS access point by hand: name, MMSC, proxy, port, and the network
 	/// (MCC and MNC) it is for. Each setting is a row that opens a field to type it in. An "apn"
 	/// extra (MmsApns' stored form) fills the rows for editing. Finishing returns Ok with the access
-	/// point in the "apn" extra; leaving any other way returns Canceled.
+	/// point in the "apn" extra; leaving any other way returns the edited one as it came (the
+	/// settings screen has taken it out of its list), or Canceled for a new one.
 	/// </summary>
 	[Activity(Label = "@string/text_settings_new_apn_activity_title", Theme = "@style/Prilafen.DarkActionBar.Light")]
 	public class TextSettingsNewApnActivity : AppCompatActivity
@@ -66,7 +67,10 @@ namespace Prilafen.Framework.Text.Android
 
 			Refresh();
 
-			SetResult(Result.Canceled);
+			if (editing != null)
+				SetResult(Result.Ok, new Intent().PutExtra("apn", editing));
+			else
+				SetResult(Result.Canceled);
 		}
 
 		static int? ParseNumber(string text)

@@ -115,12 +115,31 @@ namespace Prilafen.Tests
             var picture = PictureFile();
             // The SMS service's settings screen sets up picture messages (the phone's own APN) when it closes.
             var output = Start(ReturningUser(), "wait 1000\nsettings Text\nwait 500\nback\nwait 2000\nmms +15550002222 " + picture + "\nwait 2000\nitem conversation_items 0\nwait 1000\n"
-                + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + picture + "\nwait 500\ntap bottombar_send\nwait 2000\nrecords\n");
+                + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + picture + "\nwait 500\ntap bottombar_send\nwait 2000\nmms +15550002222 " + picture + "\nwait 2000\nrecords\n");
 
             Assert.Contains("TextView #conversationMessage \"Conversation image\"", After(output, "mms"));
+            // The picture shows from its thumbnail, with no spinner left over it.
             Assert.Contains("ImageView #messagePhoto", After(output, "item conversation_items 0"));
+            Assert.DoesNotContain("#messageThumbnailProgress", After(output, "item conversation_items 0"));
             Assert.Contains("StackedImagePreview #conversation_preview_attach", After(output, "pick"));
             Assert.Contains("  MMS to +15550002222 through the phone's MMS service: image/jpeg", After(output, "records"));
+            // Once the phone has reported the sent one, the next picture message comes in.
+            Assert.Contains("  wake lock released: OutgoingMMS", After(output, "records"));
+            var chat = After(output, "records");
+            Assert.Equal(3, chat.Split("ImageView #messagePhoto").Length - 1);
+        }
+
+        [Fact]
+        public void AfterAReplyTheListShowsThatChatFirstAndTheUnreadMarkStaysAboveTheUnreadMessage()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1500\nsms +15550002222 Hey\nwait 1000\nitem conversation_items 1\nwait 1000\n"
+                + "type conversation_message Reply\ntap bottombar_send\nwait 1000\nback\nwait 1000\nitem conversation_items 0\nwait 1000\n");
+
+            var replied = After(output, "tap bottombar_send");
+            Assert.True(replied.IndexOf("#unreadMessages", StringComparison.Ordinal) < replied.IndexOf("\"Hello\"", StringComparison.Ordinal));
+            var list = After(output, "back");
+            Assert.Contains("TextView #conversationName \"+15550001111\"", list.Substring(0, list.IndexOf("#conversationName \"+15550002222", StringComparison.Ordinal)));
+            Assert.Contains("TextView #messageText \"Reply\"", After(output, "item conversation_items 0"));
         }
 
         [Fact]

@@ -29,11 +29,13 @@ namespace Prilafen.Tests
         [Fact]
         public void ThePickersSearchListsTheMatchingContacts()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nmenu MenuNewSearch\ntype SearchView Bob\n");
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nmenu MenuNewSearch\ntype SearchView Bob\nitem FragmentNewMessageListView 0\n");
 
             var found = AppStartTests.After(output, "type SearchView Bob");
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Bob\"", found);
-            Assert.DoesNotContain("\"Alice\"", found);
+            Assert.DoesNotContain("\"Alice\"", found.Substring(0, found.IndexOf("> item", StringComparison.Ordinal)));
+            // A pick clears the search, and the whole phone book shows again.
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Alice\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
         }
 
         [Fact]
@@ -49,6 +51,18 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #MergeRowName \"Alice\"", picker);
             Assert.Contains("EmojiEditText #conversation_message \"Hi from Bob\"", AppStartTests.After(output, "item FragmentNewMessageListView 1"));
             Assert.Contains("  SMS to +15550003333: Hi from Bob", AppStartTests.After(output, "records"));
+        }
+
+        [Fact]
+        public void AForwardedMessageGoesToAPhoneBookContactWithoutAChat()
+        {
+            // The service's tab lists the phone book; Carl is its third.
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "contact Carl +15550005555\nsms +15550004444 Hi from Bob\nwait 1000\n"
+                + "item conversation_items 0\nwait 1000\nhold conversation_list 2\nmenu Conversation share file\nwait 1500\npage ActivityNewMessagePager 1\nwait 1000\n"
+                + "item FragmentNewMessageListView 2\nwait 1500\ntap bottombar_send\nwait 1000\nrecords\n");
+
+            Assert.Contains("EmojiEditText #conversation_message \"Hi from Bob\"", AppStartTests.After(output, "item FragmentNewMessageListView 2"));
+            Assert.Contains("  SMS to +15550005555: Hi from Bob", AppStartTests.After(output, "records"));
         }
 
         [Fact]

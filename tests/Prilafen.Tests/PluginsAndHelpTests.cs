@@ -26,17 +26,29 @@ namespace Prilafen.Tests
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\nitem TextSettingsSelectedAPN 2\n"
                 + "tap NewAPNNameClick\ntype EditText Carrier X\ndialog ok\ntap NewAPNMMSCClick\ntype EditText http://mmsc.example/mms\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\n"
-                + "tap TextSettingsEditCustomApn\ntap NewAPNNameClick\ntype EditText Carrier Y\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\n"
+                + "tap TextSettingsEditCustomApn\nback\ntap TextSettingsEditCustomApn\ntap NewAPNNameClick\ntype EditText Carrier Y\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\n"
                 + "tap TextSettingsRemoveCustomApn\ndialog ok\n");
 
             Assert.Contains("[TextSettingsNewApnActivity]", AppStartTests.After(output, "item TextSettingsSelectedAPN 2"));
             Assert.Contains("TextView \"Carrier X\"", AppStartTests.After(output, "menu TextSettingsNewApnActivityMenuFinish"));
             Assert.Contains("TextView #NewAPNMMSCSetting \"http://mmsc.example/mms\"", AppStartTests.After(output, "tap TextSettingsEditCustomApn"));
+            // Leaving the edit screen keeps the access point as it was.
+            Assert.Contains("Spinner #TextSettingsSelectedAPN\n          TextView \"Carrier X\"", AppStartTests.After(output, "back"));
             var edited = AppStartTests.After(AppStartTests.After(output, "type EditText Carrier Y"), "menu TextSettingsNewApnActivityMenuFinish");
             Assert.Contains("TextView \"Carrier Y\"", edited.Substring(0, edited.IndexOf("> tap TextSettingsRemoveCustomApn", StringComparison.Ordinal)));
             var removed = AppStartTests.After(AppStartTests.After(output, "tap TextSettingsRemoveCustomApn"), "dialog ok");
             Assert.DoesNotContain("Carrier Y", removed);
             Assert.DoesNotContain("#TextSettingsCustomApnControls", removed);
+        }
+
+        [Fact]
+        public void NoMmsChosenInTheSmsSettingsIsStillChosenWhenTheyOpenAgain()
+        {
+            var data = AppStartTests.ReturningUser();
+            AppStartTests.Start(data, Start + "settings Text\nwait 500\nitem TextSettingsSelectedAPN 1\nback\nwait 1500\n");
+
+            var output = AppStartTests.Start(data, Start + "settings Text\nwait 500\n");
+            Assert.Contains("Spinner #TextSettingsSelectedAPN\n          TextView \"Text settings no apn\"", AppStartTests.After(output, "wait 500"));
         }
 
         [Fact]
@@ -82,10 +94,11 @@ namespace Prilafen.Tests
         [Fact]
         public void HelpAndFeedbackOpensItsLinksInTheBrowserAndItsMenuTheTour()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu PrilafenMenuHelpAndFeedback\ntap help_and_feedback_entry\nrecords\nmenu whats_new\n");
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu PrilafenMenuHelpAndFeedback\ntap help_and_feedback_entry\ntap Twitter\nrecords\nmenu whats_new\n");
 
             Assert.Contains("TextView #title \"Help and feedback item support faq\"", AppStartTests.After(output, "menu PrilafenMenuHelpAndFeedback"));
             Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=http://www.messenger.example/faq.html }", AppStartTests.After(output, "records"));
+            Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=https://twitter.com/examplemessenger }", AppStartTests.After(output, "records"));
             Assert.Contains("[TutorialIntroduction]", AppStartTests.After(output, "menu whats_new"));
         }
 
@@ -119,6 +132,7 @@ namespace Prilafen.Tests
 
             Assert.DoesNotContain("#prilafen_warning_toasts", output.Substring(0, output.IndexOf("> back", StringComparison.Ordinal)));
             Assert.Contains("LinearLayout #prilafen_warning_toasts", AppStartTests.After(output, "wait 1000"));
+            Assert.Contains("TextView \"Warning default SMS\"", AppStartTests.After(output, "wait 1000"));
             Assert.Contains("[TextSettingsActivity]", AppStartTests.After(output, "tap ImageView"));
             Assert.Contains("  no activity for Intent { act=android.provider.Telephony.ACTION_CHANGE_DEFAULT }", AppStartTests.After(output, "records"));
             Assert.DoesNotContain("#prilafen_warning_toasts", AppStartTests.After(output, "wait 2000"));

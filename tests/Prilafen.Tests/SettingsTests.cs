@@ -129,6 +129,19 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void APictureBackgroundStaysWhenThePickerIsSavedAgainAfterARestart()
+        {
+            var data = AppStartTests.ReturningUser();
+            AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBackgroundPicker\ntap partyPictureButton\npick " + AppStartTests.PictureFile()
+                + "\ntap BackgroundCropperSet\ntap partySaveButton\n");
+            AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBackgroundPicker\ntap partySaveButton\n");
+
+            var picture = Path.Combine(data, "files", "settings", "backgrounds", "global.png");
+            Assert.Contains("<BackgroundImagePath>" + picture + "</BackgroundImagePath>", File.ReadAllText(Path.Combine(data, "files", "settings", "General.xml")));
+            Assert.True(File.Exists(picture));
+        }
+
+        [Fact]
         public void AServicesPersonalizedBubbleColoursAreKeptAfterARestart()
         {
             var data = AppStartTests.ReturningUser();

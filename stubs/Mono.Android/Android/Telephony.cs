@@ -139,7 +139,8 @@ namespace Android.Telephony
 		public static Func<string, byte[]> MmscFetch { get; set; }
 		public static Func<byte[], byte[]> MmscSend { get; set; }
 
-		/// <summary>The phone's MMS service reads the PDU from the app's uri, sends it to the MMSC and reports at once.</summary>
+		/// <summary>The phone's MMS service reads the PDU from the app's uri, sends it to the MMSC and reports on the
+		/// main thread, after the call has returned, as a phone's broadcast comes.</summary>
 		public void SendMultimediaMessage (Context context, Android.Net.Uri contentUri, string locationUrl, Android.OS.Bundle configOverrides, PendingIntent sentIntent)
 		{
 			var pdu = new System.IO.MemoryStream ();
@@ -147,7 +148,7 @@ namespace Android.Telephony
 				body.CopyTo (pdu);
 			var answer = MmscSend == null ? null : MmscSend (pdu.ToArray ());
 			if (sentIntent != null)
-				sentIntent.Send (answer != null ? Result.Ok : Result.FirstUser);
+				new Android.OS.Handler (Android.OS.Looper.MainLooper).Post (() => sentIntent.Send (answer != null ? Result.Ok : Result.FirstUser));
 		}
 
 		/// <summary>The phone's MMS service fetches the message from the MMSC into the app's uri and reports at once.</summary>

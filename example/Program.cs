@@ -271,6 +271,10 @@ static class Program
                     view.PutExtra("sms_body", c[2]);
                 Application.Context.StartActivity(view.AddFlags(ActivityFlags.NewTask));
                 break;
+            case "notification":
+                // A tap on the newest notification the phone shows.
+                NotificationManager.TapNewest();
+                break;
             case "records":
                 foreach (var r in Host.Records)
                     Console.WriteLine("  " + r);

@@ -537,7 +537,7 @@ namespace Prilafen.Android
                 paused = true;
                 if (check != null)
                     handler.RemoveCallbacks(check);
-                handler.PostDelayed(() =>
+                handler.PostDelayed(check = new Java.Lang.Runnable(() =>
                 {
                     if (foreground && paused)
                     {
@@ -567,7 +567,7 @@ namespace Prilafen.Android
                     {
                         Utils.DebugPrint("Still foreground");
                     }
-                }, CHECK_DELAY);
+                }), CHECK_DELAY);
             }
 
             public void OnActivityResumed(global::Android.App.Activity activity)

@@ -125,6 +125,11 @@ namespace Prilafen.Android
                 MmsInbox.GetGeneralSettings = () => Statics.Settings;
                 MmsInbox.GetNotificationInService = () => Statics.NotificationInService;
 
+                // Notifications tell of what comes in while the app is in the background, and of
+                // messages into conversations that aren't on screen.
+                AndroidPlatform.Foreground.get(context).addListener(foreground => Statics.NotificationInService = !foreground);
+                BubbleGroupEvents.RegisterUnread(group => Statics.Notify(context.ApplicationContext ?? context, group));
+
                 _initialize = Task.Factory.StartNew(() => InitializeFramework(context)).Unwrap();
             }
         }

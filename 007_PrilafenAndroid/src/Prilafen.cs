@@ -178,6 +178,7 @@ namespace Prilafen.Android
             base.OnCreate(savedInstanceState);
 
             PrilafenInstance.PersistPrilafenInstance(this);
+            TakeNotification(Intent);
 
             if (Statics.Settings != null && Statics.Settings.Portrait)
             {
@@ -219,6 +220,21 @@ namespace Prilafen.Android
         {
             base.OnNewIntent(intent);
             Intent = intent;
+            TakeNotification(intent);
+        }
+
+        /// <summary>
+        /// A message notification's tap: the conversation opens as this screen resumes.
+        /// </summary>
+        private static void TakeNotification(Intent intent)
+        {
+            var id = intent == null ? null : intent.GetStringExtra(Statics.NotificationGroupIdExtra);
+            if (id == null)
+                return;
+
+            Statics.NotificationGroupId = id;
+            Statics.NotificationConvo = true;
+            Statics.NotificationState = true;
         }
 
         protected override void OnResume()
@@ -292,8 +308,14 @@ namespace Prilafen.Android
                         break;
                     case PrilafenState.State.OnboardingStart:
                     case PrilafenState.State.OnboardingNew:
-                        LaunchOnboarding();
+                        // Settings closes at once while the framework is still starting.
+                        if (Common.AndroidPlatform.Initialized)
+                            LaunchOnboarding();
+                        else
+                            Common.AndroidPlatform.WhenInitialized += LaunchOnboardingWhenInitialized;
                         break;
+                    // A service installed before a restart has its settings opened now.
+                    case PrilafenState.State.ServiceDelayedActivationAfterRestart:
                     case PrilafenState.State.LaunchServiceSettings:
                         await LaunchServiceSettings();
                         break;
@@ -303,6 +325,12 @@ namespace Prilafen.Android
             {
                 Utils.DebugPrint("Failed to check the first-run state: " + e);
             }
+        }
+
+        private void LaunchOnboardingWhenInitialized(object sender, EventArgs e)
+        {
+            Common.AndroidPlatform.WhenInitialized -= LaunchOnboardingWhenInitialized;
+            RunOnUiThread(LaunchOnboarding);
         }
 
         private void LaunchOnboarding()

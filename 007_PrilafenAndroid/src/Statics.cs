@@ -102,6 +102,64 @@ namespace Prilafen.Android
         }
 
         /// <summary>
+        /// The extra of a message notification's intent that names its conversation.
+        /// </summary>
+        public const string NotificationGroupIdExtra = "NotificationGroupId";
+
+        /// <summary>
+        /// Tells of a message that came into a conversation the user isn't looking at: the
+        /// conversation's notification shows its newest message, unless the conversation is muted
+        /// or notifications are snoozed. A tap on it opens the conversation.
+        /// </summary>
+        public static void Notify(Context context, BubbleGroup group)
+        {
+            try
+            {
+                if (BubbleGroupSettingsManager.GetMute(group) || GetSnoozeTime(context) >= Time.GetNowUnixTimestamp())
+                    return;
+
+                var primary = BubbleGroupManager.GetPrimary(group);
+                var last = group.LastBubbleSafe();
+                var text = last is Framework.Bubbles.TextBubble textBubble
+                    ? textBubble.Message : context.Resources.GetString(Resource.String.conversationNewMessage);
+
+                var intent = new Intent(context, typeof(Prilafen));
+                intent.PutExtra(NotificationGroupIdExtra, group.ID);
+                // An action of its own keeps each conversation's pending intent apart.
+                intent.SetAction(NotificationGroupIdExtra + group.ID);
+                var builder = new global::Android.Support.V4.App.NotificationCompat.Builder(context, GetNotificationChannelId(context, group, last))
+                    .SetContentTitle(primary.Title ?? primary.Address)
+                    .SetContentText(text)
+                    .SetContentIntent(PendingIntent.GetActivity(context, 0, intent, PendingIntentFlags.UpdateCurrent))
+                    .SetSmallIcon(Resource.Drawable.logo_24x)
+                    .SetCategory("msg");
+                global::Android.Support.V4.App.NotificationManagerCompat.From(context).Notify(GetNotificationId(group), builder.Build());
+            }
+            catch (Exception e)
+            {
+                Utils.DebugPrint("Failed to notify of a message: " + e);
+            }
+        }
+
+        // The conversation's own channel, else its service's, else the global one (made when
+        // missing); none where the phone has no channels.
+        private static string GetNotificationChannelId(Context context, BubbleGroup group, Framework.Bubbles.Bubble bubble)
+        {
+            if (!PrilafenNotificationChannel.MustUseChannels())
+                return null;
+
+            foreach (var level in new[] { PrilafenNotificationChannel.ChannelLevel.Conversation, PrilafenNotificationChannel.ChannelLevel.Service })
+            {
+                var properties = PrilafenNotificationChannel.GetChannelProperties(context, level, bubble, group);
+                if (PrilafenNotificationChannel.GetNotificationChannel(context, properties) != null)
+                    return properties.Id;
+            }
+            var global = PrilafenNotificationChannel.GetGlobalChannelProperties(context);
+            PrilafenNotificationChannel.CreateNotificationChannel(context, PrilafenNotificationChannel.HydrateNotificationChannel(global));
+            return global.Id;
+        }
+
+        /// <summary>
         /// Takes the notification lines of this conversation (and of the conversations it joins)
         /// off the phone. Done runs afterwards.
         /// </summary>

@@ -13,6 +13,7 @@ namespace Prilafen.Framework
         private static readonly List<Action<BubbleGroup[]>> _bubblesUpdated = new List<Action<BubbleGroup[]>>();
         private static readonly List<Action<BubbleGroup[]>> _refreshed = new List<Action<BubbleGroup[]>>();
         private static readonly List<Action<BubbleGroup>> _syncReset = new List<Action<BubbleGroup>>();
+        private static readonly List<Action<BubbleGroup>> _unread = new List<Action<BubbleGroup>>();
 
         /// <summary>
         /// Someone asked to join a party (for services that let admins accept them).
@@ -42,6 +43,15 @@ namespace Prilafen.Framework
         public static void RegisterSyncReset(Action<BubbleGroup> reset)
         {
             Register(_syncReset, reset);
+        }
+
+        /// <summary>
+        /// A message came into a conversation that isn't on screen, which is now unread (its
+        /// unified group when it has one).
+        /// </summary>
+        public static void RegisterUnread(Action<BubbleGroup> unread)
+        {
+            Register(_unread, unread);
         }
 
         /// <summary>
@@ -87,6 +97,11 @@ namespace Prilafen.Framework
         internal static void RaiseRefreshed(params BubbleGroup[] groups)
         {
             Raise(_refreshed, WithUnified(groups), "Refreshed");
+        }
+
+        internal static void RaiseUnread(BubbleGroup group)
+        {
+            Raise(_unread, group, "Unread");
         }
 
         internal static void RaiseSyncReset(BubbleGroup group)

@@ -219,5 +219,27 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("[AddService]", second);
             Assert.Contains("ListView #conversation_items", second);
         }
+
+        [Fact]
+        public void AStartDuringTheOnboardingOpensItAgain()
+        {
+            var data = Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));
+            Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nwait 1000\n");
+
+            Assert.Contains("[AddService]", After(Start(data, "wait 1000\n"), "wait 1000"));
+        }
+
+        [Fact]
+        public void AMessageIntoAChatNotOnScreenIsNotifiedUnlessMutedAndItsNotificationOpensTheChat()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1000\nhold conversation_items 0\ntap conversationMute\ntap conversationCancel\n"
+                + "sms +15550001111 Muted one\nsms +15550002222 Hey\nwait 1000\nrecords\nnotification\nwait 1000\n");
+
+            var records = After(output, "records");
+            Assert.Matches("notification -?[0-9]+: \\+15550001111 - Hello\n", records);
+            Assert.Matches("notification -?[0-9]+: \\+15550002222 - Hey\n", records);
+            Assert.DoesNotContain("- Muted one", records);
+            Assert.Contains("TextView #messageText \"Hey\"", After(output, "notification"));
+        }
     }
 }

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using Prilafen.Android.Common;
 using Xunit;
 
 namespace Prilafen.Tests
@@ -89,6 +90,25 @@ namespace Prilafen.Tests
             var back = output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal));
             Assert.Contains("TextView #conversationMessage \"Conversation image\"", back);
             Assert.DoesNotContain("#WarningToastMmsInboxTitle", back);
+        }
+
+        [Fact]
+        public void APictureMessageLeftForManualDownloadWhileTheAppIsClosedIsNotified()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsAutoDownloadMms\nback\nwait 1000\nback\nwait 1500\n"
+                + "mms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\nrecords\n");
+
+            Assert.Contains("Warning toast download mms inbox notification singular +15550003333", AppStartTests.After(output, "records"));
+        }
+
+        [Fact]
+        public void AServiceInstalledBeforeARestartHasItsSettingsOpenedAtTheNextStart()
+        {
+            var data = AppStartTests.ReturningUser();
+            File.WriteAllBytes(Path.Combine(data, "files", "settings", "PrilafenState.txt"), new byte[] { (byte)PrilafenState.State.ServiceDelayedActivationAfterRestart });
+            File.WriteAllText(Path.Combine(data, "files", "settings", "LaunchService.txt"), "Text");
+
+            Assert.Contains("[TextSettingsActivity]", AppStartTests.Start(data, Start));
         }
 
         [Fact]

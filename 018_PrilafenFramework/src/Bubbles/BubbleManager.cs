@@ -380,15 +380,21 @@ namespace Prilafen.Framework.Bubbles
             if (created)
                 BubbleGroupUpdater.Update(group);
 
+            BubbleGroup unread = null;
             if (visual.Direction == Bubble.BubbleDirection.Incoming && !(visual is NewBubble))
             {
                 var unified = BubbleGroupManager.GetUnifiedIfPossible(group);
                 if (!IsOnUi(group))
+                {
                     BubbleGroupSettingsManager.SetUnread(unified, true);
+                    unread = unified;
+                }
             }
 
             BubbleGroupEvents.RaiseBubblesUpdated(group);
             BubbleGroupEvents.RaiseRefreshed(group);
+            if (unread != null)
+                BubbleGroupEvents.RaiseUnread(unread);
         }
 
         private static void ReceivePresence(PresenceBubble presence)

@@ -208,6 +208,7 @@ namespace Android.OS
 {
 	public partial class Handler
 	{
+		public bool PostDelayed (Java.Lang.IRunnable r, long delayMillis) { looper.Post (r.Run, delayMillis); return true; }
 		public void RemoveCallbacks (Java.Lang.IRunnable r) { looper.Remove (r.Run); }
 	}
 

@@ -68,9 +68,24 @@ namespace Android.App
 		public NotificationChannel GetNotificationChannel (string channelId) { lock (typeof (NotificationManager)) { NotificationChannel c; return Channels.TryGetValue (channelId, out c) ? c : null; } }
 		public void CreateNotificationChannel (NotificationChannel channel) { lock (typeof (NotificationManager)) { Channels [channel.Id] = channel; SaveChannels (); } }
 		public void DeleteNotificationChannel (string channelId) { lock (typeof (NotificationManager)) { Channels.Remove (channelId); SaveChannels (); } }
-		public void Notify (int id, Notification notification) { Host.Record ("notification " + id + ": " + notification.Title + " - " + notification.Text); }
-		public void Cancel (int id) { Host.Record ("notification " + id + " cancelled"); }
-		public void CancelAll () { Host.Record ("notifications cancelled"); }
+		// What the phone shows, the newest last.
+		static readonly List<Tuple<int, Notification>> shown = new List<Tuple<int, Notification>> ();
+		public void Notify (int id, Notification notification) { lock (shown) { shown.RemoveAll (n => n.Item1 == id); shown.Add (Tuple.Create (id, notification)); } Host.Record ("notification " + id + ": " + notification.Title + " - " + notification.Text); }
+		public void Cancel (int id) { lock (shown) shown.RemoveAll (n => n.Item1 == id); Host.Record ("notification " + id + " cancelled"); }
+		public void CancelAll () { lock (shown) shown.Clear (); Host.Record ("notifications cancelled"); }
+
+		/// <summary>The user taps the newest notification shown: its intent is sent.</summary>
+		public static void TapNewest ()
+		{
+			Notification newest;
+			lock (shown) {
+				if (shown.Count == 0)
+					throw new InvalidOperationException ("no notification shown");
+				newest = shown [shown.Count - 1].Item2;
+			}
+			if (newest.ContentIntent != null)
+				newest.ContentIntent.Send (Result.Ok);
+		}
 	}
 
 	[Flags]

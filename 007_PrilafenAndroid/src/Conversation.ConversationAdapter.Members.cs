@@ -186,7 +186,8 @@ namespace Prilafen.Android
 
 			/// <summary>
 			/// Shows the conversation of group (none when null), from its newest messages. With
-			/// markAsRead the messages that were unread get the unread mark above them.
+			/// markAsRead the messages that were unread get the unread mark above them, and the
+			/// conversation is read.
 			/// </summary>
 			public void Swap(BubbleGroup group, bool keepScrollPosition, bool markAsRead)
 			{
@@ -210,6 +211,7 @@ namespace Prilafen.Android
 							.Where(x => !(x is NewBubble)).ToList();
 						_unreadMessages = unread.Count;
 						_firstUnreadId = unread.Select(x => x.ID).LastOrDefault();
+						BubbleGroupSettingsManager.SetUnread(unified, false);
 					}
 				}
 

@@ -482,6 +482,10 @@ namespace Prilafen.Android
                 return;
             }
 
+            // On the chat list, Back first ends a selection.
+            if (GetConversations().OnKeyUp(Keycode.Back, null))
+                return;
+
             base.OnBackPressed();
         }
 

@@ -32,7 +32,7 @@ namespace Prilafen.Framework
             return Get(group, x => x.Unread);
         }
 
-        internal static void SetUnread(BubbleGroup group, bool unread)
+        public static void SetUnread(BubbleGroup group, bool unread)
         {
             Set(group, x => x.Unread = unread);
         }

@@ -143,10 +143,24 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AChatOpenedOnceIsReadAndShowsNoUnreadMarkTheNextTime()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nback\nwait 1000\nitem conversation_items 0\nwait 1000\n");
+
+            Assert.Contains("TextView #unreadMessages \"Conversation unread message 1\"", After(output, "item conversation_items 0"));
+            Assert.DoesNotContain("#unreadMessages", After(After(output, "back"), "item conversation_items 0"));
+        }
+
+        [Fact]
         public void AHeldConversationIsMutedAndDeletedFromTheChatList()
         {
-            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nhold conversation_items 0\ntap conversationMute\nrecords\n"
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nhold conversation_items 0\nback\nhold conversation_items 0\ntap conversationMute\nrecords\n"
                 + "tap conversationDelete\ndialog ok\nwait 1000\n");
+
+            // Back ends the selection and leaves the chat list on screen.
+            var back = After(output, "back");
+            Assert.StartsWith("> back\n[Prilafen]", back);
+            Assert.DoesNotContain("#conversationCancel", back.Substring(0, back.IndexOf("> hold", StringComparison.Ordinal)));
 
             Assert.Contains("  toast: Muted", output.Substring(output.IndexOf("> records", StringComparison.Ordinal)));
             var deleting = output.Substring(output.IndexOf("> tap conversationDelete", StringComparison.Ordinal));

@@ -493,6 +493,19 @@ namespace Prilafen.Android
 				if (holder.MessageStatus != null && bubble.Direction == Bubble.BubbleDirection.Outgoing)
 					holder.MessageStatus.SetText(GetStatusText(bubble.Status));
 
+				// The service's name and colour, unless the settings hide them.
+				if (holder.MessageService != null && bubble.Service != null)
+				{
+					holder.MessageService.Text = bubble.Service.Information.ServiceName;
+					holder.MessageService.Visibility = Statics.Settings.DisableServiceName ? ViewStates.Gone : ViewStates.Visible;
+				}
+				if (holder.MessageServiceColor != null && bubble.Service != null)
+				{
+					holder.MessageServiceColor.SetColorFilter(new global::Android.Graphics.PorterDuffColorFilter(
+						global::Android.Graphics.Color.ParseColor(Utils.ColorIntToString(bubble.Service.UserSettings.ServiceColor)), global::Android.Graphics.PorterDuff.Mode.SrcAtop));
+					holder.MessageServiceColor.Visibility = Statics.Settings.DisableServiceColors ? ViewStates.Gone : ViewStates.Visible;
+				}
+
 				return view;
 			}
 

@@ -142,6 +142,20 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TheAdvancedSwitchesTakeTheServiceNameAndColourOffTheMessages()
+        {
+            var data = AppStartTests.ReturningUser();
+            File.WriteAllText(Path.Combine(data, "files", "settings", "General.xml"), "<PrilafenGeneralSettings><AdvancedMode>true</AdvancedMode></PrilafenGeneralSettings>");
+            var output = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nback\nmenu settings\nwait 500\n"
+                + "page stMainPager 3\ntap SettingsDisableServiceName\ntap SettingsDisableServiceColor\nback\nwait 500\nitem conversation_items 0\nwait 1000\n");
+
+            Assert.Contains("TextView #messageService \"Text\"\n              CircularImageView #messageServiceColor", Screen(output, "item conversation_items 0"));
+            var hidden = Screen(AppStartTests.After(output, "tap SettingsDisableServiceColor"), "item conversation_items 0");
+            Assert.Contains("TextView #messageText \"Hello\"", hidden);
+            Assert.DoesNotContain("#messageService", hidden);
+        }
+
+        [Fact]
         public void AServicesPersonalizedBubbleColoursAreKeptAfterARestart()
         {
             var data = AppStartTests.ReturningUser();

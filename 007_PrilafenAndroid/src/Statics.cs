@@ -134,6 +134,11 @@ namespace Prilafen.Android
                     .SetSmallIcon(Resource.Drawable.logo_24x)
                     .SetCategory("msg");
                 global::Android.Support.V4.App.NotificationManagerCompat.From(context).Notify(GetNotificationId(group), builder.Build());
+
+                // The screen turns on for a moment when the settings ask for it.
+                if (Settings != null && Settings.NotificationWakeScreen)
+                    ((global::Android.OS.PowerManager)context.GetSystemService(Context.PowerService))
+                        .NewWakeLock(global::Android.OS.WakeLockFlags.ScreenBright | global::Android.OS.WakeLockFlags.AcquireCausesWakeup, "NotificationWakeScreen").Acquire(3000);
             }
             catch (Exception e)
             {

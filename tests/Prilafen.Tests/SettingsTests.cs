@@ -70,15 +70,18 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void NotificationSwitchesAreKeptAfterARestartAndCustomizeOpensTheChannelSettings()
+        public void NotificationSwitchesAreKeptAfterARestartTheScreenWakesForAMessageAndCustomizeOpensTheChannelSettings()
         {
             var data = AppStartTests.ReturningUser();
             var first = AppStartTests.Start(data, Open + "page stMainPager 1\ntap SettingsNotificationWakeScreen\ntap SettingsRepeatNotifications\ntap SettingsCustomize\nrecords\n");
             Assert.Contains("  no activity for Intent { act=android.settings.CHANNEL_NOTIFICATION_SETTINGS", Screen(first, "records"));
 
-            var second = Screen(AppStartTests.Start(data, Open + "page stMainPager 1\n"), "page stMainPager 1");
+            var output = AppStartTests.Start(data, Open + "page stMainPager 1\nback\nsms +15550001111 Hi\nwait 1000\nrecords\n");
+            var second = Screen(output, "page stMainPager 1");
             Assert.Equal("SwitchCompat [x]", Row(second, "SettingsNotificationWakeScreen"));
             Assert.Equal("SwitchCompat [x]", Row(second, "SettingsRepeatNotifications"));
+            // A message's notification then turns the screen on.
+            Assert.Contains("  wake lock acquired: NotificationWakeScreen", Screen(output, "records"));
         }
 
         [Fact]

@@ -289,10 +289,9 @@ namespace Prilafen.Android {
             _sendIcon.SetTag(Resource.Id.PrilafenImageTag, Resource.Drawable.ic_mic_white_24dp);
             UpdateSendMode(false, false);
             _send.SetOnTouchListener(new PushToTalk.Touch((sender, e) => {
-                // The mic drawable tag doubles as the send-mode flag: touches start push-to-talk
-                // only while the icon shows the microphone; in any other mode the touch is ignored
-                // here and the click handler sends instead.
-                if ((int)_sendIcon.GetTag(Resource.Id.PrilafenImageTag) != Resource.Drawable.ic_mic_white_24dp) {
+                // Touches start push-to-talk only while the icon shows the microphone; in any other
+                // mode the touch is ignored here and the click handler sends instead.
+                if (_currentSendMode != Resource.Drawable.microphone) {
                     return;
                 }
                 if (ContextCompat.CheckSelfPermission(Activity, global::Android.Manifest.Permission.RecordAudio) != (int)Permission.Granted) {

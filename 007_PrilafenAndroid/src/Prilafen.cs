@@ -477,6 +477,9 @@ namespace Prilafen.Android
             {
                 if (conversation.AttachmentManager != null && conversation.AttachmentManager.OnBackPressed(false))
                     return;
+                // An open emoji panel closes first.
+                if (conversation.EmojiKeyboard != null && conversation.EmojiKeyboard.Close())
+                    return;
 
                 ToggleSlidingMenu(true);
                 return;

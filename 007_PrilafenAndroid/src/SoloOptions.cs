@@ -41,8 +41,10 @@ namespace Prilafen.Android
             _address = FindViewById<TextView>(Resource.Id.SoloOptionsAddress);
             _preferencesList = FindViewById<ListView>(Resource.Id.SoloOptionsPreferencesList);
 
-            _name.Text = _group.Title;
-            _address.Text = _group.LegibleId ?? _group.Address;
+            // A unified chat is shown as its primary one.
+            var shown = BubbleGroupManager.GetPrimary(_group);
+            _name.Text = shown.Title;
+            _address.Text = shown.LegibleId ?? shown.Address;
             // The name opens the contact's information (or the merged contacts of a unified chat).
             _name.SetOnClickListener(new AndroidUtils.ButtonClicked(() =>
             {

@@ -185,7 +185,7 @@ namespace Prilafen.Android
             if (context == null)
                 return;
 
-            Cancel(context, BubbleGroupManager.DisplayNonUnifiedImmutable, "the notification");
+            Cancel(context, BubbleGroupManager.DisplayImmutable, "the notification");
         }
 
         // Cancels the notification of each of the conversations; what names them in the log.

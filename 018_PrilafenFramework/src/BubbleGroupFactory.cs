@@ -112,6 +112,11 @@ namespace Prilafen.Framework
                 Leave(member);
 
             var unified = new UnifiedBubbleGroup(null, members, primaryGroup);
+            // The unified group is unread while one of its groups was; they are read through it.
+            if (members.Any(BubbleGroupSettingsManager.GetUnread))
+                BubbleGroupSettingsManager.SetUnread(unified, true);
+            foreach (var member in members)
+                BubbleGroupSettingsManager.SetUnread(member, false);
             BubbleGroupManager.Add(unified);
             BubbleGroupDatabase.SaveUnifiedGroup(unified);
             foreach (var member in members)

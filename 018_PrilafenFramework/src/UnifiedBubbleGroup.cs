@@ -14,6 +14,7 @@ namespace Prilafen.Framework
         private static readonly UnifiedService _service = new UnifiedService();
 
         private BubbleGroup _sendingGroup;
+        private BubbleGroup _primaryGroup;
 
         internal UnifiedBubbleGroup(string id, List<BubbleGroup> groups, BubbleGroup primaryGroup)
             : base(id, _service, primaryGroup.Address, primaryGroup.IsParty, primaryGroup.IsExtendedParty)
@@ -31,7 +32,18 @@ namespace Prilafen.Framework
         /// </summary>
         public List<BubbleGroup> Groups { get; private set; }
 
-        public BubbleGroup PrimaryGroup { get; internal set; }
+        /// <summary>
+        /// The group whose title, photo and address the unified group shows.
+        /// </summary>
+        public BubbleGroup PrimaryGroup
+        {
+            get { return _primaryGroup; }
+            internal set
+            {
+                _primaryGroup = value;
+                Address = value.Address;
+            }
+        }
 
         /// <summary>
         /// The group the user's messages go to; one of Groups. Kept across restarts.
@@ -41,7 +53,7 @@ namespace Prilafen.Framework
             get { return _sendingGroup; }
             set
             {
-                if (value == null || value == _sendingGroup || !Groups.Contains(value))
+                if (value == null || value == _sendingGroup || SendingGroupDisabled || !Groups.Contains(value))
                     return;
 
                 _sendingGroup = value;

@@ -124,6 +124,27 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public async Task AUnifiedGroupTakesTheUnreadOfItsGroupsKeepsALockedSendingGroupAndShowsItsPrimaryAfterARestart()
+        {
+            var service = await Running<MessagingService>("Test Messaging");
+            service.EventBubble(new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550108", null, false, service, "One"));
+            service.EventBubble(new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550109", null, false, service, "Two"));
+            var first = BubbleGroupManager.FindWithAddress(service, "+15550108");
+            var second = BubbleGroupManager.FindWithAddress(service, "+15550109");
+
+            var unified = BubbleGroupFactory.CreateUnified(new List<BubbleGroup> { first, second }, second);
+            Assert.True(BubbleGroupSettingsManager.GetUnread(unified));
+            Assert.False(BubbleGroupSettingsManager.GetUnread(first));
+            unified.SendingGroupDisabled = true;
+            unified.SendingGroup = first;
+            Assert.Same(second, unified.SendingGroup);
+
+            // The first group loads first, and the unified group is made from it.
+            await Restart();
+            Assert.Equal("+15550109", BubbleGroupManager.Find(unified.ID).Address);
+        }
+
+        [Fact]
         public async Task ExportWritesTheBubblesOfTheChosenTimeSpan()
         {
             var service = await Running<MessagingService>("Test Messaging");

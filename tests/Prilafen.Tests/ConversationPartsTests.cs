@@ -51,15 +51,28 @@ namespace Prilafen.Tests
         [Fact]
         public void AHeldMicrophoneRecordsAVoiceMessageThatGoesOutAndPlays()
         {
-            var output = Start(ReturningUser(), Mms + Chat + "touch bottombar_send down\nwait 2500\ntouch bottombar_send up\nwait 3000\ntap messageControl\nwait 500\nrecords\n");
+            // A touch while text is typed doesn't record: the button sends.
+            var output = Start(ReturningUser(), Mms + Chat + "type conversation_message Hi\ntouch bottombar_send down\ntouch bottombar_send up\ntype conversation_message\n"
+                + "touch bottombar_send down\nwait 2500\ntouch bottombar_send up\nwait 3000\ntap messageControl\nwait 500\nrecords\n");
 
             var records = After(output, "records");
-            Assert.Contains("  audio record: ", records);
+            Assert.Single(records.Split("  audio record: ").Skip(1));
             Assert.Contains("MMS to +15550001111 through the phone's MMS service: video/3gpp", records);
             Assert.Contains("  audio play: ", records);
             var sent = After(output, "wait 3000");
             Assert.Contains("ImageButton #messageControl", sent);
             Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", sent);
+        }
+
+        [Fact]
+        public void TheEmojiPanelPutsAnEmojiInTheMessageAndBackClosesItInTheChat()
+        {
+            var output = Start(ReturningUser(), "wait 1000\n" + Chat + "tap bottombar_emoji_open\nwait 300\ntap 😀\nback\n");
+
+            Assert.Contains("EmojiEditText #conversation_message \"😀\"", After(output, "tap 😀"));
+            var back = After(output, "back");
+            Assert.Contains("EmojiEditText #conversation_message", back);
+            Assert.DoesNotContain("EmojiView", back);
         }
 
         [Fact]

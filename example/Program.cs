@@ -225,7 +225,12 @@ static class Program
                 if (c[1] == Intent.ActionAirplaneModeChanged)
                     Android.Provider.Settings.System.PutInt(Application.Context.ContentResolver, Android.Provider.Settings.System.AirplaneModeOn, broadcast.GetBooleanExtra("state", false) ? 1 : 0);
                 else if (c[1] == Android.Net.ConnectivityManager.ConnectivityAction)
+                {
                     Android.Net.ConnectivityManager.SetConnected(!broadcast.GetBooleanExtra("noConnectivity", false));
+                    // The broadcast tells of the phone's mobile network.
+                    var network = ((Android.Net.ConnectivityManager)Application.Context.GetSystemService(Context.ConnectivityService)).GetNetworkInfo(Android.Net.ConnectivityType.Mobile);
+                    broadcast.PutExtra(Android.Net.ConnectivityManager.ExtraNetworkInfo, network);
+                }
                 else if (c[1] == "android.provider.action.DEFAULT_SMS_PACKAGE_CHANGED")
                     Host.DefaultSmsPackage = broadcast.GetBooleanExtra("android.provider.extra.IS_DEFAULT_SMS_APP", true) ? null : "com.android.messaging";
                 Application.Context.SendBroadcast(broadcast);

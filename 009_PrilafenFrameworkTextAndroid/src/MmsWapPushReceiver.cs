@@ -2,6 +2,7 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.Net;
+using Com.Prilafen.Googlemmswrapper;
 
 namespace Prilafen.Framework.Text.Android
 {
@@ -52,7 +53,8 @@ namespace Prilafen.Framework.Text.Android
 
 	/// <summary>
 	/// When the MMS connection asked for with EnableMms comes up, runs the processing pass that
-	/// had to wait for it, if anything is waiting to be sent or fetched.
+	/// had to wait for it, if anything is waiting to be sent or fetched. When the phone comes back
+	/// online, the MMS connection is asked for again (it can't be while the phone is offline).
 	/// </summary>
 	[BroadcastReceiver(Enabled = true, Label = "EnableMMS Receiver")]
 	[IntentFilter(new[] { ConnectivityManager.ConnectivityAction }, Priority = 1000)]
@@ -64,10 +66,14 @@ namespace Prilafen.Framework.Text.Android
 				return;
 
 			var networkInfo = intent.GetParcelableExtra(ConnectivityManager.ExtraNetworkInfo) as NetworkInfo;
-			if (networkInfo == null || networkInfo.Type != ConnectivityType.MobileMms || !networkInfo.IsConnected)
+			if (networkInfo == null || !networkInfo.IsConnected)
 				return;
 
 			if (!MmsHandler.IsSending() && !MmsHandler.HasReceiving())
+				return;
+
+			if (networkInfo.Type != ConnectivityType.MobileMms && (MmsHandler.TextSettings == null
+				|| TextMmsHelper.IsUsingSystemMms(MmsHandler.TextSettings) || MmsNetwork.EnableMms(context) != 0))
 				return;
 
 			Utils.DebugPrint("Got the EnableMMS");

@@ -43,8 +43,9 @@ namespace Prilafen.Framework
 
             /// <summary>
             /// The next older page, or null once all messages were fetched. A page holds only
-            /// messages the selection accepts, so it may be empty (the first one too, when there
-            /// are none).
+            /// messages the selection accepts; pages it leaves empty are passed over, so a page is
+            /// empty only when no older message is accepted (the first one too, when there are
+            /// none).
             /// </summary>
             public Task<List<VisualBubble>> FetchNextAsync()
             {
@@ -52,25 +53,29 @@ namespace Prilafen.Framework
                 {
                     lock (_oldest)
                     {
-                        var pending = _groups.Where(x => !_exhausted.Contains(x)).ToList();
-                        if (pending.Count == 0)
+                        if (_groups.All(x => _exhausted.Contains(x)))
                             return null;
 
-                        var fetched = new List<VisualBubble>();
-                        foreach (var group in pending)
-                        {
-                            VisualBubble oldest;
-                            _oldest.TryGetValue(group, out oldest);
-                            var page = BubbleGroupDatabase.LoadBubblesBefore(group, oldest, _selection.BubbleTypes, PageSize);
-                            if (page.Count < PageSize)
-                                _exhausted.Add(group);
-                            if (page.Count > 0)
-                                _oldest[group] = page[page.Count - 1];
-                            fetched.AddRange(page);
-                        }
-
                         var comparer = _selection.Comparer;
-                        return fetched.OrderByDescending(x => x.Time).Where(x => comparer == null || comparer(x)).ToList();
+                        List<VisualBubble> accepted;
+                        do
+                        {
+                            var fetched = new List<VisualBubble>();
+                            foreach (var group in _groups.Where(x => !_exhausted.Contains(x)).ToList())
+                            {
+                                VisualBubble oldest;
+                                _oldest.TryGetValue(group, out oldest);
+                                var page = BubbleGroupDatabase.LoadBubblesBefore(group, oldest, _selection.BubbleTypes, PageSize);
+                                if (page.Count < PageSize)
+                                    _exhausted.Add(group);
+                                if (page.Count > 0)
+                                    _oldest[group] = page[page.Count - 1];
+                                fetched.AddRange(page);
+                            }
+                            accepted = fetched.OrderByDescending(x => x.Time).Where(x => comparer == null || comparer(x)).ToList();
+                        }
+                        while (accepted.Count == 0 && _groups.Any(x => !_exhausted.Contains(x)));
+                        return accepted;
                     }
                 });
             }

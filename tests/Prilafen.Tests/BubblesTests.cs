@@ -145,6 +145,22 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public async Task ACursorPassesOverPagesItsSelectionLeavesEmpty()
+        {
+            var service = await Running<MessagingService>("Test Messaging");
+            var now = Time.GetNowUnixTimestamp();
+            service.EventBubble(new TextBubble(now - 100, Bubble.BubbleDirection.Incoming, "+15550110", null, false, service, "Keep"));
+            for (var i = 0; i < 25; i++)
+                service.EventBubble(new TextBubble(now - 50 + i, Bubble.BubbleDirection.Incoming, "+15550110", null, false, service, "Skip"));
+
+            var cursor = new BubbleGroupFactory.Cursor(BubbleGroupManager.FindWithAddress(service, "+15550110"),
+                new BubbleGroupFactory.Cursor.Selection { Comparer = x => ((TextBubble)x).Message == "Keep" });
+
+            Assert.Equal(new[] { "Keep" }, (await cursor.FetchNextAsync()).Select(x => ((TextBubble)x).Message));
+            Assert.Null(await cursor.FetchNextAsync());
+        }
+
+        [Fact]
         public async Task ExportWritesTheBubblesOfTheChosenTimeSpan()
         {
             var service = await Running<MessagingService>("Test Messaging");

@@ -93,6 +93,19 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void APictureMessageThatCameWhileThePhoneWasOfflineIsFetchedWhenItIsBackOnline()
+        {
+            // The SMS service's own MMS stack (a custom access point) needs the phone online.
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\nitem TextSettingsSelectedAPN 2\ntap NewAPNNameClick\ntype EditText Carrier X\ndialog ok\n"
+                + "tap NewAPNMMSCClick\ntype EditText http://mmsc.example/mms\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\nback\nwait 1000\n"
+                + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\nmms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\n"
+                + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=false\nwait 2000\n");
+
+            Assert.DoesNotContain("Conversation image", AppStartTests.After(output, "mms").Substring(0, AppStartTests.After(output, "mms").IndexOf("> broadcast", StringComparison.Ordinal)));
+            Assert.Contains("TextView #conversationMessage \"Conversation image\"", AppStartTests.After(output, "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=false"));
+        }
+
+        [Fact]
         public void APictureMessageLeftForManualDownloadWhileTheAppIsClosedIsNotified()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsAutoDownloadMms\nback\nwait 1000\nback\nwait 1500\n"

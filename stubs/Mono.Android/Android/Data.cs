@@ -77,7 +77,7 @@ namespace Android.Net
 	public enum ConnectivityType { Mobile = 0, Wifi = 1, MobileMms = 2, Bluetooth = 7, Ethernet = 9 }
 
 	[Register ("android/net/NetworkInfo", DoNotGenerateAcw = true)]
-	public partial class NetworkInfo : Java.Lang.Object
+	public partial class NetworkInfo : Java.Lang.Object, Android.OS.IParcelable
 	{
 		internal NetworkInfo (ConnectivityType type) { Type = type; }
 		public ConnectivityType Type { get; }

@@ -460,6 +460,9 @@ namespace Android.Widget
 				if (adapter is BaseAdapter old) old.Changed -= Refresh;
 				adapter = value;
 				if (adapter is BaseAdapter b) b.Changed += Refresh;
+				// As on a phone, a new adapter gets none of the rows the list had.
+				RemoveAllViews ();
+				types.Clear ();
 				Refresh (this, EventArgs.Empty);
 			}
 		}

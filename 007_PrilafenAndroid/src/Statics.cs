@@ -124,6 +124,7 @@ namespace Prilafen.Android
                     ? textBubble.Message : context.Resources.GetString(Resource.String.conversationNewMessage);
 
                 var intent = new Intent(context, typeof(Prilafen));
+                intent.AddFlags(ActivityFlags.ClearTop);
                 intent.PutExtra(NotificationGroupIdExtra, group.ID);
                 // An action of its own keeps each conversation's pending intent apart.
                 intent.SetAction(NotificationGroupIdExtra + group.ID);

@@ -247,13 +247,16 @@ namespace Prilafen.Tests
         public void AMessageIntoAChatNotOnScreenIsNotifiedUnlessMutedAndItsNotificationOpensTheChat()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1000\nhold conversation_items 0\ntap conversationMute\ntap conversationCancel\n"
-                + "sms +15550001111 Muted one\nsms +15550002222 Hey\nwait 1000\nrecords\nnotification\nwait 1000\n");
+                + "sms +15550001111 Muted one\nsms +15550002222 Hey\nwait 1000\nrecords\nmenu settings\nwait 500\nnotification\nwait 1000\nback\n");
 
             var records = After(output, "records");
             Assert.Matches("notification -?[0-9]+: \\+15550001111 - Hello\n", records);
             Assert.Matches("notification -?[0-9]+: \\+15550002222 - Hey\n", records);
             Assert.DoesNotContain("- Muted one", records);
+            // From another screen too, and Back then shows the chat list.
             Assert.Contains("TextView #messageText \"Hey\"", After(output, "notification"));
+            Assert.StartsWith("> back\n[Prilafen]", After(output, "back"));
+            Assert.Contains("ListView #conversation_items", After(output, "back"));
         }
     }
 }

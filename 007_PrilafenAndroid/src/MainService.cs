@@ -127,7 +127,9 @@ namespace Prilafen.Android
 
                 // Notifications tell of what comes in while the app is in the background, and of
                 // messages into conversations that aren't on screen.
-                AndroidPlatform.Foreground.get(context).addListener(foreground => Statics.NotificationInService = !foreground);
+                var foregroundTracker = AndroidPlatform.Foreground.get(context);
+                Statics.NotificationInService = !foregroundTracker.isForeground();
+                foregroundTracker.addListener(foreground => Statics.NotificationInService = !foreground);
                 BubbleGroupEvents.RegisterUnread(group => Statics.Notify(context.ApplicationContext ?? context, group));
 
                 _initialize = Task.Factory.StartNew(() => InitializeFramework(context)).Unwrap();

@@ -32,7 +32,8 @@ namespace Prilafen.Framework
         #region Notification state
 
         /// <summary>
-        /// Whether notifications are being handled for the conversation on screen.
+        /// Whether notifications tell of what comes in: the app is in the background (the screens
+        /// clear it when they load a conversation).
         /// </summary>
         public static bool NotificationInService { get; set; }
 

@@ -244,6 +244,18 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TheLastOpenedChatIsNotifiedOnceTheListShowsOrTheAppIsClosed()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nsms +15550001111 While open\nwait 1000\n"
+                + "back\nwait 500\nsms +15550001111 Second\nwait 1000\nback\nwait 1500\nsms +15550001111 Third\nwait 1000\nrecords\n");
+
+            var records = After(output, "records");
+            Assert.DoesNotContain("- While open", records);
+            Assert.Contains("+15550001111 - Second\n", records);
+            Assert.Contains("+15550001111 - Third\n", records);
+        }
+
+        [Fact]
         public void AMessageIntoAChatNotOnScreenIsNotifiedUnlessMutedAndItsNotificationOpensTheChat()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1000\nhold conversation_items 0\ntap conversationMute\ntap conversationCancel\n"

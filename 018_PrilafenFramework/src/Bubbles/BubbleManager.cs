@@ -411,8 +411,12 @@ namespace Prilafen.Framework.Bubbles
             BubbleGroupEvents.RaiseBubblesUpdated(group);
         }
 
+        // The conversation the screen shows, while the app is open on it.
         private static bool IsOnUi(BubbleGroup group)
         {
+            if (Statics.MenuShowing || Statics.NotificationInService)
+                return false;
+
             try
             {
                 var current = Platform.Implementation.GetCurrentBubbleGroupOnUI();

@@ -128,7 +128,10 @@ namespace Prilafen.Android
                 intent.PutExtra(NotificationGroupIdExtra, group.ID);
                 // An action of its own keeps each conversation's pending intent apart.
                 intent.SetAction(NotificationGroupIdExtra + group.ID);
-                var builder = new global::Android.Support.V4.App.NotificationCompat.Builder(context, GetNotificationChannelId(context, group, last))
+                // The conversation's own channel, else its service's, else the global one.
+                var channel = PrilafenNotificationChannel.GetBestChannelProperties(context, last.Service.Information.ServiceName, group,
+                    PrilafenNotificationChannel.ChannelLevel.Conversation, PrilafenNotificationChannel.ChannelLevel.Service);
+                var builder = new global::Android.Support.V4.App.NotificationCompat.Builder(context, channel.Id)
                     .SetContentTitle(primary.Title ?? primary.Address)
                     .SetContentText(text)
                     .SetContentIntent(PendingIntent.GetActivity(context, 0, intent, PendingIntentFlags.UpdateCurrent))
@@ -145,24 +148,6 @@ namespace Prilafen.Android
             {
                 Utils.DebugPrint("Failed to notify of a message: " + e);
             }
-        }
-
-        // The conversation's own channel, else its service's, else the global one (made when
-        // missing); none where the phone has no channels.
-        private static string GetNotificationChannelId(Context context, BubbleGroup group, Framework.Bubbles.Bubble bubble)
-        {
-            if (!PrilafenNotificationChannel.MustUseChannels())
-                return null;
-
-            foreach (var level in new[] { PrilafenNotificationChannel.ChannelLevel.Conversation, PrilafenNotificationChannel.ChannelLevel.Service })
-            {
-                var properties = PrilafenNotificationChannel.GetChannelProperties(context, level, bubble, group);
-                if (PrilafenNotificationChannel.GetNotificationChannel(context, properties) != null)
-                    return properties.Id;
-            }
-            var global = PrilafenNotificationChannel.GetGlobalChannelProperties(context);
-            PrilafenNotificationChannel.CreateNotificationChannel(context, PrilafenNotificationChannel.HydrateNotificationChannel(global));
-            return global.Id;
         }
 
         /// <summary>

@@ -192,6 +192,26 @@ namespace Prilafen.Android.Common
         }
 
         /// <summary>
+        /// Before channels are required, an empty properties object is returned. After that,
+        /// the first existing channel of the levels wins, in their order. If none exists, the
+        /// global channel is created and used.
+        /// </summary>
+        public static ChannelProperties GetBestChannelProperties(Context ctx, string serviceName,
+            BubbleGroup unifiedOrNotUnifiedGroup, params ChannelLevel[] levels) {
+            if (!MustUseChannels())
+                return new ChannelProperties();
+
+            foreach (var level in levels) {
+                var properties = GetChannelProperties(ctx, level, serviceName, unifiedOrNotUnifiedGroup);
+                if (GetNotificationChannel(ctx, properties) != null)
+                    return properties;
+            }
+            var globalProperties = GetGlobalChannelProperties(ctx);
+            CreateNotificationChannel(ctx, HydrateNotificationChannel(globalProperties));
+            return globalProperties;
+        }
+
+        /// <summary>
         /// Does nothing before Android O, so it is safe to call on every start.
         /// </summary>
         public static void CreateAlertsNotificationChannel(Context ctx) {

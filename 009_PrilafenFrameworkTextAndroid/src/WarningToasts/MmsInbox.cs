@@ -149,32 +149,12 @@ namespace Prilafen.Framework.Text.Android.WarningToasts
             }
 
             /// <summary>
-            /// Before channels are required, an empty properties object is returned. After that,
-            /// the first existing channel wins, checking Service level then Sms level. If neither
-            /// exists, the global channel is created and used.
+            /// The first existing channel wins, checking Service level then Sms level.
             /// </summary>
             private static PrilafenNotificationChannel.ChannelProperties DetermineBestChannel(Context ctx, Service service)
             {
-                if (!PrilafenNotificationChannel.MustUseChannels())
-                {
-                    return new PrilafenNotificationChannel.ChannelProperties();
-                }
-                foreach (var level in new[]
-                {
-                    PrilafenNotificationChannel.ChannelLevel.Service, 
-                    PrilafenNotificationChannel.ChannelLevel.Sms,
-                })
-                {
-                    var properties = PrilafenNotificationChannel.GetChannelProperties(ctx, level, service.Information.ServiceName, null);
-                    if (PrilafenNotificationChannel.GetNotificationChannel(ctx, properties) != null)
-                    {
-                        return properties;
-                    }
-                }
-                var globalProperties = PrilafenNotificationChannel.GetGlobalChannelProperties(ctx);
-                var channel = PrilafenNotificationChannel.HydrateNotificationChannel(globalProperties);
-                PrilafenNotificationChannel.CreateNotificationChannel(ctx, channel);
-                return globalProperties;
+                return PrilafenNotificationChannel.GetBestChannelProperties(ctx, service.Information.ServiceName, null,
+                    PrilafenNotificationChannel.ChannelLevel.Service, PrilafenNotificationChannel.ChannelLevel.Sms);
             }
 
             /// <summary>

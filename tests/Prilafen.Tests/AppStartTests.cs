@@ -60,8 +60,11 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #conversationMessage \"Second one\"", last);
             Assert.Equal(last.IndexOf("#conversationName", StringComparison.Ordinal), last.LastIndexOf("#conversationName", StringComparison.Ordinal));
 
-            // The next start finds it in the database once the SMS service is up.
-            Assert.Contains("TextView #conversationMessage \"Second one\"", Start(data, "wait 1000\n"));
+            // The next start finds it in the database once the SMS service is up, and the chat
+            // takes that number's next SMS.
+            var next = Start(data, "wait 1000\nsms +15550001111 After a restart\nwait 1000\n");
+            Assert.Contains("TextView #conversationMessage \"Second one\"", After(next, "wait 1000"));
+            Assert.Contains("TextView #conversationMessage \"After a restart\"", next.Substring(next.LastIndexOf("[Prilafen]", StringComparison.Ordinal)));
         }
 
         [Fact]

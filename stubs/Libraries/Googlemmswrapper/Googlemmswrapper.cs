@@ -1,4 +1,4 @@
-// Stand-in for the Google MMS library wrapper (com.prilafen.googlemmswrapper) and the carrier's MMS network behind it: nothing leaves this machine. The MMSC and proxy the app names are never contacted; MmsCarrier answers instead, recording what was sent and serving the messages a run offers. The phone's message store is a counter that hands out content uris.
+// Stand-in for the Google MMS library wrapper (com.prilafen.googlemmswrapper) and the carrier's MMS network behind it: nothing leaves this machine. The MMSC and proxy the app names are never contacted; MmsCarrier answers instead, recording what was sent and serving the messages a run offers. The phone's message store is a list in the app's data folder that hands out content uris; like a phone's, its ids go on across starts.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -175,7 +175,6 @@ namespace Com.Prilafen.Googlemmswrapper
 		const string Mmsc = "http://mmsc.carrier.invalid/mms/";
 		static readonly List<SentMms> sent = new List<SentMms> ();
 		static readonly Dictionary<string, byte[]> waiting = new Dictionary<string, byte[]> ();
-		static int stored;
 
 		/// <summary>What the phone sent to the MMSC.</summary>
 		public static IList<SentMms> Sent { get { lock (sent) return sent.ToArray (); } }
@@ -273,8 +272,11 @@ namespace Com.Prilafen.Googlemmswrapper
 		internal static Android.Net.Uri Keep (string what, string kind)
 		{
 			int id;
-			lock (sent)
-				id = ++stored;
+			var store = Path.Combine (Host.DataDirectory, "message_store");
+			lock (sent) {
+				File.AppendAllLines (store, new[] { kind + ": " + what.Replace ('\n', ' ') });
+				id = File.ReadLines (store).Count ();
+			}
 			Host.Record ("kept in the phone's store: " + what);
 			return Android.Net.Uri.Parse ("content://" + kind + "/" + id);
 		}

@@ -1,4 +1,5 @@
 using Android.App;
+using Android.Content;
 using Android.Content.PM;
 using Android.OS;
 using Android.Views;
@@ -17,7 +18,7 @@ namespace Prilafen.Android
     {
         private TextView _name, _address;
 
-        protected override void OnCreate(Bundle bundle)
+        protected override async void OnCreate(Bundle bundle)
         {
             base.OnCreate(bundle);
 
@@ -60,6 +61,16 @@ namespace Prilafen.Android
 
             FetchPreferencesOptions();
             SetupPreferences();
+
+            // The chat's pictures show in a strip that opens its gallery; without any it is hidden.
+            var gallery = FindViewById<ConversationGalleryPreview>(Resource.Id.SoloOptionsGalleryPreview);
+            gallery.SetOnClickListener(new AndroidUtils.ButtonClicked(() =>
+            {
+                var intent = new Intent(this, typeof(ConversationGallery));
+                intent.PutExtra("BubbleGroupId", _group.ID);
+                StartActivity(intent);
+            }));
+            gallery.Visibility = await gallery.LoadPreviews(_group) ? ViewStates.Visible : ViewStates.Gone;
         }
 
         public override bool OnCreateOptionsMenu(IMenu menu)

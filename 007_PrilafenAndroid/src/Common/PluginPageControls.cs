@@ -2,6 +2,8 @@ using Android.App;
 using Android.Content;
 using Prilafen.Framework.Mobile;
 
+[assembly: Xamarin.Forms.Dependency(typeof(Prilafen.Android.Common.PluginPageControls))]
+
 namespace Prilafen.Android.Common
 {
     /// <summary>

@@ -41,6 +41,7 @@ namespace Prilafen.Tests
             Assert.Single(Screen(output, "page stMainPager 1").Split("#SettingsNotificationWakeScreen").Skip(1));
             var general = Screen(output, "page stMainPager 2");
             Assert.Single(general.Split("#SettingsPortrait").Skip(1));
+            Assert.Contains("TextView #Title \"Settings portrait\"", general);
             Assert.DoesNotContain("#AdvancedHeaderGeneral", general);
             Assert.Single(Screen(output, "page stMainPager 3").Split("#SettingsFastServiceSwitch").Skip(1));
             Assert.Contains("TextView #informationAboutVersion \"v. ", Screen(output, "page stMainPager 4"));

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using Prilafen.Framework;
 
 namespace Prilafen.Android
@@ -12,10 +13,12 @@ namespace Prilafen.Android
         public sealed class PreviewAttachAsyncOperation : IDisposable
         {
             private readonly Tuple<BubbleGroup, bool> _loading;
+            private readonly Conversation _conversation;
 
             public PreviewAttachAsyncOperation(bool stacked, BubbleGroup group, Conversation conversation)
             {
                 _loading = Tuple.Create(group, stacked);
+                _conversation = conversation;
                 lock (_previewsAttachLoading)
                     _previewsAttachLoading.Add(_loading);
                 if (conversation != null && conversation.Activity != null && ActiveVisualBubbleGroup == group)
@@ -26,6 +29,13 @@ namespace Prilafen.Android
             {
                 lock (_previewsAttachLoading)
                     _previewsAttachLoading.Remove(_loading);
+                // When no attachment could be made, the chat stops showing it as loading.
+                if (_conversation != null && _conversation.Activity != null)
+                    _conversation.Activity.RunOnUiThread(() =>
+                    {
+                        if (ActiveVisualBubbleGroup == _loading.Item1 && !_previewsAttach.Any(x => x.BubbleGroup == _loading.Item1))
+                            _conversation.HidePreviewAttach();
+                    });
             }
         }
 

@@ -136,11 +136,12 @@ namespace Prilafen.Framework.Text.Android
 		}
 
 		/// <summary>
-		/// Voice messages are recorded as MMS takes them: narrow-band AMR.
+		/// Voice messages are recorded as MMS takes them: narrow-band AMR. Audio files go in the
+		/// formats MMS carries.
 		/// </summary>
 		public override AudioParameters AudioParameters
 		{
-			get { return new AudioParameters(AudioParameters.RecordType.Amr, -1, -1, "3gp", "amr"); }
+			get { return new AudioParameters(AudioParameters.RecordType.Amr, -1, -1, "3gp", "amr", "m4a", "mp3", "aac", "wav"); }
 		}
 
 		/// <summary>

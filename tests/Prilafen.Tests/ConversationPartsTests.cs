@@ -49,6 +49,22 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TheAudioTileSendsAnMp3AndRefusesAFormatMmsDoesNotCarry()
+        {
+            var audio = Path.Combine(Path.GetTempPath(), "prilafen-audio-" + Guid.NewGuid().ToString("N"));
+            File.WriteAllBytes(audio + ".mp3", new byte[2048]);
+            File.WriteAllBytes(audio + ".opus", new byte[2048]);
+            var output = Start(ReturningUser(), Mms + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 5\npick " + audio + ".opus\nwait 1000\n"
+                + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 5\npick " + audio + ".mp3\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
+
+            var refused = After(output, "pick");
+            refused = refused.Substring(0, refused.IndexOf("> tap", StringComparison.Ordinal));
+            Assert.DoesNotContain("#conversation_preview_attach", refused);
+            Assert.Contains("  toast: Unable to make new file", After(output, "records"));
+            Assert.Contains("MMS to +15550001111 through the phone's MMS service: audio/mp4", After(output, "records"));
+        }
+
+        [Fact]
         public void AHeldMicrophoneRecordsAVoiceMessageThatGoesOutAndPlays()
         {
             // A touch while text is typed doesn't record: the button sends.

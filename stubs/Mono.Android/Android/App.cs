@@ -361,6 +361,12 @@ namespace Android.App
 		/// [IntentFilter] action) and runs it to resumed, as the phone does.</summary>
 		internal static Activity Start (Context from, Intent intent, int requestCode)
 		{
+			// A start from another thread reaches the screen through the main thread, as on a phone.
+			var ui = Android.OS.Looper.MainLooper.Thread;
+			if (ui != null && ui != System.Threading.Thread.CurrentThread) {
+				new Android.OS.Handler (Android.OS.Looper.MainLooper).Post (() => Start (from, intent, requestCode));
+				return null;
+			}
 			var type = intent.Component != null ? Application.FindType (intent.Component.ClassName) : Application.DeclaredActivity (intent);
 			if (type == null) {
 				Host.Record ("no activity for " + intent);

@@ -110,7 +110,7 @@ namespace Prilafen.Android
                 var mute = menu.FindItem(Resource.Id.PartyOptionsMenuMuteNotifications);
                 if (mute != null)
                 {
-                    mute.SetTitle(Resources.GetString(BubbleGroupSettingsManager.GetMute(_group) ? Resource.String.party_options_unmute : Resource.String.party_options_mute));
+                    mute.SetTitle(Resources.GetString(BubbleGroupSettingsManager.GetMute(_group) ? Resource.String.prilafen_unmute_notifications : Resource.String.prilafen_mute_notifications));
                 }
                 // The settings entry is offered only by services that have party settings.
                 var settings = menu.FindItem(Resource.Id.PartyOptionsSettings);

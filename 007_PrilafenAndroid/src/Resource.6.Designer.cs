@@ -52,10 +52,7 @@ namespace Prilafen.Android
 			public const int party_options_participants = 2131304706;
 			public const int party_options_settings = 2131304707;
 			public const int party_options_export = 2131304708;
-			public const int party_options_mute = 2131304709;
-			public const int party_options_unmute = 2131304710;
 			public const int merge_button = 2131304711;
-			public const int service_user_settings_color = 2131304713;
 			public const int service_user_settings_reverted = 2131304715;
 			public const int sticker_packs_user_title = 2131304716;
 			public const int sticker_packs_user_instructions = 2131304717;
@@ -68,7 +65,6 @@ namespace Prilafen.Android
 			public const int tutorial_introduction_next = 2131304724;
 			public const int tutorial_introduction_done = 2131304725;
 			public const int background_cropper_failed = 2131304726;
-			public const int privacy_list_empty = 2131304728;
 		}
 	}
 }

@@ -47,9 +47,9 @@ namespace Prilafen.Android
             _list = FindViewById<ListView>(Resource.Id.ServiceUserSettingsList);
             _list.Adapter = new ArrayAdapter<string>(this, global::Android.Resource.Layout.SimpleListItem1, new List<string>
             {
-                Resources.GetString(Resource.String.service_user_settings_color),
-                Resources.GetString(Resource.String.ConvoOptions_BubbleColor),
-                Resources.GetString(Resource.String.ConvoOptions_Background),
+                Resources.GetString(Resource.String.service_user_settings_service_color),
+                Resources.GetString(Resource.String.service_user_settings_bubble_colors),
+                Resources.GetString(Resource.String.service_user_settings_service_background),
             });
             _list.ItemClick += (sender, e) =>
             {

@@ -84,7 +84,7 @@ namespace Prilafen.Android
             var mute = menu.FindItem(Resource.Id.SoloOptionsMenuMuteNotifications);
             if (mute != null && _group != null)
             {
-                mute.SetTitle(Resources.GetString(BubbleGroupSettingsManager.GetMute(_group) ? Resource.String.party_options_unmute : Resource.String.party_options_mute));
+                mute.SetTitle(Resources.GetString(BubbleGroupSettingsManager.GetMute(_group) ? Resource.String.prilafen_unmute_notifications : Resource.String.prilafen_mute_notifications));
             }
             return base.OnPrepareOptionsMenu(menu);
         }

@@ -204,25 +204,27 @@ namespace Prilafen.Android
         public enum SnoozeNotification
         {
             _None_,
-            _15_Minutes_,
             _1_Hour_,
             _2_Hours_,
+            _3_Hours_,
             _4_Hours_,
             _8_Hours_,
             _24_Hours_,
+            _72_Hours_,
         }
 
         private const string SnoozeTimeKey = "SnoozeNotificationsUntil";
 
         private static readonly int[] SnoozeStrings =
         {
-            Resource.String.snooze_none,
-            Resource.String.snooze_15_minutes,
-            Resource.String.snooze_1_hour,
-            Resource.String.snooze_2_hours,
-            Resource.String.snooze_4_hours,
-            Resource.String.snooze_8_hours,
-            Resource.String.snooze_24_hours,
+            Resource.String.snooze_options_none,
+            Resource.String.snooze_options_one_hour,
+            Resource.String.snooze_options_two_hours,
+            Resource.String.snooze_options_three_hours,
+            Resource.String.snooze_options_four_hours,
+            Resource.String.snooze_options_eight_hours,
+            Resource.String.snooze_options_twenty_four_hours,
+            Resource.String.snooze_options_seventy_two_hours,
         };
 
         private static WakeLockBalancer.ActionObject _snoozeWakeLock;
@@ -231,18 +233,20 @@ namespace Prilafen.Android
         {
             switch (snooze)
             {
-                case SnoozeNotification._15_Minutes_:
-                    return 15 * 60;
                 case SnoozeNotification._1_Hour_:
                     return 60 * 60;
                 case SnoozeNotification._2_Hours_:
                     return 2 * 60 * 60;
+                case SnoozeNotification._3_Hours_:
+                    return 3 * 60 * 60;
                 case SnoozeNotification._4_Hours_:
                     return 4 * 60 * 60;
                 case SnoozeNotification._8_Hours_:
                     return 8 * 60 * 60;
                 case SnoozeNotification._24_Hours_:
                     return 24 * 60 * 60;
+                case SnoozeNotification._72_Hours_:
+                    return 72 * 60 * 60;
                 default:
                     return 0;
             }
@@ -328,7 +332,7 @@ namespace Prilafen.Android
             var names = SnoozeStrings.Select(x => activity.Resources.GetString(x)).ToArray();
 
             var builder = new global::Android.Support.V7.App.AlertDialog.Builder(activity);
-            builder.SetTitle(Resource.String.snooze_title);
+            builder.SetTitle(Resource.String.settings_snooze_notifications);
             builder.SetItems(names, (sender, e) =>
             {
                 var snooze = (SnoozeNotification)e.Which;

@@ -29,7 +29,7 @@ namespace Prilafen.Android
             var names = options.Select(x => (x == current ? "✓ " : "") + VibratePattern.TranslateOptions(_activity, x)).ToArray();
 
             var builder = new global::Android.Support.V7.App.AlertDialog.Builder(_activity);
-            builder.SetTitle(Resource.String.vibrate_pattern_title);
+            builder.SetTitle(Resource.String.settings_vibrate_pattern);
             builder.SetItems(names, (sender, e) =>
             {
                 var option = options[e.Which];

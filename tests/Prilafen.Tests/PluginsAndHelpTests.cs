@@ -58,7 +58,7 @@ namespace Prilafen.Tests
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsPrivacyList\n");
 
             Assert.Contains("[PrivacyList]", AppStartTests.After(output, "tap TextSettingsPrivacyList"));
-            Assert.Contains("TextView #PrivacyListEmpty \"Nobody is blocked\"", AppStartTests.After(output, "tap TextSettingsPrivacyList"));
+            Assert.Contains("TextView #PrivacyListEmpty \"Privacy list no one banned\"", AppStartTests.After(output, "tap TextSettingsPrivacyList"));
         }
 
         [Fact]
@@ -201,7 +201,7 @@ namespace Prilafen.Tests
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu snooze\ndialog 1\n");
 
-            Assert.Contains("  15 minutes", AppStartTests.After(output, "menu snooze"));
+            Assert.Contains("  Snooze options one hour", AppStartTests.After(output, "menu snooze"));
             Assert.Matches("TextView #snooze_time \"Snooze until \\d{1,2}:\\d{2} (AM|PM)\"", AppStartTests.After(output, "dialog 1"));
         }
 

@@ -83,7 +83,7 @@ namespace Prilafen.Android
                 open.AddCategory(Intent.CategoryLauncher);
                 var pendingIntent = PendingIntent.GetActivity(context, 0, open, PendingIntentFlags.UpdateCurrent);
 
-                var text = context.Resources.GetString(Resource.String.main_service_running);
+                var text = context.Resources.GetString(Resource.String.prilafen_foreground_notification_message);
                 var notification = new NotificationCompat.Builder(context, PrilafenNotificationChannel.AlertsId)
                     .SetContentTitle(context.Resources.GetString(Resource.String.app_name))
                     .SetContentText(text)

@@ -92,7 +92,7 @@ namespace Prilafen.Android
         private void ShowParticipants(List<PrilafenParticipant> participants)
         {
             _participants = participants ?? new List<PrilafenParticipant>();
-            _participantsCount.Text = Resources.GetString(Resource.String.party_options_participants, _participants.Count);
+            _participantsCount.Text = Resources.GetString(Resource.String.party_options_participant_count, _participants.Count);
             var names = _participants.Select(x => string.IsNullOrWhiteSpace(x.Name) ? x.Address : x.Name).ToList();
             _participantsList.Adapter = new ArrayAdapter<string>(this, global::Android.Resource.Layout.SimpleListItem1, names);
         }

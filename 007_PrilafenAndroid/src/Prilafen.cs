@@ -624,7 +624,7 @@ namespace Prilafen.Android
             {
                 DisableSlidingMenu();
                 progress = new ProgressDialog(this);
-                progress.SetMessage(Resources.GetString(Resource.String.prilafen_sending));
+                progress.SetMessage(Resources.GetString(Resource.String.prilafen_wait));
                 progress.SetCancelable(false);
                 progress.Show();
             }

@@ -24,10 +24,7 @@ namespace Prilafen.Android
 
 		public partial class String
 		{
-			public const int main_service_running = 2131304456;
-			public const int prilafen_sending = 2131304457;
 			public const int prilafen_send_failed = 2131304458;
-			public const int prilafen_menu_search = 2131304459;
 			public const int vibrate_pattern_custom_hint = 2131304464;
 		}
 	}

@@ -49,14 +49,9 @@ namespace Prilafen.Android
 
 		public partial class String
 		{
-			public const int party_options_participants = 2131304706;
-			public const int party_options_settings = 2131304707;
-			public const int party_options_export = 2131304708;
 			public const int merge_button = 2131304711;
 			public const int service_user_settings_reverted = 2131304715;
 			public const int sticker_packs_user_title = 2131304716;
-			public const int sticker_packs_user_instructions = 2131304717;
-			public const int sticker_packs_user_none = 2131304718;
 			public const int sticker_packs_user_remove = 2131304719;
 			public const int sticker_packs_user_move_up = 2131304720;
 			public const int tutorial_introduction_page_1 = 2131304721;

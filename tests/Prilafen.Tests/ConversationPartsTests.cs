@@ -186,7 +186,7 @@ namespace Prilafen.Tests
             var available = After(output, "open StickerPacksAvailablePage");
             Assert.Contains("TabLayout #availableStickerPackTabs\n", available);
             Assert.Contains("[Prilafen]", After(available, "back"));
-            Assert.Contains("TextView #StickerPacksUserPageEmpty \"No sticker packs installed\"", After(output, "open StickerPacksUserPage"));
+            Assert.Contains("TextView #StickerPacksUserPageEmpty \"Stickers user no sticker packs\"", After(output, "open StickerPacksUserPage"));
         }
 
         [Fact]

@@ -20,7 +20,6 @@ namespace Prilafen.Android
 			public const int MergeButton = 2131566860;
 			public const int SoloOptionsName = 2131566862;
 			public const int SoloOptionsAddress = 2131566863;
-			public const int SoloOptionsGalleryPreview = 2131566864;
 		}
 
 		public partial class Layout

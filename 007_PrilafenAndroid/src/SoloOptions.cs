@@ -63,7 +63,7 @@ namespace Prilafen.Android
             SetupPreferences();
 
             // The chat's pictures show in a strip that opens its gallery; without any it is hidden.
-            var gallery = FindViewById<ConversationGalleryPreview>(Resource.Id.SoloOptionsGalleryPreview);
+            var gallery = FindViewById<ConversationGalleryPreview>(Resource.Id.SoloOptionsGallery);
             gallery.SetOnClickListener(new AndroidUtils.ButtonClicked(() =>
             {
                 var intent = new Intent(this, typeof(ConversationGallery));

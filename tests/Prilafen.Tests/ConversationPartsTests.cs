@@ -153,14 +153,14 @@ namespace Prilafen.Tests
         public void AChatsOptionsShowItsPicturesWhichOpenItsGalleryAndNoneWithoutPictures()
         {
             var output = Start(ReturningUser(), Mms + "mms +15550002222 " + PictureFile() + "\nwait 2000\n" + Chat + "menu ConversationOverflow\nwait 1000\n"
-                + "back\nback\nitem conversation_items 1\nwait 1000\nmenu ConversationOverflow\nwait 1000\ntap SoloOptionsGalleryPreview\nwait 1000\n");
+                + "back\nback\nitem conversation_items 1\nwait 1000\nmenu ConversationOverflow\nwait 1000\ntap SoloOptionsGallery\nwait 1000\n");
 
             var none = After(output, "menu ConversationOverflow");
             none = none.Substring(0, none.IndexOf("> back", StringComparison.Ordinal));
             Assert.Contains("[SoloOptions]", none);
-            Assert.DoesNotContain("#SoloOptionsGalleryPreview", none);
-            Assert.Contains("ConversationGalleryPreview #SoloOptionsGalleryPreview", After(output, "item conversation_items 1"));
-            var gallery = After(output, "tap SoloOptionsGalleryPreview");
+            Assert.DoesNotContain("#SoloOptionsGallery", none);
+            Assert.Contains("ConversationGalleryPreview #SoloOptionsGallery", After(output, "item conversation_items 1"));
+            var gallery = After(output, "tap SoloOptionsGallery");
             Assert.Contains("[ConversationGallery]", gallery);
             Assert.Contains("SquareImageView", gallery);
         }

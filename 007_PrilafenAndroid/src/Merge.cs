@@ -162,7 +162,7 @@ namespace Prilafen.Android
                     .Show();
             }));
 
-            FindViewById<Button>(Resource.Id.MergeButton).Click += (sender, e) => DoMerge();
+            FindViewById<Button>(Resource.Id.MergeActionBarBottom).Click += (sender, e) => DoMerge();
         }
 
         private void DoMerge()

@@ -176,7 +176,7 @@ namespace Prilafen.Tests
         {
             var data = ReturningUser();
             var merged = After(Start(data, "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\n"
-                + "tap conversationMerge\ntap MergeButton\nwait 1000\n"), "tap MergeButton");
+                + "tap conversationMerge\ntap MergeActionBarBottom\nwait 1000\n"), "tap MergeActionBarBottom");
             Assert.Equal(1, Rows(merged.Substring(merged.IndexOf("> wait", StringComparison.Ordinal))));
             Assert.DoesNotContain("#conversationCancel", merged);
 

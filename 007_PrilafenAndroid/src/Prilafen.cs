@@ -58,6 +58,11 @@ namespace Prilafen.Android
         private const int IntentTutorial = 3737;
 
         /// <summary>
+        /// Set when an intent (a share, a link) brought this screen back over the tour, which closes it.
+        /// </summary>
+        private bool _tutorialInterrupted;
+
+        /// <summary>
         /// Request code of the onboarding in Settings, which finishes once the first service is set up.
         /// </summary>
         private const int IntentOnboarding = 3738;
@@ -220,6 +225,7 @@ namespace Prilafen.Android
         {
             base.OnNewIntent(intent);
             Intent = intent;
+            _tutorialInterrupted = true;
             TakeNotification(intent);
         }
 
@@ -304,6 +310,7 @@ namespace Prilafen.Android
                     case PrilafenState.State.Legal:
                         var tutorial = new Intent(this, typeof(TutorialIntroduction));
                         tutorial.PutExtra("State", (int)state);
+                        _tutorialInterrupted = false;
                         StartActivityForResult(tutorial, IntentTutorial);
                         break;
                     case PrilafenState.State.OnboardingStart:
@@ -358,6 +365,11 @@ namespace Prilafen.Android
 
         private async void OnTutorialResult(Result resultCode, Intent data)
         {
+            if (resultCode != Result.Ok && _tutorialInterrupted)
+            {
+                CheckState();
+                return;
+            }
             if (resultCode != Result.Ok)
             {
                 // The tour (and with it the terms) must be gone through to use the app.

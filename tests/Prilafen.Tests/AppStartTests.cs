@@ -238,6 +238,17 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AShareDuringTheTourKeepsTheTourAndReachesThePickerAfterTheOnboarding()
+        {
+            var data = Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));
+            var output = Start(data, "share text/plain Look at this\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\n"
+                + "add Text\ntap TextSettingsCompleteSetup\nwait 1000\n");
+
+            Assert.Contains("[TutorialIntroduction]", After(output, "share text/plain"));
+            Assert.Contains("[NewMessage]", After(output, "tap TextSettingsCompleteSetup"));
+        }
+
+        [Fact]
         public void AStartDuringTheOnboardingOpensItAgain()
         {
             var data = Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));

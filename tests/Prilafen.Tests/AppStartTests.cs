@@ -229,6 +229,7 @@ namespace Prilafen.Tests
             Assert.Contains("[TutorialIntroduction]", first);
             Assert.Contains("[AddService]", After(first, "wait 1000"));
             Assert.Contains("[TextSettingsActivity]", After(first, "add Text"));
+            Assert.Contains("Button #TextSettingsCompleteSetup \"Text settings complete setup\"", After(first, "add Text"));
             Assert.Contains("ListView #conversation_items", After(first, "tap TextSettingsCompleteSetup"));
 
             var second = Start(data, "");

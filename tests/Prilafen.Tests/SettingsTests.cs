@@ -66,7 +66,7 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#AdvancedHeaderConversations", Screen(first, "tap advancedSettingsSwitch"));
 
             var second = Screen(AppStartTests.Start(data, Open + "page stMainPager 2\n"), "page stMainPager 2");
-            Assert.Contains("SwitchCompat #advancedSettingsSwitch [ ]", second);
+            Assert.Contains("SwitchCompat #advancedSettingsSwitch \"Settings advanced\" [ ]", second);
             Assert.DoesNotContain("#AdvancedHeaderGeneral", second);
         }
 

@@ -214,6 +214,7 @@ namespace Prilafen.Android
             CheckState();
 
             MainService.Start(this);
+            Gcm.Register(this);
 
             // The services' states change the banners (and the framework may still be starting).
             Common.AndroidPlatform.WhenInitialized += OnFrameworkStateChanged;
@@ -325,6 +326,10 @@ namespace Prilafen.Android
                     case PrilafenState.State.ServiceDelayedActivationAfterRestart:
                     case PrilafenState.State.LaunchServiceSettings:
                         await LaunchServiceSettings();
+                        break;
+                    // Past the first run, the phone maker's battery savers are asked to spare the app.
+                    default:
+                        AppExceptions.Check(this);
                         break;
                 }
             }

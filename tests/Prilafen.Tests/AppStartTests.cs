@@ -236,6 +236,9 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("[TutorialIntroduction]", second);
             Assert.DoesNotContain("[AddService]", second);
             Assert.Contains("ListView #conversation_items", second);
+            // Past the first run the phone makers' battery screens are looked for; this phone has
+            // none, so their prompts are never to be shown.
+            Assert.Contains("name=\"skipProtectedAppsMessage\" value=\"true\"", File.ReadAllText(Path.Combine(data, "shared_prefs", "ProtectedApps.xml")));
         }
 
         [Fact]

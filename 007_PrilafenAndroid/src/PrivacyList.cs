@@ -46,6 +46,7 @@ namespace Prilafen.Android
 
             _list = FindViewById<ListView>(Resource.Id.PrivacyList);
             _empty = FindViewById<TextView>(Resource.Id.PrivacyListEmpty);
+            Tips.Tip.DisplayIfNeeded(new Tips.PrivacyList(this), FindViewById(Resource.Id.TipMessage));
             Refresh();
         }
 

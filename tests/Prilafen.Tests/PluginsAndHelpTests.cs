@@ -55,10 +55,15 @@ namespace Prilafen.Tests
         [Fact]
         public void TheSmsServicesBlockedNumbersOpenFromItsSettings()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsPrivacyList\n");
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsPrivacyList\n"
+                + "tap TipMessageHideImageView\nback\ntap TextSettingsPrivacyList\n");
 
-            Assert.Contains("[PrivacyList]", AppStartTests.After(output, "tap TextSettingsPrivacyList"));
-            Assert.Contains("TextView #PrivacyListEmpty \"Privacy list no one banned\"", AppStartTests.After(output, "tap TextSettingsPrivacyList"));
+            var list = AppStartTests.After(output, "tap TextSettingsPrivacyList");
+            Assert.Contains("[PrivacyList]", list);
+            Assert.Contains("TextView #PrivacyListEmpty \"Privacy list no one banned\"", list);
+            // Its tip shows until it is closed once.
+            Assert.Contains("TextView #TipMessageTitleTextView \"Tips privacy list title\"", list.Substring(0, list.IndexOf("> tap TipMessageHideImageView", System.StringComparison.Ordinal)));
+            Assert.DoesNotContain("#TipMessage", AppStartTests.After(list, "back"));
         }
 
         [Fact]

@@ -76,6 +76,8 @@ namespace Prilafen.Tests
 
             Assert.Contains("TextView #messageText \"Hello there\"", opened);
             Assert.Contains("TextView #messageText \"Second one\"", opened);
+            // A message without a link shows no link preview.
+            Assert.DoesNotContain("#linkPreviewTitle", opened);
             Assert.Contains("TextView #messageText \"Hi back\"", opened.Substring(opened.IndexOf("> tap bottombar_send", StringComparison.Ordinal)));
             Assert.Contains("  SMS to +15550001111: Hi back", output.Substring(output.IndexOf("> records", StringComparison.Ordinal)));
         }
@@ -236,6 +238,7 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("[TutorialIntroduction]", second);
             Assert.DoesNotContain("[AddService]", second);
             Assert.Contains("ListView #conversation_items", second);
+            Assert.Contains("TextView \"Conversations frame empty title\"", second);
             // Past the first run the phone makers' battery screens are looked for; this phone has
             // none, so their prompts are never to be shown.
             Assert.Contains("name=\"skipProtectedAppsMessage\" value=\"true\"", File.ReadAllText(Path.Combine(data, "shared_prefs", "ProtectedApps.xml")));

@@ -77,7 +77,7 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("\n! ", online);
             Assert.Contains("LinearLayout #TextMmsInboxEmpty", online);
             Assert.DoesNotContain("#TextMmsInboxNoInternet", online);
-            Assert.Contains("LinearLayout #TextMmsInboxNoInternet", AppStartTests.After(AppStartTests.After(output, "broadcast"), "tap TextSettingsMmsInbox"));
+            Assert.Contains("LinearLayout #TextMmsInboxNoInternet\n        TextView \"Text mms inbox no inet title\"", AppStartTests.After(AppStartTests.After(output, "broadcast"), "tap TextSettingsMmsInbox"));
         }
 
         [Fact]

@@ -68,6 +68,15 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TheConversationPageWithoutAChatShowsItsEmptyStateAndNoInput()
+        {
+            var page = After(Start(ReturningUser(), "wait 1000\npage prilafen_pager 1\n"), "page prilafen_pager 1");
+
+            Assert.Contains("ImageView #conversation_status_empty_icon", page);
+            Assert.DoesNotContain("#conversation_message", page);
+        }
+
+        [Fact]
         public void TappingAConversationShowsItsMessagesAndAReplyGoesOutAsSms()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550001111 Second one\nwait 1000\nitem conversation_items 0\nwait 1000\n"

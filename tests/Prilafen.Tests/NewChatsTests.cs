@@ -29,13 +29,20 @@ namespace Prilafen.Tests
         [Fact]
         public void ThePickersSearchListsTheMatchingContacts()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nmenu MenuNewSearch\ntype SearchView Bob\nitem FragmentNewMessageListView 0\n");
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nmenu MenuNewSearch\ntype SearchView Bob\nitem FragmentNewMessageListView 0\n"
+                + "tap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactRemove\n");
 
             var found = AppStartTests.After(output, "type SearchView Bob");
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Bob\"", found);
             Assert.DoesNotContain("\"Alice\"", found.Substring(0, found.IndexOf("> item", StringComparison.Ordinal)));
             // A pick clears the search, and the whole phone book shows again.
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Alice\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
+            // A tap on the picked contact's chip offers its removal, which ends the selection.
+            var picked = AppStartTests.After(output, "item FragmentNewMessageListView 0");
+            Assert.DoesNotContain("#FragmentNewMessageSelectedContactRemove", picked.Substring(0, picked.IndexOf("> tap", StringComparison.Ordinal)));
+            var chip = AppStartTests.After(output, "tap FragmentNewMessageSelectedContactContainer");
+            Assert.Contains("RelativeLayout #FragmentNewMessageSelectedContactRemove", chip.Substring(0, chip.IndexOf("> tap FragmentNewMessageSelectedContactRemove", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#FragmentNewMessageSelectedContactName", AppStartTests.After(output, "tap FragmentNewMessageSelectedContactRemove"));
         }
 
         [Fact]

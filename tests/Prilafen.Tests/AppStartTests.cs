@@ -171,6 +171,10 @@ namespace Prilafen.Tests
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nhold conversation_items 0\nback\nhold conversation_items 0\ntap conversationMute\nrecords\n"
                 + "tap conversationDelete\ndialog ok\nwait 1000\n");
 
+            // The selection's actions show only once a chat is held.
+            var list = After(output, "sms +15550001111 Hello there");
+            Assert.DoesNotContain("#conversationDelete", list.Substring(0, list.IndexOf("> hold", StringComparison.Ordinal)));
+            Assert.Contains("RelativeLayout #conversationDelete", After(output, "hold conversation_items 0"));
             // Back ends the selection and leaves the chat list on screen.
             var back = After(output, "back");
             Assert.StartsWith("> back\n[Prilafen]", back);

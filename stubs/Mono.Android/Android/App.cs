@@ -314,7 +314,9 @@ namespace Android.App
 			if (wasTop && below != null && !below.IsFinishing) {
 				below.OnRestart ();
 				below.OnStart ();
+				Each (c => c.OnActivityStarted (below));
 				below.OnResume ();
+				Each (c => c.OnActivityResumed (below));
 			}
 		}
 
@@ -354,7 +356,9 @@ namespace Android.App
 			asked.Item1.DispatchActivityResult (asked.Item2, resultCode, data);
 			asked.Item1.OnRestart ();
 			asked.Item1.OnStart ();
+			Each (c => c.OnActivityStarted (asked.Item1));
 			asked.Item1.OnResume ();
+			Each (c => c.OnActivityResumed (asked.Item1));
 		}
 
 		/// <summary>Starts the activity an intent names (by component, else by a declared
@@ -374,7 +378,9 @@ namespace Android.App
 					// The other app's screen covers the asking one until it answers.
 					outside = Tuple.Create (asking, requestCode, intent);
 					asking.OnPause ();
+					Each (c => c.OnActivityPaused (asking));
 					asking.OnStop ();
+					Each (c => c.OnActivityStopped (asking));
 				}
 				return null;
 			}

@@ -62,7 +62,7 @@ namespace Prilafen.Tests
             Assert.Contains("[PrivacyList]", list);
             Assert.Contains("TextView #PrivacyListEmpty \"Privacy list no one banned\"", list);
             // Its tip shows until it is closed once.
-            Assert.Contains("TextView #TipMessageTitleTextView \"Tips privacy list title\"", list.Substring(0, list.IndexOf("> tap TipMessageHideImageView", System.StringComparison.Ordinal)));
+            Assert.Contains("TextView #TipMessageTitleTextView \"Tips privacy list title\"", list.Substring(0, list.IndexOf("> tap TipMessageHideImageView", StringComparison.Ordinal)));
             Assert.DoesNotContain("#TipMessage", AppStartTests.After(list, "back"));
         }
 

@@ -64,6 +64,14 @@ namespace Prilafen.Tests
                     if (!found)
                         missing.Add(kind + "." + name);
                 }
+            // A string named in an attribute or a resource file may be any part's: the app merges them.
+            var all = new HashSet<string>(new[] { "007_PrilafenAndroid", "008_PrilafenAndroidCommon", "009_PrilafenFrameworkTextAndroid" }
+                .SelectMany(p => Directory.GetFiles(Path.Combine(Root(), p, "Resources", "values"), "*.xml"))
+                .SelectMany(f => XDocument.Load(f).Root.Elements("string")).Select(e => (string)e.Attribute("name")));
+            foreach (var text in Sources(part).Concat(Directory.GetFiles(res, "*.xml", SearchOption.AllDirectories).Select(File.ReadAllText)))
+                foreach (Match m in Regex.Matches(text, @"@string/(\w+)"))
+                    if (!all.Contains(m.Groups[1].Value))
+                        missing.Add("@string/" + m.Groups[1].Value);
             Assert.Empty(missing.Distinct());
         }
 

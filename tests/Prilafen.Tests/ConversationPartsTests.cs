@@ -75,6 +75,11 @@ namespace Prilafen.Tests
             Assert.Single(records.Split("  audio record: ").Skip(1));
             Assert.Contains("MMS to +15550001111 through the phone's MMS service: video/3gpp", records);
             Assert.Contains("  audio play: ", records);
+            // The recording panel shows only while the finger is down.
+            var recording = After(output, "wait 2500");
+            Assert.Contains("PushToTalk #conversation_push_to_talk", recording.Substring(0, recording.IndexOf("> touch", StringComparison.Ordinal)));
+            var typed = After(output, "type conversation_message Hi");
+            Assert.DoesNotContain("PushToTalk", typed.Substring(0, typed.IndexOf("> touch", StringComparison.Ordinal)));
             var sent = After(output, "wait 3000");
             Assert.Contains("ImageButton #messageControl", sent);
             Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", sent);

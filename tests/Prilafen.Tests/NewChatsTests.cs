@@ -20,6 +20,8 @@ namespace Prilafen.Tests
             var picker = AppStartTests.After(output, "item FabMenu 2");
             Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Bob\"", picker);
+            // A phone-book contact has no presence and no last-seen time to show.
+            Assert.DoesNotContain("#FragmentNewMessageABHSContactItemLastSeen", picker);
             Assert.Contains("TextView #FragmentNewMessageSelectedContactName \"Alice (Mobile)\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
             Assert.Contains("EmojiEditText #conversation_message", AppStartTests.After(output, "menu MenuNewSend"));
             Assert.Contains("  SMS to +15550003333: Hi Alice", AppStartTests.After(output, "records"));

@@ -176,6 +176,11 @@ namespace Prilafen.Tests
             var output = AppStartTests.Start(data, Open + "page stMainPager 4\ntap informationEntryContainer 0\nback\ntap informationEntryContainer 1\n"
                 + "tap informationEntryContainer 2\nwait 900\ndialog ok\ntap informationEntryContainer 2\nwait 1500\nrecords\n");
 
+            // Only the entries that open a web page show the external-link icon.
+            var page = Screen(output, "page stMainPager 4");
+            var log = page.Substring(page.IndexOf("Settings information share log title", StringComparison.Ordinal));
+            Assert.DoesNotContain("#informationEntryExternalLinkIcon", log.Substring(0, log.IndexOf("LinearLayout", StringComparison.Ordinal)));
+            Assert.Contains("ImageView #informationEntryExternalLinkIcon", page);
             Assert.Contains("[WhatsNew]", Screen(output, "tap informationEntryContainer 0"));
             // Logging is off at first: the entry offers to turn it on, then sends the log.
             Assert.Contains("[dialog]  Settings information share log unable", Screen(output, "wait 900"));

@@ -370,15 +370,14 @@ namespace Prilafen.Android
 
         private async void OnTutorialResult(Result resultCode, Intent data)
         {
-            if (resultCode != Result.Ok && _tutorialInterrupted)
-            {
-                CheckState();
-                return;
-            }
             if (resultCode != Result.Ok)
             {
-                // The tour (and with it the terms) must be gone through to use the app.
-                Finish();
+                // An intent that brought this screen back closed the tour: it shows again.
+                // Otherwise the tour (and with it the terms) must be gone through to use the app.
+                if (_tutorialInterrupted)
+                    CheckState();
+                else
+                    Finish();
                 return;
             }
 

@@ -311,13 +311,19 @@ namespace Android.App
 			}
 			if (caller != null && requestCode >= 0)
 				caller.DispatchActivityResult (requestCode, resultCode, resultData);
-			if (wasTop && below != null && !below.IsFinishing) {
-				below.OnRestart ();
-				below.OnStart ();
-				Each (c => c.OnActivityStarted (below));
-				below.OnResume ();
-				Each (c => c.OnActivityResumed (below));
-			}
+			if (wasTop && below != null && !below.IsFinishing)
+				below.ComeBack ();
+		}
+
+		/// <summary>A stopped screen comes back to the front: restarted and resumed, its app's
+		/// lifecycle listeners told.</summary>
+		void ComeBack ()
+		{
+			OnRestart ();
+			OnStart ();
+			Each (c => c.OnActivityStarted (this));
+			OnResume ();
+			Each (c => c.OnActivityResumed (this));
 		}
 
 		public virtual void OnBackPressed () { Finish (); }
@@ -354,11 +360,7 @@ namespace Android.App
 			if (asked == null)
 				return;
 			asked.Item1.DispatchActivityResult (asked.Item2, resultCode, data);
-			asked.Item1.OnRestart ();
-			asked.Item1.OnStart ();
-			Each (c => c.OnActivityStarted (asked.Item1));
-			asked.Item1.OnResume ();
-			Each (c => c.OnActivityResumed (asked.Item1));
+			asked.Item1.ComeBack ();
 		}
 
 		/// <summary>Starts the activity an intent names (by component, else by a declared

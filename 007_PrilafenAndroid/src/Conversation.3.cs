@@ -590,7 +590,7 @@ namespace Prilafen.Android
                 }
                 var imageBubble = _bubbleContext as ImageBubble;
                 if (imageBubble != null) {
-                    // Save, share and direct link (items 9, 2 and 4) need a local file, so web
+                    // Save, forward and share (items 9, 2 and 4) need a local file, so web
                     // images and missing files turn them off.
                     if (imageBubble.ImageType == ImageBubble.Type.Web || !File.Exists(imageBubble.ImagePath)) {
                         allowObtainPath = false;
@@ -647,8 +647,8 @@ namespace Prilafen.Android
                         menu.Add(0, 9, 0, Activity.Resources.GetString(Resource.String.conversation__save_file));
                     }
                     menu.Add(0, 2, 0, Activity.Resources.GetString(Resource.String.conversation__share_file));
-                    // Location bubbles have no file behind them, so they get share but not a
-                    // direct link.
+                    // Location bubbles have no file behind them, so they can be forwarded but
+                    // not shared.
                     if (! (_bubbleContext is LocationBubble)) {
                         menu.Add(0, 4, 0, Activity.Resources.GetString(Resource.String.conversation__copy_direct_link));
                     }

@@ -105,6 +105,9 @@ namespace Prilafen.Tests
             menu = menu.Substring(menu.IndexOf("[context menu]", StringComparison.Ordinal));
             Assert.Contains("  Generic copy", menu);
             Assert.Contains("  Conversation delete", menu);
+            // Items 2 and 4 forward and share the message.
+            Assert.Contains("  Forward", menu);
+            Assert.Contains("  Share", menu);
             // The SMS service sends no quotes.
             Assert.DoesNotContain("Conversation quote", menu.Substring(0, menu.IndexOf("> menu", StringComparison.Ordinal)));
             Assert.Contains("  clipboard: Hello there", After(output, "records"));

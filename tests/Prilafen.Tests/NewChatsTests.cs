@@ -52,10 +52,10 @@ namespace Prilafen.Tests
         {
             // Bob's chat is the newest, so it opens; its row 2 is his message.
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "sms +15550003333 Hello there\nwait 1000\nsms +15550004444 Hi from Bob\nwait 1000\n"
-                + "item conversation_items 0\nwait 1000\nhold conversation_list 2\nmenu Conversation share file\nwait 1500\nitem FragmentNewMessageListView 1\nwait 1500\ntap bottombar_send\nwait 1000\nrecords\n");
+                + "item conversation_items 0\nwait 1000\nhold conversation_list 2\nmenu Forward\nwait 1500\nitem FragmentNewMessageListView 1\nwait 1500\ntap bottombar_send\nwait 1000\nrecords\n");
 
             Assert.Contains("[context menu]", AppStartTests.After(output, "hold"));
-            var picker = AppStartTests.After(output, "menu Conversation share file");
+            var picker = AppStartTests.After(output, "menu Forward");
             Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
             Assert.Contains("TextView #MergeRowName \"Alice\"", picker);
             Assert.Contains("EmojiEditText #conversation_message \"Hi from Bob\"", AppStartTests.After(output, "item FragmentNewMessageListView 1"));
@@ -67,7 +67,7 @@ namespace Prilafen.Tests
         {
             // The service's tab lists the phone book; Carl is its third.
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "contact Carl +15550005555\nsms +15550004444 Hi from Bob\nwait 1000\n"
-                + "item conversation_items 0\nwait 1000\nhold conversation_list 2\nmenu Conversation share file\nwait 1500\npage ActivityNewMessagePager 1\nwait 1000\n"
+                + "item conversation_items 0\nwait 1000\nhold conversation_list 2\nmenu Forward\nwait 1500\npage ActivityNewMessagePager 1\nwait 1000\n"
                 + "item FragmentNewMessageListView 2\nwait 1500\ntap bottombar_send\nwait 1000\nrecords\n");
 
             Assert.Contains("EmojiEditText #conversation_message \"Hi from Bob\"", AppStartTests.After(output, "item FragmentNewMessageListView 2"));

@@ -68,11 +68,12 @@ static class Program
         switch (c[0])
         {
             case "open":
-                var open = new Intent(top, Application_FindType(c[1]));
+                // With no screen left, as from the phone's launcher.
+                var open = new Intent(Application.Context, Application_FindType(c[1])).AddFlags(top == null ? ActivityFlags.NewTask : 0);
                 // Extras given as name=value.
                 foreach (var extra in c.Length > 2 ? c[2].Split(' ') : new string[0])
                     open.PutExtra(extra.Split('=', 2)[0], extra.Split('=', 2)[1]);
-                top.StartActivity(open);
+                (top ?? Application.Context).StartActivity(open);
                 break;
             case "settings":
                 // What a tap on the service's row in the services list (drawn by Java) runs.
@@ -259,6 +260,8 @@ static class Program
                 // "contact <name> <number> [picture file]"
                 var number = c[2].Split(' ', 2);
                 Host.AddContact(c[1], number[0], number.Length > 1 ? Path.GetFullPath(number[1]) : null);
+                // The phone's contacts provider tells the observers of its contacts that they changed.
+                Application.Context.ContentResolver.NotifyChange(Android.Provider.ContactsContract.Contacts.ContentUri, null);
                 break;
             case "share":
                 // Another app's share sheet, with this app picked: a file goes as a stream, else text.

@@ -29,6 +29,19 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AContactAddedWhileTheAppRunsIsListedOnceTheAppWasInTheBackground()
+        {
+            const string Picker = "item FabMenu 0\nitem FabMenu 2\nwait 1500\n";
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Picker + "back\ncontact Alice +15550003333\n" + Picker
+                + "back\nback\nwait 2000\nopen Prilafen\nwait 1000\n" + Picker);
+
+            // The phone book read for the first picker is kept until the app leaves the screen.
+            var running = AppStartTests.After(output, "contact Alice");
+            Assert.DoesNotContain("\"Alice\"", running.Substring(0, running.IndexOf("> open", StringComparison.Ordinal)));
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Alice\"", AppStartTests.After(output, "open Prilafen"));
+        }
+
+        [Fact]
         public void ThePickersSearchListsTheMatchingContacts()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nmenu MenuNewSearch\ntype SearchView Bob\nitem FragmentNewMessageListView 0\n"

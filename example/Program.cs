@@ -383,6 +383,12 @@ static class Program
         Console.WriteLine("[" + (top == null ? "no activity" : top.GetType().Name) + "]");
         if (top != null)
             Print(top.Window.DecorView, 1);
+        // The view the screen shows in its action bar, such as the open chat's title.
+        if (top is Android.Support.V7.App.AppCompatActivity compat && compat.SupportActionBar.IsShowing && compat.SupportActionBar.CustomView != null)
+        {
+            Console.WriteLine("[action bar]");
+            Print(compat.SupportActionBar.CustomView, 1);
+        }
         var toolbar = Expanded();
         if (toolbar != null)
         {

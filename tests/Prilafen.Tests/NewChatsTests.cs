@@ -24,6 +24,7 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#FragmentNewMessageABHSContactItemLastSeen", picker);
             Assert.Contains("TextView #FragmentNewMessageSelectedContactName \"Alice (Mobile)\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
             Assert.Contains("EmojiEditText #conversation_message", AppStartTests.After(output, "menu MenuNewSend"));
+            Assert.Contains("TextView #actionbar_title_conversation_title \"Alice\"", AppStartTests.After(output, "tap bottombar_send"));
             Assert.Contains("  SMS to +15550003333: Hi Alice", AppStartTests.After(output, "records"));
             Assert.Contains("TextView #conversationName \"Alice\"", AppStartTests.After(output, "back"));
         }

@@ -322,6 +322,13 @@ static class Program
         return Dialogs().Any() ? Dialogs().Last().ContentView : Activity.Stack.Last().Window.DecorView;
     }
 
+    /// <summary>The view the screen shows in its action bar, such as the open chat's title, or null.</summary>
+    static View ActionBarView()
+    {
+        var compat = Activity.Stack.LastOrDefault() as Android.Support.V7.App.AppCompatActivity;
+        return compat != null && compat.SupportActionBar.IsShowing ? compat.SupportActionBar.CustomView : null;
+    }
+
     static View View(string idName)
     {
         var root = Root();
@@ -331,6 +338,8 @@ static class Program
         var toolbar = Expanded();
         if (view == null && toolbar != null && !Dialogs().Any())
             view = Named(toolbar, idName);
+        if (view == null && ActionBarView() != null && !Dialogs().Any())
+            view = Named(ActionBarView(), idName);
         if (view == null)
             throw new ArgumentException("no view " + idName + " on screen");
         return view;
@@ -383,11 +392,10 @@ static class Program
         Console.WriteLine("[" + (top == null ? "no activity" : top.GetType().Name) + "]");
         if (top != null)
             Print(top.Window.DecorView, 1);
-        // The view the screen shows in its action bar, such as the open chat's title.
-        if (top is Android.Support.V7.App.AppCompatActivity compat && compat.SupportActionBar.IsShowing && compat.SupportActionBar.CustomView != null)
+        if (ActionBarView() != null)
         {
             Console.WriteLine("[action bar]");
-            Print(compat.SupportActionBar.CustomView, 1);
+            Print(ActionBarView(), 1);
         }
         var toolbar = Expanded();
         if (toolbar != null)

@@ -392,10 +392,12 @@ static class Program
         Console.WriteLine("[" + (top == null ? "no activity" : top.GetType().Name) + "]");
         if (top != null)
             Print(top.Window.DecorView, 1);
-        if (ActionBarView() != null)
+        var bar = (top as Android.Support.V7.App.AppCompatActivity)?.SupportActionBar;
+        if (bar != null && bar.IsShowing && (bar.CustomView != null || !string.IsNullOrEmpty(bar.Title)))
         {
-            Console.WriteLine("[action bar]");
-            Print(ActionBarView(), 1);
+            Console.WriteLine("[action bar]" + (string.IsNullOrEmpty(bar.Title) ? "" : " " + bar.Title));
+            if (bar.CustomView != null)
+                Print(bar.CustomView, 1);
         }
         var toolbar = Expanded();
         if (toolbar != null)

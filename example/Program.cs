@@ -393,9 +393,10 @@ static class Program
         if (top != null)
             Print(top.Window.DecorView, 1);
         var bar = (top as Android.Support.V7.App.AppCompatActivity)?.SupportActionBar;
-        if (bar != null && bar.IsShowing && (bar.CustomView != null || !string.IsNullOrEmpty(bar.Title)))
+        var title = bar != null && bar.ShowsTitle ? bar.Title : null;
+        if (bar != null && bar.IsShowing && (bar.CustomView != null || !string.IsNullOrEmpty(title)))
         {
-            Console.WriteLine("[action bar]" + (string.IsNullOrEmpty(bar.Title) ? "" : " " + bar.Title));
+            Console.WriteLine("[action bar]" + (string.IsNullOrEmpty(title) ? "" : " " + title));
             if (bar.CustomView != null)
                 Print(bar.CustomView, 1);
         }

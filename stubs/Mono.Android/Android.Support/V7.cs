@@ -20,7 +20,10 @@ namespace Android.Support.V7.App
 	[Register ("android/support/v7/app/ActionBar", DoNotGenerateAcw = true)]
 	public class ActionBar : Java.Lang.Object
 	{
-		public string Title { get; set; }
+		string title;
+		/// <summary>The activity's title until one is set here.</summary>
+		public string Title { get { return title ?? (Context as Android.App.Activity)?.Title; } set { title = value; } }
+		public bool ShowsTitle { get; private set; } = true;
 		public string Subtitle { get; set; }
 		public bool IsShowing { get; private set; } = true;
 		public Android.Views.View CustomView { get; private set; }
@@ -28,7 +31,7 @@ namespace Android.Support.V7.App
 		public void Show () { IsShowing = true; }
 		public void Hide () { IsShowing = false; }
 		public void SetDisplayHomeAsUpEnabled (bool showHomeAsUp) { DisplayHomeAsUp = showHomeAsUp; }
-		public void SetDisplayShowTitleEnabled (bool showTitle) { }
+		public void SetDisplayShowTitleEnabled (bool showTitle) { ShowsTitle = showTitle; }
 		public void SetDisplayShowCustomEnabled (bool showCustom) { }
 		public void SetDisplayShowHomeEnabled (bool showHome) { }
 		public void SetHomeButtonEnabled (bool enabled) { }

@@ -215,7 +215,16 @@ namespace Android.App
 		public virtual Android.Views.LayoutInflater LayoutInflater { get { return Android.Views.LayoutInflater.From (this); } }
 		public virtual Android.Views.MenuInflater MenuInflater { get { return new Android.Views.MenuInflater (this); } }
 		public Android.Views.IWindowManager WindowManager { get { return (Android.Views.IWindowManager) GetSystemService (WindowService); } }
-		public string Title { get; set; }
+		string title;
+		/// <summary>The activity's label (its [Activity] Label) until one is set.</summary>
+		public string Title {
+			get {
+				var label = title ?? GetType ().GetCustomAttribute<ActivityAttribute> ()?.Label;
+				return label != null && label.StartsWith ("@string/", StringComparison.Ordinal)
+					? Resources.GetString (Android.Content.Res.ResourceTable.IdOf ("String", label.Substring (8))) : label;
+			}
+			set { title = value; }
+		}
 
 		public virtual void SetContentView (int layoutResID) { SetContentView (LayoutInflater.Inflate (layoutResID, null)); }
 		public virtual void SetContentView (Android.Views.View view)

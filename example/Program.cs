@@ -111,7 +111,7 @@ static class Program
                 if (c.Length > 2)
                 {
                     var held = (AdapterView)View(c[1]);
-                    int row = int.Parse(c[2]);
+                    int row = Row(held, int.Parse(c[2]));
                     held.PerformItemLongClick(held.GetChildAt(row), row, row);
                 }
                 else
@@ -142,6 +142,7 @@ static class Program
                     spinner.SetSelection(position);
                     break;
                 }
+                position = Row(list, position);
                 // A row that takes its own taps keeps them from the list, as on a phone.
                 if (!list.GetChildAt(position).PerformClick())
                     list.PerformItemClick(list.GetChildAt(position), position, position);
@@ -320,6 +321,12 @@ static class Program
     static View Root()
     {
         return Dialogs().Any() ? Dialogs().Last().ContentView : Activity.Stack.Last().Window.DecorView;
+    }
+
+    /// <summary>The position of the list's n-th row on screen: rows the list hides don't count.</summary>
+    static int Row(AdapterView list, int n)
+    {
+        return Enumerable.Range(0, list.ChildCount).Where(i => list.GetChildAt(i).Visibility == ViewStates.Visible).Skip(n).First();
     }
 
     /// <summary>The view the screen shows in its action bar, such as the open chat's title, or null.</summary>

@@ -195,12 +195,14 @@ namespace Prilafen.Tests
             Assert.Equal(1, Rows(merged.Substring(merged.IndexOf("> wait", StringComparison.Ordinal))));
             Assert.DoesNotContain("#conversationCancel", merged);
 
-            // The merged chats' own rows stay in the list, empty; the merged row is held.
-            var list = After(Start(data, "wait 1000\n"), "wait 1000");
-            Assert.Equal(1, Rows(list));
-            var rows = list.Substring(list.IndexOf("#conversation_items", StringComparison.Ordinal));
-            var held = rows.Substring(0, rows.IndexOf("#conversationName", StringComparison.Ordinal)).Split(new[] { "\n            LinearLayout" }, StringSplitOptions.None).Length - 2;
-            var output = Start(data, "wait 1000\nhold conversation_items " + held + "\ntap conversationDisband\nwait 1000\n");
+            // The merged chats' own rows stay in the list, hidden; the merged row shows the
+            // messages of both.
+            var output = Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\nback\nhold conversation_items 0\ntap conversationDisband\nwait 1000\n");
+            var list = After(output, "wait 1000");
+            Assert.Equal(1, Rows(list.Substring(0, list.IndexOf("> item", StringComparison.Ordinal))));
+            var chat = After(output, "item conversation_items 0");
+            Assert.Contains("TextView #messageText \"Hello there\"", chat);
+            Assert.Contains("TextView #messageText \"Hi\"", chat);
             Assert.Equal(2, Rows(output.Substring(output.LastIndexOf("> wait", StringComparison.Ordinal))));
         }
 

@@ -68,7 +68,7 @@ static class Program
         switch (c[0])
         {
             case "open":
-                // With no screen left, as from the phone's launcher.
+                // From the screen on top or, with no screen left, from the phone's launcher.
                 var open = new Intent(Application.Context, Application_FindType(c[1])).AddFlags(top == null ? ActivityFlags.NewTask : 0);
                 // Extras given as name=value.
                 foreach (var extra in c.Length > 2 ? c[2].Split(' ') : new string[0])

@@ -329,11 +329,11 @@ static class Program
         return Enumerable.Range(0, list.ChildCount).Where(i => list.GetChildAt(i).Visibility == ViewStates.Visible).Skip(n).First();
     }
 
-    /// <summary>The view the screen shows in its action bar, such as the open chat's title, or null.</summary>
-    static View ActionBarView()
+    /// <summary>The action bar the screen on top shows, or null.</summary>
+    static Android.Support.V7.App.ActionBar Bar()
     {
         var compat = Activity.Stack.LastOrDefault() as Android.Support.V7.App.AppCompatActivity;
-        return compat != null && compat.SupportActionBar.IsShowing ? compat.SupportActionBar.CustomView : null;
+        return compat != null && compat.SupportActionBar.IsShowing ? compat.SupportActionBar : null;
     }
 
     static View View(string idName)
@@ -345,8 +345,10 @@ static class Program
         var toolbar = Expanded();
         if (view == null && toolbar != null && !Dialogs().Any())
             view = Named(toolbar, idName);
-        if (view == null && ActionBarView() != null && !Dialogs().Any())
-            view = Named(ActionBarView(), idName);
+        // Such as the open chat's title.
+        var barView = Bar()?.CustomView;
+        if (view == null && barView != null && !Dialogs().Any())
+            view = Named(barView, idName);
         if (view == null)
             throw new ArgumentException("no view " + idName + " on screen");
         return view;
@@ -399,9 +401,9 @@ static class Program
         Console.WriteLine("[" + (top == null ? "no activity" : top.GetType().Name) + "]");
         if (top != null)
             Print(top.Window.DecorView, 1);
-        var bar = (top as Android.Support.V7.App.AppCompatActivity)?.SupportActionBar;
+        var bar = Bar();
         var title = bar != null && bar.ShowsTitle ? bar.Title : null;
-        if (bar != null && bar.IsShowing && (bar.CustomView != null || !string.IsNullOrEmpty(title)))
+        if (bar != null && (bar.CustomView != null || !string.IsNullOrEmpty(title)))
         {
             Console.WriteLine("[action bar]" + (string.IsNullOrEmpty(title) ? "" : " " + title));
             if (bar.CustomView != null)

@@ -24,18 +24,11 @@ namespace Android.Support.V7.Preferences
 			if (attrs == null)
 				return;
 			Key = attrs.GetAttributeValue (null, "key");
-			TitleFormatted = Text (attrs.GetAttributeValue (null, "title"));
-			SummaryFormatted = Text (attrs.GetAttributeValue (null, "summary"));
+			TitleFormatted = ResourceTable.Text (Context.Resources, attrs.GetAttributeValue (null, "title"));
+			SummaryFormatted = ResourceTable.Text (Context.Resources, attrs.GetAttributeValue (null, "summary"));
 		}
 		public Preference (Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : this (context, attrs) { }
 		protected Preference (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-
-		string Text (string value)
-		{
-			if (value == null || !value.StartsWith ("@string/", StringComparison.Ordinal))
-				return value;
-			return Context.Resources.GetString (ResourceTable.IdOf ("String", value.Substring (8)));
-		}
 
 		public Context Context { get; }
 		public string Key { get; set; }

@@ -218,11 +218,7 @@ namespace Android.App
 		string title;
 		/// <summary>The activity's label (its [Activity] Label) until one is set.</summary>
 		public string Title {
-			get {
-				var label = title ?? GetType ().GetCustomAttribute<ActivityAttribute> ()?.Label;
-				return label != null && label.StartsWith ("@string/", StringComparison.Ordinal)
-					? Resources.GetString (Android.Content.Res.ResourceTable.IdOf ("String", label.Substring (8))) : label;
-			}
+			get { return Android.Content.Res.ResourceTable.Text (Resources, title ?? GetType ().GetCustomAttribute<ActivityAttribute> ()?.Label); }
 			set { title = value; }
 		}
 

@@ -126,8 +126,7 @@ namespace Android.Views
 			foreach (var e in doc.Root.Descendants ().Where (x => x.Name.LocalName == "item")) {
 				var id = e.Attributes ().FirstOrDefault (a => a.Name.LocalName == "id");
 				var title = e.Attributes ().FirstOrDefault (a => a.Name.LocalName == "title");
-				var text = title == null ? "" : title.Value.StartsWith ("@string/", StringComparison.Ordinal)
-					? context.GetString (ResourceTable.IdOf ("String", title.Value.Substring (8))) : title.Value;
+				var text = title == null ? "" : ResourceTable.Text (context.Resources, title.Value);
 				var item = menu.Add (0, id == null ? 0 : ResourceTable.IdOf ("Id", id.Value.Substring (id.Value.IndexOf ('/') + 1)), 0, text);
 				var actionViewClass = e.Attributes ().FirstOrDefault (a => a.Name.LocalName == "actionViewClass");
 				if (actionViewClass != null)

@@ -146,6 +146,14 @@ namespace Android.Content.Res
 			}
 		}
 
+		/// <summary>An attribute's text: the string that "@string/name" names, else the value as
+		/// written.</summary>
+		internal static string Text (Resources resources, string value)
+		{
+			return value != null && value.StartsWith ("@string/", StringComparison.Ordinal)
+				? resources.GetString (IdOf ("String", value.Substring (8))) : value;
+		}
+
 		internal static int IdOf (string kind, string name)
 		{
 			Scan ();

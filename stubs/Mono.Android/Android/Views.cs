@@ -402,10 +402,10 @@ namespace Android.Views
 			if (view is Android.Widget.TextView text) {
 				var t = Attr (e, "text");
 				if (t != null)
-					text.Text = Text (t);
+					text.Text = ResourceTable.Text (Context.Resources, t);
 				var hint = Attr (e, "hint");
 				if (hint != null)
-					text.Hint = Text (hint);
+					text.Hint = ResourceTable.Text (Context.Resources, hint);
 			}
 			if (parent != null) {
 				view.LayoutParameters = parent.NewLayoutParams (Size (Attr (e, "layout_width")), Size (Attr (e, "layout_height")));
@@ -415,13 +415,6 @@ namespace Android.Views
 				foreach (var c in e.Elements ())
 					Build (c, group, assembly);
 			return view;
-		}
-
-		string Text (string value)
-		{
-			if (!value.StartsWith ("@string/", StringComparison.Ordinal))
-				return value;
-			return Context.Resources.GetString (ResourceTable.IdOf ("String", value.Substring (8)));
 		}
 
 		static void SetId (View view, string value, Assembly assembly)

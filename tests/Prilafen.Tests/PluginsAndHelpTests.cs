@@ -207,7 +207,8 @@ namespace Prilafen.Tests
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu snooze\ndialog 1\n");
 
             Assert.Contains("  Snooze options one hour", AppStartTests.After(output, "menu snooze"));
-            Assert.Matches("TextView #snooze_time \"Snooze until \\d{1,2}:\\d{2} (AM|PM)\"", AppStartTests.After(output, "dialog 1"));
+            // An hour from now after 23:00 falls on the next day, which the time then names.
+            Assert.Matches("TextView #snooze_time \"Snooze until (\\w{3} \\d{2}, )?\\d{1,2}:\\d{2} (AM|PM)\"", AppStartTests.After(output, "dialog 1"));
         }
 
         [Fact]

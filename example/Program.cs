@@ -308,7 +308,7 @@ static class Program
 
     static int IdOf(string name)
     {
-        return (int)typeof(Prilafen.Android.Resource.Id).GetField(name).GetValue(null);
+        return (int)(typeof(Prilafen.Android.Resource.Id).GetField(name) ?? throw new ArgumentException("no id " + name)).GetValue(null);
     }
 
     /// <summary>The dialogs showing over the top activity; one of an activity below stays under it.</summary>
@@ -326,7 +326,7 @@ static class Program
     /// <summary>The position of the list's n-th row on screen: rows the list hides don't count.</summary>
     static int Row(AdapterView list, int n)
     {
-        return Enumerable.Range(0, list.ChildCount).Where(i => list.GetChildAt(i).Visibility == ViewStates.Visible).Skip(n).First();
+        return Enumerable.Range(0, list.ChildCount).Where(i => list.GetChildAt(i).Visibility == ViewStates.Visible).Skip(n).DefaultIfEmpty(-1).First() is var row && row >= 0 ? row : throw new ArgumentException("no row " + n + " on screen");
     }
 
     /// <summary>The action bar the screen on top shows, or null.</summary>

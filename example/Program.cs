@@ -326,7 +326,8 @@ static class Program
     /// <summary>The position of the list's n-th row on screen: rows the list hides don't count.</summary>
     static int Row(AdapterView list, int n)
     {
-        return Enumerable.Range(0, list.ChildCount).Where(i => list.GetChildAt(i).Visibility == ViewStates.Visible).Skip(n).DefaultIfEmpty(-1).First() is var row && row >= 0 ? row : throw new ArgumentException("no row " + n + " on screen");
+        return Enumerable.Range(0, list.ChildCount).Where(i => list.GetChildAt(i).Visibility == ViewStates.Visible).Skip(n).Cast<int?>().FirstOrDefault()
+            ?? throw new ArgumentException("no row " + n + " on screen");
     }
 
     /// <summary>The action bar the screen on top shows, or null.</summary>
@@ -342,13 +343,9 @@ static class Program
         var id = typeof(Prilafen.Android.Resource.Id).GetField(idName);
         // One on screen first, such as the list of the pager's current page.
         var view = root == null ? null : id != null ? All(idName).FirstOrDefault() ?? root.FindViewById((int)id.GetValue(null)) : Named(root, idName);
-        var toolbar = Expanded();
-        if (view == null && toolbar != null && !Dialogs().Any())
-            view = Named(toolbar, idName);
-        // Such as the open chat's title.
-        var barView = Bar()?.CustomView;
-        if (view == null && barView != null && !Dialogs().Any())
-            view = Named(barView, idName);
+        // Then the toolbar's open search field and the action bar's view (such as the open chat's title).
+        if (view == null && !Dialogs().Any())
+            view = new[] { Expanded(), Bar()?.CustomView }.Where(v => v != null).Select(v => Named(v, idName)).FirstOrDefault(v => v != null);
         if (view == null)
             throw new ArgumentException("no view " + idName + " on screen");
         return view;

@@ -30,6 +30,23 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TwoPickedContactsMakeAGroupChatThatGoesOutAsOneMmsOnceMmsIsSetUp()
+        {
+            const string PickBoth = "item FabMenu 0\nitem FabMenu 2\nwait 1500\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 1\n";
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + PickBoth + "records\nback\nsettings Text\nwait 500\nback\nwait 2000\n"
+                + PickBoth + "menu MenuNewSend\nwait 1500\ntype conversation_message Hi both\ntap bottombar_send\nwait 2000\nrecords\nback\n");
+
+            // A group needs MMS: before it is set up, the SMS service takes one contact.
+            var smsOnly = AppStartTests.After(output, "item FragmentNewMessageListView 1");
+            smsOnly = smsOnly.Substring(0, smsOnly.IndexOf("> back", StringComparison.Ordinal));
+            Assert.Contains("toast: Fragment new message max participants", smsOnly);
+            Assert.DoesNotContain("\"Bob (Mobile)\"", smsOnly);
+            Assert.Contains("TextView #actionbar_title_conversation_title \"Alice, Bob\"", AppStartTests.After(output, "menu MenuNewSend"));
+            Assert.Contains("  MMS to +15550003333;+15550004444 through the phone's MMS service: text/plain", AppStartTests.After(output, "tap bottombar_send"));
+            Assert.Contains("TextView #conversationName \"Alice, Bob\"", output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal)));
+        }
+
+        [Fact]
         public void AContactAddedWhileTheAppRunsIsListedOnceTheAppWasInTheBackground()
         {
             const string Picker = "item FabMenu 0\nitem FabMenu 2\nwait 1500\n";

@@ -184,7 +184,7 @@ namespace Android.Views.InputMethods
 		public bool IsKeyboardShown { get; private set; }
 		public bool ShowSoftInput (View view, ShowFlags flags) { IsKeyboardShown = true; return true; }
 		public void ToggleSoftInput (ShowFlags showFlags, HideSoftInputFlags hideFlags) { IsKeyboardShown = !IsKeyboardShown; }
-		public bool HideSoftInputFromWindow (Android.OS.IBinder windowToken, HideSoftInputFlags flags) { IsKeyboardShown = false; return true; }
+		public bool HideSoftInputFromWindow (Android.OS.IBinder windowToken, HideSoftInputFlags flags) { var wasShown = IsKeyboardShown; IsKeyboardShown = false; return wasShown; }
 	}
 
 }

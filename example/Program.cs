@@ -165,7 +165,8 @@ static class Program
                     break;
                 }
                 var item = top.OptionsMenu.FindItem(IdOf(c[1]));
-                if (item == null)
+                // A hidden item can't be tapped.
+                if (item == null || !item.IsVisible)
                     throw new ArgumentException("no menu item " + c[1]);
                 top.OnOptionsItemSelected(item);
                 // An item with a view of its own, such as a search field, opens it in the toolbar.

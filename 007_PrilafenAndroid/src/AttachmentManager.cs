@@ -1606,13 +1606,13 @@ namespace Prilafen.Android
                                 using (var modified = MediaUtils.ScaleAndOrientate(path, 1000, 1000))
                                 {
                                     var ext = MediaManager.GetExtensionWithoutPeriod(path);
-                                    // A non-JPEG copy gets a .jpg path, and its cleanup
-                                    // registration moves to that path. The tuple is updated inside
-                                    // the task, so later steps see the new path.
+                                    // A non-JPEG copy is replaced by one at a .jpg path, and its
+                                    // cleanup registration moves to that path. The tuple is updated
+                                    // inside the task, so later steps see the new path.
                                     if (ext != "jpeg" && ext != "jpg")
                                     {
                                         var newPath = System.IO.Path.ChangeExtension(path, ".jpg");
-                                        MediaShareDeletes.Remove(new[] { path });
+                                        MediaShareDeletes.Remove(new[] { path }, true);
                                         path = newPath;
                                     }
                                     using (var stream = System.IO.File.Create(path))

@@ -168,6 +168,10 @@ namespace Prilafen.Android
                     await Task.Delay(50);
                 }
 
+                // Copies of shared media that a preview held when the last process ended are
+                // no longer held by anything.
+                await MediaShareDeletes.RemoveAll();
+
                 try
                 {
                     Plugin.LoadPlugins(context);

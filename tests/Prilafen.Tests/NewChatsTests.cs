@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace Prilafen.Tests
@@ -112,9 +113,10 @@ namespace Prilafen.Tests
             var card = Path.Combine(Path.GetTempPath(), "prilafen-card-" + Guid.NewGuid().ToString("N") + ".vcf");
             File.WriteAllText(card, "BEGIN:VCARD\nVERSION:3.0\nFN:Carol Jones\nTEL;TYPE=CELL:+15550005555\nEND:VCARD\n");
             const string pick = "wait 1500\nitem FragmentNewMessageListView 0\nwait 1500\n";
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "settings Text\nwait 500\nback\nwait 2000\nsms +15550003333 Hello there\nwait 1000\n"
+            var data = AppStartTests.ReturningUser();
+            var output = AppStartTests.Start(data, Contacts + "settings Text\nwait 500\nback\nwait 2000\nsms +15550003333 Hello there\nwait 1000\n"
                 + "share text/plain Look at this\n" + pick + "share image/png " + picture + "\n" + pick + "tap bottombar_send\nwait 2000\n"
-                + "share text/x-vcard " + card + "\n" + pick + "records\n");
+                + "share text/x-vcard " + card + "\n" + pick + "records\nshare image/png " + picture + "\n" + pick);
 
             var picker = AppStartTests.After(output, "share text/plain");
             Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
@@ -124,6 +126,14 @@ namespace Prilafen.Tests
             var records = AppStartTests.After(output, "records");
             Assert.Contains("  MMS to +15550003333 through the phone's MMS service: image/jpeg", records);
             Assert.Contains("  SMS to +15550003333: Look at this", records);
+
+            // A picture is kept as the JPEG it is sent as; the next start deletes the copy still
+            // only in a preview and keeps the sent one.
+            string[] Copies() => Directory.GetFiles(Path.Combine(data, "storage"), "*", SearchOption.AllDirectories)
+                .Select(Path.GetExtension).OrderBy(x => x).ToArray();
+            Assert.Equal(new[] { ".jpg", ".jpg", ".text" }, Copies());
+            AppStartTests.Start(data, "wait 1500\n");
+            Assert.Equal(new[] { ".jpg", ".text" }, Copies());
         }
 
         [Fact]

@@ -501,8 +501,14 @@ namespace Prilafen.Android
                 return;
             }
 
-            // On the chat list, Back first ends a selection.
-            if (GetConversations().OnKeyUp(Keycode.Back, null))
+            // On the chat list, Back first closes the floating menu, then ends a selection.
+            var conversations = GetConversations();
+            if (conversations.IsFabMenuOpen())
+            {
+                conversations.CloseFabMenu();
+                return;
+            }
+            if (conversations.OnKeyUp(Keycode.Back, null))
                 return;
 
             base.OnBackPressed();

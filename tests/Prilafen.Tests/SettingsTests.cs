@@ -50,12 +50,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void TheChatListsFloatingMenuOpensThePluginManagerThroughSettings()
+        public void TheChatListsFloatingMenuOpensThePluginManagerThroughSettingsAndBackClosesIt()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nitem FabMenu 0\nitem FabMenu 1\nwait 1000\nback\n");
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nitem FabMenu 0\nback\nitem FabMenu 0\nitem FabMenu 1\nwait 1000\nback\n");
 
+            // Back first closes the open menu, leaving the chat list and the menu's own button.
+            var closed = Screen(output, "back");
+            Assert.Contains("[Prilafen]", closed);
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(closed, "FloatingActionButton"));
             Assert.Contains("[AddService]", Screen(output, "item FabMenu 1"));
-            Assert.Contains("[Prilafen]", Screen(output, "back"));
+            Assert.Contains("[Prilafen]", output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal)));
         }
 
         [Fact]

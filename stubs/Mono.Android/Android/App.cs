@@ -301,11 +301,9 @@ namespace Android.App
 			lock (stack)
 				wasTop = stack.LastOrDefault () == this;
 			if (wasTop) {
-				OnPause ();
-				Each (c => c.OnActivityPaused (this));
+				Pause ();
 			}
-			OnStop ();
-			Each (c => c.OnActivityStopped (this));
+			Stop ();
 			OnDestroy ();
 			Each (c => c.OnActivityDestroyed (this));
 			IsDestroyed = true;
@@ -318,6 +316,20 @@ namespace Android.App
 				caller.DispatchActivityResult (requestCode, resultCode, resultData);
 			if (wasTop && below != null && !below.IsFinishing)
 				below.ComeBack ();
+		}
+
+		/// <summary>The screen leaves the front, its app's lifecycle listeners told.</summary>
+		void Pause ()
+		{
+			OnPause ();
+			Each (c => c.OnActivityPaused (this));
+		}
+
+		/// <summary>The screen is no longer seen, its app's lifecycle listeners told.</summary>
+		void Stop ()
+		{
+			OnStop ();
+			Each (c => c.OnActivityStopped (this));
 		}
 
 		/// <summary>A stopped screen comes back to the front: restarted and resumed, its app's
@@ -384,10 +396,8 @@ namespace Android.App
 				if (requestCode >= 0 && from is Activity asking) {
 					// The other app's screen covers the asking one until it answers.
 					outside = Tuple.Create (asking, requestCode, intent);
-					asking.OnPause ();
-					Each (c => c.OnActivityPaused (asking));
-					asking.OnStop ();
-					Each (c => c.OnActivityStopped (asking));
+					asking.Pause ();
+					asking.Stop ();
 				}
 				return null;
 			}
@@ -400,8 +410,7 @@ namespace Android.App
 				|| type.GetCustomAttribute<ActivityAttribute> ()?.LaunchMode == Android.Content.PM.LaunchMode.SingleTop)) {
 				var above = Stack.SkipWhile (a => a != running).Skip (1).ToList ();
 				if (above.Count == 0) {
-					running.OnPause ();
-					Each (c => c.OnActivityPaused (running));
+					running.Pause ();
 				}
 				running.OnNewIntent (intent);
 				foreach (var a in above)
@@ -420,8 +429,7 @@ namespace Android.App
 			lock (stack)
 				top = stack.LastOrDefault ();
 			if (top != null) {
-				top.OnPause ();
-				Each (c => c.OnActivityPaused (top));
+				top.Pause ();
 			}
 			lock (stack)
 				stack.Add (activity);
@@ -435,8 +443,7 @@ namespace Android.App
 			activity.OnPostResume ();
 			Each (c => c.OnActivityResumed (activity));
 			if (top != null) {
-				top.OnStop ();
-				Each (c => c.OnActivityStopped (top));
+				top.Stop ();
 			}
 			return activity;
 		}

@@ -32,9 +32,15 @@ namespace Prilafen.Tests
 
         // The data of a user who went through the tour, accepted the terms and ended the
         // onboarding.
+        // A data folder the app has not seen yet, as on a first start.
+        internal static string NewUser()
+        {
+            return Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));
+        }
+
         internal static string ReturningUser()
         {
-            var data = Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));
+            var data = NewUser();
             var settings = Directory.CreateDirectory(Path.Combine(data, "files", "settings")).FullName;
             File.WriteAllBytes(Path.Combine(settings, "PrilafenState.txt"), new byte[] { 0 });
             File.WriteAllText(Path.Combine(settings, "LegalTimestamp.txt"), DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString());
@@ -238,7 +244,7 @@ namespace Prilafen.Tests
         [Fact]
         public void FirstStartGoesThroughTheTourAndOnboardingToTheChatListAndALaterStartFindsIt()
         {
-            var data = Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));
+            var data = NewUser();
 
             // The tour's three pages, then the onboarding asks for a first service and its setup.
             var first = Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nwait 1000\n"
@@ -262,7 +268,7 @@ namespace Prilafen.Tests
         [Fact]
         public void AShareDuringTheTourKeepsTheTourAndReachesThePickerAfterTheOnboarding()
         {
-            var data = Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));
+            var data = NewUser();
             var output = Start(data, "share text/plain Look at this\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\n"
                 + "add Text\ntap TextSettingsCompleteSetup\nwait 1000\n");
 
@@ -273,7 +279,7 @@ namespace Prilafen.Tests
         [Fact]
         public void AStartDuringTheOnboardingOpensItAgain()
         {
-            var data = Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));
+            var data = NewUser();
             Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nwait 1000\n");
 
             Assert.Contains("[AddService]", After(Start(data, "wait 1000\n"), "wait 1000"));

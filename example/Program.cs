@@ -205,9 +205,10 @@ static class Program
                 }
                 break;
             case "mms":
-                // The carrier's MMSC takes a picture for the phone, and the network pushes its notification.
-                var push = Com.Prilafen.Googlemmswrapper.MmsCarrier.Offer(c[1], new[] { "+15550100" },
-                    new Com.Prilafen.Googlemmswrapper.MmsPart(Path.GetExtension(c[2]), "image/" + Path.GetExtension(c[2]).TrimStart('.'), File.ReadAllBytes(c[2]), 0, 0));
+                // The carrier's MMSC takes a message of one or more pictures for the phone, and the
+                // network pushes its notification.
+                var push = Com.Prilafen.Googlemmswrapper.MmsCarrier.Offer(c[1], new[] { "+15550100" }, c[2].Split(' ').Select(file =>
+                    new Com.Prilafen.Googlemmswrapper.MmsPart(Path.GetExtension(file), "image/" + Path.GetExtension(file).TrimStart('.'), File.ReadAllBytes(file), 0, 0)).ToArray());
                 var wap = new Intent("android.provider.Telephony.WAP_PUSH_DELIVER");
                 wap.SetType("application/vnd.wap.mms-message");
                 wap.PutExtra("data", push);

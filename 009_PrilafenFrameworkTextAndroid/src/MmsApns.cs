@@ -104,9 +104,11 @@ namespace Prilafen.Framework.Text.Android
 
 			try
 			{
-				var numeric = mcc.ToString("000") + mnc.ToString("00");
+				// The network code came as a number, so its leading zeros are gone: it may have had
+				// two digits or three ("310004").
 				var cursor = context.ContentResolver.Query(global::Android.Net.Uri.Parse("content://telephony/carriers"),
-					new[] { "name", "mmsc", "mmsproxy", "mmsport", "type" }, "numeric = ?", new[] { numeric }, null);
+					new[] { "name", "mmsc", "mmsproxy", "mmsport", "type" }, "numeric = ? OR numeric = ?",
+					new[] { mcc.ToString("000") + mnc.ToString("00"), mcc.ToString("000") + mnc.ToString("000") }, null);
 				if (cursor == null)
 					return apns;
 

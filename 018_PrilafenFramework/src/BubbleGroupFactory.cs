@@ -34,6 +34,8 @@ namespace Prilafen.Framework
             private readonly Selection _selection;
             private readonly Dictionary<BubbleGroup, VisualBubble> _oldest = new Dictionary<BubbleGroup, VisualBubble>();
             private readonly HashSet<BubbleGroup> _exhausted = new HashSet<BubbleGroup>();
+            // Fetched messages older than what a group not yet exhausted may still give.
+            private readonly List<VisualBubble> _held = new List<VisualBubble>();
 
             public Cursor(BubbleGroup group, Selection selection)
             {
@@ -53,14 +55,15 @@ namespace Prilafen.Framework
                 {
                     lock (_oldest)
                     {
-                        if (_groups.All(x => _exhausted.Contains(x)))
+                        if (_groups.All(x => _exhausted.Contains(x)) && _held.Count == 0)
                             return null;
 
                         var comparer = _selection.Comparer;
                         List<VisualBubble> accepted;
                         do
                         {
-                            var fetched = new List<VisualBubble>();
+                            var fetched = new List<VisualBubble>(_held);
+                            _held.Clear();
                             foreach (var group in _groups.Where(x => !_exhausted.Contains(x)).ToList())
                             {
                                 VisualBubble oldest;
@@ -72,9 +75,18 @@ namespace Prilafen.Framework
                                     _oldest[group] = page[page.Count - 1];
                                 fetched.AddRange(page);
                             }
+                            // A page of a merged conversation ends where one of its groups may
+                            // still have newer messages to give.
+                            var open = _groups.Where(x => !_exhausted.Contains(x) && _oldest.ContainsKey(x)).ToList();
+                            if (open.Count > 0)
+                            {
+                                var end = open.Max(x => _oldest[x].Time);
+                                _held.AddRange(fetched.Where(x => x.Time < end));
+                                fetched.RemoveAll(x => x.Time < end);
+                            }
                             accepted = fetched.OrderByDescending(x => x.Time).Where(x => comparer == null || comparer(x)).ToList();
                         }
-                        while (accepted.Count == 0 && _groups.Any(x => !_exhausted.Contains(x)));
+                        while (accepted.Count == 0 && (_groups.Any(x => !_exhausted.Contains(x)) || _held.Count > 0));
                         return accepted;
                     }
                 });
@@ -141,6 +153,10 @@ namespace Prilafen.Framework
                 return;
 
             var members = unified.Groups.ToList();
+            // Its groups stay unread while it was.
+            if (!deleteGroups && BubbleGroupSettingsManager.GetUnread(unified))
+                foreach (var member in members)
+                    BubbleGroupSettingsManager.SetUnread(member, true);
             BubbleGroupManager.Remove(unified);
             BubbleGroupDatabase.DeleteUnifiedGroup(unified);
             foreach (var member in members)
@@ -195,13 +211,16 @@ namespace Prilafen.Framework
                 if (!inner.PartiallyLoaded)
                     continue;
 
-                var held = inner.Snapshot();
-                var kept = BubbleGroupDatabase.LoadBubbles(inner, -1);
-                // Messages already held stay the same objects: transfers and the player run on
-                // them.
-                var merged = kept.Select(x => held.FirstOrDefault(y => y.ID == x.ID) ?? x).ToList();
-                merged.AddRange(held.Where(x => merged.All(y => y.ID != x.ID)));
-                inner.SetBubbles(merged);
+                lock (BubbleManager._groupLock)
+                {
+                    var held = inner.Snapshot();
+                    var kept = BubbleGroupDatabase.LoadBubbles(inner, -1);
+                    // Messages already held stay the same objects: transfers and the player run
+                    // on them.
+                    var merged = kept.Select(x => held.FirstOrDefault(y => y.ID == x.ID) ?? x).ToList();
+                    merged.AddRange(held.Where(x => merged.All(y => y.ID != x.ID)));
+                    inner.SetBubbles(merged);
+                }
                 inner.PartiallyLoaded = false;
                 if (inner.Unified != null && inner.Unified != unified)
                     inner.Unified.Refill();

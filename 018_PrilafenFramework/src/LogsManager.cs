@@ -47,23 +47,24 @@ namespace Prilafen.Framework
 
         internal static void WriteOut()
         {
-            List<string> lines;
-            lock (_lock)
+            // Batches are taken and written under one lock, so they reach the file in order.
+            lock (_fileLock)
             {
-                lines = _lines;
-                _lines = new List<string>();
-            }
+                List<string> lines;
+                lock (_lock)
+                {
+                    lines = _lines;
+                    _lines = new List<string>();
+                }
 
-            try
-            {
-                lock (_fileLock)
+                try
                 {
                     File.AppendAllLines(GetDebugPath(), lines);
                 }
-            }
-            catch (Exception e)
-            {
-                Console.WriteLine("Failed to write out the debug log: " + e);
+                catch (Exception e)
+                {
+                    Console.WriteLine("Failed to write out the debug log: " + e);
+                }
             }
         }
     }

@@ -172,8 +172,8 @@ namespace Prilafen.Framework
             var builder = new StringBuilder(text.Length);
             foreach (var c in text)
             {
-                if (c >= '0' && c <= '9')
-                    builder.Append(c);
+                if (char.IsDigit(c))
+                    builder.Append((char)('0' + (int)char.GetNumericValue(c)));
             }
             return builder.ToString();
         }

@@ -124,7 +124,7 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public async Task AUnifiedGroupTakesTheUnreadOfItsGroupsKeepsALockedSendingGroupAndShowsItsPrimaryAfterARestart()
+        public async Task AUnifiedGroupTakesTheUnreadOfItsGroupsUntilDisbandedKeepsALockedSendingGroupAndShowsItsPrimaryAfterARestart()
         {
             var service = await Running<MessagingService>("Test Messaging");
             service.EventBubble(new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550108", null, false, service, "One"));
@@ -142,10 +142,13 @@ namespace Prilafen.Tests
             // The first group loads first, and the unified group is made from it.
             await Restart();
             Assert.Equal("+15550109", BubbleGroupManager.Find(unified.ID).Address);
+
+            BubbleGroupFactory.DeleteUnified((UnifiedBubbleGroup)BubbleGroupManager.Find(unified.ID));
+            Assert.True(BubbleGroupSettingsManager.GetUnread(BubbleGroupManager.FindWithAddress(service, "+15550108")));
         }
 
         [Fact]
-        public async Task ACursorPassesOverPagesItsSelectionLeavesEmpty()
+        public async Task ACursorPassesOverPagesItsSelectionLeavesEmptyAndKeepsAMergedChatsPagesInTimeOrder()
         {
             var service = await Running<MessagingService>("Test Messaging");
             var now = Time.GetNowUnixTimestamp();
@@ -158,6 +161,22 @@ namespace Prilafen.Tests
 
             Assert.Equal(new[] { "Keep" }, (await cursor.FetchNextAsync()).Select(x => ((TextBubble)x).Message));
             Assert.Null(await cursor.FetchNextAsync());
+
+            // A merged conversation's pages come newest first across its groups.
+            for (var i = 0; i < 25; i++)
+            {
+                service.EventBubble(new TextBubble(now - 1000 + i, Bubble.BubbleDirection.Incoming, "+15550111", null, false, service, "Old"));
+                service.EventBubble(new TextBubble(now - 500 + i, Bubble.BubbleDirection.Incoming, "+15550112", null, false, service, "New"));
+            }
+            var merged = new BubbleGroupFactory.Cursor(BubbleGroupFactory.CreateUnified(new List<BubbleGroup>
+                { BubbleGroupManager.FindWithAddress(service, "+15550111"), BubbleGroupManager.FindWithAddress(service, "+15550112") },
+                BubbleGroupManager.FindWithAddress(service, "+15550111")), null);
+            var times = new List<long>();
+            List<VisualBubble> page;
+            while ((page = await merged.FetchNextAsync()) != null)
+                times.AddRange(page.Select(x => x.Time));
+            Assert.Equal(50, times.Count);
+            Assert.Equal(times.OrderByDescending(x => x), times);
         }
 
         [Fact]

@@ -113,6 +113,15 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void PhoneNumbersMatchHoweverTheirDigitsAndPrefixesAreWritten()
+        {
+            Assert.True(PhoneBook.PhoneNumberComparer("+44 20 7946 0958", "020 7946 0958"));
+            Assert.True(PhoneBook.PhoneNumberComparer("+98 912 345 6789", "\u06f0\u06f9\u06f1\u06f2\u06f3\u06f4\u06f5\u06f6\u06f7\u06f8\u06f9"));
+            Assert.False(PhoneBook.PhoneNumberComparer("\u06f0\u06f9\u06f1\u06f2\u06f3\u06f4\u06f5\u06f6\u06f7\u06f8\u06f9", "\u06f0\u06f9\u06f3\u06f5\u06f1\u06f1\u06f1\u06f2\u06f2\u06f2\u06f3"));
+            Assert.False(PhoneBook.PhoneNumberComparer("555 0100", "555 0199"));
+        }
+
+        [Fact]
         public void SqlDatabaseRowsRoundTrip()
         {
             var path = Path.Combine(Platform.GetDatabasePath(), "SqlDatabaseTest.db");

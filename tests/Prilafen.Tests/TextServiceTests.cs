@@ -102,7 +102,7 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public async Task MmsWithATextAndAnImageIsParsedIntoBubbles()
+        public async Task MmsWithATextAndTwoImagesIsParsedIntoBubbles()
         {
             var service = await Running(new TextSettings
             {
@@ -115,6 +115,7 @@ namespace Prilafen.Tests
             var picture = Convert.FromBase64String(Picture);
             var push = MmsCarrier.Offer("+15550146", new[] { "+15550100" },
                 new MmsPart(".txt", "text/plain", Encoding.UTF8.GetBytes("Look at this"), 106, 0),
+                new MmsPart(".png", "image/png", picture, 0, 0),
                 new MmsPart(".png", "image/png", picture, 0, 0));
 
             var intent = new Intent("android.provider.Telephony.WAP_PUSH_DELIVER");
@@ -125,12 +126,11 @@ namespace Prilafen.Tests
             var group = await WaitFor(() =>
             {
                 var found = BubbleGroupManager.FindWithAddress(service, "+15550146");
-                return found != null && found.CountSafe() == 2 ? found : null;
+                return found != null && found.CountSafe() == 3 ? found : null;
             });
             var text = Assert.Single(group.OfType<TextBubble>());
             Assert.Equal("Look at this", text.Message);
-            var image = Assert.Single(group.OfType<ImageBubble>());
-            Assert.Equal(picture, File.ReadAllBytes(image.ImagePath));
+            Assert.All(group.OfType<ImageBubble>(), image => Assert.Equal(picture, File.ReadAllBytes(image.ImagePath)));
             Assert.All(group, x => Assert.Equal(Bubble.BubbleDirection.Incoming, x.Direction));
         }
 

@@ -15,8 +15,9 @@ namespace Prilafen.Framework.Bubbles
     public static class BubbleManager
     {
         // Finding a message's conversation and making it when there is none happen together, so
-        // two messages at once for a new address make one conversation.
-        private static readonly object _groupLock = new object();
+        // two messages at once for a new address make one conversation. Loading a conversation
+        // fully takes it too, so a message that comes meanwhile isn't lost.
+        internal static readonly object _groupLock = new object();
         private static readonly object _presenceLock = new object();
         private static readonly System.Collections.Generic.Dictionary<Service, bool> _lastPresence = new System.Collections.Generic.Dictionary<Service, bool>();
 
@@ -369,11 +370,6 @@ namespace Prilafen.Framework.Bubbles
                 }
                 else
                 {
-                    if (visual.IdService != null && group.FindBubble(x => x.IdService == visual.IdService && x.GetType() == visual.GetType()) != null)
-                    {
-                        Utils.DebugPrint("Dropping a message received twice: " + visual.IdService);
-                        return;
-                    }
                     Insert(group, visual);
                 }
             }

@@ -104,8 +104,10 @@ static class Program
                 break;
             case "tap":
                 // "tap <id> <n>": the n-th view with that id on screen, such as a row's part in a list;
-                // otherwise the words name one view.
-                (c.Length > 2 && int.TryParse(c[2], out var nth) ? All(c[1]).ElementAt(nth) : View(string.Join(" ", c.Skip(1)))).PerformClick();
+                // otherwise the words name one view. A view that takes no tap passes it to its parent.
+                var tapped = c.Length > 2 && int.TryParse(c[2], out var nth) ? All(c[1]).ElementAt(nth) : View(string.Join(" ", c.Skip(1)));
+                while (!tapped.PerformClick() && tapped.Parent is View parent)
+                    tapped = parent;
                 break;
             case "hold":
                 if (c.Length > 2)

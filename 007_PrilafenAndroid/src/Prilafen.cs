@@ -347,6 +347,7 @@ namespace Prilafen.Android
 
         private void LaunchOnboarding()
         {
+            _tutorialInterrupted = false;
             var settings = new Intent(this, typeof(Settings));
             settings.PutExtra("Onboarding", true);
             StartActivityForResult(settings, IntentOnboarding);
@@ -588,7 +589,11 @@ namespace Prilafen.Android
                     OnTutorialResult(resultCode, data);
                     return;
                 case IntentOnboarding:
-                    PrilafenState.Write(this, PrilafenState.State.OnboardingFinished);
+                    // An intent that brought this screen back closed the onboarding: it shows again.
+                    if (_tutorialInterrupted)
+                        CheckState();
+                    else
+                        PrilafenState.Write(this, PrilafenState.State.OnboardingFinished);
                     return;
                 case NewMessage.IntentCreate:
                     if (resultCode == Result.Ok)
@@ -606,6 +611,8 @@ namespace Prilafen.Android
                 case NewChannel.IntentCreate:
                     if (resultCode == Result.Ok)
                     {
+                        // The conversation asks the picker's result for the channel's service.
+                        NewMessage.Result = (NewChannel.Result as NewChannel.ServiceContainer.Item)?.ChannelServiceId;
                         ToggleNewMessage(NewMessageResultType.CreateChannel);
                     }
                     return;
@@ -773,7 +780,8 @@ namespace Prilafen.Android
                 action.SetImageResource(warningToast.ActionIcon);
                 row.AddView(action, new LinearLayout.LayoutParams(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent));
                 action.Click += (sender, e) => warningToast.Action(action);
-                view.Click += (sender, e) => warningToast.Action(action);
+                // The toast's view is kept between checks: its listener is replaced, not added to.
+                view.SetOnClickListener(new AndroidUtils.ButtonClicked(() => warningToast.Action(action)));
             }
 
             return row;

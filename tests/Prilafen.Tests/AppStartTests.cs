@@ -266,13 +266,14 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void AShareDuringTheTourKeepsTheTourAndReachesThePickerAfterTheOnboarding()
+        public void ASharesDuringTheTourAndTheOnboardingKeepThemAndReachThePickerAfterTheOnboarding()
         {
             var data = NewUser();
             var output = Start(data, "share text/plain Look at this\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\n"
-                + "add Text\ntap TextSettingsCompleteSetup\nwait 1000\n");
+                + "wait 500\nshare text/plain And this\nwait 1000\nadd Text\ntap TextSettingsCompleteSetup\nwait 1000\n");
 
             Assert.Contains("[TutorialIntroduction]", After(output, "share text/plain"));
+            Assert.Contains("[AddService]", After(output, "share text/plain And this"));
             Assert.Contains("[NewMessage]", After(output, "tap TextSettingsCompleteSetup"));
         }
 

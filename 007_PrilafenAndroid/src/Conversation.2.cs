@@ -408,6 +408,8 @@ namespace Prilafen.Android
             if (ActiveVisualBubbleGroup != null && ActiveVisualBubbleGroup == group)
             {
                 ActiveVisualBubbleGroup = null;
+                // The removed conversation's draft goes with it.
+                _message.Text = "";
                 // Saves the now-empty selection, so a restart does not reopen the removed
                 // conversation.
                 CurrentConversationSetting.SaveSaved(ActiveVisualBubbleGroup);

@@ -46,6 +46,8 @@ namespace Prilafen.Android
             {
                 SaveWorkingMessage();
                 _message.Text = "";
+                // The attachment menu was opened for the conversation being left.
+                AttachmentManager.Close();
             }
 
             if (ActiveVisualBubbleGroup != null)

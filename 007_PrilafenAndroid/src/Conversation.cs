@@ -558,9 +558,10 @@ namespace Prilafen.Android {
                     // Discarding clears the active conversation, its attachment preview and the
                     // draft group before the callback runs, so the callback sees no trace of the
                     // draft.
-                    RemoveConversationIfActive(ActiveVisualBubbleGroup);
-                    RemovePreviewAttach(ActiveVisualBubbleGroup, true);
-                    RemoveComposeBubbbleGroup(ActiveVisualBubbleGroup as ComposeBubbleGroup);
+                    var compose = ActiveVisualBubbleGroup;
+                    RemoveConversationIfActive(compose);
+                    RemovePreviewAttach(compose, true);
+                    RemoveComposeBubbbleGroup(compose as ComposeBubbleGroup);
                     callback();
                 });
                 // Cancelling keeps the draft and never calls the callback.

@@ -815,8 +815,8 @@ namespace Prilafen.Android
             }
 
             /// <summary>
-            /// The list is replaced only when its size changes. Otherwise the existing list is
-            /// sorted in place, and the change is announced only if the size changed or the menu is
+            /// The list is replaced only when its conversations change. Otherwise the existing list
+            /// is sorted in place, and the change is announced only if they changed or the menu is
             /// showing.
             /// </summary>
             public void UpdateConversations()
@@ -826,7 +826,7 @@ namespace Prilafen.Android
                 lock (_updateLock)
                 {
                     List<BubbleGroup> bhold = _filter ?? LoadPreExisingBubbleGroups();
-                    if (RelevanceBubbleGroups == null || bhold.Count != RelevanceBubbleGroups.Count)
+                    if (RelevanceBubbleGroups == null || bhold.Count != RelevanceBubbleGroups.Count || bhold.Except(RelevanceBubbleGroups).Any())
                     {
                         RelevanceBubbleGroups = _filter ?? LoadPreExisingBubbleGroups();
                         changes = true;

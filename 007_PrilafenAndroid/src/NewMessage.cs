@@ -294,9 +294,10 @@ namespace Prilafen.Android
             private List<ServiceContainer.Item> BuildForwardItems()
             {
                 var items = new List<ServiceContainer.Item>();
-                // Only conversations that accept input are offered as forward targets. They are
+                // Only conversations that accept input are offered as forward targets, a merged
+                // conversation once rather than with the conversations it joins. They are
                 // sorted by newest last message first, which is why the comparison is negated.
-                var bubbleGroups = BubbleGroupManager.DisplayImmutable.Where(b => !b.InputDisabled).ToList();
+                var bubbleGroups = BubbleGroupManager.DisplayImmutable.Where(b => !b.InputDisabled && !b.IsUnified).ToList();
                 bubbleGroups.TimSort((x, y) => -x.LastBubbleSafe().Time.CompareTo(y.LastBubbleSafe().Time));
                 foreach (var contact in bubbleGroups)
                 {

@@ -461,7 +461,7 @@ namespace Prilafen.Framework.Text.Android
 						string.IsNullOrWhiteSpace(x.Title) ? TextPartyHelper.GetPartyBubbleGroupName(this, x.Address) : x.Title,
 						TextPartyHelper.GetPartyParticipants(x.Address)
 							.Select(y => Tuple.Create(y, TextPartyHelper.GetParticipantName(this, y))).ToList()))
-					.Where(x => text == null || x.FullName.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0)
+					.Where(x => text == null || Utils.Search(x.FullName, text))
 					.Cast<Contact>()
 					.ToList();
 				result(parties);
@@ -471,7 +471,7 @@ namespace Prilafen.Framework.Text.Android
 			var digits = text == null ? null : new string(text.Where(char.IsDigit).ToArray());
 			var contacts = TextContactsHelper.GetContacts(this)
 				.Where(x => text == null ||
-				            x.FullName.IndexOf(text, StringComparison.CurrentCultureIgnoreCase) >= 0 ||
+				            Utils.Search(x.FullName, text) ||
 				            (digits.Length > 0 && x.Ids.Any(y => new string(y.Id.Where(char.IsDigit).ToArray()).Contains(digits))))
 				.OrderBy(x => x.FullName, StringComparer.CurrentCultureIgnoreCase)
 				.Cast<Contact>()

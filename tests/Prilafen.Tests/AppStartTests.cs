@@ -215,13 +215,32 @@ namespace Prilafen.Tests
         [Fact]
         public void TheChatListsSearchShowsTheMatchingChatsUntilItIsCleared()
         {
-            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nmenu menu_search\ntype SearchView 2222\ntype SearchView\n");
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nmenu menu_search\ntype SearchView 1111\ntype SearchView 2222\ntype SearchView\n");
 
             var found = After(output, "type SearchView 2222");
+            found = found.Substring(0, found.IndexOf("> type SearchView\n", StringComparison.Ordinal));
             Assert.Contains("[toolbar]\n  SearchView", found);
-            Assert.Equal(1, Rows(found.Substring(0, found.IndexOf("> type SearchView\n", StringComparison.Ordinal))));
+            Assert.Equal(1, Rows(found));
             Assert.Contains("TextView #conversationName \"+15550002222\"", found);
             Assert.Equal(2, Rows(After(output, "type SearchView\n")));
+        }
+
+        [Fact]
+        public void AChatLeftForAnotherTakesNeitherItsAttachmentMenuNorItsDraftAlong()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\ntap bottombar_attach\n"
+                + "sms +15550002222 Hi\nwait 500\nnotification\nwait 500\ntype conversation_message Unsent\nback\nhold conversation_items 0\ntap conversationDelete\ndialog ok\nwait 1000\nitem conversation_items 0\n");
+
+            // A notification opens its chat with the attachment menu of the one left closed.
+            var opened = After(output, "notification");
+            opened = opened.Substring(0, opened.IndexOf("> wait", StringComparison.Ordinal));
+            Assert.Contains("#attachmentsmenuGridView", After(output, "tap bottombar_attach"));
+            Assert.Contains("TextView #actionbar_title_conversation_title \"+15550002222\"", opened);
+            Assert.DoesNotContain("#attachmentsmenuGridView", opened);
+            // A deleted chat's draft goes with it.
+            var next = output.Substring(output.LastIndexOf("> item conversation_items 0", StringComparison.Ordinal));
+            Assert.Contains("TextView #actionbar_title_conversation_title \"+15550001111\"", next);
+            Assert.Contains("EmojiEditText #conversation_message\n", next);
         }
 
         static int Rows(string screen)

@@ -63,11 +63,12 @@ namespace Prilafen.Tests
         [Fact]
         public void ThePickersSearchListsTheMatchingContacts()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nmenu MenuNewSearch\ntype SearchView Bob\nitem FragmentNewMessageListView 0\n"
-                + "tap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactRemove\n");
+            // A name's accents count in the search, as typed.
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Chloé +15550005555\n" + Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nmenu MenuNewSearch\ntype SearchView Chloé\n"
+                + "item FragmentNewMessageListView 0\ntap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactRemove\n");
 
-            var found = AppStartTests.After(output, "type SearchView Bob");
-            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Bob\"", found);
+            var found = AppStartTests.After(output, "type SearchView Chloé");
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Chloé\"", found);
             Assert.DoesNotContain("\"Alice\"", found.Substring(0, found.IndexOf("> item", StringComparison.Ordinal)));
             // A pick clears the search, and the whole phone book shows again.
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Alice\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));

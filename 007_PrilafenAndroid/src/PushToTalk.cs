@@ -211,7 +211,7 @@ namespace Prilafen.Android
             // (true, true) here and (false, true) in StopRecording. Compose groups never get it.
             if (a.Service.Information.DoesSupport(typeof(TypingBubble)) && !(a is ComposeBubbleGroup))
             {
-                var typingBubble = new TypingBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, a.Address, a.IsParty, a.Service, true, true);
+                var typingBubble = new TypingBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Outgoing, a.Address, a.IsParty, a.Service, true, true);
 
                 if (a.IsExtendedParty)
                 {
@@ -320,7 +320,7 @@ namespace Prilafen.Android
                 // indicator clears even when the recording is discarded.
                 if (a.Service.Information.DoesSupport(typeof(TypingBubble)) && !(a is ComposeBubbleGroup))
                 {
-                    var typingBubble = new TypingBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, a.Address, a.IsParty, a.Service, false, true);
+                    var typingBubble = new TypingBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Outgoing, a.Address, a.IsParty, a.Service, false, true);
 
                     if (a.IsExtendedParty)
                     {

@@ -338,12 +338,23 @@ namespace Prilafen.Framework.Text.Android
 			return found;
 		}
 
-		private static PrilafenThumbnail GetContactThumbnail(TextContact contact)
+		/// <summary>
+		/// The contact's photo from the phone book, kept as a file: the phone book gives it as a
+		/// content URI, which a thumbnail (a file or a URL) can't be.
+		/// </summary>
+		private PrilafenThumbnail GetContactThumbnail(TextContact contact)
 		{
 			if (contact == null)
 				return null;
 			if (contact.Thumbnail == null && contact.ThumbnailUri != null)
-				contact.Thumbnail = new PrilafenThumbnail(contact.ThumbnailUri);
+			{
+				using (var photo = Context.ContentResolver.OpenInputStream(global::Android.Net.Uri.Parse(contact.ThumbnailUri)))
+				{
+					var bytes = new MemoryStream();
+					photo.CopyTo(bytes);
+					contact.Thumbnail = new PrilafenThumbnail(this, bytes.ToArray(), "photo");
+				}
+			}
 			return contact.Thumbnail;
 		}
 

@@ -33,8 +33,6 @@ namespace Prilafen.Framework.Text.Android
 
 				var contact = new TextContact(phoneBookContact.FirstName, phoneBookContact.LastName, phoneBookContact.Thumbnail,
 					phoneBookContact.ContactId, ids);
-				if (phoneBookContact.Thumbnail != null)
-					contact.Thumbnail = new PrilafenThumbnail(phoneBookContact.Thumbnail);
 
 				contacts.Add(contact);
 			}

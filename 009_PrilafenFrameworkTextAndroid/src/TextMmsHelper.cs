@@ -35,10 +35,12 @@ namespace Prilafen.Framework.Text.Android
 				return;
 			}
 
-			_wifiTurnedOff = false;
-
+			// Wi-Fi that was off already when MMS asked for it off stays off afterwards.
 			if (_wifiTurnedOff)
+			{
+				_wifiTurnedOff = false;
 				return;
+			}
 
 			Utils.DebugPrint("Text: Changing Wifi status: " + enabled);
 			manager.SetWifiEnabled(enabled);

@@ -131,8 +131,13 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void TheCardsPhotoOpensInTheViewerWhichSharesIt()
+        public void AContactsPhotoIsTheChatsAndTheCardsPhotoOpensInTheViewerWhichSharesIt()
         {
+            var data = ReturningUser();
+            var thumbnails = Path.Combine(data, "files", "database", "Thumbnails", "Text");
+            Start(data, "contact Ann +15550001111 " + PictureFile() + "\n" + Chat);
+            Assert.Contains(Directory.GetFiles(thumbnails), x => File.ReadAllBytes(x).SequenceEqual(File.ReadAllBytes(PictureFile())));
+
             var output = Start(ReturningUser(), "contact Ann +15550001111 " + PictureFile() + "\n" + Chat + "tap messageImage\nwait 1000\ntap Thumbnail\nwait 1000\n"
                 + "menu MediaViewerMenuShare\nwait 1000\nrecords\n");
 

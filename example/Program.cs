@@ -59,7 +59,14 @@ static class Program
     static View Expanded()
     {
         var top = Activity.Stack.LastOrDefault();
-        return top != null && top == expandedIn && top.OptionsMenu.FindItem(expanded.ItemId) == expanded ? expanded.ActionView : null;
+        if (expanded != null && top == expandedIn && top.OptionsMenu.FindItem(expanded.ItemId) != expanded)
+        {
+            // Its activity made its menu again: the toolbar collapses the item's view, and a search
+            // field is emptied as it collapses.
+            (expanded.ActionView as Android.Support.V7.Widget.SearchView)?.SetQuery("", false);
+            expanded = null;
+        }
+        return expanded != null && top == expandedIn ? expanded.ActionView : null;
     }
 
     static void Run(string[] c)

@@ -1612,6 +1612,10 @@ namespace Prilafen.Android
                                     if (ext != "jpeg" && ext != "jpg")
                                     {
                                         var newPath = System.IO.Path.ChangeExtension(path, ".jpg");
+                                        // Another picture copied in the same second may have its
+                                        // JPEG there already.
+                                        for (var n = 1; System.IO.File.Exists(newPath); n++)
+                                            newPath = System.IO.Path.ChangeExtension(path, null) + " (" + n + ").jpg";
                                         MediaShareDeletes.Remove(new[] { path }, true);
                                         path = newPath;
                                     }

@@ -56,7 +56,12 @@ namespace Prilafen.Framework
         {
             Reload();
             foreach (var service in ServiceManager.RunningNoUnified.Where(x => x.Information != null && x.Information.UsesPhoneBook))
+            {
                 ServiceEvents.RaiseContactsUpdated(service);
+                // Its conversations' names come from the phone book.
+                foreach (var group in BubbleGroupManager.DisplayNonUnifiedImmutable.Where(x => x.Service == service))
+                    BubbleGroupUpdater.Update(group);
+            }
         }
 
         #region Numbers

@@ -215,14 +215,18 @@ namespace Prilafen.Tests
         [Fact]
         public void TheChatListsSearchShowsTheMatchingChatsUntilItIsCleared()
         {
-            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nmenu menu_search\ntype SearchView 1111\ntype SearchView 2222\ntype SearchView\n");
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nmenu menu_search\ntype SearchView 1111\ntype SearchView 2222\ntype SearchView\n"
+                + "menu menu_search\ntype SearchView 1111\nitem conversation_items 0\nback\n");
 
             var found = After(output, "type SearchView 2222");
             found = found.Substring(0, found.IndexOf("> type SearchView\n", StringComparison.Ordinal));
             Assert.Contains("[toolbar]\n  SearchView", found);
             Assert.Equal(1, Rows(found));
             Assert.Contains("TextView #conversationName \"+15550002222\"", found);
-            Assert.Equal(2, Rows(After(output, "type SearchView\n")));
+            var cleared = After(output, "type SearchView\n");
+            Assert.Equal(2, Rows(cleared.Substring(0, cleared.IndexOf("> menu", StringComparison.Ordinal))));
+            // Opening a match closes the search, and the list shows every chat again.
+            Assert.Equal(2, Rows(After(output, "back")));
         }
 
         [Fact]

@@ -48,16 +48,18 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void AContactAddedWhileTheAppRunsIsListedOnceTheAppWasInTheBackground()
+        public void AContactAddedWhileTheAppRunsIsListedAndNamesItsChatOnceTheAppWasInTheBackground()
         {
             const string Picker = "item FabMenu 0\nitem FabMenu 2\nwait 1500\n";
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Picker + "back\ncontact Alice +15550003333\n" + Picker
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550003333 Hi\n" + Picker + "back\ncontact Alice +15550003333\n" + Picker
                 + "back\nback\nwait 2000\nopen Prilafen\nwait 1000\n" + Picker);
 
             // The phone book read for the first picker is kept until the app leaves the screen.
             var running = AppStartTests.After(output, "contact Alice");
             Assert.DoesNotContain("\"Alice\"", running.Substring(0, running.IndexOf("> open", StringComparison.Ordinal)));
-            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Alice\"", AppStartTests.After(output, "open Prilafen"));
+            var back = AppStartTests.After(output, "open Prilafen");
+            Assert.Contains("TextView #conversationName \"Alice\"", back.Substring(0, back.IndexOf("> item", StringComparison.Ordinal)));
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Alice\"", back);
         }
 
         [Fact]

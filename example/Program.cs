@@ -16,6 +16,9 @@ static class Program
 {
     static int Main(string[] args)
     {
+        // This thread is the app's main thread: what the app awaits on it goes on there, through
+        // its message queue, as on the phone.
+        SynchronizationContext.SetSynchronizationContext(Application.SynchronizationContext);
         // The phone's MMS service reaches the carrier's MMSC.
         Android.Telephony.SmsManager.MmscFetch = Com.Prilafen.Googlemmswrapper.MmsCarrier.Fetch;
         Android.Telephony.SmsManager.MmscSend = Com.Prilafen.Googlemmswrapper.MmsCarrier.Take;
@@ -304,7 +307,13 @@ static class Program
                 Console.WriteLine("  " + JNIEnv.LastCall);
                 break;
             case "wait":
-                Thread.Sleep(int.Parse(c[1]));
+                // Time passes on the phone: its main thread runs what comes in meanwhile.
+                var until = DateTime.UtcNow.AddMilliseconds(int.Parse(c[1]));
+                while (DateTime.UtcNow < until)
+                {
+                    Android.OS.Looper.RunPending();
+                    Thread.Sleep(20);
+                }
                 break;
             default:
                 throw new ArgumentException("unknown command " + c[0]);

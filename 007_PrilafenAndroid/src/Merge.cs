@@ -78,7 +78,8 @@ namespace Prilafen.Android
                 // A merged conversation shows as its primary one.
                 var primary = BubbleGroupManager.GetPrimary(group);
                 holder.Name.Text = primary.Title;
-                holder.Id.Text = primary.LegibleId ?? primary.Address;
+                // A party's address is the service's own key for it, not something to read.
+                holder.Id.Text = primary.LegibleId ?? (primary.IsParty ? null : primary.Address);
                 if (group.Service != null)
                 {
                     // The list is handed on so the icon can be set once it is decoded, after the
@@ -95,7 +96,7 @@ namespace Prilafen.Android
                 if (_isPrimary != null)
                 {
                     var id = view.FindViewById<TextView>(Resource.Id.MergeRowID);
-                    var legible = group.LegibleId ?? group.Address;
+                    var legible = group.LegibleId ?? (group.IsParty ? null : group.Address);
                     id.Text = _isPrimary(group) ? legible + " (" + _context.Resources.GetString(Resource.String.merge_primary) + ")" : legible;
                 }
                 return view;

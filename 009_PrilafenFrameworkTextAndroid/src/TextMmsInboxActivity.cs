@@ -134,7 +134,7 @@ namespace Prilafen.Framework.Text.Android
 
             _list = (ListView)FindViewById(Resource.Id.TextMmsInboxList);
 
-            _list.Adapter = new Adapter(this, _mmss, ServiceManager.Running.FirstOrDefault(x => x is Text) as IMmsInbox,
+            _list.Adapter = new Adapter(this, _mmss, ServiceManager.Registered.FirstOrDefault(x => x is Text) as IMmsInbox,
                                         RemoveMmsFromInbox, _settings);
         }
 

@@ -81,6 +81,15 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TheMmsInboxListsAWaitingPictureMessageWhileTheSmsServiceIsPaused()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsAutoDownloadMms\nback\nwait 1000\n"
+                + "mms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\npause Text\nopen TextMmsInboxActivity\n");
+
+            Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550003333\"", AppStartTests.After(output, "open TextMmsInboxActivity"));
+        }
+
+        [Fact]
         public void APictureMessageLeftForManualDownloadShowsItsBannerWhoseInboxDownloadsItIntoTheChatList()
         {
             var picture = AppStartTests.PictureFile();

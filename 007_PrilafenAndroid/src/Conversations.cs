@@ -828,7 +828,7 @@ namespace Prilafen.Android
                     List<BubbleGroup> bhold = _filter ?? LoadPreExisingBubbleGroups();
                     if (RelevanceBubbleGroups == null || bhold.Count != RelevanceBubbleGroups.Count || bhold.Except(RelevanceBubbleGroups).Any())
                     {
-                        RelevanceBubbleGroups = _filter ?? LoadPreExisingBubbleGroups();
+                        RelevanceBubbleGroups = bhold;
                         changes = true;
                     }
 

@@ -77,7 +77,7 @@ namespace Prilafen.Framework
                             }
                             // A page of a merged conversation ends where one of its groups may
                             // still have newer messages to give.
-                            var open = _groups.Where(x => !_exhausted.Contains(x) && _oldest.ContainsKey(x)).ToList();
+                            var open = _groups.Where(x => !_exhausted.Contains(x)).ToList();
                             if (open.Count > 0)
                             {
                                 var end = open.Max(x => _oldest[x].Time);

@@ -391,7 +391,7 @@ namespace Prilafen.Android
                     if (_longClickPosition >= firstListItemPosition && _longClickPosition <= lastListItemPosition) {
                         var targetPosition = _longClickPosition - firstListItemPosition;
                         var child = _list.GetChildAt(targetPosition);
-                        var tag = (child?.GetTag(Resource.Id.conversation_row_tag)) as Conversation.ConversationAdapter.BubbleInfo;
+                        var tag = (child?.GetTag(Resource.Id.tagHolder)) as Conversation.ConversationAdapter.BubbleInfo;
                         // Marks the long-pressed text row as pressed so it stays highlighted while
                         // the context menu is open.
                         tag?.ConversationRowBackground.Background.SetState(new []{ global::Android.Resource.Attribute.StatePressed });

@@ -16,6 +16,7 @@ namespace Prilafen.Framework.Text.Android
 	internal static class TextMmsHelper
 	{
 		private static bool _wifiTurnedOff;
+		private static bool _wifiTurnedOffByMms;
 
 		public static void ChangeWifiState(Context c, Boolean enabled)
 		{
@@ -29,9 +30,11 @@ namespace Prilafen.Framework.Text.Android
 			if (manager.IsWifiEnabled && enabled)
 				return;
 
+			// Wi-Fi that MMS itself turned off for an earlier pass is turned on again afterwards.
 			if (!manager.IsWifiEnabled && !enabled)
 			{
-				_wifiTurnedOff = true;
+				if (!_wifiTurnedOffByMms)
+					_wifiTurnedOff = true;
 				return;
 			}
 
@@ -44,6 +47,7 @@ namespace Prilafen.Framework.Text.Android
 
 			Utils.DebugPrint("Text: Changing Wifi status: " + enabled);
 			manager.SetWifiEnabled(enabled);
+			_wifiTurnedOffByMms = !enabled;
 			// After a disable request this blocks the calling thread for 4000 ms.
 			if (!enabled)
 				Utils.Delay(4000).Wait();

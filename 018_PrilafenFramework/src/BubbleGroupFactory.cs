@@ -220,16 +220,19 @@ namespace Prilafen.Framework
                     var merged = kept.Select(x => held.FirstOrDefault(y => y.ID == x.ID) ?? x).ToList();
                     merged.AddRange(held.Where(x => merged.All(y => y.ID != x.ID)));
                     inner.SetBubbles(merged);
+                    inner.PartiallyLoaded = false;
+                    if (inner.Unified != null && inner.Unified != unified)
+                        inner.Unified.Refill();
                 }
-                inner.PartiallyLoaded = false;
-                if (inner.Unified != null && inner.Unified != unified)
-                    inner.Unified.Refill();
             }
 
-            if (unified != null)
-                unified.Refill();
-            else
-                group.PartiallyLoaded = false;
+            lock (BubbleManager._groupLock)
+            {
+                if (unified != null)
+                    unified.Refill();
+                else
+                    group.PartiallyLoaded = false;
+            }
 
             if (raiseBubblesUpdated)
                 BubbleGroupEvents.RaiseBubblesUpdated(group);

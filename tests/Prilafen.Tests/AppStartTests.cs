@@ -150,6 +150,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void WifiTurnedOffForPictureMessagesComesBackOnAfterTwoInARow()
+        {
+            var picture = PictureFile();
+            var output = Start(ReturningUser(), "wait 1000\nsettings Text\ntap TextSettingsDisableWifi\nback\nwait 1000\nmms +15550002222 " + picture + "\nmms +15550003333 " + picture + "\nwait 14000\nrecords\n");
+
+            var records = After(output, "records");
+            Assert.True(records.IndexOf("  wifi off", StringComparison.Ordinal) < records.IndexOf("  wifi on", StringComparison.Ordinal));
+        }
+
+        [Fact]
         public void AfterAReplyTheListShowsThatChatFirstAndTheUnreadMarkStaysAboveTheUnreadMessage()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1500\nsms +15550002222 Hey\nwait 1000\nitem conversation_items 1\nwait 1000\n"

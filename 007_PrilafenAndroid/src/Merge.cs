@@ -188,6 +188,7 @@ namespace Prilafen.Android
             // told the chat list that the groups changed, and the chat list leaves its selection.
             MergeArgs.Groups = null;
             Conversations.ScheduleUpdateSelections(Conversations.SelectionState.None);
+            Conversations.ConversationsAdapter.ScheduleUpdateConversations();
             Finish();
         }
 

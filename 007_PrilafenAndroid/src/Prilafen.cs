@@ -67,6 +67,11 @@ namespace Prilafen.Android
         /// </summary>
         private const int IntentOnboarding = 3738;
 
+        /// <summary>
+        /// Request code of the storage permission, without which the framework does not start.
+        /// </summary>
+        private const int IntentStoragePermission = 3740;
+
         private const int AttachmentRequestCodeFirst = 142;
         private const int AttachmentRequestCodeLast = 153;
 
@@ -301,7 +306,11 @@ namespace Prilafen.Android
             try
             {
                 if (!Permissions.HasStoragePermission(this))
+                {
+                    ActivityCompat.RequestPermissions(this, new[] { global::Android.Manifest.Permission.WriteExternalStorage,
+                        global::Android.Manifest.Permission.ReadExternalStorage }, IntentStoragePermission);
                     return;
+                }
 
                 var state = await PrilafenState.Fetch(this);
                 switch (state)
@@ -314,18 +323,19 @@ namespace Prilafen.Android
                         _tutorialInterrupted = false;
                         StartActivityForResult(tutorial, IntentTutorial);
                         break;
+                    // Settings closes at once, and a plug-in is not loaded yet, while the framework
+                    // is still starting.
                     case PrilafenState.State.OnboardingStart:
                     case PrilafenState.State.OnboardingNew:
-                        // Settings closes at once while the framework is still starting.
-                        if (Common.AndroidPlatform.Initialized)
-                            LaunchOnboarding();
-                        else
-                            Common.AndroidPlatform.WhenInitialized += LaunchOnboardingWhenInitialized;
-                        break;
-                    // A service installed before a restart has its settings opened now.
                     case PrilafenState.State.ServiceDelayedActivationAfterRestart:
                     case PrilafenState.State.LaunchServiceSettings:
-                        await LaunchServiceSettings();
+                        if (!Common.AndroidPlatform.Initialized)
+                            Common.AndroidPlatform.WhenInitialized += CheckStateWhenInitialized;
+                        else if (state == PrilafenState.State.OnboardingStart || state == PrilafenState.State.OnboardingNew)
+                            LaunchOnboarding();
+                        // A service installed before a restart has its settings opened now.
+                        else
+                            await LaunchServiceSettings();
                         break;
                     // Past the first run, the phone maker's battery savers are asked to spare the app.
                     default:
@@ -339,10 +349,21 @@ namespace Prilafen.Android
             }
         }
 
-        private void LaunchOnboardingWhenInitialized(object sender, EventArgs e)
+        private void CheckStateWhenInitialized(object sender, EventArgs e)
         {
-            Common.AndroidPlatform.WhenInitialized -= LaunchOnboardingWhenInitialized;
-            RunOnUiThread(LaunchOnboarding);
+            Common.AndroidPlatform.WhenInitialized -= CheckStateWhenInitialized;
+            RunOnUiThread(CheckState);
+        }
+
+        public override void OnRequestPermissionsResult(int requestCode, string[] permissions, Permission[] grantResults)
+        {
+            base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
+            if (requestCode != IntentStoragePermission || !Permissions.HasStoragePermission(this))
+                return;
+
+            // The application could not start the framework without it; the service does now.
+            MainService.Start(this);
+            CheckState();
         }
 
         private void LaunchOnboarding()
@@ -394,7 +415,7 @@ namespace Prilafen.Android
                 if (state == PrilafenState.State.TutorialLegalAndOnboarding)
                 {
                     await PrilafenState.Write(this, PrilafenState.State.OnboardingStart);
-                    LaunchOnboarding();
+                    CheckState();
                 }
                 else
                 {
@@ -609,11 +630,16 @@ namespace Prilafen.Android
                     }
                     return;
                 case NewChannel.IntentCreate:
-                    if (resultCode == Result.Ok)
+                    if (resultCode == Result.Ok && NewChannel.Result is NewChannel.ServiceContainer.Item channel)
                     {
                         // The conversation asks the picker's result for the channel's service.
-                        NewMessage.Result = (NewChannel.Result as NewChannel.ServiceContainer.Item)?.ChannelServiceId;
+                        NewMessage.Result = channel.ChannelServiceId;
                         ToggleNewMessage(NewMessageResultType.CreateChannel);
+                    }
+                    else if (resultCode == Result.Ok)
+                    {
+                        // An existing party was picked: both results hold its contact id.
+                        ToggleNewMessage(NewMessageResultType.Create);
                     }
                     return;
                 case NewMessage.IntentForward:

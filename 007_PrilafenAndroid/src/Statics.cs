@@ -125,7 +125,9 @@ namespace Prilafen.Android
 
                 var intent = new Intent(context, typeof(Prilafen));
                 intent.AddFlags(ActivityFlags.ClearTop);
-                intent.PutExtra(NotificationGroupIdExtra, group.ID);
+                // The chat that holds the message: a merged chat opens from it, and it is still
+                // there once the merged chat is split.
+                intent.PutExtra(NotificationGroupIdExtra, BubbleGroupManager.FindInner(last, group).ID);
                 // An action of its own keeps each conversation's pending intent apart.
                 intent.SetAction(NotificationGroupIdExtra + group.ID);
                 // The conversation's own channel, else its service's, else the global one.

@@ -206,7 +206,8 @@ namespace Prilafen.Tests
         public void TwoHeldConversationsAreMergedIntoOneRowThatALaterStartKeepsAndDisbandSplits()
         {
             var data = ReturningUser();
-            var merged = After(Start(data, "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\n"
+            // Merged under a search, the merged chat matches it.
+            var merged = After(Start(data, "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nmenu menu_search\ntype SearchView 555000\nhold conversation_items 0\nitem conversation_items 1\n"
                 + "tap conversationMerge\ntap MergeActionBarBottom\nwait 1000\n"), "tap MergeActionBarBottom");
             Assert.Equal(1, Rows(merged.Substring(merged.IndexOf("> wait", StringComparison.Ordinal))));
             Assert.DoesNotContain("#conversationCancel", merged);
@@ -220,6 +221,15 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #messageText \"Hello there\"", chat);
             Assert.Contains("TextView #messageText \"Hi\"", chat);
             Assert.Equal(2, Rows(output.Substring(output.LastIndexOf("> wait", StringComparison.Ordinal))));
+        }
+
+        [Fact]
+        public void TheNotificationOfAMessageToAMergedChatOpensTheChatThatHoldsItOnceSplit()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\n"
+                + "tap conversationMerge\ntap MergeActionBarBottom\nwait 1000\nsms +15550001111 Later\nwait 1000\nhold conversation_items 0\ntap conversationDisband\nwait 1000\nnotification\n");
+
+            Assert.Contains("#actionbar_title_conversation_title \"+15550001111\"", After(output, "notification"));
         }
 
         [Fact]

@@ -234,11 +234,11 @@ namespace Prilafen.Android
 				}
 				else
 				{
-					// Messages paged in before the ones the group holds are kept.
+					// Messages paged in before the ones the group holds are kept; a deleted one is not.
 					var held = group.ToList();
 					var heldIds = new HashSet<string>(held.Select(x => x.ID));
 					var oldest = held.Count == 0 ? long.MaxValue : held[0].Time;
-					var older = _messages.Where(x => !heldIds.Contains(x.ID) && x.Time <= oldest);
+					var older = _messages.Where(x => !x.Deleted && !heldIds.Contains(x.ID) && x.Time <= oldest);
 					_messages = older.Concat(held).ToList();
 				}
 

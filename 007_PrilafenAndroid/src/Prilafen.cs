@@ -477,6 +477,11 @@ namespace Prilafen.Android
                 // The list kept its rows while the chat was on screen; they follow its new order.
                 GetConversations()?.ConvosAdapter?.UpdateConversations();
             }
+            else if (changed)
+            {
+                // The chat skipped its updates while the list was on screen.
+                GetConversation()?.ConvoAdapter?.UpdateConversation();
+            }
 
             UpdateActionBar();
             PersistActionBarColor();
@@ -619,7 +624,9 @@ namespace Prilafen.Android
                 case NewMessage.IntentCreate:
                     if (resultCode == Result.Ok)
                     {
-                        ToggleNewMessage(NewMessageResultType.Create);
+                        // The new-message screen keeps a new channel only while picking its members.
+                        ToggleNewMessage(NewChannel.Result is NewChannel.ServiceContainer.Item
+                            ? NewMessageResultType.CreateChannel : NewMessageResultType.Create);
                     }
                     else if (resultCode == NewMessage.LaunchNewChannel)
                     {
@@ -632,9 +639,11 @@ namespace Prilafen.Android
                 case NewChannel.IntentCreate:
                     if (resultCode == Result.Ok && NewChannel.Result is NewChannel.ServiceContainer.Item channel)
                     {
-                        // The conversation asks the picker's result for the channel's service.
-                        NewMessage.Result = channel.ChannelServiceId;
-                        ToggleNewMessage(NewMessageResultType.CreateChannel);
+                        // The channel's members are picked next, on the channel's service.
+                        var members = new Intent(this, typeof(NewMessage));
+                        members.PutExtra("StartChannel", true);
+                        members.PutExtra("ServiceId", channel.ChannelServiceId);
+                        StartActivityForResult(members, NewMessage.IntentCreate);
                     }
                     else if (resultCode == Result.Ok)
                     {

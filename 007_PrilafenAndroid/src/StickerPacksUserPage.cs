@@ -24,6 +24,8 @@ namespace Prilafen.Android
         const string TAG = "[StickerPacksUserPage]";
 
         private readonly List<StickerPack> _stickerPacks = new List<StickerPack>();
+        // Archived packs too: the saved order holds them.
+        private List<StickerPack> _allStickerPacks = new List<StickerPack>();
         private ListView _list;
         private TextView _empty;
         private UserStickerPacksAdapter _adapter;
@@ -103,8 +105,9 @@ namespace Prilafen.Android
 
         private void ShowStickerPacks(List<StickerPack> packs)
         {
+            _allStickerPacks = packs;
             _stickerPacks.Clear();
-            _stickerPacks.AddRange(packs);
+            _stickerPacks.AddRange(packs.Where(x => !x.Archived));
             _adapter.NotifyDataSetChanged();
             _empty.Visibility = _stickerPacks.Any() ? ViewStates.Gone : ViewStates.Visible;
         }
@@ -123,7 +126,7 @@ namespace Prilafen.Android
             {
                 builder.SetNeutralButton(Resource.String.sticker_packs_user_move_up, (s, e) =>
                 {
-                    StickerManager.SetStickerPackOrder(stickerPack, position - 1);
+                    StickerManager.SetStickerPackOrder(stickerPack, _allStickerPacks.IndexOf(_stickerPacks[position - 1]));
                     LoadStickerPacks();
                 });
             }

@@ -52,6 +52,7 @@ namespace Prilafen.Android.Common
                 if (child.Visibility == ViewStates.Gone)
                     continue;
 
+                MeasureChild(child, widthMeasureSpec, heightMeasureSpec);
                 var childWidth = ChildWidth(child);
                 var childHeight = ChildHeight(child);
 

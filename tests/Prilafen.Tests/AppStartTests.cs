@@ -160,6 +160,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AChatSwipedBackToShowsWhatCameAndWasSentWhileTheListWasOnScreen()
+        {
+            var output = Start(ReturningUser(), Reply + "back\nsms +15550001111 Later\nsent\nwait 1000\npage prilafen_pager 1\nwait 1000\n");
+
+            var chat = After(output, "page prilafen_pager 1");
+            Assert.Contains("TextView #messageText \"Later\"", chat);
+            Assert.DoesNotContain("Conversation message status sending", chat);
+        }
+
+        [Fact]
         public void AfterAReplyTheListShowsThatChatFirstAndTheUnreadMarkStaysAboveTheUnreadMessage()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1500\nsms +15550002222 Hey\nwait 1000\nitem conversation_items 1\nwait 1000\n"

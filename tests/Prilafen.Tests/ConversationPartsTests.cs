@@ -114,6 +114,18 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void ADeletedFirstMessageLeavesNoHiddenRowAndTheNextShowsTheSendersPhoto()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550006666 first\nsms +15550006666 second\nwait 1000\nitem conversation_items 0\nwait 1000\n"
+                + "hold conversation_list 2\nmenu Conversation delete\ndialog ok\n");
+
+            var chat = After(output, "dialog ok");
+            Assert.DoesNotContain("\"first\"", chat);
+            Assert.DoesNotContain("#unreadMessages", chat);
+            Assert.True(chat.IndexOf("ImageView #messageImage", StringComparison.Ordinal) < chat.IndexOf("\"second\"", StringComparison.Ordinal));
+        }
+
+        [Fact]
         public void ABubblesSenderShowsTheContactsCardWithItsActions()
         {
             var output = Start(ReturningUser(), "contact Ann +15550001111\n" + Mms + Chat + "tap messageImage\nwait 1000\nhold PrimaryAction\ntap PrimaryAction\nrecords\n"

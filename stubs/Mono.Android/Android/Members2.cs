@@ -137,6 +137,8 @@ namespace Android.Views
 		public virtual void RequestDisallowInterceptTouchEvent (bool disallowIntercept) { DisallowInterceptTouchEvent = disallowIntercept; if (Parent != null) Parent.RequestDisallowInterceptTouchEvent (disallowIntercept); }
 		internal bool DisallowInterceptTouchEvent { get; private set; }
 
+		protected virtual void MeasureChild (View child, int parentWidthMeasureSpec, int parentHeightMeasureSpec) { MeasureChildWithMargins (child, parentWidthMeasureSpec, 0, parentHeightMeasureSpec, 0); }
+
 		protected virtual void MeasureChildWithMargins (View child, int parentWidthMeasureSpec, int widthUsed, int parentHeightMeasureSpec, int heightUsed)
 		{
 			var lp = child.LayoutParameters as MarginLayoutParams;

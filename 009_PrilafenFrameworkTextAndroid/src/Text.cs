@@ -535,14 +535,8 @@ namespace Prilafen.Framework.Text.Android
 
 		public void GetContactPhoto(Contact contact, bool preview, Action<PrilafenThumbnail> result)
 		{
-			var partyContact = contact as TextPartyContact;
-			if (partyContact != null)
-			{
-				result(null);
-				return;
-			}
-
-			result(GetContactThumbnail(contact as TextContact));
+			// The pickers blank the picture once this returns, until the answer comes.
+			Task.Factory.StartNew(() => result(contact is TextPartyContact ? null : GetContactThumbnail(contact as TextContact)));
 		}
 
 		public void FetchBubbleGroup(Contact.ID[] contactIds, Action<BubbleGroup> result)

@@ -31,8 +31,9 @@ namespace Prilafen.Framework.Text.Android
 				if (!ids.Any())
 					continue;
 
-				var contact = new TextContact(phoneBookContact.FirstName, phoneBookContact.LastName, phoneBookContact.Thumbnail,
-					phoneBookContact.ContactId, ids);
+				// The phone's own number (the "You" entry) has "-1" for a photo.
+				var contact = new TextContact(phoneBookContact.FirstName, phoneBookContact.LastName,
+					phoneBookContact.Thumbnail == "-1" ? null : phoneBookContact.Thumbnail, phoneBookContact.ContactId, ids);
 
 				contacts.Add(contact);
 			}

@@ -5,6 +5,7 @@ using Android.OS;
 using Android.Support.V7.App;
 using Android.Views;
 using Android.Widget;
+using Prilafen.Android.Common;
 using Prilafen.Framework;
 using Service = Prilafen.Framework.Service;
 
@@ -12,7 +13,7 @@ namespace Prilafen.Android
 {
     /// <summary>
     /// "Personalize" for one service (extra "guid"): its colour, the bubble colours and the
-    /// background its conversations start from. Every change is written into the service's
+    /// background its conversations start from, and from Android O its notification channel. Every change is written into the service's
     /// UserSettings and announced through ServiceEvents.ServiceUserSettingsChanged.
     /// </summary>
     [Activity(Label = "@string/service_user_settings_title", Theme = "@style/Prilafen.DarkActionBar.Light", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation)]
@@ -21,6 +22,7 @@ namespace Prilafen.Android
         private const int RowServiceColor = 0;
         private const int RowBubbleColors = 1;
         private const int RowBackground = 2;
+        private const int RowNotifications = 3;
 
         private Service _service;
         private ListView _list;
@@ -45,12 +47,15 @@ namespace Prilafen.Android
             }
 
             _list = FindViewById<ListView>(Resource.Id.ServiceUserSettingsList);
-            _list.Adapter = new ArrayAdapter<string>(this, global::Android.Resource.Layout.SimpleListItem1, new List<string>
+            var rows = new List<string>
             {
                 Resources.GetString(Resource.String.service_user_settings_service_color),
                 Resources.GetString(Resource.String.service_user_settings_bubble_colors),
                 Resources.GetString(Resource.String.service_user_settings_service_background),
-            });
+            };
+            if (PrilafenNotificationChannel.MustUseChannels())
+                rows.Add(Resources.GetString(Resource.String.service_user_settings_notification_customize_enable_title));
+            _list.Adapter = new ArrayAdapter<string>(this, global::Android.Resource.Layout.SimpleListItem1, rows);
             _list.ItemClick += (sender, e) =>
             {
                 switch (e.Position)
@@ -63,6 +68,11 @@ namespace Prilafen.Android
                         break;
                     case RowBackground:
                         ChooseBackground();
+                        break;
+                    // The service's channel, which its conversations without one of their own use.
+                    case RowNotifications:
+                        PrilafenNotificationChannel.OpenChannelSettings(this,
+                            PrilafenNotificationChannel.GetServiceChannelProperties(this, _service.Information.ServiceName));
                         break;
                 }
             };

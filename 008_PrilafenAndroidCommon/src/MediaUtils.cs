@@ -36,9 +36,9 @@ namespace Prilafen.Android.Common
 		private static Dictionary<string, List<string>> _extensionToMimeTypes =
 			new Dictionary<string, List<string>>
 			{
-				{ ".mp3", new List<string> { "audio/mp3", "audio/mpa", "audio/mpa-robust" } },
+				{ ".mp3", new List<string> { "audio/mp3", "audio/mpeg", "audio/mpa", "audio/mpa-robust" } },
 				{ ".aac", new List<string> { "audio/aac", "audio/aacp" } },
-				{ ".m4a", new List<string> { "audio/mp4", "audio/m4a", "audio/mpeg4-generic", "audio/mpeg", "audio/mp4a-latm" } },
+				{ ".m4a", new List<string> { "audio/mp4", "audio/m4a", "audio/mpeg4-generic", "audio/mp4a-latm" } },
 				{ ".wav", new List<string> { "audio/vnd.wave", "audio/wav", "audio/wave", "audio/x-wav" } },
 				{ ".amr", new List<string> { "audio/amr" } },
 				{ ".opus", new List<string> { "audio/ogg", "audio/opus" } },

@@ -137,11 +137,11 @@ namespace Prilafen.Framework.Text.Android
 
 		/// <summary>
 		/// Voice messages are recorded as MMS takes them: narrow-band AMR. Audio files go in the
-		/// formats MMS carries.
+		/// formats MMS carries (extensions as the MIME table of the common library names them).
 		/// </summary>
 		public override AudioParameters AudioParameters
 		{
-			get { return new AudioParameters(AudioParameters.RecordType.Amr, -1, -1, "3gp", "amr", "m4a", "mp3", "aac", "wav"); }
+			get { return new AudioParameters(AudioParameters.RecordType.Amr, -1, -1, ".3gp", ".amr", ".m4a", ".mp3", ".aac", ".wav"); }
 		}
 
 		/// <summary>
@@ -149,7 +149,7 @@ namespace Prilafen.Framework.Text.Android
 		/// </summary>
 		public override VideoParameters VideoParameters
 		{
-			get { return new VideoParameters(-1, -1, "mp4", "3gp"); }
+			get { return new VideoParameters(-1, -1, ".mp4", ".3gp"); }
 		}
 
 		#region Sending and receiving

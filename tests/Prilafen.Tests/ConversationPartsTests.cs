@@ -61,7 +61,7 @@ namespace Prilafen.Tests
             refused = refused.Substring(0, refused.IndexOf("> tap", StringComparison.Ordinal));
             Assert.DoesNotContain("#conversation_preview_attach", refused);
             Assert.Contains("  toast: Unable to make new file", After(output, "records"));
-            Assert.Contains("MMS to +15550001111 through the phone's MMS service: audio/mp4", After(output, "records"));
+            Assert.Contains("MMS to +15550001111 through the phone's MMS service: audio/mpeg", After(output, "records"));
         }
 
         [Fact]

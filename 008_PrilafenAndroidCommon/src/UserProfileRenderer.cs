@@ -265,8 +265,9 @@ namespace Prilafen.Android.Common
 					}
 				};
 
-				SetThumbnailOptions();
 				SetTitle();
+				// The default picture is drawn from the title.
+				SetThumbnail();
 				SetSubtitle();
 				SetTitleSubtitleBackground();
 				SetStatusIsVisible();

@@ -13,8 +13,9 @@ namespace Prilafen.Android
 {
     /// <summary>
     /// "Personalize" for one service (extra "guid"): its colour, the bubble colours and the
-    /// background its conversations start from, and from Android O its notification channel. Every change is written into the service's
-    /// UserSettings and announced through ServiceEvents.ServiceUserSettingsChanged.
+    /// background its conversations start from, and from Android O its notification channel.
+    /// Every change is written into the service's UserSettings and announced through
+    /// ServiceEvents.ServiceUserSettingsChanged.
     /// </summary>
     [Activity(Label = "@string/service_user_settings_title", Theme = "@style/Prilafen.DarkActionBar.Light", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation)]
     public class ServiceUserSettings : AppCompatActivity

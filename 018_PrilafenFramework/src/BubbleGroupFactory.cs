@@ -206,13 +206,14 @@ namespace Prilafen.Framework
                 return;
 
             var unified = group as UnifiedBubbleGroup;
-            foreach (var inner in BubbleGroupManager.GetInner(group))
+            // Under the lock receiving takes, so a message that comes meanwhile is not dropped.
+            lock (BubbleManager._groupLock)
             {
-                if (!inner.PartiallyLoaded)
-                    continue;
-
-                lock (BubbleManager._groupLock)
+                foreach (var inner in BubbleGroupManager.GetInner(group))
                 {
+                    if (!inner.PartiallyLoaded)
+                        continue;
+
                     var held = inner.Snapshot();
                     var kept = BubbleGroupDatabase.LoadBubbles(inner, -1);
                     // Messages already held stay the same objects: transfers and the player run
@@ -224,10 +225,7 @@ namespace Prilafen.Framework
                     if (inner.Unified != null && inner.Unified != unified)
                         inner.Unified.Refill();
                 }
-            }
 
-            lock (BubbleManager._groupLock)
-            {
                 if (unified != null)
                     unified.Refill();
                 else

@@ -479,8 +479,17 @@ namespace Prilafen.Android
             }
             else if (changed)
             {
-                // The chat skipped its updates while the list was on screen.
-                GetConversation()?.ConvoAdapter?.UpdateConversation();
+                // The chat skipped its updates while the list was on screen; shown now, what came
+                // meanwhile is read.
+                var adapter = GetConversation()?.ConvoAdapter;
+                var group = Statics.ActiveVisualBubbleGroup;
+                if (adapter != null && group != null && BubbleGroupSettingsManager.GetUnread(BubbleGroupManager.GetUnifiedIfPossible(group)))
+                {
+                    adapter.Swap(group, true, true);
+                    Task.Factory.StartNew(() => Statics.RemoveNotificationLines(ApplicationContext, group));
+                }
+                else
+                    adapter?.UpdateConversation();
             }
 
             UpdateActionBar();

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using Xunit;
 
 namespace Prilafen.Tests
@@ -160,13 +161,14 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void AChatSwipedBackToShowsWhatCameAndWasSentWhileTheListWasOnScreen()
+        public void AChatSwipedBackToShowsWhatCameAndWasSentWhileTheListWasOnScreenAndReadsIt()
         {
-            var output = Start(ReturningUser(), Reply + "back\nsms +15550001111 Later\nsent\nwait 1000\npage prilafen_pager 1\nwait 1000\n");
+            var output = Start(ReturningUser(), Reply + "back\nsms +15550001111 Later\nsent\nwait 1000\npage prilafen_pager 1\nwait 1000\nrecords\n");
 
             var chat = After(output, "page prilafen_pager 1");
             Assert.Contains("TextView #messageText \"Later\"", chat);
             Assert.DoesNotContain("Conversation message status sending", chat);
+            Assert.EndsWith("cancelled", After(output, "records").Split('\n').Last(x => x.StartsWith("  notification")).Trim());
         }
 
         [Fact]

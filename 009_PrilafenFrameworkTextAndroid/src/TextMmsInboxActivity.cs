@@ -366,10 +366,11 @@ namespace Prilafen.Framework.Text.Android
             // while Activity is null, as set by OnDestroy.
             public static async void Process(MmsInboxHolder failedMms)
             {
-                if (Activity == null) return;
+                var activity = Activity;
+                if (activity == null) return;
 
                 IEnumerable<MmsHandler.MmsDownloadReceipt> receipts =
-                    (await MmsHandler.ProcessManual(new[] { failedMms.Mms }, Activity.ApplicationContext))
+                    (await MmsHandler.ProcessManual(new[] { failedMms.Mms }, activity.ApplicationContext))
                     .OfType<MmsHandler.MmsDownloadReceipt>();
 
                 // The receipt for this message is picked by matching the checksum of its decoded
@@ -380,10 +381,13 @@ namespace Prilafen.Framework.Text.Android
 
                 failedMms.Downloading = false;
 
-                // When the screen is gone there is no adapter or UI thread to use, so the item is
-                // removed straight from the store and the shared list.
+                // When the screen is gone there is no adapter or UI thread to use, so a downloaded
+                // item is removed straight from the store and the shared list.
                 if (_isDestroyed)
-                    RemoveMmsFromInboxWhenActivityDestroyed(failedMms, Activity);
+                {
+                    if (result != null && result.Success)
+                        RemoveMmsFromInboxWhenActivityDestroyed(failedMms, activity);
+                }
                 else
                 {
                     try

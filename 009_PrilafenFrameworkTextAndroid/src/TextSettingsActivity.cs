@@ -243,9 +243,7 @@ namespace Prilafen.Framework.Text.Android
 				if (e.Position > _organizedApns.Count - 1 || e.Position < 0)
 					return;
 
-				// The entry is matched by carrier name, so two APNs with the same name resolve to
-				// the first one.
-				var organizedApn = _organizedApns.FirstOrDefault (apn => apn.Carrier == _spinnerArrayAdapter.GetItem (e.Position));
+				var organizedApn = _organizedApns [e.Position];
 				if (organizedApn == null)
 					return;
 				

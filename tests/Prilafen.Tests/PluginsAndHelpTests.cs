@@ -43,6 +43,17 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void OfTwoAccessPointsWithOneNameTheOnePickedIsSaved()
+        {
+            var data = AppStartTests.ReturningUser();
+            const string add = "tap NewAPNNameClick\ntype EditText Dup\ndialog ok\ntap NewAPNMMSCClick\ntype EditText http://{0}.example/mms\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\n";
+            AppStartTests.Start(data, Start + "settings Text\nwait 500\nitem TextSettingsSelectedAPN 2\n" + string.Format(add, "first")
+                + "item TextSettingsSelectedAPN 3\n" + string.Format(add, "second") + "back\nwait 1000\n");
+
+            Assert.Contains("<Mmsc>http://second.example/mms</Mmsc>", File.ReadAllText(Path.Combine(data, "files", "settings", "Text.xml")));
+        }
+
+        [Fact]
         public void NoMmsChosenInTheSmsSettingsIsStillChosenWhenTheyOpenAgain()
         {
             var data = AppStartTests.ReturningUser();

@@ -490,6 +490,9 @@ namespace Prilafen.Android
                 }
                 else
                     adapter?.UpdateConversation();
+
+                if (group != null && Statics.Settings != null && Statics.Settings.AutoKeyboard)
+                    GetConversation()?.RequestMessageFocus();
             }
 
             UpdateActionBar();

@@ -1822,13 +1822,13 @@ namespace Prilafen.Android
                     }
                 }
 
-                // Only files this call created are unregistered. Forwarded and pre-existing files
+                // Only files this call created are deleted. Forwarded and pre-existing files
                 // are left as they are. Tuples are removed by value equality.
                 foreach (var item in toRemove)
                 {
                     if(item.Item2)
                     {
-                        MediaShareDeletes.Remove(new[] { item.Item1 });
+                        MediaShareDeletes.Remove(new[] { item.Item1 }, true);
                     }
                     paths.Remove(item);
                 }

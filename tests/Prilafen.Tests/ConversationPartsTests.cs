@@ -49,18 +49,20 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void TheAudioTileSendsAnMp3AndRefusesAFormatMmsDoesNotCarry()
+        public void TheAudioTileSendsAnMp3AndRefusesAFormatMmsDoesNotCarryLeavingNoCopy()
         {
+            var data = ReturningUser();
             var audio = Path.Combine(Path.GetTempPath(), "prilafen-audio-" + Guid.NewGuid().ToString("N"));
             File.WriteAllBytes(audio + ".mp3", new byte[2048]);
             File.WriteAllBytes(audio + ".opus", new byte[2048]);
-            var output = Start(ReturningUser(), Mms + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 5\npick " + audio + ".opus\nwait 1000\n"
+            var output = Start(data, Mms + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 5\npick " + audio + ".opus\nwait 1000\n"
                 + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 5\npick " + audio + ".mp3\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
 
             var refused = After(output, "pick");
             refused = refused.Substring(0, refused.IndexOf("> tap", StringComparison.Ordinal));
             Assert.DoesNotContain("#conversation_preview_attach", refused);
             Assert.Contains("  toast: Unable to make new file", After(output, "records"));
+            Assert.Empty(Directory.GetFiles(data, "*.opus", SearchOption.AllDirectories));
             Assert.Contains("MMS to +15550001111 through the phone's MMS service: audio/mpeg", After(output, "records"));
         }
 

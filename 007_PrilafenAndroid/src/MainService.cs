@@ -172,6 +172,8 @@ namespace Prilafen.Android
                 // no longer held by anything.
                 await MediaShareDeletes.RemoveAll();
 
+                // The store's channel, as the add-service screen's switch last saved it.
+                Plugin.Production = !Statics.Settings.PluginAlphaChannel;
                 try
                 {
                     Plugin.LoadPlugins(context);

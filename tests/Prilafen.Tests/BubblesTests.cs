@@ -40,20 +40,28 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public async Task SendToStoppedServiceIsQueuedUntilItStarts()
+        public async Task SendToStoppedServiceIsQueuedUntilItStartsAndGoesBeforeWhatIsWrittenThen()
         {
             var service = (QueueingService)ServiceManager.GetByName("Test Queueing");
             ServiceManager.Register(service);
             var bubble = new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Outgoing, "+15550102", null, false, service, "Later");
+            var second = new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Outgoing, "+15550102", null, false, service, "Later too");
 
             Assert.True(await BubbleManager.Send(bubble));
+            await BubbleManager.Send(second);
             Assert.Equal(Bubble.BubbleStatus.Queued, bubble.Status);
             Assert.Empty(service.Sent);
 
+            // The first queued message is still with the service when the next is written.
+            service.FirstSend.Reset();
             await ServiceManager.Start(service);
+            Assert.True(await WaitFor(() => bubble.Status == Bubble.BubbleStatus.InProgress));
+            var next = new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Outgoing, "+15550102", null, false, service, "Next");
+            await BubbleManager.Send(next);
+            service.FirstSend.Set();
 
-            Assert.True(await WaitFor(() => bubble.Status == Bubble.BubbleStatus.Sent));
-            Assert.Contains(bubble, service.Sent);
+            Assert.True(await WaitFor(() => next.Status == Bubble.BubbleStatus.Sent));
+            Assert.Equal(new Bubble[] { bubble, second, next }, service.Sent);
         }
 
         [Fact]
@@ -243,5 +251,14 @@ namespace Prilafen.Tests
     [ServiceInfo("Test Queueing", false, false, false, false, true, typeof(PrilafenSettings), ServiceInfo.ProcedureType.ConnectAuthenticate, new[] { typeof(VisualBubble) })]
     public class QueueingService : RecordingService
     {
+        public readonly ManualResetEventSlim FirstSend = new ManualResetEventSlim(true);
+        private int _sends;
+
+        public override void SendBubble(Bubble b)
+        {
+            if (Interlocked.Increment(ref _sends) == 1)
+                FirstSend.Wait();
+            base.SendBubble(b);
+        }
     }
 }

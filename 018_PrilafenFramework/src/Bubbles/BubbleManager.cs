@@ -79,11 +79,15 @@ namespace Prilafen.Framework.Bubbles
                 return Task.FromResult(false);
             }
 
-            if (!ServiceManager.IsRunning(visual.Service))
+            // Behind messages still queued, a message waits its turn.
+            var running = ServiceManager.IsRunning(visual.Service);
+            if (!running || BubbleQueueManager.HasQueued(visual.Service))
             {
                 SetStatus(group, visual, Bubble.BubbleStatus.Queued);
                 BubbleQueueManager.Enqueue(group, visual);
                 BubbleGroupEvents.RaiseRefreshed(group);
+                if (running)
+                    BubbleQueueManager.Send(new[] { visual.Service.Information.ServiceName });
                 return Task.FromResult(true);
             }
 

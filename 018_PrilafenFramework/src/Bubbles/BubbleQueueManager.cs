@@ -92,6 +92,12 @@ namespace Prilafen.Framework.Bubbles
             }
         }
 
+        internal static bool HasQueued(Service service)
+        {
+            return BubbleGroupDatabase.Run(connection =>
+                connection.ExecuteScalar<int>("SELECT COUNT(*) FROM Queue WHERE ServiceName = ?", service.Information.ServiceName)) > 0;
+        }
+
         internal static void Enqueue(BubbleGroup group, VisualBubble bubble)
         {
             var row = new QueueRow { ServiceName = bubble.Service.Information.ServiceName, GroupId = group.ID, BubbleId = bubble.ID };

@@ -58,9 +58,12 @@ namespace Prilafen.Framework
             foreach (var service in ServiceManager.RunningNoUnified.Where(x => x.Information != null && x.Information.UsesPhoneBook))
             {
                 ServiceEvents.RaiseContactsUpdated(service);
-                // Its conversations' names come from the phone book.
+                // Its conversations' names and photos come from the phone book.
                 foreach (var group in BubbleGroupManager.DisplayNonUnifiedImmutable.Where(x => x.Service == service))
+                {
                     BubbleGroupUpdater.Update(group);
+                    BubbleGroupUpdater.UpdatePhoto(group, _ => BubbleGroupEvents.RaiseRefreshed(group));
+                }
             }
         }
 

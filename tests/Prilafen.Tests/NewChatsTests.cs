@@ -48,10 +48,11 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void AContactAddedWhileTheAppRunsIsListedAndNamesItsChatOnceTheAppWasInTheBackground()
+        public void AContactAddedWhileTheAppRunsIsListedAndNamesItsChatAndGivesItsPhotoOnceTheAppWasInTheBackground()
         {
             const string Picker = "item FabMenu 0\nitem FabMenu 2\nwait 1500\n";
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550003333 Hi\n" + Picker + "back\ncontact Alice +15550003333\n" + Picker
+            var data = AppStartTests.ReturningUser();
+            var output = AppStartTests.Start(data, "wait 1000\nsms +15550003333 Hi\n" + Picker + "back\ncontact Alice +15550003333 " + AppStartTests.PictureFile() + "\n" + Picker
                 + "back\nback\nwait 2000\nopen Prilafen\nwait 1000\n" + Picker);
 
             // The phone book read for the first picker is kept until the app leaves the screen.
@@ -60,6 +61,8 @@ namespace Prilafen.Tests
             var back = AppStartTests.After(output, "open Prilafen");
             Assert.Contains("TextView #conversationName \"Alice\"", back.Substring(0, back.IndexOf("> item", StringComparison.Ordinal)));
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Alice\"", back);
+            using (var groups = new SQLite.SQLiteConnection(Path.Combine(data, "files", "database", "BubbleGroups.db")))
+                Assert.NotEmpty(groups.ExecuteScalar<string>("SELECT PhotoLocation FROM Groups") ?? "");
         }
 
         [Fact]

@@ -141,6 +141,8 @@ namespace Prilafen.Android
                         // Close the open conversation first, so it does not keep showing a group
                         // that is about to stop existing.
                         Conversation.Fetch(Prilafen).RemoveConversationIfActive(bubbleGroupOriginal);
+                        // Its notification goes with it: nothing could take it off afterwards.
+                        Statics.RemoveNotificationLines(Prilafen.ApplicationContext, unified);
                         BubbleGroupFactory.DeleteUnified(unified, false);
                     }
                 }

@@ -236,12 +236,14 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void TheNotificationOfAMessageToAMergedChatOpensTheChatThatHoldsItOnceSplit()
+        public void TheNotificationOfAMessageToAMergedChatGoesWhenTheChatIsSplit()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\n"
-                + "tap conversationMerge\ntap MergeActionBarBottom\nwait 1000\nsms +15550001111 Later\nwait 1000\nhold conversation_items 0\ntap conversationDisband\nwait 1000\nnotification\n");
+                + "tap conversationMerge\ntap MergeActionBarBottom\nwait 1000\nsms +15550001111 Later\nwait 1000\nhold conversation_items 0\ntap conversationDisband\nwait 1000\nrecords\n");
 
-            Assert.Contains("#actionbar_title_conversation_title \"+15550001111\"", After(output, "notification"));
+            var records = After(output, "records");
+            var later = records.Split('\n').Last(x => x.StartsWith("  notification") && x.Contains("Later"));
+            Assert.True(records.LastIndexOf(later.Split(':')[0] + " cancelled", StringComparison.Ordinal) > records.IndexOf(later, StringComparison.Ordinal));
         }
 
         [Fact]

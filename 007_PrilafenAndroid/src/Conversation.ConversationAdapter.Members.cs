@@ -265,7 +265,7 @@ namespace Prilafen.Android
 					bubble.NeedsPhoto = bubble.Direction == Bubble.BubbleDirection.Incoming &&
 						(previous == null || previous.Direction != bubble.Direction ||
 						 previous.ParticipantAddress != bubble.ParticipantAddress ||
-						 previous is PartyInformationBubble || previous is SoloInformationBubble);
+						 previous is PartyInformationBubble || previous is SoloInformationBubble || previous is NewBubble);
 					previous = bubble;
 				}
 			}
@@ -342,7 +342,7 @@ namespace Prilafen.Android
 				{
 					var bubble = _messages[i];
 					var day = Time.Epoch.AddSeconds(bubble.Time).ToLocalTime().Date;
-					if (lastDay != day)
+					if (lastDay != day && !(bubble is NewBubble))
 					{
 						_bubbles.Add(new NewDay(bubble.Time, bubble.Party));
 						lastDay = day;

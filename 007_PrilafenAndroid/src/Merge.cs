@@ -187,6 +187,9 @@ namespace Prilafen.Android
             // The groups are handed over once; a later merge sets its own. The factory has already
             // told the chat list that the groups changed, and the chat list leaves its selection.
             MergeArgs.Groups = null;
+            // A chat open behind the list is now part of the merged one.
+            foreach (var group in _groups)
+                Conversation.ScheduleRemoveConversationIfActive(group);
             Conversations.ScheduleUpdateSelections(Conversations.SelectionState.None);
             Conversations.ConversationsAdapter.ScheduleUpdateConversations();
             Finish();

@@ -236,6 +236,15 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AChatOpenBehindTheListIsClosedWhenItIsMerged()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nitem conversation_items 0\nback\n"
+                + "hold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\ntap MergeActionBarBottom\nwait 1000\npage prilafen_pager 1\n");
+
+            Assert.DoesNotContain("#messageText", After(output, "page prilafen_pager 1"));
+        }
+
+        [Fact]
         public void TheNotificationOfAMessageToAMergedChatGoesWhenTheChatIsSplit()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\n"

@@ -48,6 +48,15 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TheFirstMessageInAChatStartedFromNewMessageShowsItsSendersPhoto()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\n"
+                + "item FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\nsms +15550003333 First reply\nwait 1000\n");
+
+            Assert.Contains("ImageView #messageImage", AppStartTests.After(output, "sms"));
+        }
+
+        [Fact]
         public void AContactAddedWhileTheAppRunsIsListedAndNamesItsChatAndGivesItsPhotoOnceTheAppWasInTheBackground()
         {
             const string Picker = "item FabMenu 0\nitem FabMenu 2\nwait 1500\n";

@@ -221,9 +221,11 @@ namespace Prilafen.Android
             MainService.Start(this);
             Gcm.Register(this);
 
-            // The services' states change the banners (and the framework may still be starting).
+            // The services' states and a lost connection change the banners (and the framework may
+            // still be starting).
             Common.AndroidPlatform.WhenInitialized += OnFrameworkStateChanged;
             Common.AndroidPlatform.WhenServicesInitiallyStarted += OnFrameworkStateChanged;
+            ConnectivityReceiver.InternetLost += OnFrameworkStateChanged;
             CheckWarningToasts();
         }
 
@@ -268,6 +270,7 @@ namespace Prilafen.Android
         {
             Common.AndroidPlatform.WhenInitialized -= OnFrameworkStateChanged;
             Common.AndroidPlatform.WhenServicesInitiallyStarted -= OnFrameworkStateChanged;
+            ConnectivityReceiver.InternetLost -= OnFrameworkStateChanged;
 
             foreach (var warningToast in _warningToasts)
             {

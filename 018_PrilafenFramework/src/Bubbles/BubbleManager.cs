@@ -8,9 +8,9 @@ namespace Prilafen.Framework.Bubbles
     /// Sends the user's messages through their conversation's service and takes in what the
     /// services receive (Service.EventBubble). A message lands in the conversation of its
     /// service and address, which is made when there is none, and is kept in the framework's
-    /// database. A message for a service that isn't running waits in BubbleQueueManager's queue
-    /// (Queued) and goes out when the service starts; one the service fails to send is marked
-    /// Failed.
+    /// database. A message for a service that isn't running, or that still sends earlier queued
+    /// ones, waits in BubbleQueueManager's queue (Queued) and goes out after them; one the
+    /// service fails to send is marked Failed.
     /// </summary>
     public static class BubbleManager
     {
@@ -26,7 +26,7 @@ namespace Prilafen.Framework.Bubbles
         /// <summary>
         /// Sends a message: it lands in its conversation (resend: it is there already, e.g. a
         /// failed one sent again) and goes to the service, or waits in the queue while the
-        /// service isn't running. True when the service took it or it was queued; false when it
+        /// service isn't running or has queued messages still to send. True when the service took it or it was queued; false when it
         /// failed (also when the service doesn't handle such messages). A NewBubble makes its
         /// conversation and goes to the service only when the service handles it. A bubble that
         /// isn't a message (typing, presence, …) goes to the service only while it runs.

@@ -484,7 +484,8 @@ namespace Prilafen.Android
             {
                 // The chat skipped its updates while the list was on screen; shown now, what came
                 // meanwhile is read.
-                var adapter = GetConversation()?.ConvoAdapter;
+                var conversation = GetConversation();
+                var adapter = conversation?.ConvoAdapter;
                 var group = Statics.ActiveVisualBubbleGroup;
                 if (adapter != null && group != null && BubbleGroupSettingsManager.GetUnread(BubbleGroupManager.GetUnifiedIfPossible(group)))
                 {
@@ -495,7 +496,7 @@ namespace Prilafen.Android
                     adapter?.UpdateConversation();
 
                 if (group != null && Statics.Settings != null && Statics.Settings.AutoKeyboard)
-                    GetConversation()?.RequestMessageFocus();
+                    conversation?.RequestMessageFocus();
             }
 
             UpdateActionBar();

@@ -125,8 +125,7 @@ namespace Prilafen.Android
 
                 var intent = new Intent(context, typeof(Prilafen));
                 intent.AddFlags(ActivityFlags.ClearTop);
-                // The chat that holds the message: a merged chat opens from it, and it is still
-                // there once the merged chat is split.
+                // The chat that holds the message; the main screen opens its merged chat from it.
                 intent.PutExtra(NotificationGroupIdExtra, BubbleGroupManager.FindInner(last, group).ID);
                 // An action of its own keeps each conversation's pending intent apart.
                 intent.SetAction(NotificationGroupIdExtra + group.ID);

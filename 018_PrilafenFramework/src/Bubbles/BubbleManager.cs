@@ -26,10 +26,11 @@ namespace Prilafen.Framework.Bubbles
         /// <summary>
         /// Sends a message: it lands in its conversation (resend: it is there already, e.g. a
         /// failed one sent again) and goes to the service, or waits in the queue while the
-        /// service isn't running or has queued messages still to send. True when the service took it or it was queued; false when it
-        /// failed (also when the service doesn't handle such messages). A NewBubble makes its
-        /// conversation and goes to the service only when the service handles it. A bubble that
-        /// isn't a message (typing, presence, …) goes to the service only while it runs.
+        /// service isn't running or has queued messages still to send. True when the service
+        /// took it or it was queued; false when it failed (also when the service doesn't handle
+        /// such messages). A NewBubble makes its conversation and goes to the service only when
+        /// the service handles it. A bubble that isn't a message (typing, presence, …) goes to
+        /// the service only while it runs.
         /// </summary>
         public static Task<bool> Send(Bubble b, bool resend = false)
         {

@@ -9,8 +9,8 @@ namespace Prilafen.Framework.Bubbles
     /// <summary>
     /// The two send queues. Queued: messages for a service that isn't running (and those
     /// written after them), kept in the framework's database in the order written, sent when
-    /// the service starts (or Send is asked). Not queued: messages a running service has been given and not yet finished
-    /// with, held while the app runs.
+    /// the service starts (or Send is asked). Not queued: messages a running service has been
+    /// given and not yet finished with, held while the app runs.
     /// </summary>
     public static class BubbleQueueManager
     {

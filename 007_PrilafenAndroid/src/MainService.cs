@@ -120,6 +120,14 @@ namespace Prilafen.Android
                     return;
                 }
 
+                // Without storage access the framework can't keep anything; the main screen asks
+                // for it and starts this service again.
+                if (!Permissions.HasStoragePermission(context))
+                {
+                    Utils.DebugPrint("No storage permission: the framework is not started.");
+                    return;
+                }
+
                 // The SMS service is built into the app; it finds the settings and the notification
                 // state of the app through these.
                 MmsInbox.GetGeneralSettings = () => Statics.Settings;
@@ -140,18 +148,6 @@ namespace Prilafen.Android
         {
             try
             {
-                // Without storage access the framework can't keep anything; the main screen asks
-                // for it and starts this service again.
-                if (!Permissions.HasStoragePermission(context))
-                {
-                    Utils.DebugPrint("No storage permission: the framework is not started.");
-                    lock (InitializeLock)
-                    {
-                        _initialize = null;
-                    }
-                    return;
-                }
-
                 // The application preinitializes the framework (it builds the platform, an
                 // AndroidPlatform, and loads the settings, the services and the conversations).
                 // When it could not (it had no storage permission yet), it is done here.

@@ -340,8 +340,15 @@ namespace Prilafen.Android
                         else
                             await LaunchServiceSettings();
                         break;
-                    // Past the first run, the phone maker's battery savers are asked to spare the app.
+                    // Past the first run, a plug-in the framework has outgrown is updated first; then
+                    // the phone maker's battery savers are asked to spare the app.
                     default:
+                        if (!PluginUpdater.NeedsUpdating && Common.Plugin.FindDeadPlugins(this).Any())
+                        {
+                            PluginUpdater.NeedsUpdating = true;
+                            PluginUpdater.Update(this);
+                            break;
+                        }
                         AppExceptions.Check(this);
                         break;
                 }

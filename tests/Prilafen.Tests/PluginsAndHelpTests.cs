@@ -150,6 +150,20 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void APluginTheFrameworkHasOutgrownIsOfferedForUpdateAtTheStart()
+        {
+            var data = AppStartTests.ReturningUser();
+            var plugin = Directory.CreateDirectory(Path.Combine(data, "files", "plugins", "Old")).FullName;
+            File.WriteAllText(Path.Combine(plugin, "Old.dll"), "x");
+            File.WriteAllText(Path.Combine(plugin, "PluginManifest.xml"), "<manifest><name>Old</name><author>A</author><version>1</version>"
+                + "<externalmanifest>http://localhost:1/old.xml</externalmanifest><minimumframeworkversion>5</minimumframeworkversion></manifest>");
+
+            // Offline, so that the updater stops before it looks for the update.
+            var output = AppStartTests.Start(data, "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\nwait 2500\n");
+            Assert.Contains("TextView #activationHero \"Onboarding no internet\"", AppStartTests.After(output, "wait 2500"));
+        }
+
+        [Fact]
         public void HelpAndFeedbackOpensItsLinksInTheBrowserAndItsMenuTheTour()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu PrilafenMenuHelpAndFeedback\ntap help_and_feedback_entry\ntap Twitter\nrecords\nmenu whats_new\n");

@@ -1619,14 +1619,16 @@ namespace Prilafen.Android
                                         MediaShareDeletes.Remove(new[] { path }, true);
                                         path = newPath;
                                     }
+                                    // Registered before it is written, so that a copy that can't
+                                    // be written is deleted with the refused ones.
+                                    MediaShareDeletes.Add(path);
+                                    paths[i] = Tuple.Create<string, bool, string>(
+                                        path, pathNewFile, pathMimeType);
                                     using (var stream = System.IO.File.Create(path))
                                     {
                                         modified.Compress(Bitmap.CompressFormat.Jpeg, 100, stream);
                                     }
-                                    MediaShareDeletes.Add(path);
                                 }
-                                paths[i] = Tuple.Create<string, bool, string>(
-                                    path, pathNewFile, pathMimeType);
                             });
                         }
                         catch (Exception e)

@@ -67,6 +67,18 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void APictureTheImageTileCantReadIsRefusedLeavingNoCopy()
+        {
+            var data = ReturningUser();
+            var picture = Path.Combine(Path.GetTempPath(), "prilafen-unreadable-" + Guid.NewGuid().ToString("N") + ".png");
+            File.WriteAllBytes(picture, new byte[] { 1, 2, 3 });
+            var output = Start(data, Mms + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + picture + "\nwait 1000\nrecords\n");
+
+            Assert.Contains("  toast: Unable to make new file", After(output, "records"));
+            Assert.Empty(Directory.GetFiles(Path.Combine(data, "storage"), "*", SearchOption.AllDirectories));
+        }
+
+        [Fact]
         public void AHeldMicrophoneRecordsAVoiceMessageThatGoesOutAndPlays()
         {
             // A touch while text is typed doesn't record: the button sends.

@@ -102,7 +102,7 @@ namespace Android.Support.V4.App
 		}
 
 		internal void Pause () { if (IsResumed) { OnPause (); IsResumed = false; } }
-		internal void Resume () { if (!IsResumed && Activity != null) { OnResume (); IsResumed = true; } }
+		internal void Resume () { if (!IsResumed && Activity != null) { IsResumed = true; OnResume (); } }
 	}
 
 	[Register ("android/support/v4/app/DialogFragment", DoNotGenerateAcw = true)]

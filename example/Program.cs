@@ -207,12 +207,14 @@ static class Program
                 break;
             case "sms":
                 // A phone gives the default SMS app SMS_DELIVER, and every app SMS_RECEIVED.
-                var pdu = Android.Telephony.SmsMessage.CreateDeliverPdu(c[1], c.Length > 2 ? c[2] : "", DateTimeOffset.Now);
+                // A long text comes in parts, one PDU each, as the network delivers it.
+                var pdus = Android.Telephony.SmsManager.Default.DivideMessage(c.Length > 2 ? c[2] : "")
+                    .Select(part => Android.Telephony.SmsMessage.CreateDeliverPdu(c[1], part, DateTimeOffset.Now)).ToArray();
                 foreach (var action in new[] { "android.provider.Telephony.SMS_DELIVER", "android.provider.Telephony.SMS_RECEIVED" })
                 {
                     var intent = new Intent(action);
                     intent.PutExtras(new Android.OS.Bundle());
-                    intent.Extras.PutByteArrays("pdus", new[] { pdu });
+                    intent.Extras.PutByteArrays("pdus", pdus);
                     Application.Context.SendBroadcast(intent);
                 }
                 break;
@@ -220,7 +222,7 @@ static class Program
                 // The carrier's MMSC takes a message of one or more pictures for the phone, and the
                 // network pushes its notification.
                 var push = Com.Prilafen.Googlemmswrapper.MmsCarrier.Offer(c[1], new[] { "+15550100" }, c[2].Split(' ').Select(file =>
-                    new Com.Prilafen.Googlemmswrapper.MmsPart(Path.GetExtension(file), "image/" + Path.GetExtension(file).TrimStart('.'), File.ReadAllBytes(file), 0, 0)).ToArray());
+                    new Com.Prilafen.Googlemmswrapper.MmsPart(Path.GetExtension(file), Android.Webkit.MimeTypeMap.Singleton.GetMimeTypeFromExtension(Path.GetExtension(file).TrimStart('.')), File.ReadAllBytes(file), 0, 0)).ToArray());
                 var wap = new Intent("android.provider.Telephony.WAP_PUSH_DELIVER");
                 wap.SetType("application/vnd.wap.mms-message");
                 wap.PutExtra("data", push);

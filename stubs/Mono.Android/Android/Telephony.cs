@@ -15,7 +15,7 @@ namespace Android.Telephony
 	[Register ("android/telephony/SmsMessage", DoNotGenerateAcw = true)]
 	public sealed class SmsMessage : Java.Lang.Object
 	{
-		const string Gsm7 = "@£$¥èéùìòÇ\nØø\rÅåΔ_ΦΓΛΩΠΨΣΘΞ\u001bÆæßÉ !\"#¤%&'()*+,-./0123456789:;<=>?¡ABCDEFGHIJKLMNOPQRSTUVWXYZÄÖÑÜ§¿abcdefghijklmnopqrstuvwxyzäöñüà";
+		internal const string Gsm7 = "@£$¥èéùìòÇ\nØø\rÅåΔ_ΦΓΛΩΠΨΣΘΞ\u001bÆæßÉ !\"#¤%&'()*+,-./0123456789:;<=>?¡ABCDEFGHIJKLMNOPQRSTUVWXYZÄÖÑÜ§¿abcdefghijklmnopqrstuvwxyzäöñüà";
 
 		SmsMessage () { }
 
@@ -113,14 +113,18 @@ namespace Android.Telephony
 		/// <summary>What the app has sent and the radio has not yet reported on.</summary>
 		public static IList<Sent> Outbox { get { lock (outbox) return outbox.ToArray (); } }
 
+		/// <summary>A text of GSM characters goes in one SMS up to 160 of them, else in parts of 153; any
+		/// other text (UCS-2) up to 70, else in parts of 67.</summary>
 		public IList<string> DivideMessage (string text)
 		{
+			bool gsm = text.All (c => SmsMessage.Gsm7.IndexOf (c) >= 0 && c != '\u001b');
+			int size = gsm ? 153 : 67;
 			var parts = new List<string> ();
-			for (int i = 0; i < text.Length; i += 153)
-				parts.Add (text.Substring (i, Math.Min (153, text.Length - i)));
+			for (int i = 0; i < text.Length; i += size)
+				parts.Add (text.Substring (i, Math.Min (size, text.Length - i)));
 			if (parts.Count == 0)
 				parts.Add ("");
-			return text.Length <= 160 ? new List<string> { text } : parts;
+			return text.Length <= (gsm ? 160 : 70) ? new List<string> { text } : parts;
 		}
 
 		public void SendTextMessage (string destinationAddress, string scAddress, string text, PendingIntent sentIntent, PendingIntent deliveryIntent)

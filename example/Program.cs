@@ -363,8 +363,8 @@ static class Program
     {
         var root = Root();
         var id = typeof(Prilafen.Android.Resource.Id).GetField(idName);
-        // One on screen first, such as the list of the pager's current page.
-        var view = root == null ? null : id != null ? All(idName).FirstOrDefault() ?? root.FindViewById((int)id.GetValue(null)) : Named(root, idName);
+        // Only one on screen, such as the list of the pager's current page: a hidden view takes no tap.
+        var view = root == null ? null : id != null ? All(idName).FirstOrDefault() : Named(root, idName);
         // Then the toolbar's open search field and the action bar's view (such as the open chat's title).
         if (view == null && !Dialogs().Any())
             view = new[] { Expanded(), Bar()?.CustomView }.Where(v => v != null).Select(v => Named(v, idName)).FirstOrDefault(v => v != null);

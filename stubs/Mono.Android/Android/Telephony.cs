@@ -114,14 +114,19 @@ namespace Android.Telephony
 		public static IList<Sent> Outbox { get { lock (outbox) return outbox.ToArray (); } }
 
 		/// <summary>A text of GSM characters goes in one SMS up to 160 of them, else in parts of 153; any
-		/// other text (UCS-2) up to 70, else in parts of 67.</summary>
+		/// other text (UCS-2) up to 70, else in parts of up to 67.</summary>
 		public IList<string> DivideMessage (string text)
 		{
 			bool gsm = text.All (c => SmsMessage.Gsm7.IndexOf (c) >= 0 && c != '\u001b');
 			int size = gsm ? 153 : 67;
 			var parts = new List<string> ();
-			for (int i = 0; i < text.Length; i += size)
-				parts.Add (text.Substring (i, Math.Min (size, text.Length - i)));
+			for (int i = 0, n; i < text.Length; i += n) {
+				n = Math.Min (size, text.Length - i);
+				// A character of two UTF-16 units (an emoji) is not split between parts.
+				if (i + n < text.Length && char.IsHighSurrogate (text [i + n - 1]))
+					n--;
+				parts.Add (text.Substring (i, n));
+			}
 			if (parts.Count == 0)
 				parts.Add ("");
 			return text.Length <= (gsm ? 160 : 70) ? new List<string> { text } : parts;

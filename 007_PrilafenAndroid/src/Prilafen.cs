@@ -218,6 +218,7 @@ namespace Prilafen.Android
 
             CheckState();
 
+            AndroidAnalytics.Initialize();
             MainService.Start(this);
             Gcm.Register(this);
 

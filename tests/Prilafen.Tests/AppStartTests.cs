@@ -75,6 +75,12 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TheMainScreenStartsTheAnalytics()
+        {
+            Assert.Contains("  App Center started: Analytics, Crashes", After(Start(ReturningUser(), "wait 1000\nrecords\n"), "records"));
+        }
+
+        [Fact]
         public void TheConversationPageWithoutAChatShowsItsEmptyStateAndNoInput()
         {
             var page = After(Start(ReturningUser(), "wait 1000\npage prilafen_pager 1\n"), "page prilafen_pager 1");

@@ -132,9 +132,11 @@ namespace Prilafen.Android
             ConvoCustomBackgroundDialog.NewInstance(currentPicture, currentColor, Framework.Statics.Settings.BackgroundImagePath, Framework.Statics.Settings.BackgroundColor,
                 new ConvoCustomBackgroundDialogOnBackgroundFinished((image, color, isDefault) =>
                 {
-                    // A colour and a picture are exclusive, as for a conversation's background.
+                    // A colour and a picture are exclusive, as for a conversation's background; a
+                    // colour deletes the saved picture.
                     if (image == null)
                     {
+                        GeneralSettingsManager.DeleteServiceBackgroundImage(_service);
                         UserSettings.BackgroundColor = color;
                         UserSettings.BackgroundImagePath = null;
                     }

@@ -176,6 +176,19 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AColourForAServicesBackgroundDeletesItsPicture()
+        {
+            var data = AppStartTests.ReturningUser();
+            const string Background = "personalize Text\nitem ServiceUserSettingsList 2\n";
+            var picture = Path.Combine(data, "files", "settings", "backgrounds", "Text.png");
+            AppStartTests.Start(data, "wait 1000\n" + Background + "tap partyPictureButton\npick " + AppStartTests.PictureFile() + "\ntap BackgroundCropperSet\ntap partySaveButton\n");
+            Assert.True(File.Exists(picture));
+
+            AppStartTests.Start(data, "wait 1000\n" + Background + "item gridBackgrounds 3\ntap partySaveButton\n");
+            Assert.False(File.Exists(picture));
+        }
+
+        [Fact]
         public void InformationEntriesOpenWhatsNewTheTermsAndTheDebugLogEmail()
         {
             var data = AppStartTests.ReturningUser();

@@ -15,9 +15,15 @@ namespace Android.Telephony
 	[Register ("android/telephony/SmsMessage", DoNotGenerateAcw = true)]
 	public sealed class SmsMessage : Java.Lang.Object
 	{
-		internal const string Gsm7 = "@£$¥èéùìòÇ\nØø\rÅåΔ_ΦΓΛΩΠΨΣΘΞ\u001bÆæßÉ !\"#¤%&'()*+,-./0123456789:;<=>?¡ABCDEFGHIJKLMNOPQRSTUVWXYZÄÖÑÜ§¿abcdefghijklmnopqrstuvwxyzäöñüà";
+		const string Gsm7 = "@£$¥èéùìòÇ\nØø\rÅåΔ_ΦΓΛΩΠΨΣΘΞ\u001bÆæßÉ !\"#¤%&'()*+,-./0123456789:;<=>?¡ABCDEFGHIJKLMNOPQRSTUVWXYZÄÖÑÜ§¿abcdefghijklmnopqrstuvwxyzäöñüà";
 
 		SmsMessage () { }
+
+		/// <summary>Whether the text goes in the GSM 7-bit alphabet (else in UCS-2).</summary>
+		internal static bool IsGsm (string text)
+		{
+			return text.All (c => Gsm7.IndexOf (c) >= 0 && c != '\u001b');
+		}
 
 		public string OriginatingAddress { get; private set; }
 		public string MessageBody { get; private set; }
@@ -79,7 +85,7 @@ namespace Android.Telephony
 			for (int i = 0; i < number.Length; i += 2)
 				pdu.Add ((byte) ((number [i] - '0') | (i + 1 < number.Length ? number [i + 1] - '0' : 0x0f) << 4));
 			pdu.Add (0x00);
-			bool gsm = text.All (c => Gsm7.IndexOf (c) >= 0 && c != '\u001b');
+			bool gsm = IsGsm (text);
 			pdu.Add ((byte) (gsm ? 0x00 : 0x08));
 			var t = time.ToUniversalTime ();
 			foreach (var v in new[] { t.Year % 100, t.Month, t.Day, t.Hour, t.Minute, t.Second, 0 })
@@ -117,7 +123,7 @@ namespace Android.Telephony
 		/// other text (UCS-2) up to 70, else in parts of up to 67.</summary>
 		public IList<string> DivideMessage (string text)
 		{
-			bool gsm = text.All (c => SmsMessage.Gsm7.IndexOf (c) >= 0 && c != '\u001b');
+			bool gsm = SmsMessage.IsGsm (text);
 			int size = gsm ? 153 : 67;
 			var parts = new List<string> ();
 			for (int i = 0, n; i < text.Length; i += n) {

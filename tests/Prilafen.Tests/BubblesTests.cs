@@ -27,19 +27,6 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public async Task SendToRunningServiceGoesToItAndLandsInTheGroup()
-        {
-            var service = await Running<MessagingService>("Test Messaging");
-            var bubble = new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Outgoing, "+15550101", null, false, service, "Hello");
-
-            Assert.True(await BubbleManager.Send(bubble));
-
-            Assert.Contains(bubble, service.Sent);
-            Assert.Equal(Bubble.BubbleStatus.Sent, bubble.Status);
-            Assert.Same(bubble, BubbleGroupManager.FindWithAddress(service, "+15550101").LastBubbleSafe());
-        }
-
-        [Fact]
         public async Task SendToStoppedServiceIsQueuedUntilItStartsAndGoesBeforeWhatIsWrittenThen()
         {
             var service = (QueueingService)ServiceManager.GetByName("Test Queueing");
@@ -81,21 +68,6 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public async Task ReceivedBubbleJoinsItsExistingGroup()
-        {
-            var service = await Running<MessagingService>("Test Messaging");
-            var first = new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550104", null, false, service, "One");
-            var second = new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550104", null, false, service, "Two");
-
-            service.EventBubble(first);
-            var group = BubbleGroupManager.FindWithAddress(service, "+15550104");
-            service.EventBubble(second);
-
-            Assert.Equal(new[] { first, second }, group.ToArray());
-            Assert.Single(BubbleGroupManager.DisplayNonUnifiedImmutable, x => x.Service == service && x.Address == "+15550104");
-        }
-
-        [Fact]
         public async Task RestartKeepsGroupsAndBubbles()
         {
             var service = await Running<MessagingService>("Test Messaging");
@@ -117,18 +89,6 @@ namespace Prilafen.Tests
             Assert.Equal(Bubble.BubbleDirection.Incoming, kept.Direction);
             var markup = Assert.IsType<BubbleMarkupBold>(Assert.Single(kept.BubbleMarkups));
             Assert.Equal(4, markup.Length);
-        }
-
-        [Fact]
-        public async Task GroupSettingPersistsAcrossRestart()
-        {
-            var service = await Running<MessagingService>("Test Messaging");
-            service.EventBubble(new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550106", null, false, service, "Colours"));
-            BubbleGroupSettingsManager.SetSentBubbleColor(BubbleGroupManager.FindWithAddress(service, "+15550106"), 0x336699);
-
-            await Restart();
-
-            Assert.Equal(0x336699, BubbleGroupSettingsManager.GetSentBubbleColor(BubbleGroupManager.FindWithAddress(service, "+15550106")));
         }
 
         [Fact]

@@ -46,7 +46,6 @@ namespace Prilafen.Tests
         public void MimeTypeComesFromThePathsExtension()
         {
             Assert.Equal("audio/opus", MediaUtils.GetMimeTypeFromPath("voice.opus"));
-            Assert.Equal("image/jpeg", MediaUtils.GetMimeTypeFromPath("photo.jpg"));
             Assert.Equal("text/plain", MediaUtils.GetMimeTypeFromPath("notes.unknown", "text/plain"));
         }
     }

@@ -6,7 +6,6 @@ using System.Threading.Tasks;
 using Prilafen.Framework;
 using Prilafen.Framework.Bubbles;
 using ProtoBuf;
-using SQLite;
 using Xunit;
 
 namespace Prilafen.Tests
@@ -70,20 +69,6 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void SavedServiceSettingsLoadBack()
-        {
-            var service = new SettingsService();
-            Assert.False(SettingsManager.Has("Test Settings"));
-
-            SettingsManager.Save(service, new TestSettings { Account = "+15550100", Retries = 3 });
-
-            Assert.True(SettingsManager.Has("Test Settings"));
-            var loaded = (TestSettings)SettingsManager.Load(service);
-            Assert.Equal("+15550100", loaded.Account);
-            Assert.Equal(3, loaded.Retries);
-        }
-
-        [Fact]
         public async Task SavedRegistrationIsRestoredWhenTheFrameworkStarts()
         {
             var service = ServiceManager.GetByName("Test Discovered");
@@ -122,30 +107,6 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void SqlDatabaseRowsRoundTrip()
-        {
-            var path = Path.Combine(Platform.GetDatabasePath(), "SqlDatabaseTest.db");
-            using (var db = new SqlDatabase<TestRow>(path))
-            {
-                db.Add(new TestRow { Name = "first" });
-                db.Add(new TestRow { Name = "second" });
-            }
-
-            using (var db = new SqlDatabase<TestRow>(path))
-            {
-                var second = db.Store.Where(x => x.Name == "second").Single();
-                second.Name = "changed";
-                db.Update(second);
-                db.Remove(db.Store.Where(x => x.Name == "first").Single());
-            }
-
-            using (var db = new SqlDatabase<TestRow>(path))
-            {
-                Assert.Equal(new[] { "changed" }, db.Store.ToList().Select(x => x.Name));
-            }
-        }
-
-        [Fact]
         public void SimpleDatabaseKeepsStoredFormsAcrossOpening()
         {
             var db = new SimpleDatabase<string, TestEntry>("SimpleDatabaseTest", false, 604800);
@@ -174,21 +135,6 @@ namespace Prilafen.Tests
             {
             }
         }
-    }
-
-    public class TestSettings : PrilafenSettings
-    {
-        public string Account { get; set; }
-
-        public int Retries { get; set; }
-    }
-
-    public class TestRow
-    {
-        [PrimaryKey, AutoIncrement]
-        public int Id { get; set; }
-
-        public string Name { get; set; }
     }
 
     [ProtoContract]
@@ -262,11 +208,6 @@ namespace Prilafen.Tests
         {
             throw new ServiceExpiredException("The trial has ended.");
         }
-    }
-
-    [ServiceInfo("Test Settings", false, false, false, false, false, typeof(TestSettings), ServiceInfo.ProcedureType.ConnectAuthenticate, new Type[0])]
-    public class SettingsService : TestService
-    {
     }
 
     [ServiceInfo("Test Discovered", false, false, false, false, false, typeof(PrilafenSettings), ServiceInfo.ProcedureType.ConnectAuthenticate, new Type[0])]

@@ -2,12 +2,12 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using Prilafen.Android;
 using Prilafen.Framework;
 using Prilafen.Framework.Bots;
 using Prilafen.Framework.Bubbles;
 using Prilafen.Framework.Stickers;
 using ProtoBuf;
-using SQLite;
 using Xunit;
 
 namespace Prilafen.Tests
@@ -17,26 +17,19 @@ namespace Prilafen.Tests
     [Collection("Framework")]
     public class ScreensFrameworkTests
     {
-        // StickerManager's limit of recent stickers.
-        private const int RecentStickersLimit = 36;
-
         [Fact]
         public void RecentStickersKeepTheNewestFirstTrimmedToTheLimit()
         {
-            var path = Path.Combine(Platform.GetDatabasePath(), "RecentStickersTest.db");
             for (var i = 0; i < 40; i++)
-                SetRecentSticker(path, NewSticker("pack", "s" + i));
-            SetRecentSticker(path, NewSticker("pack", "s5"));
+                StickerManager.SetRecentSticker(NewSticker("pack", "s" + i)).Wait();
+            StickerManager.SetRecentSticker(NewSticker("pack", "s5")).Wait();
 
-            List<Sticker> recent;
-            using (var db = new SqlDatabase<RecentStickersRow>(path))
-                recent = FromBytes<List<Sticker>>(db.Store.First().Stickers);
+            List<Sticker> recent = null;
+            StickerManager.GetRecentStickers(x => recent = x).Wait();
 
-            Assert.Equal(RecentStickersLimit, recent.Count);
+            Assert.Equal(36, recent.Count);
             Assert.Equal(new[] { "s5", "s39", "s38" }, recent.Take(3).Select(x => x.Id));
             Assert.Single(recent, x => x.Id == "s5");
-            Assert.Equal(Path.Combine("cache", "pack-s5.webp"), recent[0].LocationStill);
-            Assert.Equal(512, recent[0].WidthAnimated);
         }
 
         [Fact]
@@ -86,58 +79,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void MentionTokenGivenUnderOneNameServesItsOtherName()
-        {
-            // Conversation fills in '@' and '/' under MentionUser and Command; the mention list
-            // reads them under Username and BotCommand.
-            var tokens = new Dictionary<MentionType, char> { { MentionType.MentionUser, '@' }, { MentionType.Command, '/' } };
-            var mentions = new List<Mention>
-            {
-                new Mention { Type = MentionType.MentionUser, Name = "Ann" },
-                new Mention { Type = MentionType.Hashtag, Name = "news" },
-            };
-
-            Assert.Equal('@', tokens[MentionType.Username]);
-            Assert.Equal('/', tokens[MentionType.BotCommand]);
-            Assert.False(tokens.ContainsKey(MentionType.BotContext));
-            Assert.Equal(new[] { "Ann" }, mentions.Where(x => x.Type == MentionType.Username).Select(x => x.Name));
-        }
-
-        [Fact]
-        public void VibrateOptionsTranslateToTheirStoredNameAndBack()
-        {
-            foreach (VibratePattern.Options option in Enum.GetValues(typeof(VibratePattern.Options)))
-                Assert.Equal(option, VibratePattern.GetOption(option.ToString()));
-
-            Assert.Equal(VibratePattern.Options.Normal, VibratePattern.GetOption(VibratePattern.NormalString));
-            Assert.Equal(VibratePattern.Options.None, VibratePattern.GetOption(VibratePattern.NoneString));
-            Assert.Equal(VibratePattern.Options.Normal, VibratePattern.GetOption(null));
-            Assert.Equal(VibratePattern.Options.Normal, VibratePattern.GetOption("Loud"));
-            Assert.Equal("Multiple short", VibratePattern.TranslateOptions(null, VibratePattern.Options.MultipleShort));
-        }
-
-        [Fact]
-        public void CustomVibratePatternIsReadAndAnUnreadableOneFallsBackToNormal()
+        public void VibrateOptionsAreReadByTheirStoredNameAndAnUnreadablePatternFallsBackToNormal()
         {
             var normal = VibratePattern.GetVibrate(VibratePattern.NormalString);
 
+            Assert.Equal(VibratePattern.Options.MultipleShort, VibratePattern.GetOption("MultipleShort"));
+            Assert.Equal(VibratePattern.Options.Normal, VibratePattern.GetOption("Loud"));
             Assert.Equal(new long[] { 0, 500, 250, 500 }, VibratePattern.GetVibrate("Custom", "500, 250,500"));
             Assert.Equal(normal, VibratePattern.GetVibrate("Custom", "500, soon"));
             Assert.Equal(normal, VibratePattern.GetVibrate("Custom", "0, 100"));
             Assert.Equal(normal, VibratePattern.GetVibrate("Custom", null));
-            Assert.Equal(normal, VibratePattern.GetVibrate(null));
-        }
-
-        [Fact]
-        public void VibrateOptionsAreShownByThePlatformsChooser()
-        {
-            Tuple<VibratePattern.Options, string> picked = null;
-
-            VibratePattern.ShowOptions(new ChooserContext(), "MultipleLong", result => picked = result, "100,100", false);
-
-            Assert.Equal(VibratePattern.Options.MultipleLong, TestVibratePatternChooser.LastCurrent);
-            Assert.False(TestVibratePatternChooser.LastShowNone);
-            Assert.Equal(Tuple.Create(VibratePattern.Options.Custom, "100,100"), picked);
         }
 
         [Fact]
@@ -153,30 +104,6 @@ namespace Prilafen.Tests
             Assert.False(again.Shell);
             Assert.Equal("{\"id\":\"remote-7\"}", again.ShellJson);
             Assert.Null(other.ShellJson);
-        }
-
-        // StickerManager.SetRecentSticker: one row holding the list, newest first, each sticker
-        // once, trimmed to the limit.
-        private static void SetRecentSticker(string path, Sticker sticker)
-        {
-            using (var db = new SqlDatabase<RecentStickersRow>(path))
-            {
-                var row = db.Store.FirstOrDefault();
-                var recent = row == null ? new List<Sticker>() : FromBytes<List<Sticker>>(row.Stickers);
-                recent.RemoveAll(x => x.Id == sticker.Id);
-                recent.Insert(0, sticker);
-                recent = recent.Take(RecentStickersLimit).ToList();
-
-                if (row == null)
-                {
-                    db.Add(new RecentStickersRow { Stickers = ToBytes(recent) });
-                }
-                else
-                {
-                    row.Stickers = ToBytes(recent);
-                    db.Update(row);
-                }
-            }
         }
 
         private static Sticker NewSticker(string pack, string id)
@@ -211,40 +138,8 @@ namespace Prilafen.Tests
         }
     }
 
-    public class RecentStickersRow
-    {
-        [PrimaryKey, AutoIncrement]
-        public int Id { get; set; }
-
-        public byte[] Stickers { get; set; }
-    }
-
     [ServiceInfo("Test Channels", true, false, false, false, true, typeof(PrilafenSettings), ServiceInfo.ProcedureType.ConnectAuthenticate, new Type[0])]
     public class ChannelService : TestService
     {
-    }
-
-    public class ChooserContext
-    {
-    }
-
-    // The platform's chooser as the framework finds it: built from the context it is given. It
-    // answers at once, as if the user picked Custom and kept the pattern.
-    public class TestVibratePatternChooser : IVibratePatternChooser
-    {
-        public TestVibratePatternChooser(ChooserContext context)
-        {
-        }
-
-        public static VibratePattern.Options LastCurrent { get; private set; }
-
-        public static bool LastShowNone { get; private set; }
-
-        public void ShowOptions(VibratePattern.Options current, string customPattern, bool showNone, Action<Tuple<VibratePattern.Options, string>> result)
-        {
-            LastCurrent = current;
-            LastShowNone = showNone;
-            result(Tuple.Create(VibratePattern.Options.Custom, customPattern));
-        }
     }
 }

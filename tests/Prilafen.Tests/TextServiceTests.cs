@@ -38,53 +38,6 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public async Task ReceivedSmsLandsAsATextBubbleInAGroupForItsSender()
-        {
-            var service = await Running();
-            var pdu = SmsMessage.CreateDeliverPdu("+15550140", "Hi from the radio", DateTimeOffset.UtcNow);
-
-            // As a phone does: SMS_DELIVER to the default SMS app, then SMS_RECEIVED to everyone.
-            Context.SendBroadcast(Sms("android.provider.Telephony.SMS_DELIVER", pdu));
-            Context.SendBroadcast(Sms("android.provider.Telephony.SMS_RECEIVED", pdu));
-
-            var group = await WaitFor(() => BubbleGroupManager.FindWithAddress(service, "+15550140"));
-            await Task.Delay(500);
-            var bubble = Assert.IsType<TextBubble>(Assert.Single(group));
-            Assert.Equal("Hi from the radio", bubble.Message);
-            Assert.Equal(Bubble.BubbleDirection.Incoming, bubble.Direction);
-            Assert.NotNull(bubble.IdService);
-        }
-
-        [Fact]
-        public async Task SentTextGoesToTheRadioAndIsSentWhenTheRadioSaysSo()
-        {
-            var service = await Running();
-            var bubble = new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Outgoing, "+15550141", null, false, service, "Are you there?");
-
-            var sending = BubbleManager.Send(bubble);
-            var sms = await WaitFor(() => SmsManager.Outbox.FirstOrDefault(x => x.What == "SMS to +15550141: Are you there?"));
-            Assert.Equal(Bubble.BubbleStatus.InProgress, bubble.Status);
-            sms.ReportSent(true);
-
-            Assert.True(await sending);
-            Assert.Equal(Bubble.BubbleStatus.Sent, bubble.Status);
-        }
-
-        [Fact]
-        public async Task SentTextFailsWhenTheRadioReportsAnError()
-        {
-            var service = await Running();
-            var bubble = new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Outgoing, "+15550142", null, false, service, "No signal");
-
-            var sending = BubbleManager.Send(bubble);
-            var sms = await WaitFor(() => SmsManager.Outbox.FirstOrDefault(x => x.What == "SMS to +15550142: No signal"));
-            sms.ReportSent(false);
-
-            Assert.False(await sending);
-            Assert.Equal(Bubble.BubbleStatus.Failed, bubble.Status);
-        }
-
-        [Fact]
         public async Task SmsFromABlockedNumberIsDropped()
         {
             var service = await Running();

@@ -479,7 +479,7 @@ namespace Prilafen.Framework.Text.Android
                 return false;
             }
 
-            if (connectivity.ActiveNetworkInfo != null && connectivity.ActiveNetworkInfo.IsRoaming && !TextSettings.RoamingMms)
+            if (connectivity.ActiveNetworkInfo != null && connectivity.ActiveNetworkInfo.IsRoaming && !settings.RoamingMms)
             {
                 Utils.DebugPrint("Can't receive MMS under roaming.");
                 return false;

@@ -42,7 +42,7 @@ namespace Prilafen.Tests
         internal static string ReturningUser()
         {
             var data = NewUser();
-            var settings = Directory.CreateDirectory(Path.Combine(data, "files", "settings")).FullName;
+            var settings = Directory.CreateDirectory(Path.Combine(data, "app", "files", "settings")).FullName;
             File.WriteAllBytes(Path.Combine(settings, "PrilafenState.txt"), new byte[] { 0 });
             File.WriteAllText(Path.Combine(settings, "LegalTimestamp.txt"), DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString());
             return data;
@@ -334,7 +334,7 @@ namespace Prilafen.Tests
             Assert.Contains("TextView \"Conversations frame empty title\"", second);
             // Past the first run the phone makers' battery screens are looked for; this phone has
             // none, so their prompts are never to be shown.
-            Assert.Contains("name=\"skipProtectedAppsMessage\" value=\"true\"", File.ReadAllText(Path.Combine(data, "shared_prefs", "ProtectedApps.xml")));
+            Assert.Contains("name=\"skipProtectedAppsMessage\" value=\"true\"", File.ReadAllText(Path.Combine(data, "app", "shared_prefs", "ProtectedApps.xml")));
         }
 
         [Fact]

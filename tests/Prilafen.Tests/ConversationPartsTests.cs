@@ -160,7 +160,7 @@ namespace Prilafen.Tests
         public void AContactsPhotoIsTheChatsAndTheCardsPhotoOpensInTheViewerWhichSharesIt()
         {
             var data = ReturningUser();
-            var thumbnails = Path.Combine(data, "files", "database", "Thumbnails", "Text");
+            var thumbnails = Path.Combine(data, "app", "files", "database", "Thumbnails", "Text");
             Start(data, "contact Ann +15550001111 " + PictureFile() + "\n" + Chat);
             Assert.Contains(Directory.GetFiles(thumbnails), x => File.ReadAllBytes(x).SequenceEqual(File.ReadAllBytes(PictureFile())));
 
@@ -233,13 +233,16 @@ namespace Prilafen.Tests
         {
             var data = ReturningUser();
             var output = Start(data, "wait 1000\n" + Chat + "menu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuExportConvo\nwait 1000\n"
-                + "tap Select export length\ntap Export\nwait 2000\n");
+                + "tap Select export length\ntap Export\nwait 2000\ntap Share\nwait 1500\n");
 
             Assert.Contains("[ExportConvoBootstrapper]", After(output, "menu SoloOptionsMenuExportConvo"));
-            Assert.Contains("TextView \"Export finished\"", After(output, "tap Export"));
             var zip = Directory.GetFiles(data, "*.zip", SearchOption.AllDirectories).Single();
+            Assert.Contains("TextView \"Export saved to " + zip + "\"", After(output, "tap Export"));
             Assert.Contains("+15550001111", Path.GetFileName(zip));
-            Assert.True(new FileInfo(zip).Length > 0);
+            using (var archive = System.IO.Compression.ZipFile.OpenRead(zip))
+                Assert.Equal(new[] { "index.html", "messages.json" }, archive.Entries.Select(x => x.FullName));
+            // Its share goes to the phone's share targets, this app among them.
+            Assert.Contains("[NewMessage]", After(output, "tap Share"));
         }
     }
 }

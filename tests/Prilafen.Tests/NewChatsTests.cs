@@ -70,7 +70,7 @@ namespace Prilafen.Tests
             var back = AppStartTests.After(output, "open Prilafen");
             Assert.Contains("TextView #conversationName \"Alice\"", back.Substring(0, back.IndexOf("> item", StringComparison.Ordinal)));
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Alice\"", back);
-            using (var groups = new SQLite.SQLiteConnection(Path.Combine(data, "files", "database", "BubbleGroups.db")))
+            using (var groups = new SQLite.SQLiteConnection(Path.Combine(data, "app", "files", "database", "BubbleGroups.db")))
                 Assert.NotEmpty(groups.ExecuteScalar<string>("SELECT PhotoLocation FROM Groups") ?? "");
         }
 

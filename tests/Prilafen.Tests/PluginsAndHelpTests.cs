@@ -50,7 +50,7 @@ namespace Prilafen.Tests
             AppStartTests.Start(data, Start + "settings Text\nwait 500\nitem TextSettingsSelectedAPN 2\n" + string.Format(add, "first")
                 + "item TextSettingsSelectedAPN 3\n" + string.Format(add, "second") + "back\nwait 1000\n");
 
-            Assert.Contains("<Mmsc>http://second.example/mms</Mmsc>", File.ReadAllText(Path.Combine(data, "files", "settings", "Text.xml")));
+            Assert.Contains("<Mmsc>http://second.example/mms</Mmsc>", File.ReadAllText(Path.Combine(data, "app", "files", "settings", "Text.xml")));
         }
 
         [Fact]
@@ -143,8 +143,8 @@ namespace Prilafen.Tests
         public void AServiceInstalledBeforeARestartHasItsSettingsOpenedAtTheNextStart()
         {
             var data = AppStartTests.ReturningUser();
-            File.WriteAllBytes(Path.Combine(data, "files", "settings", "PrilafenState.txt"), new byte[] { (byte)PrilafenState.State.ServiceDelayedActivationAfterRestart });
-            File.WriteAllText(Path.Combine(data, "files", "settings", "LaunchService.txt"), "Text");
+            File.WriteAllBytes(Path.Combine(data, "app", "files", "settings", "PrilafenState.txt"), new byte[] { (byte)PrilafenState.State.ServiceDelayedActivationAfterRestart });
+            File.WriteAllText(Path.Combine(data, "app", "files", "settings", "LaunchService.txt"), "Text");
 
             Assert.Contains("[TextSettingsActivity]", AppStartTests.Start(data, Start));
         }
@@ -153,7 +153,7 @@ namespace Prilafen.Tests
         public void APluginTheFrameworkHasOutgrownIsOfferedForUpdateAtTheStart()
         {
             var data = AppStartTests.ReturningUser();
-            var plugin = Directory.CreateDirectory(Path.Combine(data, "files", "plugins", "Old")).FullName;
+            var plugin = Directory.CreateDirectory(Path.Combine(data, "app", "files", "plugins", "Old")).FullName;
             File.WriteAllText(Path.Combine(plugin, "Old.dll"), "x");
             File.WriteAllText(Path.Combine(plugin, "PluginManifest.xml"), "<manifest><name>Old</name><author>A</author><version>1</version>"
                 + "<externalmanifest>http://localhost:1/old.xml</externalmanifest><minimumframeworkversion>5</minimumframeworkversion></manifest>");
@@ -228,7 +228,7 @@ namespace Prilafen.Tests
         public void UnreadableSmsSettingsShowTheSettingsNeededBannerUntilTheSettingsScreenSavesThem()
         {
             var data = AppStartTests.ReturningUser();
-            File.WriteAllText(Path.Combine(data, "files", "settings", "Text.xml"), "<broken");
+            File.WriteAllText(Path.Combine(data, "app", "files", "settings", "Text.xml"), "<broken");
 
             var output = AppStartTests.Start(data, Start + "tap ImageView\nwait 500\nback\nwait 2000\n");
             Assert.Contains("TextView #warning_settings_needed_title \"Text Prilafen warning settings needed\"", output.Substring(0, output.IndexOf("> tap", StringComparison.Ordinal)));

@@ -66,7 +66,7 @@ namespace Prilafen.Tests
         public void TheAdvancedSwitchHidesTheAdvancedSectionsAndStaysOffAfterARestart()
         {
             var data = AppStartTests.ReturningUser();
-            File.WriteAllText(Path.Combine(data, "files", "settings", "General.xml"), "<PrilafenGeneralSettings><AdvancedMode>true</AdvancedMode></PrilafenGeneralSettings>");
+            File.WriteAllText(Path.Combine(data, "app", "files", "settings", "General.xml"), "<PrilafenGeneralSettings><AdvancedMode>true</AdvancedMode></PrilafenGeneralSettings>");
             var first = AppStartTests.Start(data, Open + "page stMainPager 3\ntap advancedSettingsSwitch\n");
             Assert.Contains("#AdvancedHeaderConversations", Screen(first, "page stMainPager 3"));
             Assert.DoesNotContain("#AdvancedHeaderConversations", Screen(first, "tap advancedSettingsSwitch"));
@@ -146,8 +146,8 @@ namespace Prilafen.Tests
                 + "\ntap BackgroundCropperSet\ntap partySaveButton\n");
             AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBackgroundPicker\ntap partySaveButton\n");
 
-            var picture = Path.Combine(data, "files", "settings", "backgrounds", "global.png");
-            Assert.Contains("<BackgroundImagePath>" + picture + "</BackgroundImagePath>", File.ReadAllText(Path.Combine(data, "files", "settings", "General.xml")));
+            var picture = Path.Combine(data, "app", "files", "settings", "backgrounds", "global.png");
+            Assert.Contains("<BackgroundImagePath>" + picture + "</BackgroundImagePath>", File.ReadAllText(Path.Combine(data, "app", "files", "settings", "General.xml")));
             Assert.True(File.Exists(picture));
         }
 
@@ -155,7 +155,7 @@ namespace Prilafen.Tests
         public void TheAdvancedSwitchesTakeTheServiceNameAndColourOffTheMessages()
         {
             var data = AppStartTests.ReturningUser();
-            File.WriteAllText(Path.Combine(data, "files", "settings", "General.xml"), "<PrilafenGeneralSettings><AdvancedMode>true</AdvancedMode></PrilafenGeneralSettings>");
+            File.WriteAllText(Path.Combine(data, "app", "files", "settings", "General.xml"), "<PrilafenGeneralSettings><AdvancedMode>true</AdvancedMode></PrilafenGeneralSettings>");
             var output = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nback\nmenu settings\nwait 500\n"
                 + "page stMainPager 3\ntap SettingsDisableServiceName\ntap SettingsDisableServiceColor\nback\nwait 500\nitem conversation_items 0\nwait 1000\n");
 
@@ -180,7 +180,7 @@ namespace Prilafen.Tests
         {
             var data = AppStartTests.ReturningUser();
             const string Background = "personalize Text\nitem ServiceUserSettingsList 2\n";
-            var picture = Path.Combine(data, "files", "settings", "backgrounds", "Text.png");
+            var picture = Path.Combine(data, "app", "files", "settings", "backgrounds", "Text.png");
             AppStartTests.Start(data, "wait 1000\n" + Background + "tap partyPictureButton\npick " + AppStartTests.PictureFile() + "\ntap BackgroundCropperSet\ntap partySaveButton\n");
             Assert.True(File.Exists(picture));
 

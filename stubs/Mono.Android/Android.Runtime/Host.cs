@@ -25,6 +25,10 @@ namespace Android.Runtime
 			}
 		}
 
+		/// <summary>The app's private folder, as a phone's /data/data/&lt;package&gt;: "app" in the data
+		/// folder, beside the device's shared storage.</summary>
+		public static string AppDirectory { get { return Path.Combine (DataDirectory, "app"); } }
+
 		static readonly List<string> records = new List<string> ();
 
 		/// <summary>What the app asked of the device (SMS sent, notifications, alarms, clipboard, …).</summary>

@@ -51,9 +51,9 @@ namespace Android.Content
 		public virtual Java.IO.File CacheDir { get { return Dir ("cache"); } }
 		public virtual Java.IO.File GetFileStreamPath (string name) { return new Java.IO.File (Path.Combine (FilesDir.Path, name)); }
 
-		internal static Java.IO.File Dir (string name)
+		internal static Java.IO.File Dir (string name, bool shared = false)
 		{
-			var path = Path.Combine (Host.DataDirectory, name);
+			var path = Path.Combine (shared ? Host.DataDirectory : Host.AppDirectory, name);
 			Directory.CreateDirectory (path);
 			return new Java.IO.File (path);
 		}

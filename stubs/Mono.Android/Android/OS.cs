@@ -156,8 +156,8 @@ namespace Android.OS
 		public const string MediaMounted = "mounted";
 		public static readonly string DirectoryPictures = "Pictures", DirectoryMovies = "Movies", DirectoryMusic = "Music", DirectoryDownloads = "Download";
 
-		/// <summary>The device's shared storage: "storage" under the app's data folder.</summary>
-		public static Java.IO.File ExternalStorageDirectory { get { return Android.Content.Context.Dir ("storage"); } }
+		/// <summary>The device's shared storage: "storage" in the data folder, outside the app's own.</summary>
+		public static Java.IO.File ExternalStorageDirectory { get { return Android.Content.Context.Dir ("storage", true); } }
 		public static string ExternalStorageState { get { return MediaMounted; } }
 
 		public static Java.IO.File GetExternalStoragePublicDirectory (string type)

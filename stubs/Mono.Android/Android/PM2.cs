@@ -23,7 +23,7 @@ namespace Android.Content.PM
 
 		internal ApplicationInfo AppInfo (string packageName)
 		{
-			return new ApplicationInfo { PackageName = packageName, Enabled = true, DataDir = Host.DataDirectory };
+			return new ApplicationInfo { PackageName = packageName, Enabled = true, DataDir = Host.AppDirectory };
 		}
 
 		public PackageInfo GetPackageInfo (string packageName, PackageInfoFlags flags)

@@ -403,15 +403,33 @@ static class Program
         return null;
     }
 
-    /// <summary>Runs the UI loop until the app is idle: nothing due and nothing posted for a while.</summary>
+    /// <summary>Runs the UI loop until the app is idle: nothing due and nothing posted for a while;
+    /// then the screen's views are measured, as a phone's layout pass does, and what that posts
+    /// runs too.</summary>
     static void Settle()
     {
-        var quiet = 0;
-        while (quiet < 5)
+        for (var pass = 0; pass < 2; pass++)
         {
-            quiet = Android.OS.Looper.RunPending() > 0 ? 0 : quiet + 1;
-            Thread.Sleep(20);
+            var quiet = 0;
+            while (quiet < 5)
+            {
+                quiet = Android.OS.Looper.RunPending() > 0 ? 0 : quiet + 1;
+                Thread.Sleep(20);
+            }
+            if (pass == 0 && Activity.Stack.LastOrDefault() is Activity top)
+                Measure(top.Window.DecorView);
         }
+    }
+
+    /// <summary>Measures a view on screen and those in it, each at the screen's width.</summary>
+    static void Measure(View v)
+    {
+        if (v.Visibility == ViewStates.Gone)
+            return;
+        v.Measure(Android.Views.View.MeasureSpec.MakeMeasureSpec(v.Resources.DisplayMetrics.WidthPixels, MeasureSpecMode.Exactly), Android.Views.View.MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified));
+        if (v is ViewGroup g)
+            for (int i = 0; i < g.ChildCount; i++)
+                Measure(g.GetChildAt(i));
     }
 
     static void Print()

@@ -198,7 +198,7 @@ namespace Prilafen.Tests
             none = none.Substring(0, none.IndexOf("> back", StringComparison.Ordinal));
             Assert.Contains("[SoloOptions]", none);
             Assert.DoesNotContain("#SoloOptionsGallery", none);
-            Assert.Contains("ConversationGalleryPreview #SoloOptionsGallery", After(output, "item conversation_items 1"));
+            Assert.Contains("ConversationGalleryPreview #SoloOptionsGallery\n        FlowLayout\n          ImageView\n", After(output, "item conversation_items 1"));
             var gallery = After(output, "tap SoloOptionsGallery");
             Assert.Contains("[ConversationGallery]", gallery);
             Assert.Contains("SquareImageView", gallery);

@@ -157,6 +157,17 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void APictureMessageThatCameBeforePictureMessagesWereSetUpArrivesOnceTheyAre()
+        {
+            var data = ReturningUser();
+            var first = Start(data, "wait 1000\nmms +15550002222 " + PictureFile() + "\nwait 2000\n");
+            var second = Start(data, "wait 1000\nsettings Text\nwait 500\nback\nwait 3000\n");
+
+            Assert.DoesNotContain("#conversationName", After(first, "mms"));
+            Assert.Contains("TextView #conversationMessage \"Conversation image\"", After(second, "back"));
+        }
+
+        [Fact]
         public void WifiTurnedOffForPictureMessagesComesBackOnAfterTwoInARow()
         {
             var picture = PictureFile();

@@ -169,12 +169,12 @@ namespace Com.Prilafen.Googlemmswrapper
 
 	/// <summary>The carrier's MMS network and the phone's message store, as a run sees them: not
 	/// part of the library. The MMSC records each message sent and answers Ok; a message a run
-	/// offers waits at a content location until fetched.</summary>
+	/// offers waits at a content location, kept in the data folder's "mmsc" as a carrier keeps it
+	/// for days, so a later run can still fetch it.</summary>
 	public static class MmsCarrier
 	{
 		const string Mmsc = "http://mmsc.carrier.invalid/mms/";
 		static readonly List<SentMms> sent = new List<SentMms> ();
-		static readonly Dictionary<string, byte[]> waiting = new Dictionary<string, byte[]> ();
 
 		/// <summary>What the phone sent to the MMSC.</summary>
 		public static IList<SentMms> Sent { get { lock (sent) return sent.ToArray (); } }
@@ -200,8 +200,8 @@ namespace Com.Prilafen.Googlemmswrapper
 			}
 			retrieve.Body (parts);
 			var retrieveConf = retrieve.ToArray ();
-			lock (waiting)
-				waiting [location] = retrieveConf;
+			Directory.CreateDirectory (Path.GetDirectoryName (Waiting (location)));
+			File.WriteAllBytes (Waiting (location), retrieveConf);
 
 			var notification = new PduWriter ();
 			notification.Octet (PduCodec.MessageType, PduCodec.NotificationInd);
@@ -233,10 +233,12 @@ namespace Com.Prilafen.Googlemmswrapper
 		/// <summary>The message kept at a location, as the MMSC serves it; null when there is none.</summary>
 		public static byte[] Fetch (string location)
 		{
-			lock (waiting) {
-				byte[] pdu;
-				return location != null && waiting.TryGetValue (location, out pdu) ? pdu : null;
-			}
+			return location != null && location.StartsWith (Mmsc) && File.Exists (Waiting (location)) ? File.ReadAllBytes (Waiting (location)) : null;
+		}
+
+		static string Waiting (string location)
+		{
+			return Path.Combine (Host.DataDirectory, "mmsc", location.Substring (Mmsc.Length));
 		}
 
 		/// <summary>The MMSC takes an M-Send.req and answers with an M-Send.conf.</summary>

@@ -247,6 +247,19 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void ASnoozeEndsAtItsTimeAndTakesItsBannerAlong()
+        {
+            var data = AppStartTests.ReturningUser();
+            var preferences = Directory.CreateDirectory(Path.Combine(data, "app", "shared_prefs")).FullName;
+            File.WriteAllText(Path.Combine(preferences, "prilafen.android_preferences.xml"),
+                "<map><long name=\"SnoozeNotificationsUntil\" value=\"" + (DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 15) + "\" /></map>");
+            var output = AppStartTests.Start(data, "wait 18000\n");
+
+            Assert.Contains("#snooze_time", output.Substring(0, output.IndexOf("> wait", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#snooze_time", AppStartTests.After(output, "wait 18000"));
+        }
+
+        [Fact]
         public void AirplaneModeNetworkChangesAndWakeBroadcastsLeaveTheSmsServiceRunning()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "broadcast android.intent.action.AIRPLANE_MODE state=true\nwait 500\n"

@@ -114,12 +114,40 @@ namespace Android.App
 
 	public enum AlarmType { RtcWakeup = 0, Rtc = 1, ElapsedRealtimeWakeup = 2, ElapsedRealtime = 3 }
 
+	/// <summary>An alarm goes off on the UI loop when its time comes, sending its intent; setting
+	/// the same intent again or cancelling it takes the earlier one back.</summary>
 	[Register ("android/app/AlarmManager", DoNotGenerateAcw = true)]
 	public class AlarmManager : Java.Lang.Object
 	{
-		public void Set (AlarmType type, long triggerAtMillis, PendingIntent operation) { Host.Record ("alarm at " + triggerAtMillis + ": " + operation.Intent); }
+		static readonly Dictionary<PendingIntent, Action> alarms = new Dictionary<PendingIntent, Action> ();
+
+		public void Set (AlarmType type, long triggerAtMillis, PendingIntent operation)
+		{
+			Host.Record ("alarm at " + triggerAtMillis + ": " + operation.Intent);
+			new Android.OS.Handler ().RemoveCallbacks (Remove (operation));
+			Action alarm = null;
+			alarm = () => { if (Remove (operation) == alarm) operation.Send (Result.Ok); };
+			lock (alarms)
+				alarms [operation] = alarm;
+			var now = type <= AlarmType.Rtc ? DateTimeOffset.UtcNow.ToUnixTimeMilliseconds () : Android.OS.SystemClock.UptimeMillis ();
+			new Android.OS.Handler ().PostDelayed (alarm, Math.Max (0, triggerAtMillis - now));
+		}
+
 		public void SetExact (AlarmType type, long triggerAtMillis, PendingIntent operation) { Set (type, triggerAtMillis, operation); }
 		public void SetExactAndAllowWhileIdle (AlarmType type, long triggerAtMillis, PendingIntent operation) { Set (type, triggerAtMillis, operation); }
-		public void Cancel (PendingIntent operation) { Host.Record ("alarm cancelled: " + operation.Intent); }
+
+		public void Cancel (PendingIntent operation)
+		{
+			Host.Record ("alarm cancelled: " + operation.Intent);
+			new Android.OS.Handler ().RemoveCallbacks (Remove (operation));
+		}
+
+		static Action Remove (PendingIntent operation)
+		{
+			Action alarm;
+			lock (alarms)
+				alarms.Remove (operation, out alarm);
+			return alarm;
+		}
 	}
 }

@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using Prilafen.Android;
 using Prilafen.Framework;
 using Prilafen.Framework.Bots;
@@ -18,14 +19,14 @@ namespace Prilafen.Tests
     public class ScreensFrameworkTests
     {
         [Fact]
-        public void RecentStickersKeepTheNewestFirstTrimmedToTheLimit()
+        public async Task RecentStickersKeepTheNewestFirstTrimmedToTheLimit()
         {
             for (var i = 0; i < 40; i++)
-                StickerManager.SetRecentSticker(NewSticker("pack", "s" + i)).Wait();
-            StickerManager.SetRecentSticker(NewSticker("pack", "s5")).Wait();
+                await StickerManager.SetRecentSticker(NewSticker("pack", "s" + i));
+            await StickerManager.SetRecentSticker(NewSticker("pack", "s5"));
 
             List<Sticker> recent = null;
-            StickerManager.GetRecentStickers(x => recent = x).Wait();
+            await StickerManager.GetRecentStickers(x => recent = x);
 
             Assert.Equal(36, recent.Count);
             Assert.Equal(new[] { "s5", "s39", "s38" }, recent.Take(3).Select(x => x.Id));

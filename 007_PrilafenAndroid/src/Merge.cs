@@ -40,7 +40,7 @@ namespace Prilafen.Android
             private class MergeRowHolder : Java.Lang.Object
             {
                 public TextView Name, Id;
-                public ImageView ServiceIcon;
+                public ImageView Photo, ServiceIcon;
             }
 
             public MergeRowAdapter(Activity context, List<BubbleGroup> groups, ListView list, Func<BubbleGroup, bool> isPrimary = null)
@@ -70,6 +70,7 @@ namespace Prilafen.Android
                     {
                         Name = view.FindViewById<TextView>(Resource.Id.MergeRowName),
                         Id = view.FindViewById<TextView>(Resource.Id.MergeRowID),
+                        Photo = view.FindViewById<ImageView>(Resource.Id.MergeRowPhoto),
                         ServiceIcon = view.FindViewById<ImageView>(Resource.Id.MergeRowServiceIcon)
                     };
                     view.SetTag(Resource.Id.MergeRowItems, holder);
@@ -78,6 +79,7 @@ namespace Prilafen.Android
                 // A merged conversation shows as its primary one.
                 var primary = BubbleGroupManager.GetPrimary(group);
                 holder.Name.Text = primary.Title;
+                MediaUtils.SetImageViewWithBubbleGroupPhoto(primary, context, holder.Photo);
                 // A party's address is the service's own key for it, not something to read.
                 holder.Id.Text = primary.LegibleId ?? (primary.IsParty ? null : primary.Address);
                 if (group.Service != null)

@@ -44,7 +44,8 @@ namespace Com.Github.Clans.Fab
 		public FloatingActionMenu (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs)
 		{
 			menuButton = new FloatingActionButton (context);
-			MenuIconView = new ImageView (context);
+			// The menu button shows the menu icon.
+			MenuIconView = menuButton;
 			menuButton.Click += (sender, e) => {
 				if (menuButtonClickListener != null)
 					menuButtonClickListener.OnClick (menuButton);

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Prilafen.Framework.Bots;
 using Prilafen.Framework.Bubbles;
@@ -11,7 +12,7 @@ namespace Prilafen.Framework
     /// Asks a conversation's service about it: its name, legible address, photo, a party's
     /// participants and their photos, and who an unknown participant is. The answers are kept on
     /// the group (name, legible address and photo also in the database). A service that isn't
-    /// running isn't asked.
+    /// running isn't asked; for a photo it is asked once it has started.
     /// </summary>
     public static class BubbleGroupUpdater
     {
@@ -24,8 +25,14 @@ namespace Prilafen.Framework
         /// </summary>
         public static void UpdatePhoto(BubbleGroup group, Action<PrilafenThumbnail> result)
         {
-            if (group == null || !CanAsk(group.Service))
+            if (group == null)
                 return;
+            if (!CanAsk(group.Service))
+            {
+                // A screen drawn before its service runs gets the photo once it has started.
+                WhenStarted(group.Service, () => UpdatePhoto(group, result));
+                return;
+            }
 
             Ask(group.Service, "photo", () => group.Service.GetBubbleGroupPhoto(group, photo =>
             {
@@ -230,6 +237,25 @@ namespace Prilafen.Framework
             BubbleGroupDatabase.SaveGroup(group);
             if (result != null)
                 result(photo);
+        }
+
+        // Runs ask once, when the registered service has started.
+        private static void WhenStarted(Service service, Action ask)
+        {
+            if (service == null || service is UnifiedService || !ServiceManager.IsRegistered(service))
+                return;
+            var asked = 0;
+            EventHandler<Service> started = null;
+            started = (sender, s) =>
+            {
+                if (s != service || Interlocked.Exchange(ref asked, 1) == 1)
+                    return;
+                ServiceEvents.Started -= started;
+                ask();
+            };
+            ServiceEvents.Started += started;
+            if (ServiceManager.IsRunning(service))
+                started(null, service);
         }
 
         private static bool CanAsk(Service service)

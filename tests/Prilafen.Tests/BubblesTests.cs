@@ -68,6 +68,22 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public async Task APhotoAskedForBeforeItsServiceRunsComesOnceItHasStarted()
+        {
+            var service = await Running<MessagingService>("Test Messaging");
+            service.EventBubble(new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550107", null, false, service, "Photo"));
+            var group = BubbleGroupManager.FindWithAddress(service, "+15550107");
+            await ServiceManager.Abort(service);
+            var answered = false;
+
+            BubbleGroupUpdater.UpdatePhoto(group, photo => answered = true);
+            Assert.False(answered);
+            await ServiceManager.Start(service);
+
+            Assert.True(await WaitFor(() => answered));
+        }
+
+        [Fact]
         public async Task RestartKeepsGroupsAndBubbles()
         {
             var service = await Running<MessagingService>("Test Messaging");
@@ -199,7 +215,12 @@ namespace Prilafen.Tests
         public override void SendBubble(Bubble b) => Sent.Enqueue(b);
         public override Task GetBubbleGroupLegibleId(BubbleGroup group, Action<string> result) => Task.CompletedTask;
         public override Task GetBubbleGroupName(BubbleGroup group, Action<string> result) => Task.CompletedTask;
-        public override Task GetBubbleGroupPhoto(BubbleGroup group, Action<PrilafenThumbnail> result) => Task.CompletedTask;
+        public override Task GetBubbleGroupPhoto(BubbleGroup group, Action<PrilafenThumbnail> result)
+        {
+            result(null);
+            return Task.CompletedTask;
+        }
+
         public override Task GetBubbleGroupPartyParticipants(BubbleGroup group, Action<PrilafenParticipant[]> result) => Task.CompletedTask;
     }
 

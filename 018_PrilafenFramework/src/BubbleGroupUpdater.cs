@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using System.Threading;
 using System.Threading.Tasks;
 using Prilafen.Framework.Bots;
 using Prilafen.Framework.Bubbles;
@@ -18,6 +17,15 @@ namespace Prilafen.Framework
     {
         private static readonly HashSet<string> _unknownLookups = new HashSet<string>();
 
+        // The latest photo request of each group drawn before its service ran, asked once the
+        // service has started.
+        private static readonly Dictionary<BubbleGroup, Action<PrilafenThumbnail>> _photosWhenStarted = new Dictionary<BubbleGroup, Action<PrilafenThumbnail>>();
+
+        static BubbleGroupUpdater()
+        {
+            ServiceEvents.Started += (sender, service) => AskPhotosWhenStarted(service);
+        }
+
         /// <summary>
         /// Asks for the photo; result gets it (null when there is none). A party without one
         /// gets a picture drawn from its participants' photos when its service gives those
@@ -30,7 +38,13 @@ namespace Prilafen.Framework
             if (!CanAsk(group.Service))
             {
                 // A screen drawn before its service runs gets the photo once it has started.
-                WhenStarted(group.Service, () => UpdatePhoto(group, result));
+                if (group.Service != null && !(group.Service is UnifiedService) && ServiceManager.IsRegistered(group.Service))
+                {
+                    lock (_photosWhenStarted)
+                        _photosWhenStarted[group] = result;
+                    if (ServiceManager.IsRunning(group.Service))
+                        AskPhotosWhenStarted(group.Service);
+                }
                 return;
             }
 
@@ -239,23 +253,17 @@ namespace Prilafen.Framework
                 result(photo);
         }
 
-        // Runs ask once, when the registered service has started.
-        private static void WhenStarted(Service service, Action ask)
+        private static void AskPhotosWhenStarted(Service service)
         {
-            if (service == null || service is UnifiedService || !ServiceManager.IsRegistered(service))
-                return;
-            var asked = 0;
-            EventHandler<Service> started = null;
-            started = (sender, s) =>
+            List<KeyValuePair<BubbleGroup, Action<PrilafenThumbnail>>> asks;
+            lock (_photosWhenStarted)
             {
-                if (s != service || Interlocked.Exchange(ref asked, 1) == 1)
-                    return;
-                ServiceEvents.Started -= started;
-                ask();
-            };
-            ServiceEvents.Started += started;
-            if (ServiceManager.IsRunning(service))
-                started(null, service);
+                asks = _photosWhenStarted.Where(x => x.Key.Service == service).ToList();
+                foreach (var ask in asks)
+                    _photosWhenStarted.Remove(ask.Key);
+            }
+            foreach (var ask in asks)
+                UpdatePhoto(ask.Key, ask.Value);
         }
 
         private static bool CanAsk(Service service)

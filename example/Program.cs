@@ -408,16 +408,21 @@ static class Program
     /// runs too.</summary>
     static void Settle()
     {
-        for (var pass = 0; pass < 2; pass++)
+        RunUntilQuiet();
+        if (Activity.Stack.LastOrDefault() is Activity top)
         {
-            var quiet = 0;
-            while (quiet < 5)
-            {
-                quiet = Android.OS.Looper.RunPending() > 0 ? 0 : quiet + 1;
-                Thread.Sleep(20);
-            }
-            if (pass == 0 && Activity.Stack.LastOrDefault() is Activity top)
-                Measure(top.Window.DecorView);
+            Measure(top.Window.DecorView);
+            RunUntilQuiet();
+        }
+    }
+
+    static void RunUntilQuiet()
+    {
+        var quiet = 0;
+        while (quiet < 5)
+        {
+            quiet = Android.OS.Looper.RunPending() > 0 ? 0 : quiet + 1;
+            Thread.Sleep(20);
         }
     }
 

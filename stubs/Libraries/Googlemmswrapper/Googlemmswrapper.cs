@@ -200,8 +200,9 @@ namespace Com.Prilafen.Googlemmswrapper
 			}
 			retrieve.Body (parts);
 			var retrieveConf = retrieve.ToArray ();
-			Directory.CreateDirectory (Path.GetDirectoryName (Waiting (location)));
-			File.WriteAllBytes (Waiting (location), retrieveConf);
+			var waiting = Waiting (location);
+			Directory.CreateDirectory (Path.GetDirectoryName (waiting));
+			File.WriteAllBytes (waiting, retrieveConf);
 
 			var notification = new PduWriter ();
 			notification.Octet (PduCodec.MessageType, PduCodec.NotificationInd);
@@ -233,7 +234,10 @@ namespace Com.Prilafen.Googlemmswrapper
 		/// <summary>The message kept at a location, as the MMSC serves it; null when there is none.</summary>
 		public static byte[] Fetch (string location)
 		{
-			return location != null && location.StartsWith (Mmsc) && File.Exists (Waiting (location)) ? File.ReadAllBytes (Waiting (location)) : null;
+			if (location == null || !location.StartsWith (Mmsc))
+				return null;
+			var waiting = Waiting (location);
+			return File.Exists (waiting) ? File.ReadAllBytes (waiting) : null;
 		}
 
 		static string Waiting (string location)

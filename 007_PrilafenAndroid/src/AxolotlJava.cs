@@ -448,12 +448,15 @@ namespace Prilafen.Android {
                     using(var db = new Framework.SqlDatabase<Tables.PreKey>(path)) {
                         foreach(var preKey in preKeys) {
                             var properId = id != null ? id.Value : preKey.Id;
+                            var stored = false;
                             foreach(var key in db.Store.Where(x => x.Id == properId)) {
                                 key.Serialized = preKey.Serialize();
                                 key.Time = time;
                                 db.Update(key);
+                                stored = true;
                             }
-                            db.Add(new Tables.PreKey { Id = properId, Serialized = preKey.Serialize(), Time = time });
+                            if(!stored)
+                                db.Add(new Tables.PreKey { Id = properId, Serialized = preKey.Serialize(), Time = time });
                         }
                     }
                 }
@@ -463,7 +466,7 @@ namespace Prilafen.Android {
 
                 lock(_dbLock) {
                     using(var db = new Framework.SqlDatabase<Tables.PreKey>(path))
-                        return db.Store.OrderByDescending(x => x.Time).ToList().Select(x => new PreKeyRecord(x.Serialized)).ToArray();
+                        return db.Store.OrderByDescending(x => x.Time).Take(count).ToList().Select(x => new PreKeyRecord(x.Serialized)).ToArray();
                 }
             }
 

@@ -3,6 +3,7 @@ using System.Linq;
 using Android.App;
 using Android.Content.PM;
 using Android.OS;
+using Android.Text;
 using Android.Support.V7.App;
 using Android.Views;
 using Android.Widget;
@@ -12,10 +13,9 @@ using Service = Prilafen.Framework.Service;
 namespace Prilafen.Android
 {
     /// <summary>
-    /// The blocked addresses of one service (extra "ServiceId"), opened from the service's
-    /// settings page. The framework gives a service no call to list what it blocks, so the list
-    /// shows the service's blocked addresses only once such a source exists; until then it shows
-    /// that nobody is blocked.
+    /// The blocked addresses of one service (extra "ServiceId", an IPrivacyList), opened from
+    /// the service's settings page. Add blocks an address typed in; a tap on one offers to
+    /// remove it.
     /// </summary>
     [Activity(Label = "@string/privacy_list_title", Theme = "@style/Prilafen.DarkActionBar.Light", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation)]
     public class PrivacyList : AppCompatActivity
@@ -23,7 +23,7 @@ namespace Prilafen.Android
         private Service _service;
         private ListView _list;
         private TextView _empty;
-        private readonly List<string> _addresses = new List<string>();
+        private List<string> _addresses = new List<string>();
 
         protected override void OnCreate(Bundle bundle)
         {
@@ -46,12 +46,15 @@ namespace Prilafen.Android
 
             _list = FindViewById<ListView>(Resource.Id.PrivacyList);
             _empty = FindViewById<TextView>(Resource.Id.PrivacyListEmpty);
+            _list.ItemClick += (sender, e) => ConfirmRemove(_addresses[e.Position]);
             Tips.Tip.DisplayIfNeeded(new Tips.PrivacyList(this), FindViewById(Resource.Id.TipMessage));
             Refresh();
         }
 
         private void Refresh()
         {
+            var privacyList = _service as IPrivacyList;
+            _addresses = privacyList == null ? new List<string>() : privacyList.GetPrivacyList();
             _list.Adapter = new ArrayAdapter<string>(this, global::Android.Resource.Layout.SimpleListItem1, _addresses.ToList());
             _empty.Visibility = _addresses.Any() ? ViewStates.Gone : ViewStates.Visible;
         }
@@ -74,7 +77,53 @@ namespace Prilafen.Android
                 Refresh();
                 return true;
             }
+            if (item.ItemId == Resource.Id.PrivacyListMenuAdd)
+            {
+                AskAddress();
+                return true;
+            }
             return base.OnOptionsItemSelected(item);
+        }
+
+        private void AskAddress()
+        {
+            var privacyList = _service as IPrivacyList;
+            if (privacyList == null)
+            {
+                return;
+            }
+            var input = new EditText(this) { InputType = InputTypes.ClassPhone };
+            new global::Android.Support.V7.App.AlertDialog.Builder(this)
+                .SetTitle(Resource.String.prilafen_add_contact)
+                .SetView(input)
+                .SetPositiveButton(Resource.String.prilafen_ok, (sender, e) =>
+                {
+                    var address = input.Text.Trim();
+                    if (address.Length == 0)
+                    {
+                        return;
+                    }
+                    if (!privacyList.AddToPrivacyList(address))
+                    {
+                        Toast.MakeText(this, Resource.String.privacy_list_contact_already_banned, ToastLength.Short).Show();
+                    }
+                    Refresh();
+                })
+                .SetNegativeButton(Resource.String.prilafen_no, (sender, e) => { })
+                .Show();
+        }
+
+        private void ConfirmRemove(string address)
+        {
+            new global::Android.Support.V7.App.AlertDialog.Builder(this)
+                .SetTitle(address)
+                .SetPositiveButton(Resource.String.prilafen_remove, (sender, e) =>
+                {
+                    ((IPrivacyList)_service).RemoveFromPrivacyList(address);
+                    Refresh();
+                })
+                .SetNegativeButton(Resource.String.prilafen_no, (sender, e) => { })
+                .Show();
         }
     }
 }

@@ -17,7 +17,7 @@ namespace Prilafen.Framework.Text.Android
 	/// </summary>
 	[ServiceInfo("Text", false, false, false, true, true, typeof(TextSettings), ServiceInfo.ProcedureType.ConnectAuthenticate,
 		new[] { typeof(TextBubble), typeof(ImageBubble), typeof(VideoBubble), typeof(AudioBubble), typeof(ContactBubble) })]
-	public class Text : Service, INewMessage, IUserInformation, IMessageIntent, IPartyThumbnail, TextThreadIntent, IMmsInbox
+	public class Text : Service, INewMessage, IUserInformation, IMessageIntent, IPartyThumbnail, TextThreadIntent, IMmsInbox, IPrivacyList
 	{
 		/// <summary>
 		/// How long a picture message may wait for the MMS connection and its sending pass.
@@ -307,6 +307,38 @@ namespace Prilafen.Framework.Text.Android
 
 				using (var db = new SqlDatabase<PrivacyList>(path))
 					return db.Store.ToList().Any(x => PhoneBook.PhoneNumberComparer(x.Number, number));
+			}
+		}
+
+		public List<string> GetPrivacyList()
+		{
+			lock (_privacyListLock)
+			{
+				using (var db = new SqlDatabase<PrivacyList>(GetPrivacyListLocation(Context)))
+					return db.Store.OrderBy(x => x.Id).ToList().Select(x => x.Number).ToList();
+			}
+		}
+
+		public bool AddToPrivacyList(string address)
+		{
+			if (NumberInPrivaxyList(Context, address))
+				return false;
+
+			lock (_privacyListLock)
+			{
+				using (var db = new SqlDatabase<PrivacyList>(GetPrivacyListLocation(Context)))
+					db.Add(new PrivacyList { Number = address });
+			}
+			return true;
+		}
+
+		public void RemoveFromPrivacyList(string address)
+		{
+			lock (_privacyListLock)
+			{
+				using (var db = new SqlDatabase<PrivacyList>(GetPrivacyListLocation(Context)))
+					foreach (var row in db.Store.ToList().Where(x => PhoneBook.PhoneNumberComparer(x.Number, address)))
+						db.Remove(row);
 			}
 		}
 

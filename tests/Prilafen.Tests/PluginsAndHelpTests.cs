@@ -64,17 +64,24 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void TheSmsServicesBlockedNumbersOpenFromItsSettings()
+        public void BlockedNumbersAreAddedAndRemovedInTheSmsSettings()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsPrivacyList\n"
-                + "tap TipMessageHideImageView\nback\ntap TextSettingsPrivacyList\n");
+                + "tap TipMessageHideImageView\nmenu PrivacyListMenuAdd\ntype EditText +1 555 000 9999\ndialog ok\n"
+                + "menu PrivacyListMenuAdd\ntype EditText 15550009999\ndialog ok\nrecords\nback\ntap TextSettingsPrivacyList\nitem PrivacyList 0\ndialog ok\n");
 
             var list = AppStartTests.After(output, "tap TextSettingsPrivacyList");
             Assert.Contains("[PrivacyList]", list);
             Assert.Contains("TextView #PrivacyListEmpty \"Privacy list no one banned\"", list);
             // Its tip shows until it is closed once.
             Assert.Contains("TextView #TipMessageTitleTextView \"Tips privacy list title\"", list.Substring(0, list.IndexOf("> tap TipMessageHideImageView", StringComparison.Ordinal)));
-            Assert.DoesNotContain("#TipMessage", AppStartTests.After(list, "back"));
+            Assert.Contains("ListView #PrivacyList\n        TextView #Text1 \"+1 555 000 9999\"", AppStartTests.After(output, "dialog ok"));
+            // The same number written another way is blocked already.
+            Assert.Contains("toast: This number is blocked already", AppStartTests.After(output, "records"));
+            var again = AppStartTests.After(AppStartTests.After(output, "back"), "tap TextSettingsPrivacyList");
+            Assert.DoesNotContain("#TipMessage", again);
+            Assert.Contains("TextView #Text1 \"+1 555 000 9999\"", again);
+            Assert.Contains("TextView #PrivacyListEmpty", AppStartTests.After(again, "dialog ok"));
         }
 
         [Fact]

@@ -41,8 +41,7 @@ namespace Prilafen.Tests
         public async Task SmsFromABlockedNumberIsDropped()
         {
             var service = await Running();
-            using (var privacyList = new SqlDatabase<PrivacyList>(TextService.GetPrivacyListLocation(Context)))
-                privacyList.Add(new PrivacyList { Number = "+1 555 0144" });
+            service.AddToPrivacyList("+1 555 0144");
 
             Context.SendBroadcast(Sms("android.provider.Telephony.SMS_DELIVER",
                 SmsMessage.CreateDeliverPdu("+15550144", "Buy now", DateTimeOffset.UtcNow)));

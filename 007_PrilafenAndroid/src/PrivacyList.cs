@@ -96,7 +96,7 @@ namespace Prilafen.Android
             new global::Android.Support.V7.App.AlertDialog.Builder(this)
                 .SetTitle(Resource.String.prilafen_add_contact)
                 .SetView(input)
-                .SetPositiveButton(Resource.String.prilafen_ok, (sender, e) =>
+                .SetPositiveButton(Resource.String.ok, (sender, e) =>
                 {
                     var address = input.Text.Trim();
                     if (address.Length == 0)
@@ -109,7 +109,7 @@ namespace Prilafen.Android
                     }
                     Refresh();
                 })
-                .SetNegativeButton(Resource.String.prilafen_no, (sender, e) => { })
+                .SetNegativeButton(Resource.String.Cancel, (sender, e) => { })
                 .Show();
         }
 
@@ -122,7 +122,7 @@ namespace Prilafen.Android
                     ((IPrivacyList)_service).RemoveFromPrivacyList(address);
                     Refresh();
                 })
-                .SetNegativeButton(Resource.String.prilafen_no, (sender, e) => { })
+                .SetNegativeButton(Resource.String.Cancel, (sender, e) => { })
                 .Show();
         }
     }

@@ -45,7 +45,7 @@ namespace Prilafen.Android
             }
 
             _list = FindViewById<ListView>(Resource.Id.PrivacyList);
-            _empty = FindViewById<TextView>(Resource.Id.PrivacyListEmpty);
+            _empty = FindViewById<TextView>(Resource.Id.PrivacyNoBans);
             _list.ItemClick += (sender, e) => ConfirmRemove(_addresses[e.Position]);
             Tips.Tip.DisplayIfNeeded(new Tips.PrivacyList(this), FindViewById(Resource.Id.TipMessage));
             Refresh();

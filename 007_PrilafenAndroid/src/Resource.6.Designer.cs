@@ -15,7 +15,6 @@ namespace Prilafen.Android
 			public const int BackgroundCropperRightBubble = 2131566854;
 			public const int BackgroundCropperUpload = 2131566855;
 			public const int BackgroundCropperSet = 2131566856;
-			public const int PrivacyListEmpty = 2131566857;
 			public const int StickerPacksUserPageEmpty = 2131566859;
 			public const int SoloOptionsName = 2131566862;
 			public const int SoloOptionsAddress = 2131566863;

@@ -72,7 +72,7 @@ namespace Prilafen.Tests
 
             var list = AppStartTests.After(output, "tap TextSettingsPrivacyList");
             Assert.Contains("[PrivacyList]", list);
-            Assert.Contains("TextView #PrivacyListEmpty \"Privacy list no one banned\"", list);
+            Assert.Contains("TextView #PrivacyNoBans \"Privacy list no one banned\"", list);
             // Its tip shows until it is closed once.
             Assert.Contains("TextView #TipMessageTitleTextView \"Tips privacy list title\"", list.Substring(0, list.IndexOf("> tap TipMessageHideImageView", StringComparison.Ordinal)));
             Assert.Contains("ListView #PrivacyList\n        TextView #Text1 \"+1 555 000 9999\"", AppStartTests.After(output, "dialog ok"));
@@ -81,7 +81,7 @@ namespace Prilafen.Tests
             var again = AppStartTests.After(AppStartTests.After(output, "back"), "tap TextSettingsPrivacyList");
             Assert.DoesNotContain("#TipMessage", again);
             Assert.Contains("TextView #Text1 \"+1 555 000 9999\"", again);
-            Assert.Contains("TextView #PrivacyListEmpty", AppStartTests.After(again, "dialog ok"));
+            Assert.Contains("TextView #PrivacyNoBans", AppStartTests.After(again, "dialog ok"));
         }
 
         [Fact]

@@ -21,6 +21,7 @@ namespace Prilafen.Android
     public class PrivacyList : AppCompatActivity
     {
         private Service _service;
+        private IPrivacyList _privacyList;
         private ListView _list;
         private TextView _empty;
         private List<string> _addresses = new List<string>();
@@ -36,6 +37,7 @@ namespace Prilafen.Android
                 Finish();
                 return;
             }
+            _privacyList = _service as IPrivacyList;
 
             SetContentView(Resource.Layout.PrivacyList);
             Title = Resources.GetString(Resource.String.privacy_list_title) + " - " + _service.Information.ServiceName;
@@ -53,9 +55,8 @@ namespace Prilafen.Android
 
         private void Refresh()
         {
-            var privacyList = _service as IPrivacyList;
-            _addresses = privacyList == null ? new List<string>() : privacyList.GetPrivacyList();
-            _list.Adapter = new ArrayAdapter<string>(this, global::Android.Resource.Layout.SimpleListItem1, _addresses.ToList());
+            _addresses = _privacyList == null ? new List<string>() : _privacyList.GetPrivacyList();
+            _list.Adapter = new ArrayAdapter<string>(this, global::Android.Resource.Layout.SimpleListItem1, _addresses);
             _empty.Visibility = _addresses.Any() ? ViewStates.Gone : ViewStates.Visible;
         }
 
@@ -87,8 +88,7 @@ namespace Prilafen.Android
 
         private void AskAddress()
         {
-            var privacyList = _service as IPrivacyList;
-            if (privacyList == null)
+            if (_privacyList == null)
             {
                 return;
             }
@@ -103,7 +103,7 @@ namespace Prilafen.Android
                     {
                         return;
                     }
-                    if (!privacyList.AddToPrivacyList(address))
+                    if (!_privacyList.AddToPrivacyList(address))
                     {
                         Toast.MakeText(this, Resource.String.privacy_list_contact_already_banned, ToastLength.Short).Show();
                     }
@@ -119,7 +119,7 @@ namespace Prilafen.Android
                 .SetTitle(address)
                 .SetPositiveButton(Resource.String.prilafen_remove, (sender, e) =>
                 {
-                    ((IPrivacyList)_service).RemoveFromPrivacyList(address);
+                    _privacyList.RemoveFromPrivacyList(address);
                     Refresh();
                 })
                 .SetNegativeButton(Resource.String.Cancel, (sender, e) => { })

@@ -321,11 +321,12 @@ namespace Prilafen.Framework.Text.Android
 
 		public bool AddToPrivacyList(string address)
 		{
-			if (NumberInPrivaxyList(Context, address))
-				return false;
-
+			// The check and the addition hold the lock together, so a number is never added twice.
 			lock (_privacyListLock)
 			{
+				if (NumberInPrivaxyList(Context, address))
+					return false;
+
 				using (var db = new SqlDatabase<PrivacyList>(GetPrivacyListLocation(Context)))
 					db.Add(new PrivacyList { Number = address });
 			}

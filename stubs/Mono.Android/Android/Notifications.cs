@@ -115,7 +115,7 @@ namespace Android.App
 	public enum AlarmType { RtcWakeup = 0, Rtc = 1, ElapsedRealtimeWakeup = 2, ElapsedRealtime = 3 }
 
 	/// <summary>An alarm goes off on the UI loop when its time comes, sending its intent; setting
-	/// the same intent again or cancelling it takes the earlier one back.</summary>
+	/// the same pending intent again or cancelling it takes the earlier one back.</summary>
 	[Register ("android/app/AlarmManager", DoNotGenerateAcw = true)]
 	public class AlarmManager : Java.Lang.Object
 	{

@@ -274,8 +274,9 @@ namespace Prilafen.Framework
 
             if (unified.PrimaryGroup == group)
                 unified.PrimaryGroup = unified.Groups.First();
+            // Set past SendingGroupDisabled: the group left can't be written through.
             if (unified.SendingGroup == group)
-                unified.SendingGroup = unified.PrimaryGroup;
+                unified.LoadSendingGroup(unified.PrimaryGroup);
             unified.Refill();
             BubbleGroupDatabase.SaveUnifiedGroup(unified);
         }

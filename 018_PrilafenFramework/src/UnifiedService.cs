@@ -8,8 +8,8 @@ namespace Prilafen.Framework
     /// <summary>
     /// The service of a unified conversation, one that joins conversations of several services.
     /// It has no network of its own: bubbles and group details go through the services of the
-    /// joined conversations, so those members are not supported here. ServiceManager's
-    /// "NoUnified" lists leave it out.
+    /// joined conversations, so those members are not supported here; it has an icon of its
+    /// own. ServiceManager's "NoUnified" lists leave it out.
     /// </summary>
     [ServiceInfo("Unified", false, false, false, false, false, typeof(PrilafenSettings), ServiceInfo.ProcedureType.ConnectAuthenticate, new Type[0])]
     public sealed class UnifiedService : Service
@@ -41,9 +41,12 @@ namespace Prilafen.Framework
         {
         }
 
+        // Two joined circles, not tinted (the chat list shows it on a merged conversation's row).
         public override string GetIcon(bool large)
         {
-            throw new NotSupportedException();
+            return large
+                ? "iVBORw0KGgoAAAANSUhEUgAAAJAAAACQCAMAAADQmBKKAAAACVBMVEUAAAB1dXX///+14WyxAAAAAXRSTlMAQObYZgAAAbRJREFUeNrt3EGOwzAIQNF+7n/okUZdzKIZkxin3xGsqfxqKUprA6/Xk4KDMFm+oyIZKsxNKC6ES7PQxFTIOOUkSsLmKRNRGDJOBQlcIlCJWBQ2z1URuESgErE8bJ5zInCJwCUCmcgGApcIXCJwiUAmsoHAJQKXCGQiGwhkIhsIXCKQiWwgkIlsIJCJbKBTH413zGSMRGctcbxkIqUKFJ/jZEoKNMH5u14iJSma87zXG2ekQbOc3/USKWnRvCcVdaDkUtOiJCj93ac3KblB94Go2qA4mzkDilpQJEAFz9f53P9EBc/7heSHgGIFKHYDVbwxLqUfiRp0HRSrQNGgNaBYB4oGNahBDWpQg+4A9dt+P1D/ppaC+p/rDKhPP5wHVrojvc0OPb9xLKw7ON/takF4+XL79ZTuAs93xam7BN70mvzOQoKu/fCXx/gLmroGbQjSlQ12pecY1NXCQ5CuwNtXAt9dC/gaO/ZrxfE1K3V/2YYtgb6mSV9bqa/x1teaLGze9rW3+wYA+EYkCIdI+MZs+AaRCEe1CIfZ+Mb9CAciCUdGCYdqGceOCQezKUfXjVSvJ8UPPIVPHVY8hYsAAAAASUVORK5CYII="
+                : "iVBORw0KGgoAAAANSUhEUgAAAGAAAABgCAMAAADVRocKAAAACVBMVEUAAAB1dXX///+14WyxAAAAAXRSTlMAQObYZgAAARdJREFUeNrt2ksOwyAMRdFc73/RHVXtIARDuOQjPCTVO+2gCths2z2KnVLDxyFUS44/RZAuOb6LoLns/CaBzrLzswKoAifLzq8J4ArgCiALNgCuAK4AsmAD4AogCzYAsmADIAs2cPCh+FViuSRk4v+zCstFIBn/zSosHwjp+INqByIGCO35lUf7Qsv3rz3LAtEDRB6IPiD2AUyAxh8Qicc3AKIfiAUMAeIMEAtYwPqj3QR4/vtg9CtTf+lfsW3xN15jt4765vei7fvIA4h+hPIPgc8/J7+gV/GCfpHfUntB19FvzPqt5Rd03/0BhT9i8YdE/pjLH9RNGDX6w1J/3DthYO2P3CdcGphw7WHCxY0JV09mXJ45Vx+Q5CL9vACV0QAAAABJRU5ErkJggg==";
         }
 
         public override IEnumerable<Bubble> ProcessBubbles()

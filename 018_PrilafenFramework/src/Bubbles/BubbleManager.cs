@@ -331,9 +331,8 @@ namespace Prilafen.Framework.Bubbles
 
         /// <summary>
         /// What a service received (Service.EventBubble). A message lands in its conversation,
-        /// which is made when there is none (a message the conversation has already, by the
-        /// service's id, is dropped); an incoming one makes the conversation unread unless it is
-        /// open. A delivery receipt marks its message Delivered; a presence is kept on the
+        /// which is made when there is none; an incoming one makes the conversation unread unless
+        /// it is open. A delivery receipt marks its message Delivered; a presence is kept on the
         /// conversation. The screens are told.
         /// </summary>
         internal static void Receive(Bubble b)

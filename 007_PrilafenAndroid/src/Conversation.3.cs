@@ -58,7 +58,7 @@ namespace Prilafen.Android
         }
         void DisplayProcessNewMessageResultFailed (bool multipleContacts, Prilafen.NewMessageResultType resultType, Service service) {
             int resource;
-            if (resultType == Prilafen.NewMessageResultType.Create) {
+            if (resultType == Prilafen.NewMessageResultType.Create || resultType == Prilafen.NewMessageResultType.Forward) {
                 resource = multipleContacts ? Resource.String.new_message__creating_channel_failed : Resource.String.new_message__opening_convo_failed;
             } else {
                 resource = multipleContacts ? Resource.String.new_message__joining_channel_failed : Resource.String.new_message__joining_convo_failed;

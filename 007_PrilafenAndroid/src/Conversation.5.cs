@@ -47,7 +47,8 @@ namespace Prilafen.Android
                 SaveWorkingMessage();
                 _message.Text = "";
                 // The attachment menu was opened for the conversation being left.
-                AttachmentManager.Close();
+                if (ActiveVisualBubbleGroup != group)
+                    AttachmentManager.Close();
             }
 
             if (ActiveVisualBubbleGroup != null)
@@ -422,7 +423,7 @@ namespace Prilafen.Android
 
         private void UpdateCustomKeyboard(BubbleGroup sendingGroup)
         {
-            // The old keyboard is hidden without animation before the new properties apply.
+            // The old keyboard and its switch button are hidden before the new properties apply.
             BubbleKeyboard.HideCustomKeyboard(this, false);
 
             VisualBubble previousBubble = null;

@@ -149,7 +149,7 @@ namespace Prilafen.Android {
 
         bool _sendIconEnabled;
 
-        public ConversationStatus ConvoStatus;
+        public ConversationStatus ConvoStatus = ConversationStatus.NotLoaded;
 
         private long _recordAudioPermissionLastOpened;
         private BubbleGroup _syncGroup;

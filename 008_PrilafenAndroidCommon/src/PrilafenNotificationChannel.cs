@@ -162,7 +162,7 @@ namespace Prilafen.Android.Common
             string id, name;
             switch (level) {
                 case ChannelLevel.Global:
-                // Global and None both map to the shared global channel.
+                // Global, None and Sms map to the shared global channel.
                 default:
                     id = "prilafen_channel_global";
                     name = ctx.Resources.GetString(Resource.String.statics_channel_global);

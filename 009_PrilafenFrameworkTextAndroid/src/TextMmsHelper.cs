@@ -26,9 +26,12 @@ namespace Prilafen.Framework.Text.Android
 			if (manager == null)
 				return;
 
-			// Enabling Wi-Fi that is already on does nothing.
+			// Enabling Wi-Fi that is already on does nothing (the user may have turned it on again).
 			if (manager.IsWifiEnabled && enabled)
+			{
+				_wifiTurnedOffByMms = false;
 				return;
+			}
 
 			// Wi-Fi that MMS itself turned off for an earlier pass is turned on again afterwards.
 			if (!manager.IsWifiEnabled && !enabled)

@@ -116,8 +116,13 @@ namespace Com.Opus
 				return;
 			timer = new Timer (_ => {
 				lock (clock) {
-					if (!clock.IsRunning || Progress < Duration)
+					if (!clock.IsRunning)
 						return;
+					// The timer can fire a little before the clock reaches the end: it waits again.
+					if (Progress < Duration) {
+						ThreadPool.QueueUserWorkItem (__ => Schedule ());
+						return;
+					}
 					startPosition = Duration;
 					clock.Reset ();
 				}

@@ -431,7 +431,7 @@ static class Program
     {
         if (v.Visibility == ViewStates.Gone)
             return;
-        v.Measure(Android.Views.View.MeasureSpec.MakeMeasureSpec(v.Resources.DisplayMetrics.WidthPixels, MeasureSpecMode.Exactly), Android.Views.View.MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified));
+        v.Measure(Android.Views.View.MeasureSpec.MakeMeasureSpec(Android.App.Application.Context.Resources.DisplayMetrics.WidthPixels, MeasureSpecMode.Exactly), Android.Views.View.MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified));
         if (v is ViewGroup g)
             for (int i = 0; i < g.ChildCount; i++)
                 Measure(g.GetChildAt(i));

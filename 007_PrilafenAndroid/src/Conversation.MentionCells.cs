@@ -115,6 +115,7 @@ namespace Prilafen.Android
 		private readonly TextView _title;
 		private readonly View _divider;
 		private BotInlineResultBase _result;
+		private bool _mediaWebpage;
 		private ContextLinkCellDelegate _delegate;
 
 		public ContextLinkCell(Activity context) : base(context)
@@ -126,12 +127,16 @@ namespace Prilafen.Android
 			AddView(_title, new FrameLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, ViewGroup.LayoutParams.WrapContent));
 			AddView(_divider, new FrameLayout.LayoutParams(ViewGroup.LayoutParams.MatchParent, 1));
 
+			// The title covers the cell: in a gallery a tap previews the result, else it is the
+			// cell's own tap (which sends the result).
 			_title.Click += (sender, e) =>
 			{
-				if (_result != null)
-				{
+				if (_result == null)
+					return;
+				if (_mediaWebpage)
 					_delegate?.DidPressedImage(this);
-				}
+				else
+					PerformClick();
 			};
 		}
 
@@ -151,6 +156,7 @@ namespace Prilafen.Android
 		public void SetLink(BotInlineResultBase result, bool mediaWebpage, bool divider, bool shadow, Service service)
 		{
 			_result = result;
+			_mediaWebpage = mediaWebpage;
 			_divider.Visibility = divider ? ViewStates.Visible : ViewStates.Gone;
 
 			var link = result as BotInlineResult;

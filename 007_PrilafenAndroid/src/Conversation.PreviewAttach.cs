@@ -29,11 +29,16 @@ namespace Prilafen.Android
             {
                 lock (_previewsAttachLoading)
                     _previewsAttachLoading.Remove(_loading);
-                // When no attachment could be made, the chat stops showing it as loading.
+                // When no attachment could be made, the chat shows the preview it had, or none.
                 if (_conversation != null && _conversation.Activity != null)
                     _conversation.Activity.RunOnUiThread(() =>
                     {
-                        if (ActiveVisualBubbleGroup == _loading.Item1 && !_previewsAttach.Any(x => x.BubbleGroup == _loading.Item1))
+                        if (ActiveVisualBubbleGroup != _loading.Item1)
+                            return;
+                        var preview = _previewsAttach.FirstOrDefault(x => x.BubbleGroup == _loading.Item1);
+                        if (preview != null)
+                            _conversation.ShowPreviewAttach(preview);
+                        else
                             _conversation.HidePreviewAttach();
                     });
             }

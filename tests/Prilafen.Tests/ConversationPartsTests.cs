@@ -55,12 +55,16 @@ namespace Prilafen.Tests
             var audio = Path.Combine(Path.GetTempPath(), "prilafen-audio-" + Guid.NewGuid().ToString("N"));
             File.WriteAllBytes(audio + ".mp3", new byte[2048]);
             File.WriteAllBytes(audio + ".opus", new byte[2048]);
-            var output = Start(data, Mms + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 5\npick " + audio + ".opus\nwait 1000\n"
-                + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 5\npick " + audio + ".mp3\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
+            var refuse = "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 5\npick " + audio + ".opus\nwait 1000\n";
+            var output = Start(data, Mms + Chat + refuse
+                + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 5\npick " + audio + ".mp3\nwait 1000\n" + refuse.Replace("wait 1000", "wait 1001") + "tap bottombar_send\nwait 2000\nrecords\n");
 
             var refused = After(output, "pick");
             refused = refused.Substring(0, refused.IndexOf("> tap", StringComparison.Ordinal));
             Assert.DoesNotContain("#conversation_preview_attach", refused);
+            // A refusal after an accepted file leaves that file's preview as it was.
+            var kept = After(output, "wait 1001");
+            Assert.Contains("#StackedImage_Cancel", kept.Substring(0, kept.IndexOf("> tap", StringComparison.Ordinal)));
             Assert.Contains("  toast: Unable to make new file", After(output, "records"));
             Assert.Empty(Directory.GetFiles(data, "*.opus", SearchOption.AllDirectories));
             Assert.Contains("MMS to +15550001111 through the phone's MMS service: audio/mpeg", After(output, "records"));

@@ -24,7 +24,8 @@ namespace Android.Net
 		}
 
 		public static Uri Parse (string uriString) { return new StringUri (uriString); }
-		public static Uri FromFile (Java.IO.File file) { return new StringUri ("file://" + file.AbsolutePath); }
+		// The path is encoded segment by segment, so a '#', '?' or '%' in a file name stays in Path.
+		public static Uri FromFile (Java.IO.File file) { return new StringUri ("file://" + string.Join ("/", Array.ConvertAll (file.AbsolutePath.Split ('/'), Encode))); }
 		public static Uri FromParts (string scheme, string ssp, string fragment) { return new StringUri (scheme + ":" + Encode (ssp) + (fragment == null ? "" : "#" + Encode (fragment))); }
 		public static Uri WithAppendedPath (Uri baseUri, string pathSegment) { return new StringUri (baseUri.ToString ().TrimEnd ('/') + "/" + Encode (pathSegment)); }
 		public static string Encode (string s) { return s == null ? null : System.Uri.EscapeDataString (s); }
@@ -51,16 +52,20 @@ namespace Android.Net
 				}
 			}
 
+			// The query and fragment are cut off before the path is decoded.
 			public override string Path {
 				get {
-					var rest = SchemeSpecificPart;
+					var s = Scheme;
+					var rest = s == null ? text : text.Substring (s.Length + 1);
+					int end = rest.IndexOfAny (new[] { '?', '#' });
+					if (end >= 0)
+						rest = rest.Substring (0, end);
 					if (rest.StartsWith ("//", StringComparison.Ordinal)) {
 						int slash = rest.IndexOf ('/', 2);
 						rest = slash < 0 ? "" : rest.Substring (slash);
-					} else if (Scheme != null && !rest.StartsWith ("/", StringComparison.Ordinal))
+					} else if (s != null && !rest.StartsWith ("/", StringComparison.Ordinal))
 						return null;
-					int query = rest.IndexOf ('?');
-					return query < 0 ? rest : rest.Substring (0, query);
+					return System.Uri.UnescapeDataString (rest);
 				}
 			}
 

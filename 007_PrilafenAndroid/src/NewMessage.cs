@@ -2790,7 +2790,7 @@ namespace Prilafen.Android
             {
                 _searchView = global::Android.Support.V4.View.MenuItemCompat.GetActionView(_menuSearch).JavaCast<SearchView>();
                 string serviceDefault = null;
-                var bubbleGroup = _pagerAdapter.GetService(_pager.CurrentItem);
+                var bubbleGroup = _noServices ? null : _pagerAdapter.GetService(_pager.CurrentItem);
                 if (bubbleGroup != null && bubbleGroup.Service != null &&
                     !PrilafenFrameworkMethods.Missing(bubbleGroup.Service, PrilafenFrameworkMethods.INewMessageSearchHint))
                 {

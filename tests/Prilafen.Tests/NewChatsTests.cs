@@ -124,6 +124,17 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void APickerWithNoServiceRunningSaysSoAndHidesItsSearch()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "sms +15550004444 Hi from Bob\nwait 1000\npause Text\nwait 500\n"
+                + "item conversation_items 0\nwait 1000\nhold conversation_list 2\nmenu Forward\nwait 1500\nmenu MenuNewSearch\n");
+
+            Assert.Contains("TextView #ActivityNewMessageNoItems \"Activity message group no enabled\"", AppStartTests.After(output, "menu Forward"));
+            // Its menu is built with the search hidden, so the host finds no search to tap.
+            Assert.Contains("! ArgumentException: no menu item MenuNewSearch", AppStartTests.After(output, "menu MenuNewSearch"));
+        }
+
+        [Fact]
         public void SharedTextPictureAndContactCardGoToTheChatPickedForThem()
         {
             var picture = AppStartTests.PictureFile();

@@ -217,6 +217,8 @@ namespace Prilafen.Tests
                 + "tap doneButton\nback\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalRestore\ntap restoreButton\nwait 8000\nrecords\n");
             Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip"));
             Assert.Contains("RadioButton #restoreItemCheck [x]", Screen(first, "tap SettingsBackupLocalRestore"));
+            // The local list loads at once: the spinner is the Drive list's.
+            Assert.DoesNotContain("#driveRefresh", Screen(first, "tap SettingsBackupLocalRestore"));
             // The restore restarts the app.
             Assert.Contains("  process killed: ", Screen(first, "records"));
 

@@ -153,6 +153,8 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #PrimaryActionTitle \"Ann\"", card);
             Assert.Contains("FloatingActionButton #TertiaryAction", card);
             Assert.DoesNotContain("#SecondaryActionThumbnail", card);
+            // A phone contact has no user handle to show.
+            Assert.DoesNotContain("#PrimaryActionUserHandle", card);
             var records = After(output, "records");
             Assert.Contains("  clipboard: +15550001111\n", records);
             Assert.Contains("no activity for Intent { act=android.intent.action.DIAL dat=tel:+15550001111 }", records);

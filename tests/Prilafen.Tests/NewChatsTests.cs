@@ -23,6 +23,10 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Bob\"", picker);
             // A phone-book contact has no presence and no last-seen time to show.
             Assert.DoesNotContain("#FragmentNewMessageABHSContactItemLastSeen", picker);
+            // Its loading bar is for a search and its strip for picked contacts: neither shows yet.
+            var opened = picker.Substring(0, picker.IndexOf("> wait", StringComparison.Ordinal));
+            Assert.DoesNotContain("#ActivityNewMessageProgressBar", opened);
+            Assert.DoesNotContain("#ActivityNewMessageSelectedContactsContainer", opened);
             Assert.Contains("TextView #FragmentNewMessageSelectedContactName \"Alice (Mobile)\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
             Assert.Contains("EmojiEditText #conversation_message", AppStartTests.After(output, "menu MenuNewSend"));
             Assert.Contains("TextView #actionbar_title_conversation_title \"Alice\"", AppStartTests.After(output, "tap bottombar_send"));

@@ -206,27 +206,25 @@ static class Program
                     top.OnBackPressed();
                 break;
             case "sms":
-                // A phone gives the default SMS app SMS_DELIVER, and every app SMS_RECEIVED.
                 // A long text comes in parts, one PDU each, as the network delivers it.
                 var pdus = Android.Telephony.SmsManager.Default.DivideMessage(c.Length > 2 ? c[2] : "")
                     .Select(part => Android.Telephony.SmsMessage.CreateDeliverPdu(c[1], part, DateTimeOffset.Now)).ToArray();
-                foreach (var action in new[] { "android.provider.Telephony.SMS_DELIVER", "android.provider.Telephony.SMS_RECEIVED" })
+                ToSmsApps("android.provider.Telephony.SMS_DELIVER", "android.provider.Telephony.SMS_RECEIVED", intent =>
                 {
-                    var intent = new Intent(action);
                     intent.PutExtras(new Android.OS.Bundle());
                     intent.Extras.PutByteArrays("pdus", pdus);
-                    Application.Context.SendBroadcast(intent);
-                }
+                });
                 break;
             case "mms":
                 // The carrier's MMSC takes a message of one or more pictures for the phone, and the
                 // network pushes its notification.
                 var push = Com.Prilafen.Googlemmswrapper.MmsCarrier.Offer(c[1], new[] { "+15550100" }, c[2].Split(' ').Select(file =>
                     new Com.Prilafen.Googlemmswrapper.MmsPart(Path.GetExtension(file), Android.Webkit.MimeTypeMap.Singleton.GetMimeTypeFromExtension(Path.GetExtension(file).TrimStart('.')), File.ReadAllBytes(file), 0, 0)).ToArray());
-                var wap = new Intent("android.provider.Telephony.WAP_PUSH_DELIVER");
-                wap.SetType("application/vnd.wap.mms-message");
-                wap.PutExtra("data", push);
-                Application.Context.SendBroadcast(wap);
+                ToSmsApps("android.provider.Telephony.WAP_PUSH_DELIVER", "android.provider.Telephony.WAP_PUSH_RECEIVED", intent =>
+                {
+                    intent.SetType("application/vnd.wap.mms-message");
+                    intent.PutExtra("data", push);
+                });
                 break;
             case "broadcast":
                 // The phone's state changes as the broadcast tells (airplane mode, network, default
@@ -319,6 +317,17 @@ static class Program
                 break;
             default:
                 throw new ArgumentException("unknown command " + c[0]);
+        }
+    }
+
+    // A phone gives the default SMS app the first broadcast, and every app the second.
+    static void ToSmsApps(string deliver, string received, Action<Intent> fill)
+    {
+        foreach (var action in Host.DefaultSmsPackage == null ? new[] { deliver, received } : new[] { received })
+        {
+            var intent = new Intent(action);
+            fill(intent);
+            Application.Context.SendBroadcast(intent);
         }
     }
 

@@ -43,6 +43,9 @@ namespace Prilafen.Android
         protected override async void OnCreate (Bundle bundle)
         {
             _generalSettings = (PrilafenGeneralSettings)GeneralSettingsManager.LoadGeneral();
+            // The add-service screen saves the shared settings; sharing this instance keeps its
+            // change from being overwritten by the next save here.
+            Statics.RaiseGeneralSettingsUpdated(_generalSettings);
 
             // The pseudo service is kept as a field so the Services page can list it and the
             // plugin launcher has one instance to open.

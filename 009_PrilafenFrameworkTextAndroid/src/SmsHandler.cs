@@ -394,6 +394,7 @@ namespace Prilafen.Framework.Text.Android
 		}
 
 		private static readonly List<WaitTask> _sendingWaitTasks = new List<WaitTask>();
+		private static int _sendRequestCode;
 
 		private static WaitTask CreateSendingWaitTask(string bubbleId, int partCount)
 		{
@@ -427,9 +428,9 @@ namespace Prilafen.Framework.Text.Android
 					var sentIntent = new Intent(SmsSentReceiver.ActionName, null, mContext, typeof(SmsSentReceiver));
 					sentIntent.PutExtra("guid", b.ID);
 					sentIntent.PutExtra("address", b.Address);
-					// Request code 0 is used for every part, and each intent carries the bubble
-					// guid and address as extras.
-					pendingIntents.Add(PendingIntent.GetBroadcast(mContext, 0, sentIntent,
+					// Each intent carries the bubble guid and address as extras. The phone tells
+					// pending intents apart by their request code, not their extras, so each has its own.
+					pendingIntents.Add(PendingIntent.GetBroadcast(mContext, _sendRequestCode++, sentIntent,
 						PendingIntentFlags.OneShot));
 
 					if (deliveryReport)
@@ -437,7 +438,7 @@ namespace Prilafen.Framework.Text.Android
 						var deliveredIntent = new Intent(SmsDeliveredReceiver.ActionName, null, mContext, typeof(SmsDeliveredReceiver));
 						deliveredIntent.PutExtra("guid", b.ID);
 						deliveredIntent.PutExtra("address", b.Address);
-						deliveredPendingIntents.Add(PendingIntent.GetBroadcast(mContext, 0, deliveredIntent,
+						deliveredPendingIntents.Add(PendingIntent.GetBroadcast(mContext, _sendRequestCode++, deliveredIntent,
 							PendingIntentFlags.OneShot));
 					}
 				}

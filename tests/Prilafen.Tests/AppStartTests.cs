@@ -125,6 +125,15 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TwoRepliesSentBeforeTheFirstIsReportedAreEachShownSent()
+        {
+            var output = Start(ReturningUser(), Reply + "type conversation_message Two\ntap bottombar_send\nwait 1000\nsent\nwait 1000\nsent\nwait 1000\n");
+
+            var last = output.Substring(output.LastIndexOf("> wait", StringComparison.Ordinal));
+            Assert.Equal(2, last.Split("TextView #messageStatus \"Conversation message status sent\"").Length - 1);
+        }
+
+        [Fact]
         public void AnEmptyFieldSendsNothingAndAFailedReplyIsResentByATap()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\ntap bottombar_send\n"

@@ -63,6 +63,18 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TheStoresAlphaChannelTurnedOffStaysOffWhenSettingsSavesAnotherSwitch()
+        {
+            var data = AppStartTests.ReturningUser();
+            var general = Path.Combine(data, "app", "files", "settings", "General.xml");
+            File.WriteAllText(general, "<PrilafenGeneralSettings><PluginAlphaChannel>true</PluginAlphaChannel></PrilafenGeneralSettings>");
+            AppStartTests.Start(data, Open + "open AddService\ntap alpha_channel\nback\npage stMainPager 3\ntap SettingsAbsoluteTime\n");
+
+            Assert.Contains("<PluginAlphaChannel>false</PluginAlphaChannel>", File.ReadAllText(general));
+            Assert.Contains("<AbsoluteTime>true</AbsoluteTime>", File.ReadAllText(general));
+        }
+
+        [Fact]
         public void TheAdvancedSwitchHidesTheAdvancedSectionsAndStaysOffAfterARestart()
         {
             var data = AppStartTests.ReturningUser();

@@ -2,6 +2,7 @@
 // what it was asked to show or schedule; a pending intent can be sent, as the phone would.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Android.Content;
 using Android.Runtime;
 
@@ -94,17 +95,51 @@ namespace Android.App
 	[Register ("android/app/PendingIntent", DoNotGenerateAcw = true)]
 	public sealed class PendingIntent : Java.Lang.Object
 	{
+		// As on a phone, asking again for the pending intent of an intent that matches a live one
+		// (same kind, request code, action, data, type, component and categories; extras don't
+		// count) gives that one back, with the new extras only when UpdateCurrent asks for them.
+		// A one-shot one is gone once sent, and sending it again does nothing.
+		static readonly List<PendingIntent> live = new List<PendingIntent> ();
 		readonly Context context;
 		readonly bool broadcast;
-		PendingIntent (Context context, Intent intent, bool broadcast) { this.context = context; Intent = intent; this.broadcast = broadcast; }
-		public Intent Intent { get; }
-		public static PendingIntent GetBroadcast (Context context, int requestCode, Intent intent, PendingIntentFlags flags) { return new PendingIntent (context, intent, true); }
-		public static PendingIntent GetActivity (Context context, int requestCode, Intent intent, PendingIntentFlags flags) { return new PendingIntent (context, intent, false); }
-		public static PendingIntent GetService (Context context, int requestCode, Intent intent, PendingIntentFlags flags) { return new PendingIntent (context, intent, false); }
+		readonly int requestCode;
+		readonly bool oneShot;
+		PendingIntent (Context context, int requestCode, Intent intent, bool broadcast, bool oneShot) { this.context = context; this.requestCode = requestCode; Intent = intent; this.broadcast = broadcast; this.oneShot = oneShot; }
+		public Intent Intent { get; private set; }
+		public static PendingIntent GetBroadcast (Context context, int requestCode, Intent intent, PendingIntentFlags flags) { return Get (context, requestCode, intent, flags, true); }
+		public static PendingIntent GetActivity (Context context, int requestCode, Intent intent, PendingIntentFlags flags) { return Get (context, requestCode, intent, flags, false); }
+		public static PendingIntent GetService (Context context, int requestCode, Intent intent, PendingIntentFlags flags) { return Get (context, requestCode, intent, flags, false); }
+
+		static PendingIntent Get (Context context, int requestCode, Intent intent, PendingIntentFlags flags, bool broadcast)
+		{
+			lock (live) {
+				var same = live.Find (p => p.broadcast == broadcast && p.requestCode == requestCode && Matches (p.Intent, intent));
+				if (same != null && (flags & PendingIntentFlags.CancelCurrent) != 0)
+					live.Remove (same);
+				else if (same != null) {
+					if ((flags & PendingIntentFlags.UpdateCurrent) != 0)
+						same.Intent = intent;
+					return same;
+				}
+				var made = new PendingIntent (context, requestCode, intent, broadcast, (flags & PendingIntentFlags.OneShot) != 0);
+				live.Add (made);
+				return made;
+			}
+		}
+
+		static bool Matches (Intent a, Intent b)
+		{
+			return a.Action == b.Action && a.Data?.ToString () == b.Data?.ToString () && a.Type == b.Type
+				&& a.Component?.ClassName == b.Component?.ClassName && a.Categories.Count == b.Categories.Count && !a.Categories.Except (b.Categories).Any ();
+		}
 
 		/// <summary>Sends the intent as the phone would when the event it waits for happens.</summary>
 		public void Send (Result resultCode)
 		{
+			if (oneShot)
+				lock (live)
+					if (!live.Remove (this))
+						return;
 			if (broadcast)
 				BroadcastReceiver.Deliver (context, Intent, resultCode);
 			else

@@ -444,11 +444,11 @@ namespace Prilafen.Android
 				catch (Exception e)
 				{
 					Utils.DebugPrint("Background Image Path not found: " + e);
-					SetDefaultBackground();
+					UpdateLayoutBackground();
 				}
 			}
 			else if (color != null) _layout.SetBackgroundColor(new global::Android.Graphics.Color(color.Value));
-			else SetDefaultBackground();
+			else UpdateLayoutBackground();
 		}
 
 		private void ListView_Scroll(object sender, AbsListView.ScrollEventArgs e)

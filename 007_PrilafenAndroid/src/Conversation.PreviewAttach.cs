@@ -43,14 +43,5 @@ namespace Prilafen.Android
                     });
             }
         }
-
-        /// <summary>
-        /// With no image or colour chosen, or the chosen image unreadable, the chat shows the
-        /// theme's own background.
-        /// </summary>
-        private void SetDefaultBackground()
-        {
-            _layout.SetBackgroundDrawable(null);
-        }
     }
 }

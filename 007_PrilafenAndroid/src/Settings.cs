@@ -43,9 +43,6 @@ namespace Prilafen.Android
         protected override async void OnCreate (Bundle bundle)
         {
             _generalSettings = (PrilafenGeneralSettings)GeneralSettingsManager.LoadGeneral();
-            // The add-service screen saves the shared settings; sharing this instance keeps its
-            // change from being overwritten by the next save here.
-            Statics.RaiseGeneralSettingsUpdated(_generalSettings);
 
             // The pseudo service is kept as a field so the Services page can list it and the
             // plugin launcher has one instance to open.
@@ -331,6 +328,16 @@ namespace Prilafen.Android
 				else
 					Crouton.MakeText(this, Resources.GetString(Resource.String.service_manual_settings_needed_single).Replace ("[serviceName]", e.Information.ServiceName), Style.Alert).Show();
 			});
+		}
+
+		/// <summary>
+		/// The add-service screen saves its alpha-channel switch itself, so the settings are read
+		/// again when it closes, or the next save here would write the old value back.
+		/// </summary>
+		protected override void OnResume()
+		{
+			base.OnResume();
+			_generalSettings = (PrilafenGeneralSettings)GeneralSettingsManager.LoadGeneral();
 		}
 
 		public override bool OnCreateOptionsMenu(IMenu menu)

@@ -394,7 +394,6 @@ namespace Prilafen.Framework.Text.Android
 		}
 
 		private static readonly List<WaitTask> _sendingWaitTasks = new List<WaitTask>();
-		private static int _sendRequestCode;
 
 		private static WaitTask CreateSendingWaitTask(string bubbleId, int partCount)
 		{
@@ -425,20 +424,22 @@ namespace Prilafen.Framework.Text.Android
 
 				for (int i = 0; i < count; i++)
 				{
-					var sentIntent = new Intent(SmsSentReceiver.ActionName, null, mContext, typeof(SmsSentReceiver));
+					var sentIntent = new Intent(SmsSentReceiver.ActionName, ReportData(b, i), mContext, typeof(SmsSentReceiver));
 					sentIntent.PutExtra("guid", b.ID);
 					sentIntent.PutExtra("address", b.Address);
-					// Each intent carries the bubble guid and address as extras. The phone tells
-					// pending intents apart by their request code, not their extras, so each has its own.
-					pendingIntents.Add(PendingIntent.GetBroadcast(mContext, _sendRequestCode++, sentIntent,
+					// Request code 0 is used for every part, and each intent carries the bubble
+					// guid and address as extras. The phone tells pending intents apart by their
+					// data, not their extras (and keeps them past this process), so the data names
+					// the bubble and the part.
+					pendingIntents.Add(PendingIntent.GetBroadcast(mContext, 0, sentIntent,
 						PendingIntentFlags.OneShot));
 
 					if (deliveryReport)
 					{
-						var deliveredIntent = new Intent(SmsDeliveredReceiver.ActionName, null, mContext, typeof(SmsDeliveredReceiver));
+						var deliveredIntent = new Intent(SmsDeliveredReceiver.ActionName, ReportData(b, i), mContext, typeof(SmsDeliveredReceiver));
 						deliveredIntent.PutExtra("guid", b.ID);
 						deliveredIntent.PutExtra("address", b.Address);
-						deliveredPendingIntents.Add(PendingIntent.GetBroadcast(mContext, _sendRequestCode++, deliveredIntent,
+						deliveredPendingIntents.Add(PendingIntent.GetBroadcast(mContext, 0, deliveredIntent,
 							PendingIntentFlags.OneShot));
 					}
 				}
@@ -446,6 +447,11 @@ namespace Prilafen.Framework.Text.Android
 				return new Tuple<WaitTask, List<PendingIntent>, List<PendingIntent>>(CreateSendingWaitTask(b.ID, count), pendingIntents,
 					deliveredPendingIntents.Any() ? deliveredPendingIntents : null);
 			}
+		}
+
+		private static global::Android.Net.Uri ReportData(TextBubble b, int part)
+		{
+			return global::Android.Net.Uri.Parse("sms-report:" + b.ID + "/" + part);
 		}
 
 		#endregion

@@ -16,9 +16,10 @@ static class Program
 {
     static int Main(string[] args)
     {
-        // This thread is the app's main thread: what the app awaits on it goes on there, through
-        // its message queue, as on the phone.
+        // This thread is the app's main thread, with the main looper (draining it makes it so):
+        // what the app awaits on it goes on there, through its message queue, as on the phone.
         SynchronizationContext.SetSynchronizationContext(Application.SynchronizationContext);
+        Android.OS.Looper.RunPending();
         // The phone's MMS service reaches the carrier's MMSC.
         Android.Telephony.SmsManager.MmscFetch = Com.Prilafen.Googlemmswrapper.MmsCarrier.Fetch;
         Android.Telephony.SmsManager.MmscSend = Com.Prilafen.Googlemmswrapper.MmsCarrier.Take;

@@ -140,24 +140,27 @@ namespace Prilafen.Android
                 foregroundTracker.addListener(foreground => Statics.NotificationInService = !foreground);
                 BubbleGroupEvents.RegisterUnread(group => Statics.Notify(context.ApplicationContext ?? context, group));
 
-                _initialize = Task.Factory.StartNew(() => InitializeFramework(context)).Unwrap();
+                // The signal listener and the platform (when the application could not build it,
+                // having had no storage permission yet) take the looper of the thread they are made
+                // on: this one's.
+                AndroidPlatform.InitializeCellularListener(context);
+                var preInitialize = PrilafenApp.PreInitializedDispatched ? null : global::Prilafen.Framework.Statics.PreInitialize(context);
+                PrilafenApp.PreInitializedDispatched = true;
+
+                _initialize = Task.Factory.StartNew(() => InitializeFramework(context, preInitialize)).Unwrap();
             }
         }
 
-        private static async Task InitializeFramework(Context context)
+        private static async Task InitializeFramework(Context context, Task<bool> preInitialize)
         {
             try
             {
                 // The application preinitializes the framework (it builds the platform, an
                 // AndroidPlatform, and loads the settings, the services and the conversations).
-                // When it could not (it had no storage permission yet), it is done here.
-                if (!PrilafenApp.PreInitializedDispatched)
+                // When it could not (it had no storage permission yet), it was started here.
+                if (preInitialize != null && !await preInitialize)
                 {
-                    PrilafenApp.PreInitializedDispatched = true;
-                    if (!await global::Prilafen.Framework.Statics.PreInitialize(context))
-                    {
-                        throw new Exception("Prilafen failed to preinitialize.");
-                    }
+                    throw new Exception("Prilafen failed to preinitialize.");
                 }
                 while (!Platform.Ready)
                 {
@@ -193,7 +196,6 @@ namespace Prilafen.Android
                     ServiceManager.RegisteredServicesDatabase.SaveAllRegistered();
                 }
 
-                AndroidPlatform.InitializeCellularListener(context);
                 if (Statics.Settings != null)
                 {
                     AndroidPlatform.SetLowReceptionBackoff(Statics.Settings.LowReceptionBackoff, context);

@@ -75,6 +75,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void WithLowReceptionBackoffOnTheServicesStartAndAMessageComesIn()
+        {
+            var data = AppStartTests.ReturningUser();
+            File.WriteAllText(Path.Combine(data, "app", "files", "settings", "General.xml"), "<PrilafenGeneralSettings><LowReceptionBackoff>true</LowReceptionBackoff></PrilafenGeneralSettings>");
+            var output = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\n");
+
+            Assert.Contains("TextView #conversationMessage \"Hello there\"", AppStartTests.After(output, "sms"));
+        }
+
+        [Fact]
         public void TheAdvancedSwitchHidesTheAdvancedSectionsAndStaysOffAfterARestart()
         {
             var data = AppStartTests.ReturningUser();

@@ -118,7 +118,7 @@ namespace Android.Gms.Common.Apis
 		{
 			readonly Java.Lang.Object result;
 			public Done (Java.Lang.Object result) { this.result = result; }
-			public override void SetResultCallback (IResultCallback callback) { new Handler ().Post (() => callback.OnResult (result)); }
+			public override void SetResultCallback (IResultCallback callback) { new Handler (Looper.MainLooper).Post (() => callback.OnResult (result)); }
 			public override Task<Java.Lang.Object> AsAsync () { return Task.FromResult (result); }
 		}
 	}
@@ -167,7 +167,7 @@ namespace Android.Gms.Common.Apis
 			{
 				Host.Record ("Google Play services connect refused: not available");
 				var result = new ConnectionResult (ConnectionResult.ServiceMissing);
-				new Handler ().Post (() => { foreach (var f in Failed.ToArray ()) f (result); });
+				new Handler (Looper.MainLooper).Post (() => { foreach (var f in Failed.ToArray ()) f (result); });
 			}
 			public override void Disconnect () { }
 		}

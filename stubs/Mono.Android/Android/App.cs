@@ -177,7 +177,7 @@ namespace Android.App
 
 		sealed class UiSynchronizationContext : System.Threading.SynchronizationContext
 		{
-			public override void Post (System.Threading.SendOrPostCallback d, object state) { new Handler ().Post (() => d (state)); }
+			public override void Post (System.Threading.SendOrPostCallback d, object state) { new Handler (Looper.MainLooper).Post (() => d (state)); }
 			public override void Send (System.Threading.SendOrPostCallback d, object state) { d (state); }
 		}
 	}
@@ -274,7 +274,7 @@ namespace Android.App
 		public void RequestPermissions (string[] permissions, int requestCode)
 		{
 			var granted = permissions.Select (p => Android.Content.PM.Permission.Granted).ToArray ();
-			new Handler ().Post (() => OnRequestPermissionsResult (requestCode, permissions, granted));
+			new Handler (Looper.MainLooper).Post (() => OnRequestPermissionsResult (requestCode, permissions, granted));
 		}
 
 		public void RunOnUiThread (Action action)
@@ -282,7 +282,7 @@ namespace Android.App
 			if (Looper.IsUiThread)
 				action ();
 			else
-				new Handler ().Post (action);
+				new Handler (Looper.MainLooper).Post (action);
 		}
 
 		public virtual void StartActivityForResult (Intent intent, int requestCode) { Start (this, intent, requestCode); }

@@ -36,7 +36,7 @@ namespace Android.Media
 		public void SetOnPreparedListener (IOnPreparedListener listener) { Prepared += (s, e) => listener.OnPrepared (this); }
 		public void SetOnCompletionListener (IOnCompletionListener listener) { Completion += (s, e) => listener.OnCompletion (this); }
 		public void Prepare () { var h = Prepared; if (h != null) h (this, EventArgs.Empty); }
-		public void PrepareAsync () { new Android.OS.Handler ().Post (Prepare); }
+		public void PrepareAsync () { new Android.OS.Handler (Android.OS.Looper.MainLooper).Post (Prepare); }
 		public void SeekTo (int msec) { CurrentPosition = msec; }
 		public void Pause () { IsPlaying = false; }
 		public void Stop () { IsPlaying = false; }
@@ -49,7 +49,7 @@ namespace Android.Media
 			IsPlaying = true;
 			Host.Record ("audio play: " + source);
 			if (!Looping)
-				new Android.OS.Handler ().Post (() => {
+				new Android.OS.Handler (Android.OS.Looper.MainLooper).Post (() => {
 					if (!IsPlaying) return;
 					IsPlaying = false;
 					var h = Completion;

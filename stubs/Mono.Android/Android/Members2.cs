@@ -128,8 +128,8 @@ namespace Android.Views
 
 		public virtual void InvalidateDrawable (Android.Graphics.Drawables.Drawable drawable) { }
 		/// <summary>Runs the drawable's next step on the UI loop at the given uptime.</summary>
-		public virtual void ScheduleDrawable (Android.Graphics.Drawables.Drawable who, Java.Lang.IRunnable what, long when) { new Android.OS.Handler ().PostDelayed (what.Run, Math.Max (0, when - Android.OS.SystemClock.UptimeMillis ())); }
-		public virtual void UnscheduleDrawable (Android.Graphics.Drawables.Drawable who, Java.Lang.IRunnable what) { new Android.OS.Handler ().RemoveCallbacks (what); }
+		public virtual void ScheduleDrawable (Android.Graphics.Drawables.Drawable who, Java.Lang.IRunnable what, long when) { new Android.OS.Handler (Android.OS.Looper.MainLooper).PostDelayed (what.Run, Math.Max (0, when - Android.OS.SystemClock.UptimeMillis ())); }
+		public virtual void UnscheduleDrawable (Android.Graphics.Drawables.Drawable who, Java.Lang.IRunnable what) { new Android.OS.Handler (Android.OS.Looper.MainLooper).RemoveCallbacks (what); }
 	}
 
 	public abstract partial class ViewGroup

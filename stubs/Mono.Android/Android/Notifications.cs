@@ -159,13 +159,13 @@ namespace Android.App
 		public void Set (AlarmType type, long triggerAtMillis, PendingIntent operation)
 		{
 			Host.Record ("alarm at " + triggerAtMillis + ": " + operation.Intent);
-			new Android.OS.Handler ().RemoveCallbacks (Remove (operation));
+			new Android.OS.Handler (Android.OS.Looper.MainLooper).RemoveCallbacks (Remove (operation));
 			Action alarm = null;
 			alarm = () => { if (Remove (operation) == alarm) operation.Send (Result.Ok); };
 			lock (alarms)
 				alarms [operation] = alarm;
 			var now = type <= AlarmType.Rtc ? DateTimeOffset.UtcNow.ToUnixTimeMilliseconds () : Android.OS.SystemClock.UptimeMillis ();
-			new Android.OS.Handler ().PostDelayed (alarm, Math.Max (0, triggerAtMillis - now));
+			new Android.OS.Handler (Android.OS.Looper.MainLooper).PostDelayed (alarm, Math.Max (0, triggerAtMillis - now));
 		}
 
 		public void SetExact (AlarmType type, long triggerAtMillis, PendingIntent operation) { Set (type, triggerAtMillis, operation); }
@@ -174,7 +174,7 @@ namespace Android.App
 		public void Cancel (PendingIntent operation)
 		{
 			Host.Record ("alarm cancelled: " + operation.Intent);
-			new Android.OS.Handler ().RemoveCallbacks (Remove (operation));
+			new Android.OS.Handler (Android.OS.Looper.MainLooper).RemoveCallbacks (Remove (operation));
 		}
 
 		static Action Remove (PendingIntent operation)

@@ -128,7 +128,9 @@ namespace Android.OS
 	public partial class Handler : Java.Lang.Object
 	{
 		readonly Looper looper;
-		public Handler () : this (Looper.MainLooper) { }
+		// As on a phone, a handler made without a looper takes the calling thread's, and a thread
+		// with none (any but the UI thread here) can't have one.
+		public Handler () : this (Looper.MyLooper () ?? throw new Java.Lang.RuntimeException ("Can't create handler inside thread that has not called Looper.prepare()")) { }
 		public Handler (Looper looper) { this.looper = looper ?? Looper.MainLooper; }
 		public Looper Looper { get { return looper; } }
 		public bool Post (Action action) { looper.Post (action, 0); return true; }

@@ -13,7 +13,8 @@ namespace Android.Telephony
 	[Register ("android/telephony/PhoneStateListener", DoNotGenerateAcw = true)]
 	public class PhoneStateListener : Java.Lang.Object
 	{
-		public PhoneStateListener () { }
+		// Its events come through the looper of the thread it is made on, as on a phone.
+		public PhoneStateListener () { new Android.OS.Handler (); }
 		public virtual void OnSignalStrengthsChanged (SignalStrength signalStrength) { }
 	}
 
@@ -54,6 +55,8 @@ namespace Android.Telephony
 		/// <summary>Keeps the listener (None removes it); no radio event reaches it here.</summary>
 		public void Listen (PhoneStateListener listener, PhoneStateListenerFlags events)
 		{
+			if (listener == null)
+				throw new Java.Lang.NullPointerException ();
 			lock (listeners) {
 				listeners.RemoveAll (l => l.Item1 == listener);
 				if (events != PhoneStateListenerFlags.None)

@@ -85,7 +85,7 @@ namespace Android.Views
 		public Drawable Background { get; set; }
 		public Android.Views.Animations.Animation Animation { get; set; }
 		public ViewTreeObserver ViewTreeObserver { get; } = new ViewTreeObserver ();
-		public Handler Handler { get { return new Handler (); } }
+		public Handler Handler { get { return new Handler (Looper.MainLooper); } }
 		public Resources Resources { get { return Context.Resources; } }
 		public IBinder WindowToken { get { return null; } }
 
@@ -121,8 +121,8 @@ namespace Android.Views
 		public bool RequestFocus () { HasFocus = true; return true; }
 		public void ClearFocus () { HasFocus = false; }
 
-		public bool Post (Action action) { new Handler ().Post (action); return true; }
-		public bool PostDelayed (Action action, long delayMillis) { new Handler ().PostDelayed (action, delayMillis); return true; }
+		public bool Post (Action action) { new Handler (Looper.MainLooper).Post (action); return true; }
+		public bool PostDelayed (Action action, long delayMillis) { new Handler (Looper.MainLooper).PostDelayed (action, delayMillis); return true; }
 
 		public void StartAnimation (Android.Views.Animations.Animation animation) { Animation = animation; if (animation != null) animation.Run (); }
 		public void ClearAnimation () { Animation = null; }

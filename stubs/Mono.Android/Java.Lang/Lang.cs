@@ -72,6 +72,9 @@ namespace Java.Lang
 		public RuntimeException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 	}
 
+	[Register ("java/lang/NullPointerException", DoNotGenerateAcw = true)]
+	public class NullPointerException : RuntimeException { }
+
 	[Register ("java/lang/IllegalArgumentException", DoNotGenerateAcw = true)]
 	public class IllegalArgumentException : RuntimeException
 	{

@@ -1129,11 +1129,13 @@ namespace Prilafen.Android
 									catch { }
 									if(i == 0)
 									{
+										// The fragment has no activity once it is destroyed, so the app's context restarts it.
+										var context = Activity.ApplicationContext;
 										try { Activity.Finish(); }
 										catch(Exception) { }
 
 										await Utils.Delay(1000);
-										PrilafenApp.Restart(Activity);
+										PrilafenApp.Restart(context);
 										break;
 									}
 									await Utils.Delay(1000);
@@ -1318,11 +1320,13 @@ namespace Prilafen.Android
 
 									if (i == 0)
 									{
+										// The fragment has no activity once it is destroyed, so the app's context restarts it.
+										var context = Activity.ApplicationContext;
 										try { Activity.Finish(); }
 										catch (Exception) { }
 
 										await Utils.Delay(1000);
-										PrilafenApp.Restart(Activity);
+										PrilafenApp.Restart(context);
 										break;
 									}
 									await Utils.Delay(1000);

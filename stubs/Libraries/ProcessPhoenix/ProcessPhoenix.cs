@@ -9,6 +9,9 @@ public static class ProcessPhoenix
 	/// <summary>On a phone the app's process is killed and its launcher activity starts again in a new one.</summary>
 	public static void triggerRebirth (Context context)
 	{
+		// It asks the context for the app's package first.
+		if (context == null)
+			throw new Java.Lang.NullPointerException ();
 		Android.OS.Process.KillProcess (Android.OS.Process.MyPid ());
 	}
 }

@@ -146,6 +146,8 @@ namespace Android.Support.V4.App
 
 		protected override void OnPause () { foreach (var f in SupportFragmentManager.Fragments) f.Pause (); }
 		protected override void OnResume () { foreach (var f in SupportFragmentManager.Fragments) f.Resume (); }
+		// Its fragments end with it, and no longer have an activity.
+		protected override void OnDestroy () { foreach (var f in SupportFragmentManager.Fragments) SupportFragmentManager.Remove (f); }
 
 		public override bool OnCreateOptionsMenu (IMenu menu)
 		{

@@ -24,8 +24,9 @@ static class Program
         Android.Telephony.SmsManager.MmscFetch = Com.Prilafen.Googlemmswrapper.MmsCarrier.Fetch;
         Android.Telephony.SmsManager.MmscSend = Com.Prilafen.Googlemmswrapper.MmsCarrier.Take;
         var app = new Prilafen.Android.PrilafenApp(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
+        // The launcher activity starts as the application's OnCreate returns, as on a phone,
+        // whatever that left running.
         app.OnCreate();
-        Settle();
         app.StartActivity(new Intent(Intent.ActionMain).AddCategory(Intent.CategoryLauncher));
         Settle();
         Print();

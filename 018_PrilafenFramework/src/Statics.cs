@@ -54,8 +54,9 @@ namespace Prilafen.Framework
 
         /// <summary>
         /// Starts the framework for the host: builds the platform implementation (and the time
-        /// formatter) from the host's context, then in the background loads the general settings,
-        /// the registered services and the kept conversations, and sets Platform.Ready. The
+        /// formatter) from the host's context and loads the general settings, which the screens
+        /// made right after read, then in the background loads the registered services and the
+        /// kept conversations, and sets Platform.Ready. The
         /// result is false when no platform implementation takes this context or loading fails.
         /// Services are not started here.
         /// </summary>
@@ -70,6 +71,7 @@ namespace Prilafen.Framework
                     return Task.FromResult(false);
                 }
                 Time.Formatter = PlatformManager.CreateFromContext<ITimeFormatter>(context);
+                Settings = LoadGeneralSettings();
             }
             catch (Exception e)
             {
@@ -81,7 +83,6 @@ namespace Prilafen.Framework
             {
                 try
                 {
-                    Settings = LoadGeneralSettings();
                     ServiceManager.Initialize();
                     BubbleGroupManager.Initialize();
                     Bubbles.BubbleQueueManager.Initialize();

@@ -332,11 +332,12 @@ namespace Prilafen.Android
 
 		/// <summary>
 		/// The add-service screen saves its alpha-channel switch itself, so the settings are read
-		/// again when it closes, or the next save here would write the old value back.
+		/// again when this screen comes back from under it, or the next save here would write the
+		/// old value back.
 		/// </summary>
-		protected override void OnResume()
+		protected override void OnRestart()
 		{
-			base.OnResume();
+			base.OnRestart();
 			_generalSettings = (PrilafenGeneralSettings)GeneralSettingsManager.LoadGeneral();
 		}
 

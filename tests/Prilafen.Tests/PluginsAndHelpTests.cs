@@ -125,6 +125,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TheMmsInboxBannerShowsOnTheChatListThatADarkModeRelaunchMade()
+        {
+            // The relaunch makes the new chat list before the old one is destroyed.
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsAutoDownloadMms\nback\nwait 1000\n"
+                + "menu settings\nwait 500\npage stMainPager 2\ntap SettingsDarkMode\nwait 900\nback\nmms +15550003333 " + AppStartTests.PictureFile() + "\n");
+
+            Assert.Contains("TextView #WarningToastMmsInboxTitle", AppStartTests.After(output, "mms"));
+        }
+
+        [Fact]
         public void APictureMessageThatCameWhileThePhoneWasOfflineIsFetchedWhenItIsBackOnline()
         {
             // The SMS service's own MMS stack (a custom access point) needs the phone online.

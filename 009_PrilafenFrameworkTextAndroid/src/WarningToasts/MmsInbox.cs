@@ -103,9 +103,12 @@ namespace Prilafen.Framework.Text.Android.WarningToasts
 
         public void Destroy()
         {
-            // Clears the static reference so Raise stops refreshing a card whose Activity is gone.
-            // This clears it even when a newer card has replaced this one.
-            Instance = null;
+            // Clears the static reference so Raise stops refreshing a card whose Activity is gone,
+            // unless a newer card has replaced this one.
+            if (Instance == this)
+            {
+                Instance = null;
+            }
         }
 
         public static class Notification

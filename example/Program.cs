@@ -44,6 +44,12 @@ static class Program
             }
             Settle();
             Print();
+            // The app ended its process (a restart): on a phone the next start runs it again.
+            if (Host.Records.Any(r => r.StartsWith("process killed", StringComparison.Ordinal)))
+            {
+                Console.WriteLine("[process ended]");
+                break;
+            }
         }
         // The phone ends the app's process, whatever threads it left running.
         Environment.Exit(0);

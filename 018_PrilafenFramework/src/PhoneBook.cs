@@ -49,22 +49,25 @@ namespace Prilafen.Framework
         }
 
         /// <summary>
-        /// For the platform, when the phone book changed: it is read again and every service that
-        /// uses it is told.
+        /// For the platform, when the phone book changed: it is read again in the background and
+        /// every service that uses it is told.
         /// </summary>
         public static void OnPhoneContactsUpdated()
         {
-            Reload();
-            foreach (var service in ServiceManager.RunningNoUnified.Where(x => x.Information != null && x.Information.UsesPhoneBook))
+            Task.Factory.StartNew(() =>
             {
-                ServiceEvents.RaiseContactsUpdated(service);
-                // Its conversations' names and photos come from the phone book.
-                foreach (var group in BubbleGroupManager.DisplayNonUnifiedImmutable.Where(x => x.Service == service))
+                Reload();
+                foreach (var service in ServiceManager.RunningNoUnified.Where(x => x.Information != null && x.Information.UsesPhoneBook))
                 {
-                    BubbleGroupUpdater.Update(group);
-                    BubbleGroupUpdater.UpdatePhoto(group, _ => BubbleGroupEvents.RaiseRefreshed(group));
+                    ServiceEvents.RaiseContactsUpdated(service);
+                    // Its conversations' names and photos come from the phone book.
+                    foreach (var group in BubbleGroupManager.DisplayNonUnifiedImmutable.Where(x => x.Service == service))
+                    {
+                        BubbleGroupUpdater.Update(group);
+                        BubbleGroupUpdater.UpdatePhoto(group, _ => BubbleGroupEvents.RaiseRefreshed(group));
+                    }
                 }
-            }
+            });
         }
 
         #region Numbers

@@ -50,6 +50,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TheServicesTabsFloatingMenuChecksForPluginUpdatesAndOpensHelp()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Open + "item stServicesFabMenu 0\nitem stServicesFabMenu 1\nwait 2000\nrecords\n"
+                + "item stServicesFabMenu 0\nitem stServicesFabMenu 2\n");
+
+            Assert.Contains("  toast: Plugin updates no updates available", Screen(output, "records"));
+            Assert.Contains("[HelpAndFeedback]", Screen(output, "item stServicesFabMenu 2"));
+        }
+
+        [Fact]
         public void TheChatListsFloatingMenuOpensThePluginManagerThroughSettingsAndBackClosesIt()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nitem FabMenu 0\nback\nitem FabMenu 0\nitem FabMenu 1\nwait 1000\nback\n");

@@ -395,6 +395,20 @@ namespace Prilafen.Framework.Text.Android
 
 		private static readonly List<WaitTask> _sendingWaitTasks = new List<WaitTask>();
 
+		/// <summary>
+		/// As the service stops, sends still waiting for their sent report end unsent; a report
+		/// that comes while it is stopped is kept and applied at its next start.
+		/// </summary>
+		public static void EndSendingWaitTasks()
+		{
+			lock (_sendingWaitTasks)
+			{
+				foreach (var task in _sendingWaitTasks)
+					task.WaitDone = true;
+				_sendingWaitTasks.Clear();
+			}
+		}
+
 		private static WaitTask CreateSendingWaitTask(string bubbleId, int partCount)
 		{
 			var waitTask = new WaitTask(bubbleId, partCount);

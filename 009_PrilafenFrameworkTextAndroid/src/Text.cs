@@ -84,6 +84,7 @@ namespace Prilafen.Framework.Text.Android
 		public override void Disconnect()
 		{
 			SmsHandler.Unregister();
+			SmsHandler.EndSendingWaitTasks();
 			MmsHandler.Unregister();
 		}
 

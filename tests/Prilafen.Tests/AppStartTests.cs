@@ -134,6 +134,17 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AQueuedReplyWhoseReportComesWhileTheServiceIsPausedLeavesTheNextQueuedReplyGoingOut()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\npause Text\n"
+                + "type conversation_message One\ntap bottombar_send\ntype conversation_message Two\ntap bottombar_send\nstart Text\nwait 1500\n"
+                + "pause Text\nsent\nwait 1500\nstart Text\nwait 1500\nsent\nwait 1500\nrecords\n");
+
+            Assert.Contains("SMS to +15550001111: Two", After(output, "records"));
+            Assert.Equal(2, After(output, "records").Split("TextView #messageStatus \"Conversation message status sent\"").Length - 1);
+        }
+
+        [Fact]
         public void AnEmptyFieldSendsNothingAndAFailedReplyIsResentByATap()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\ntap bottombar_send\n"

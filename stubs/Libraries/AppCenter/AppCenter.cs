@@ -7,11 +7,8 @@ namespace Microsoft.AppCenter
 {
 	public static class AppCenter
 	{
-		public static bool Configured { get; private set; }
-
 		public static void Start (string appSecret, params Type[] services)
 		{
-			Configured = true;
 			Android.Runtime.Host.Record ("App Center started: " + string.Join (", ", services.Select (s => s.Name)));
 		}
 	}

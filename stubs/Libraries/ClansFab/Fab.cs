@@ -25,7 +25,6 @@ namespace Com.Github.Clans.Fab
 		public int ColorRipple { get; set; }
 		public string LabelText { get; set; }
 		public ColorStateList LabelTextColor { get; private set; }
-		public bool IsHidden { get { return Visibility != ViewStates.Visible; } }
 
 		public void SetLabelTextColor (ColorStateList colors) { LabelTextColor = colors; }
 		public void Show (bool animate) { Visibility = ViewStates.Visible; }
@@ -57,7 +56,6 @@ namespace Com.Github.Clans.Fab
 
 		public ImageView MenuIconView { get; }
 		public bool IsOpened { get; private set; }
-		public bool IsMenuHidden { get { return Visibility != ViewStates.Visible; } }
 		public bool ClosedOnTouchOutside { get; private set; }
 		public int MenuButtonColorNormal { get { return menuButton.ColorNormal; } set { menuButton.ColorNormal = value; } }
 		public int MenuButtonColorPressed { get { return menuButton.ColorPressed; } set { menuButton.ColorPressed = value; } }

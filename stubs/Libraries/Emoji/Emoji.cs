@@ -34,7 +34,6 @@ namespace Emoji
 
 		public EmojiView (Context context, bool darkTheme) : base (context)
 		{
-			DarkTheme = darkTheme;
 			foreach (var s in symbols) {
 				var symbol = s;
 				var key = new TextView (context) { Text = symbol, Clickable = true };
@@ -45,8 +44,6 @@ namespace Emoji
 			backspace.Click += (sender, e) => { if (listener != null) listener.onBackspace (); };
 			AddView (backspace);
 		}
-
-		public bool DarkTheme { get; }
 
 		public void setListener (Listener value) { listener = value; }
 		public void invalidateViews () { Invalidate (); }

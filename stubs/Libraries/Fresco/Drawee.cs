@@ -15,8 +15,7 @@ namespace Com.Facebook.Drawee.Backends.Pipeline
 	[Register ("com/facebook/drawee/backends/pipeline/Fresco", DoNotGenerateAcw = true)]
 	public class Fresco : Java.Lang.Object
 	{
-		public static bool HasBeenInitialized { get; private set; }
-		public static void Initialize (Context context) { HasBeenInitialized = true; }
+		public static void Initialize (Context context) { }
 		public static PipelineDraweeControllerBuilder NewDraweeControllerBuilder () { return new PipelineDraweeControllerBuilder (); }
 	}
 
@@ -219,7 +218,5 @@ namespace Com.Facebook.Drawee.View
 		public SimpleDraweeView (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
 		protected SimpleDraweeView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
-		public new void SetImageURI (Android.Net.Uri uri) { Controller = Backends.Pipeline.Fresco.NewDraweeControllerBuilder ().SetUri (uri).SetOldController (Controller).Build (); }
-		public void SetImageURI (string uriString) { SetImageURI (uriString == null ? null : Android.Net.Uri.Parse (uriString)); }
 	}
 }

@@ -287,7 +287,6 @@ namespace Com.Bumptech.Glide.Load.Model
 	{
 		readonly string url;
 		public GlideUrl (string url) { this.url = url; }
-		public string ToStringUrl () { return url; }
 		public override string ToString () { return url; }
 	}
 

@@ -121,7 +121,7 @@ namespace Com.Prilafen.Googlemmswrapper
 			if (string.IsNullOrWhiteSpace (mmsc))
 				throw new IOException ("No MMSC to send to.");
 			var sendReq = Pdu.Generate (context, to, parts);
-			var sendConf = MmsCarrier.Receive (to, mmsc, proxy, port, sendReq);
+			var sendConf = MmsCarrier.Receive (to, mmsc, sendReq);
 			var uri = persist ? MmsCarrier.Keep ("MMS to " + to + " (" + parts.Length + " parts)", "mms") : null;
 			return new SendPartsResult (sendConf, uri);
 		}
@@ -174,10 +174,7 @@ namespace Com.Prilafen.Googlemmswrapper
 	public static class MmsCarrier
 	{
 		const string Mmsc = "http://mmsc.carrier.invalid/mms/";
-		static readonly List<SentMms> sent = new List<SentMms> ();
-
-		/// <summary>What the phone sent to the MMSC.</summary>
-		public static IList<SentMms> Sent { get { lock (sent) return sent.ToArray (); } }
+		static readonly object storeLock = new object ();
 
 		/// <summary>Puts a message from from to the recipients at the MMSC (an M-Retrieve.conf) and
 		/// gives the M-Notification.ind the network pushes to the phone for it.</summary>
@@ -246,13 +243,10 @@ namespace Com.Prilafen.Googlemmswrapper
 		}
 
 		/// <summary>The MMSC takes an M-Send.req and answers with an M-Send.conf.</summary>
-		internal static byte[] Receive (string to, string mmsc, string proxy, int port, byte[] sendReq)
+		internal static byte[] Receive (string to, string mmsc, byte[] sendReq)
 		{
 			var headers = PduCodec.Parse (sendReq);
-			var message = new SentMms (PduCodec.SplitAddresses (to).ToArray (), mmsc, proxy, port, sendReq, headers.Parts.ToArray ());
-			lock (sent)
-				sent.Add (message);
-			Host.Record ("MMS to " + to + " through " + mmsc + ": " + string.Join (", ", message.Parts.Select (x => x.MimeType)));
+			Host.Record ("MMS to " + to + " through " + mmsc + ": " + string.Join (", ", headers.Parts.Select (x => x.MimeType)));
 
 			var conf = new PduWriter ();
 			conf.Octet (PduCodec.MessageType, PduCodec.SendConf);
@@ -269,7 +263,7 @@ namespace Com.Prilafen.Googlemmswrapper
 		{
 			var headers = PduCodec.Parse (pdu);
 			if (headers.MessageType == PduCodec.SendReq)
-				return Receive (string.Join (";", headers.To), "the phone's MMS service", null, 0, pdu);
+				return Receive (string.Join (";", headers.To), "the phone's MMS service", pdu);
 			Host.Record ("MMS acknowledged: " + headers.TransactionId);
 			return new byte [0];
 		}
@@ -279,33 +273,12 @@ namespace Com.Prilafen.Googlemmswrapper
 		{
 			int id;
 			var store = Path.Combine (Host.DataDirectory, "message_store");
-			lock (sent) {
+			lock (storeLock) {
 				File.AppendAllLines (store, new[] { kind + ": " + what.Replace ('\n', ' ') });
 				id = File.ReadLines (store).Count ();
 			}
 			Host.Record ("kept in the phone's store: " + what);
 			return Android.Net.Uri.Parse ("content://" + kind + "/" + id);
-		}
-
-		public sealed class SentMms
-		{
-			internal SentMms (string[] to, string mmsc, string proxy, int port, byte[] pdu, MmsPart[] parts)
-			{
-				To = to;
-				Mmsc = mmsc;
-				Proxy = proxy;
-				Port = port;
-				Pdu = pdu;
-				Parts = parts;
-			}
-
-			public string[] To { get; }
-			public string Mmsc { get; }
-			public string Proxy { get; }
-			public int Port { get; }
-			/// <summary>The M-Send.req as the phone sent it.</summary>
-			public byte[] Pdu { get; }
-			public MmsPart[] Parts { get; }
 		}
 	}
 }

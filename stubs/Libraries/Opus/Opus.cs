@@ -28,7 +28,6 @@ namespace Com.Opus
 		/// <summary>The position in milliseconds.</summary>
 		public long Progress { get { lock (clock) return Math.Min (Duration, startPosition + clock.ElapsedMilliseconds); } }
 
-		public bool IsPlaying { get { return clock.IsRunning; } }
 
 		/// <summary>True for an Ogg stream whose first packet is an Opus header.</summary>
 		public static bool Is (string path)

@@ -18,7 +18,6 @@ namespace ArpanTECH
 		internal BigInteger N { get; private set; }
 		internal BigInteger E { get; private set; }
 		public int OctetsInModulus { get; private set; }
-		public bool HasPrivateInfo { get { return false; } }
 
 		internal static BigInteger FromBytes (byte[] b) { return new BigInteger (b, true, true); }
 

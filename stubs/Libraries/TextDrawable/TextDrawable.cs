@@ -1,4 +1,4 @@
-// Stand-in for the TextDrawable library (com.amulyakhare.textdrawable): a drawable that keeps its letters, colour and shape, and the library's material colour generator.
+// Stand-in for the TextDrawable library (com.amulyakhare.textdrawable): a drawable that draws nothing here (the canvas keeps no pixels), and the library's material colour generator.
 using System;
 using System.Collections.Generic;
 using Android.Graphics;
@@ -10,12 +10,6 @@ namespace Com.Amulyakhare.Textdrawable
 	[Register ("com/amulyakhare/textdrawable/TextDrawable", DoNotGenerateAcw = true)]
 	public class TextDrawable : Drawable
 	{
-		TextDrawable (string text, int color, bool round) { Text = text; Color = color; IsRound = round; }
-
-		public string Text { get; }
-		public int Color { get; }
-		public bool IsRound { get; }
-
 		public static IIShapeBuilder InvokeBuilder () { return new Builder (); }
 
 		/// <summary>Nothing is drawn here: the canvas stand-in keeps no pixels.</summary>
@@ -33,8 +27,8 @@ namespace Com.Amulyakhare.Textdrawable
 
 		sealed class Builder : Java.Lang.Object, IIShapeBuilder
 		{
-			public TextDrawable BuildRect (string text, int color) { return new TextDrawable (text, color, false); }
-			public TextDrawable BuildRound (string text, int color) { return new TextDrawable (text, color, true); }
+			public TextDrawable BuildRect (string text, int color) { return new TextDrawable (); }
+			public TextDrawable BuildRound (string text, int color) { return new TextDrawable (); }
 		}
 	}
 }
@@ -47,7 +41,6 @@ namespace Com.Amulyakhare.Textdrawable.Util
 		readonly List<int> colors;
 		ColorGenerator (List<int> colors) { this.colors = colors; }
 
-		public static ColorGenerator Default { get; } = Create (0xfff16364, 0xfff58559, 0xfff9a43e, 0xffe4c62e, 0xff67bf74, 0xff59a2be, 0xff2093cd, 0xffad62a7, 0xff805781);
 		public static ColorGenerator Material { get; } = Create (0xffe57373, 0xfff06292, 0xffba68c8, 0xff9575cd, 0xff7986cb, 0xff64b5f6, 0xff4fc3f7, 0xff4dd0e1, 0xff4db6ac, 0xff81c784, 0xffaed581, 0xffff8a65, 0xffd4e157, 0xffffd54f, 0xffffb74d, 0xffa1887f, 0xff90a4ae);
 
 		static ColorGenerator Create (params uint[] colors) { return new ColorGenerator (new List<int> (Array.ConvertAll (colors, c => unchecked ((int) c)))); }

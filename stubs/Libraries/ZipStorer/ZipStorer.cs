@@ -10,12 +10,7 @@ public class ZipStorer : IDisposable
 
 	public struct ZipFileEntry
 	{
-		public Compression Method;
 		public string FilenameInZip;
-		public long FileSize;
-		public long CompressedSize;
-		public DateTime ModifyTime;
-		public string Comment;
 		public override string ToString () { return FilenameInZip; }
 	}
 
@@ -31,10 +26,10 @@ public class ZipStorer : IDisposable
 		return zip;
 	}
 
+	/// <summary>Every caller opens a zip to read it.</summary>
 	public static ZipStorer Open (string filename, FileAccess access)
 	{
-		var mode = access == FileAccess.Read ? ZipArchiveMode.Read : ZipArchiveMode.Update;
-		return new ZipStorer (new ZipArchive (new FileStream (filename, FileMode.Open, access == FileAccess.Read ? FileAccess.Read : FileAccess.ReadWrite), mode));
+		return new ZipStorer (new ZipArchive (new FileStream (filename, FileMode.Open, FileAccess.Read), ZipArchiveMode.Read));
 	}
 
 	/// <summary>Adds the file under a name with forward slashes and no drive or leading slash, as ZipStorer stores it.</summary>
@@ -58,14 +53,7 @@ public class ZipStorer : IDisposable
 	{
 		var entries = new List<ZipFileEntry> ();
 		foreach (var e in archive.Entries)
-			entries.Add (new ZipFileEntry {
-				Method = e.CompressedLength == e.Length ? Compression.Store : Compression.Deflate,
-				FilenameInZip = e.FullName,
-				FileSize = e.Length,
-				CompressedSize = e.CompressedLength,
-				ModifyTime = e.LastWriteTime.DateTime,
-				Comment = e.Comment,
-			});
+			entries.Add (new ZipFileEntry { FilenameInZip = e.FullName });
 		return entries;
 	}
 

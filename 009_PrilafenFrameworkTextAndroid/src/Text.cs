@@ -406,12 +406,11 @@ namespace Prilafen.Framework.Text.Android
 
 		/// <summary>
 		/// A party has no photo of its own; it is drawn from its participants' photos
-		/// (IPartyThumbnail).
+		/// (IPartyThumbnail). The photo is read off the caller's thread, as the callers expect.
 		/// </summary>
 		public override Task GetBubbleGroupPhoto(BubbleGroup group, Action<PrilafenThumbnail> result)
 		{
-			result(group.IsParty ? null : GetContactThumbnail(FindContact(group.Address)));
-			return Task.CompletedTask;
+			return Task.Factory.StartNew(() => result(group.IsParty ? null : GetContactThumbnail(FindContact(group.Address))));
 		}
 
 		public override Task GetBubbleGroupPartyParticipants(BubbleGroup group, Action<PrilafenParticipant[]> result)
@@ -430,8 +429,7 @@ namespace Prilafen.Framework.Text.Android
 
 		public override Task GetBubbleGroupPartyParticipantPhoto(PrilafenParticipant participant, Action<PrilafenThumbnail> result)
 		{
-			result(GetContactThumbnail(FindContact(participant.Address)));
-			return Task.CompletedTask;
+			return Task.Factory.StartNew(() => result(GetContactThumbnail(FindContact(participant.Address))));
 		}
 
 		/// <summary>

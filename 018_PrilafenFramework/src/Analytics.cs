@@ -136,43 +136,5 @@ namespace Prilafen.Framework
                     return null;
             }
         }
-
-        internal static void RaiseServiceEvent(EventAction eventAction, EventCategory eventCategory, Service service)
-        {
-            var handlers = ServiceEvent;
-            if (handlers == null)
-                return;
-
-            foreach (ServiceEventHandler handler in handlers.GetInvocationList())
-            {
-                try
-                {
-                    handler(eventAction, eventCategory, service);
-                }
-                catch (Exception e)
-                {
-                    Utils.DebugPrint("ServiceEvent handler failed: " + e);
-                }
-            }
-        }
-
-        internal static void RaiseCountEvent(EventAction eventAction, EventCategory eventCategory, int count)
-        {
-            var handlers = CountEvent;
-            if (handlers == null)
-                return;
-
-            foreach (CountEventHandler handler in handlers.GetInvocationList())
-            {
-                try
-                {
-                    handler(eventAction, eventCategory, count);
-                }
-                catch (Exception e)
-                {
-                    Utils.DebugPrint("CountEvent handler failed: " + e);
-                }
-            }
-        }
     }
 }

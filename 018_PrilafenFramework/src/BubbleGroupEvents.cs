@@ -67,28 +67,6 @@ namespace Prilafen.Framework
             RaiseRefreshed(group);
         }
 
-        /// <summary>
-        /// For services: someone asked to join a party.
-        /// </summary>
-        public static void RaiseParticipantRequestToJoinParty(BubbleGroup group)
-        {
-            var handler = OnParticipantRequestToJoinParty;
-            if (handler == null)
-                return;
-
-            foreach (EventHandler single in handler.GetInvocationList())
-            {
-                try
-                {
-                    single(group, EventArgs.Empty);
-                }
-                catch (Exception e)
-                {
-                    Utils.DebugPrint("OnParticipantRequestToJoinParty handler failed: " + e);
-                }
-            }
-        }
-
         internal static void RaiseBubblesUpdated(params BubbleGroup[] groups)
         {
             Raise(_bubblesUpdated, WithUnified(groups), "BubblesUpdated");

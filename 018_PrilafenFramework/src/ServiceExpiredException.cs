@@ -9,9 +9,5 @@ namespace Prilafen.Framework
     /// </summary>
     public class ServiceExpiredException : Exception
     {
-        public ServiceExpiredException(string message)
-            : base(message)
-        {
-        }
     }
 }

@@ -206,7 +206,7 @@ namespace Prilafen.Tests
     {
         public override void Connect(WakeLock wakeLock)
         {
-            throw new ServiceExpiredException("The trial has ended.");
+            throw new ServiceExpiredException();
         }
     }
 

@@ -31,16 +31,6 @@ namespace Prilafen.Framework.Axolotl
             _preKey = preKey;
         }
 
-        public int Id
-        {
-            get { return _preKey.Id; }
-        }
-
-        public byte[] Data
-        {
-            get { return _preKey.Data; }
-        }
-
         public object Object
         {
             get { return _preKey.Object; }

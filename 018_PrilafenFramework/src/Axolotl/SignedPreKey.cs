@@ -37,21 +37,6 @@ namespace Prilafen.Framework.Axolotl
             _signedPreKey = signedPreKey;
         }
 
-        public int Id
-        {
-            get { return _signedPreKey.Id; }
-        }
-
-        public byte[] Data
-        {
-            get { return _signedPreKey.Data; }
-        }
-
-        public byte[] Signature
-        {
-            get { return _signedPreKey.Signature; }
-        }
-
         public object Object
         {
             get { return _signedPreKey.Object; }

@@ -5,11 +5,6 @@ namespace Prilafen.Framework.Bubbles
     /// </summary>
     public class FileParameters
     {
-        public FileParameters(long sizeLimit)
-        {
-            SizeLimit = sizeLimit;
-        }
-
         /// <summary>
         /// Bytes, or -1.
         /// </summary>

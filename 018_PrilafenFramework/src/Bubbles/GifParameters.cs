@@ -6,12 +6,6 @@ namespace Prilafen.Framework.Bubbles
     /// </summary>
     public class GifParameters
     {
-        public GifParameters(long sizeLimit, params string[] supportedExtensions)
-        {
-            SizeLimit = sizeLimit;
-            SupportedExtensions = supportedExtensions ?? new string[0];
-        }
-
         /// <summary>
         /// Bytes, or -1.
         /// </summary>

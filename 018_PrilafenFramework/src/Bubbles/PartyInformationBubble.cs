@@ -20,16 +20,6 @@ namespace Prilafen.Framework.Bubbles
         {
         }
 
-        public PartyInformationBubble(long time, BubbleDirection direction, string address, string participantAddress, Service service,
-            InformationType type, string influencer, string affected, string newTitle, string idService = null)
-            : base(time, direction, address, participantAddress, true, service, idService)
-        {
-            Type = type;
-            Influencer = influencer;
-            Affected = affected;
-            NewTitle = newTitle;
-        }
-
         public InformationType Type { get; set; }
 
         public string Influencer { get; set; }

@@ -12,12 +12,6 @@ namespace Prilafen.Framework.Bubbles
         {
         }
 
-        public PrilafenReadTime(string participantAddress, long time)
-        {
-            ParticipantAddress = participantAddress;
-            Time = time;
-        }
-
         public string ParticipantAddress { get; set; }
 
         /// <summary>

@@ -12,13 +12,6 @@ namespace Prilafen.Framework.Bubbles
             Lock,
         }
 
-        public SendBubbleAction(long time, BubbleDirection direction, Service service, string address, ActionType type)
-            : base(time, direction, service)
-        {
-            Address = address;
-            Type = type;
-        }
-
         public ActionType Type { get; set; }
     }
 }

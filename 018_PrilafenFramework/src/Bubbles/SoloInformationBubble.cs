@@ -9,12 +9,6 @@ namespace Prilafen.Framework.Bubbles
         {
         }
 
-        public SoloInformationBubble(long time, BubbleDirection direction, string address, Service service, string message, string idService = null)
-            : base(time, direction, address, null, false, service, idService)
-        {
-            Message = message;
-        }
-
         public string Message { get; set; }
 
         public bool RaiseNotification { get; set; }

@@ -17,10 +17,5 @@ namespace Prilafen.Framework.Bubbles
         public bool Typing { get; set; }
 
         public bool IsAudio { get; set; }
-
-        /// <summary>
-        /// In a party, who is typing.
-        /// </summary>
-        public string ParticipantAddress { get; set; }
     }
 }

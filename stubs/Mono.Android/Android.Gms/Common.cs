@@ -35,7 +35,6 @@ namespace Android.Gms.Common
 	public class GoogleApiAvailability : Java.Lang.Object
 	{
 		public static GoogleApiAvailability Instance { get; } = new GoogleApiAvailability ();
-		public virtual int IsGooglePlayServicesAvailable (Context context) { return ConnectionResult.ServiceMissing; }
 		/// <summary>The dialog a phone without Play services shows.</summary>
 		public virtual Dialog GetErrorDialog (Activity activity, int errorCode, int requestCode)
 		{
@@ -148,7 +147,6 @@ namespace Android.Gms.Common.Apis
 			public Builder AddScope (Scope scope) { return this; }
 			public Builder SetAccountName (string accountName) { client.AccountName = accountName; return this; }
 			public Builder AddConnectionCallbacks (IConnectionCallbacks listener) { client.Callbacks.Add (listener); return this; }
-			public Builder AddOnConnectionFailedListener (IOnConnectionFailedListener listener) { client.Failed.Add (listener.OnConnectionFailed); return this; }
 			public Builder AddOnConnectionFailedListener (Action<ConnectionResult> handler) { client.Failed.Add (handler); return this; }
 			public GoogleApiClient Build () { return client; }
 		}

@@ -12,7 +12,6 @@ namespace Android.Gms.Maps.Model
 	[Register ("com/google/android/gms/maps/model/LatLng", DoNotGenerateAcw = true)]
 	public sealed class LatLng : Java.Lang.Object
 	{
-		public LatLng (double latitude, double longitude) { Latitude = latitude; Longitude = longitude; }
 		public double Latitude { get; }
 		public double Longitude { get; }
 	}

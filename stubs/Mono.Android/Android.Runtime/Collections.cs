@@ -9,7 +9,6 @@ namespace Android.Runtime
 {
 	public static class CharSequence
 	{
-		public static IntPtr ToLocalJniHandle (string value) { return JNIEnv.NewString (value); }
 		public static IntPtr ToLocalJniHandle (Java.Lang.ICharSequence value) { return JNIEnv.NewString (value); }
 	}
 

@@ -35,9 +35,7 @@ namespace Android.Runtime
 		public readonly long Value;
 		public readonly double Real;
 		public JValue (bool value) { Value = value ? 1 : 0; Real = 0; }
-		public JValue (sbyte value) : this ((long) value) { }
 		public JValue (char value) : this ((long) value) { }
-		public JValue (short value) : this ((long) value) { }
 		public JValue (int value) : this ((long) value) { }
 		public JValue (long value) { Value = value; Real = 0; }
 		public JValue (float value) : this ((double) value) { }
@@ -156,14 +154,10 @@ namespace Android.Runtime
 		public static string GetString (IntPtr value, JniHandleOwnership transfer) { return GetPeer (value) as string; }
 
 		public static IntPtr NewArray<T> (T[] array) { return NewValue (array == null ? null : (T[]) array.Clone ()); }
-		public static IntPtr NewArray (Array array, Type elementType) { return NewValue (array == null ? null : (Array) array.Clone ()); }
-		public static IntPtr NewArray (IJavaObject[] array) { return NewValue (array == null ? null : (Array) array.Clone ()); }
 		public static T[] GetArray<T> (IntPtr array_ptr) { return GetPeer (array_ptr) is Array a ? Copy<T> (a) : null; }
 		public static Array GetArray (IntPtr array_ptr, JniHandleOwnership transfer, Type element_type) { return GetPeer (array_ptr) as Array; }
 		public static void CopyArray<T> (IntPtr src, T[] dest) { if (GetPeer (src) is Array a) Array.Copy (a, dest, Math.Min (a.Length, dest.Length)); }
 		public static void CopyArray<T> (T[] src, IntPtr dest) { if (GetPeer (dest) is Array a) Array.Copy (src, a, Math.Min (a.Length, src.Length)); }
-		public static void CopyArray (IntPtr src, Array dest, Type elementType) { if (GetPeer (src) is Array a) Array.Copy (a, dest, Math.Min (a.Length, dest.Length)); }
-		public static void CopyArray (Array src, Type elementType, IntPtr dest) { if (GetPeer (dest) is Array a) Array.Copy (src, a, Math.Min (a.Length, src.Length)); }
 
 		static T[] Copy<T> (Array a)
 		{
@@ -177,7 +171,6 @@ namespace Android.Runtime
 
 		public static IntPtr StartCreateInstance (string jniClassName, string signature, params JValue[] args) { return StartCreateInstance (FindClass (jniClassName), signature, args); }
 		public static IntPtr StartCreateInstance (Type type, string signature, params JValue[] args) { return StartCreateInstance (FindClass (type), signature, args); }
-		public static unsafe IntPtr StartCreateInstance (string jniClassName, string signature, JValue* args) { return StartCreateInstance (jniClassName, signature); }
 		public static unsafe IntPtr StartCreateInstance (Type type, string signature, JValue* args) { return StartCreateInstance (type, signature); }
 		public static IntPtr StartCreateInstance (IntPtr kls, string signature, params JValue[] args)
 		{
@@ -199,10 +192,7 @@ namespace Android.Runtime
 		public static int GetIntField (IntPtr obj, IntPtr field) { return 0; }
 		public static void SetField (IntPtr obj, IntPtr field, IntPtr value) { }
 		public static void SetField (IntPtr obj, IntPtr field, int value) { }
-		public static void SetField (IntPtr obj, IntPtr field, long value) { }
-		public static void SetField (IntPtr obj, IntPtr field, bool value) { }
 		public static void SetStaticField (IntPtr kls, IntPtr field, IntPtr value) { }
-		public static void SetStaticField (IntPtr kls, IntPtr field, int value) { }
 
 		// Instance calls: (object, method, args).
 		public static void CallVoidMethod (IntPtr o, IntPtr m, params JValue[] a) { Called (m); }
@@ -216,9 +206,7 @@ namespace Android.Runtime
 		public static long CallLongMethod (IntPtr o, IntPtr m, params JValue[] a) { Called (m); return 0; }
 		public static unsafe long CallLongMethod (IntPtr o, IntPtr m, JValue* a) { Called (m); return 0; }
 		public static float CallFloatMethod (IntPtr o, IntPtr m, params JValue[] a) { Called (m); return 0; }
-		public static unsafe float CallFloatMethod (IntPtr o, IntPtr m, JValue* a) { Called (m); return 0; }
 		public static double CallDoubleMethod (IntPtr o, IntPtr m, params JValue[] a) { Called (m); return 0; }
-		public static unsafe double CallDoubleMethod (IntPtr o, IntPtr m, JValue* a) { Called (m); return 0; }
 
 		// Non-virtual calls: (object, class, method, args).
 		public static void CallNonvirtualVoidMethod (IntPtr o, IntPtr c, IntPtr m, params JValue[] a) { Called (m); }
@@ -231,10 +219,7 @@ namespace Android.Runtime
 		public static unsafe int CallNonvirtualIntMethod (IntPtr o, IntPtr c, IntPtr m, JValue* a) { Called (m); return 0; }
 		public static long CallNonvirtualLongMethod (IntPtr o, IntPtr c, IntPtr m, params JValue[] a) { Called (m); return 0; }
 		public static unsafe long CallNonvirtualLongMethod (IntPtr o, IntPtr c, IntPtr m, JValue* a) { Called (m); return 0; }
-		public static float CallNonvirtualFloatMethod (IntPtr o, IntPtr c, IntPtr m, params JValue[] a) { Called (m); return 0; }
-		public static unsafe float CallNonvirtualFloatMethod (IntPtr o, IntPtr c, IntPtr m, JValue* a) { Called (m); return 0; }
 		public static double CallNonvirtualDoubleMethod (IntPtr o, IntPtr c, IntPtr m, params JValue[] a) { Called (m); return 0; }
-		public static unsafe double CallNonvirtualDoubleMethod (IntPtr o, IntPtr c, IntPtr m, JValue* a) { Called (m); return 0; }
 
 		// Static calls: (class, method, args).
 		public static void CallStaticVoidMethod (IntPtr c, IntPtr m, params JValue[] a) { Called (m); }
@@ -243,11 +228,8 @@ namespace Android.Runtime
 		public static unsafe IntPtr CallStaticObjectMethod (IntPtr c, IntPtr m, JValue* a) { Called (m); return IntPtr.Zero; }
 		public static bool CallStaticBooleanMethod (IntPtr c, IntPtr m, params JValue[] a) { Called (m); return false; }
 		public static unsafe bool CallStaticBooleanMethod (IntPtr c, IntPtr m, JValue* a) { Called (m); return false; }
-		public static int CallStaticIntMethod (IntPtr c, IntPtr m, params JValue[] a) { Called (m); return 0; }
 		public static unsafe int CallStaticIntMethod (IntPtr c, IntPtr m, JValue* a) { Called (m); return 0; }
-		public static sbyte CallStaticByteMethod (IntPtr c, IntPtr m, params JValue[] a) { Called (m); return 0; }
 		public static unsafe sbyte CallStaticByteMethod (IntPtr c, IntPtr m, JValue* a) { Called (m); return 0; }
 		public static float CallStaticFloatMethod (IntPtr c, IntPtr m, params JValue[] a) { Called (m); return 0; }
-		public static unsafe float CallStaticFloatMethod (IntPtr c, IntPtr m, JValue* a) { Called (m); return 0; }
 	}
 }

@@ -32,7 +32,6 @@ namespace Android.Support.Design.Widget
 		}
 
 		public int PeekHeight { get; set; }
-		public bool Hideable { get; set; }
 		public void SetBottomSheetCallback (BottomSheetCallback callback) { this.callback = callback; }
 
 		/// <summary>The sheet moves to the new state at once; the callback hears of it.</summary>
@@ -62,21 +61,7 @@ namespace Android.Support.Design.Widget
 		readonly List<Tab> tabs = new List<Tab> ();
 		public TabLayout (Context context) : base (context) { }
 		public TabLayout (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
-		public int TabCount { get { return tabs.Count; } }
 		public Tab GetTabAt (int index) { return index < tabs.Count ? tabs [index] : null; }
-		public Tab NewTab () { return new Tab (); }
-		public void AddTab (Tab tab) { tabs.Add (tab); }
-
-		/// <summary>One tab per page of the pager, titled as the pager's adapter titles them.</summary>
-		public void SetupWithViewPager (Android.Support.V4.View.ViewPager viewPager)
-		{
-			tabs.Clear ();
-			var adapter = viewPager.Adapter;
-			for (int i = 0; adapter != null && i < adapter.Count; i++) {
-				var title = adapter.GetPageTitleFormatted (i);
-				tabs.Add (new Tab { Text = title == null ? null : title.ToString () });
-			}
-		}
 
 		[Register ("android/support/design/widget/TabLayout$Tab", DoNotGenerateAcw = true)]
 		public sealed class Tab : Java.Lang.Object
@@ -84,8 +69,6 @@ namespace Android.Support.Design.Widget
 			public string Text { get; set; }
 			public Android.Views.View CustomView { get; private set; }
 			public Tab SetCustomView (Android.Views.View view) { CustomView = view; return this; }
-			public Tab SetCustomView (int layoutResId) { return this; }
-			public Tab SetText (string text) { Text = text; return this; }
 		}
 	}
 
@@ -130,7 +113,6 @@ namespace Android.Widget
 	public class PopupWindow : Java.Lang.Object
 	{
 		public PopupWindow (Context context) { }
-		public PopupWindow (Android.Views.View contentView, int width, int height) { ContentView = contentView; Width = width; Height = height; }
 		public Android.Views.View ContentView { get; set; }
 		public int Width { get; set; }
 		public int Height { get; set; }
@@ -142,10 +124,8 @@ namespace Android.Widget
 		public event EventHandler DismissEvent;
 		public void SetBackgroundDrawable (Android.Graphics.Drawables.Drawable background) { }
 		public void ShowAtLocation (Android.Views.View parent, GravityFlags gravity, int x, int y) { IsShowing = true; }
-		public void ShowAsDropDown (Android.Views.View anchor) { IsShowing = true; }
 		public void Update (int x, int y, int width, int height) { }
 		public void Update (int x, int y, int width, int height, bool force) { }
-		public void Dismiss () { if (!IsShowing) return; IsShowing = false; var h = DismissEvent; if (h != null) h (this, EventArgs.Empty); }
 	}
 }
 
@@ -214,8 +194,6 @@ namespace Android.Support.V4.Widget
 		public bool Refreshing { get; set; }
 		public event EventHandler Refresh;
 		public void SetColorScheme (params int[] colors) { }
-		/// <summary>The user's pull-to-refresh gesture.</summary>
-		public void PullToRefresh () { Refreshing = true; var h = Refresh; if (h != null) h (this, EventArgs.Empty); }
 	}
 }
 

@@ -40,8 +40,6 @@ namespace Android.Support.V7.Preferences
 		public bool Visible { get; set; } = true;
 		public int Order { get; set; }
 		public PreferenceGroup Parent { get; internal set; }
-		public void SetTitle (int titleResId) { Title = Context.GetString (titleResId); }
-		public void SetSummary (int summaryResId) { Summary = Context.GetString (summaryResId); }
 
 		public event EventHandler<PreferenceClickEventArgs> PreferenceClick;
 		public event EventHandler<PreferenceChangeEventArgs> PreferenceChange;
@@ -114,7 +112,6 @@ namespace Android.Support.V7.Preferences
 		bool isChecked;
 		protected TwoStatePreference (Context context) : base (context) { }
 		protected TwoStatePreference (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
-		protected TwoStatePreference (Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base (context, attrs) { }
 
 		/// <summary>Checked persists under the preference's key.</summary>
 		public bool Checked {
@@ -157,13 +154,9 @@ namespace Android.Support.V7.Preferences
 		readonly List<Preference> children = new List<Preference> ();
 		protected PreferenceGroup (Context context) : base (context) { }
 		protected PreferenceGroup (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
-		protected PreferenceGroup (Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base (context, attrs) { }
 
-		public int PreferenceCount { get { return children.Count; } }
-		public Preference GetPreference (int index) { return children [index]; }
 		public bool AddPreference (Preference preference) { if (!children.Contains (preference)) children.Add (preference); preference.Parent = this; return true; }
 		public bool RemovePreference (Preference preference) { preference.Parent = null; return children.Remove (preference); }
-		public void RemoveAll () { children.Clear (); }
 
 		public Preference FindPreference (string key)
 		{
@@ -314,7 +307,6 @@ namespace Java.Lang
 	{
 		public Boolean (bool value) { Value = value; }
 		public bool Value { get; }
-		public bool BooleanValue () { return Value; }
 		public override string ToString () { return Value ? "true" : "false"; }
 	}
 }

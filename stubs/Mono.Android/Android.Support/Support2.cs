@@ -12,15 +12,12 @@ namespace Android.Support.V4.App
 	[Register ("android/support/v4/app/NotificationCompat", DoNotGenerateAcw = true)]
 	public class NotificationCompat : Java.Lang.Object
 	{
-		public const int PriorityMin = -2, PriorityLow = -1, PriorityDefault = 0, PriorityHigh = 1, PriorityMax = 2, DefaultAll = -1;
-		public const string CategoryMessage = "msg";
 
 		[Register ("android/support/v4/app/NotificationCompat$Builder", DoNotGenerateAcw = true)]
 		public class Builder : Java.Lang.Object
 		{
 			readonly Android.App.Notification notification = new Android.App.Notification ();
 			public Builder (Context context, string channelId) { Context = context; ChannelId = channelId; }
-			public Builder (Context context) : this (context, null) { }
 			public Context Context { get; }
 			public string ChannelId { get; }
 			public string Ticker { get; private set; }
@@ -41,8 +38,6 @@ namespace Android.Support.V4.App
 			public Builder SetCategory (string category) { Category = category; return this; }
 			public Builder SetDefaults (int defaults) { Defaults = defaults; return this; }
 			public Builder SetLights (int argb, int onMs, int offMs) { LightArgb = argb; return this; }
-			public Builder SetSound (Android.Net.Uri sound) { notification.Sound = sound; return this; }
-			public Builder SetVibrate (long[] pattern) { notification.Vibrate = pattern; return this; }
 			public Builder SetStyle (Style style) { Style = style; return this; }
 			public Builder Extend (IExtender extender) { return extender.Extend (this); }
 			/// <summary>The notification: a big-text style's title and text stand for the expanded view.</summary>
@@ -89,8 +84,6 @@ namespace Android.Support.V4.App
 		public static NotificationManagerCompat From (Context context) { return new NotificationManagerCompat ((Android.App.NotificationManager) context.GetSystemService (Context.NotificationService)); }
 		public void Notify (int id, Android.App.Notification notification) { manager.Notify (id, notification); }
 		public void Cancel (int id) { manager.Cancel (id); }
-		public void CancelAll () { manager.CancelAll (); }
-		public bool AreNotificationsEnabled () { return true; }
 	}
 }
 
@@ -98,9 +91,7 @@ namespace Android.Support.V4.OS
 {
 	public static class BuildCompat
 	{
-		public static bool IsAtLeastN { get { return Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.N; } }
 		public static bool IsAtLeastNMR1 { get { return Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.NMr1; } }
-		public static bool IsAtLeastO { get { return Android.OS.Build.VERSION.SdkInt >= Android.OS.BuildVersionCodes.O; } }
 	}
 }
 
@@ -117,17 +108,14 @@ namespace Android.Support.V13.View.Inputmethod
 	public static class EditorInfoCompat
 	{
 		public static void SetContentMimeTypes (Android.Views.InputMethods.EditorInfo editorInfo, string[] contentMimeTypes) { editorInfo.ContentMimeTypes = contentMimeTypes; }
-		public static string[] GetContentMimeTypes (Android.Views.InputMethods.EditorInfo editorInfo) { return editorInfo.ContentMimeTypes ?? new string [0]; }
 	}
 
 	/// <summary>Content a keyboard commits (an image or GIF), with the temporary read grant the keyboard may give.</summary>
 	[Register ("android/support/v13/view/inputmethod/InputContentInfoCompat", DoNotGenerateAcw = true)]
 	public sealed class InputContentInfoCompat : Java.Lang.Object
 	{
-		public InputContentInfoCompat (Android.Net.Uri contentUri, ClipDescription description, Android.Net.Uri linkUri) { ContentUri = contentUri; Description = description; LinkUri = linkUri; }
 		public Android.Net.Uri ContentUri { get; }
 		public ClipDescription Description { get; }
-		public Android.Net.Uri LinkUri { get; }
 		public bool HasPermission { get; private set; }
 		public void RequestPermission () { HasPermission = true; }
 		public void ReleasePermission () { HasPermission = false; }
@@ -144,14 +132,6 @@ namespace Android.Support.V13.View.Inputmethod
 		{
 			if (inputConnection == null) throw new Java.Lang.IllegalArgumentException ("inputConnection must be non-null");
 			return new Wrapper (inputConnection, editorInfo, onCommitContentListener);
-		}
-
-		/// <summary>What a keyboard calls to commit content: the app's listener hears it if the editor accepts the type.</summary>
-		public static bool CommitContent (Android.Views.InputMethods.IInputConnection inputConnection, Android.Views.InputMethods.EditorInfo editorInfo, InputContentInfoCompat inputContentInfo, int flags, Android.OS.Bundle opts)
-		{
-			var accepted = EditorInfoCompat.GetContentMimeTypes (editorInfo).Any (t => inputContentInfo.Description.HasMimeType (t));
-			var w = inputConnection as Wrapper;
-			return accepted && w != null && w.Listener.OnCommitContent (inputContentInfo, flags, opts);
 		}
 
 		sealed class Wrapper : Java.Lang.Object, Android.Views.InputMethods.IInputConnection
@@ -206,9 +186,6 @@ namespace Android.Support.V7.Widget.Helper
 	[Register ("android/support/v7/widget/helper/ItemTouchHelper", DoNotGenerateAcw = true)]
 	public class ItemTouchHelper : RecyclerView.ItemDecoration
 	{
-		public ItemTouchHelper (Callback callback) { ItemTouchCallback = callback; }
-		internal Callback ItemTouchCallback { get; }
-		public void AttachToRecyclerView (RecyclerView recyclerView) { }
 
 		[Register ("android/support/v7/widget/helper/ItemTouchHelper$Callback", DoNotGenerateAcw = true)]
 		public abstract class Callback : Java.Lang.Object { }

@@ -25,19 +25,15 @@ namespace Android.Support.V4.App
 		public Android.Content.Res.Resources Resources { get { return Activity.Resources; } }
 		public Bundle Arguments { get; set; }
 		public Android.Views.View View { get; private set; }
-		public bool IsAdded { get { return Activity != null && !IsRemoving; } }
 		public bool IsRemoving { get; private set; }
-		public bool IsVisible { get { return IsAdded && View != null && View.IsShown; } }
 		public bool IsResumed { get; private set; }
 		public bool HasOptionsMenu { get; set; }
-		public bool RetainInstance { get; set; }
 		public virtual bool UserVisibleHint { get; set; } = true;
 		public string Tag { get; internal set; }
 		public FragmentManager FragmentManager { get { return Activity == null ? null : Activity.SupportFragmentManager; } }
 		public FragmentManager ChildFragmentManager { get { return childFragmentManager ?? (childFragmentManager = new FragmentManager (Activity)); } }
 		public string GetString (int resId) { return Activity.GetString (resId); }
 		public string GetString (int resId, params Java.Lang.Object[] formatArgs) { return Activity.GetString (resId, formatArgs); }
-		public void SetHasOptionsMenu (bool hasMenu) { HasOptionsMenu = hasMenu; }
 		public void StartActivity (Intent intent) { Activity.StartActivity (intent); }
 		public void StartActivityForResult (Intent intent, int requestCode) { Activity.StartActivityForResult (intent, requestCode, this); }
 		public void RegisterForContextMenu (Android.Views.View view) { view.LongClickable = true; view.CreateContextMenu = menu => OnCreateContextMenu (menu, view, null); }
@@ -60,7 +56,6 @@ namespace Android.Support.V4.App
 		public virtual bool OnOptionsItemSelected (IMenuItem item) { return false; }
 		public virtual void OnCreateContextMenu (IContextMenu menu, Android.Views.View v, IContextMenuContextMenuInfo menuInfo) { }
 		public virtual bool OnContextItemSelected (IMenuItem item) { return false; }
-		public virtual void OnRequestPermissionsResult (int requestCode, string[] permissions, Android.Content.PM.Permission[] grantResults) { }
 
 		/// <summary>Runs the fragment from attach to resumed (to started, when its activity resumes it later); its view goes into the container.</summary>
 		internal void Attach (FragmentActivity activity, ViewGroup container, bool resume = true)
@@ -176,9 +171,6 @@ namespace Android.Support.V4.App
 		internal Fragment ResultTarget { get; set; }
 		public IList<Fragment> Fragments { get { return added.ToList (); } }
 		public FragmentTransaction BeginTransaction () { return new FragmentTransaction (this); }
-		public Fragment FindFragmentByTag (string tag) { return added.FirstOrDefault (f => f.Tag == tag); }
-		public bool ExecutePendingTransactions () { return false; }
-		public void PopBackStack () { }
 
 		internal void Add (Fragment f, ViewGroup container, bool resume = true) { added.Add (f); f.Attach (Activity, container, resume); }
 		internal void Remove (Fragment f) { if (added.Remove (f)) f.Detach (); }
@@ -195,24 +187,8 @@ namespace Android.Support.V4.App
 		public FragmentTransaction Add (int containerViewId, Fragment fragment) { return Add (containerViewId, fragment, null); }
 		public FragmentTransaction Add (int containerViewId, Fragment fragment, string tag) { ops.Add (() => { fragment.Tag = tag; manager.Add (fragment, Container (containerViewId)); }); return this; }
 		public FragmentTransaction Add (Fragment fragment, string tag) { return Add (0, fragment, tag); }
-		public FragmentTransaction Replace (int containerViewId, Fragment fragment) { return Replace (containerViewId, fragment, null); }
-		public FragmentTransaction Replace (int containerViewId, Fragment fragment, string tag)
-		{
-			ops.Add (() => {
-				var container = Container (containerViewId);
-				foreach (var f in manager.Fragments.Where (f => f.View != null && f.View.Parent == container))
-					manager.Remove (f);
-				fragment.Tag = tag;
-				manager.Add (fragment, container);
-			});
-			return this;
-		}
 		public FragmentTransaction Remove (Fragment fragment) { ops.Add (() => manager.Remove (fragment)); return this; }
-		public FragmentTransaction AddToBackStack (string name) { return this; }
-		public FragmentTransaction SetCustomAnimations (int enter, int exit) { return this; }
-		public FragmentTransaction SetTransition (int transit) { return this; }
 		public int Commit () { foreach (var op in ops) op (); return 0; }
-		public int CommitAllowingStateLoss () { return Commit (); }
 	}
 
 	[Register ("android/support/v4/app/FragmentPagerAdapter", DoNotGenerateAcw = true)]

@@ -33,10 +33,7 @@ namespace Android.Support.V7.App
 		public void SetDisplayHomeAsUpEnabled (bool showHomeAsUp) { DisplayHomeAsUp = showHomeAsUp; }
 		public void SetDisplayShowTitleEnabled (bool showTitle) { ShowsTitle = showTitle; }
 		public void SetDisplayShowCustomEnabled (bool showCustom) { }
-		public void SetDisplayShowHomeEnabled (bool showHome) { }
-		public void SetHomeButtonEnabled (bool enabled) { }
 		public void SetBackgroundDrawable (Android.Graphics.Drawables.Drawable d) { }
-		public void SetElevation (float elevation) { }
 		public void SetCustomView (Android.Views.View view) { CustomView = view; }
 		public void SetCustomView (int resId) { CustomView = Android.Views.LayoutInflater.From (Context).Inflate (resId, null); }
 		internal Android.Content.Context Context;
@@ -49,7 +46,6 @@ namespace Android.Support.V7.App
 		public AppCompatActivity () { }
 		protected AppCompatActivity (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		public ActionBar SupportActionBar { get { return actionBar ?? (actionBar = new ActionBar { Context = this }); } }
-		public void SetSupportActionBar (Android.Support.V7.Widget.Toolbar toolbar) { actionBar = new ActionBar { Context = this }; }
 		public void SupportInvalidateOptionsMenu () { InvalidateOptionsMenu (); }
 
 		/// <summary>Views are looked up in the content, then in the action bar's custom view.</summary>
@@ -78,19 +74,16 @@ namespace Android.Support.V7.App
 		{
 			readonly Android.App.AlertDialog.Builder builder;
 			public Builder (Context context) { builder = new Android.App.AlertDialog.Builder (new AlertDialog (context)); }
-			public Builder (Context context, int themeResId) : this (context) { }
 			public Builder SetTitle (string title) { builder.SetTitle (title); return this; }
 			public Builder SetTitle (int titleId) { builder.SetTitle (titleId); return this; }
 			public Builder SetMessage (string message) { builder.SetMessage (message); return this; }
 			public Builder SetMessage (int messageId) { builder.SetMessage (messageId); return this; }
 			public Builder SetView (Android.Views.View view) { builder.SetView (view); return this; }
-			public Builder SetView (int layoutResId) { return this; }
 			public Builder SetCancelable (bool cancelable) { builder.SetCancelable (cancelable); return this; }
 			public Builder SetPositiveButton (string text, EventHandler<DialogClickEventArgs> handler) { builder.SetPositiveButton (text, handler); return this; }
 			public Builder SetPositiveButton (int textId, EventHandler<DialogClickEventArgs> handler) { builder.SetPositiveButton (textId, handler); return this; }
 			public Builder SetNegativeButton (string text, EventHandler<DialogClickEventArgs> handler) { builder.SetNegativeButton (text, handler); return this; }
 			public Builder SetNegativeButton (int textId, EventHandler<DialogClickEventArgs> handler) { builder.SetNegativeButton (textId, handler); return this; }
-			public Builder SetNeutralButton (string text, EventHandler<DialogClickEventArgs> handler) { builder.SetNeutralButton (text, handler); return this; }
 			public Builder SetNeutralButton (int textId, EventHandler<DialogClickEventArgs> handler) { builder.SetNeutralButton (textId, handler); return this; }
 			public Builder SetItems (string[] items, EventHandler<DialogClickEventArgs> handler) { builder.SetItems (items, handler); return this; }
 			public AlertDialog Create () { return (AlertDialog) builder.Create (); }
@@ -116,7 +109,6 @@ namespace Android.Support.V7.Widget
 		protected RecyclerView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public bool HasFixedSize { get; set; }
-		public void SetHasFixedSize (bool hasFixedSize) { HasFixedSize = hasFixedSize; }
 		public Adapter GetAdapter () { return adapter; }
 		public LayoutManager GetLayoutManager () { return layout; }
 		public void SetLayoutManager (LayoutManager layout) { this.layout = layout; if (layout != null) layout.Recycler = this; }
@@ -125,7 +117,6 @@ namespace Android.Support.V7.Widget
 		public void RemoveOnScrollListener (OnScrollListener listener) { scrollListeners.Remove (listener); }
 		public void SetOnScrollListener (OnScrollListener listener) { scrollListeners.Clear (); if (listener != null) scrollListeners.Add (listener); }
 		public void ScrollToPosition (int position) { }
-		public void SmoothScrollToPosition (int position) { }
 		public ViewHolder FindViewHolderForAdapterPosition (int position) { return holders.FirstOrDefault (h => h.AdapterPosition == position); }
 
 		public void SetAdapter (Adapter adapter)
@@ -169,15 +160,10 @@ namespace Android.Support.V7.Widget
 			public abstract void OnBindViewHolder (ViewHolder holder, int position);
 			public virtual int GetItemViewType (int position) { return 0; }
 			public virtual long GetItemId (int position) { return NoPosition; }
-			public bool HasStableIds { get; set; }
 			void Notify () { var h = Changed; if (h != null) h (this, EventArgs.Empty); }
 			public void NotifyDataSetChanged () { Notify (); }
 			public void NotifyItemChanged (int position) { Notify (); }
-			public void NotifyItemInserted (int position) { Notify (); }
-			public void NotifyItemRemoved (int position) { Notify (); }
-			public void NotifyItemRangeChanged (int positionStart, int itemCount) { Notify (); }
 			public void NotifyItemRangeInserted (int positionStart, int itemCount) { Notify (); }
-			public void NotifyItemRangeRemoved (int positionStart, int itemCount) { Notify (); }
 		}
 
 		[Register ("android/support/v7/widget/RecyclerView$ViewHolder", DoNotGenerateAcw = true)]
@@ -188,7 +174,6 @@ namespace Android.Support.V7.Widget
 			public Android.Views.View ItemView { get; }
 			public int ItemViewType { get; internal set; }
 			public int AdapterPosition { get; internal set; } = NoPosition;
-			public int LayoutPosition { get { return AdapterPosition; } }
 		}
 
 		[Register ("android/support/v7/widget/RecyclerView$LayoutManager", DoNotGenerateAcw = true)]
@@ -218,7 +203,6 @@ namespace Android.Support.V7.Widget
 	{
 		public const int Horizontal = 0, Vertical = 1;
 		public LinearLayoutManager (Context context) { }
-		public LinearLayoutManager (Context context, int orientation, bool reverseLayout) { Orientation = orientation; ReverseLayout = reverseLayout; }
 		public int Orientation { get; set; } = Vertical;
 		public bool ReverseLayout { get; set; }
 		public bool StackFromEnd { get; set; }
@@ -230,7 +214,6 @@ namespace Android.Support.V7.Widget
 	public class GridLayoutManager : LinearLayoutManager
 	{
 		public GridLayoutManager (Context context, int spanCount) : base (context) { SpanCount = spanCount; }
-		public GridLayoutManager (Context context, int spanCount, int orientation, bool reverseLayout) : base (context, orientation, reverseLayout) { SpanCount = spanCount; }
 		public int SpanCount { get; set; }
 		public SpanSizeLookup SpanSizeLookupValue { get; private set; }
 		public void SetSpanSizeLookup (SpanSizeLookup spanSizeLookup) { SpanSizeLookupValue = spanSizeLookup; }

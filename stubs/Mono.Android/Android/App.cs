@@ -105,8 +105,6 @@ namespace Android.App
 		public static System.Threading.SynchronizationContext SynchronizationContext { get; } = new UiSynchronizationContext ();
 
 		public virtual void OnCreate () { }
-		public virtual void OnTerminate () { }
-		public virtual void OnLowMemory () { }
 		public void RegisterActivityLifecycleCallbacks (IActivityLifecycleCallbacks callback) { Activity.LifecycleCallbacks.Add (callback); }
 
 		public interface IActivityLifecycleCallbacks : IJavaObject
@@ -252,8 +250,6 @@ namespace Android.App
 		public virtual bool OnOptionsItemSelected (Android.Views.IMenuItem item) { return false; }
 		public virtual void OnCreateContextMenu (Android.Views.IContextMenu menu, Android.Views.View v, Android.Views.IContextMenuContextMenuInfo menuInfo) { }
 		public virtual bool OnContextItemSelected (Android.Views.IMenuItem item) { return false; }
-		public void RegisterForContextMenu (Android.Views.View view) { view.LongClickable = true; }
-		public void UnregisterForContextMenu (Android.Views.View view) { }
 		public void OpenContextMenu (Android.Views.View view)
 		{
 			var menu = new Android.Views.MenuStandIn (this);
@@ -354,7 +350,6 @@ namespace Android.App
 		protected virtual void OnStop () { }
 		protected virtual void OnDestroy () { }
 		protected virtual void OnNewIntent (Intent intent) { }
-		protected virtual void OnSaveInstanceState (Bundle outState) { }
 		protected virtual void OnActivityResult (int requestCode, Result resultCode, Intent data) { }
 		public virtual void OnWindowFocusChanged (bool hasFocus) { }
 
@@ -461,7 +456,6 @@ namespace Android.App
 		public virtual void OnCreate () { }
 		public virtual StartCommandResult OnStartCommand (Intent intent, StartCommandFlags flags, int startId) { return StartCommandResult.Sticky; }
 		public virtual void OnDestroy () { }
-		public void StopSelf () { Stop (GetType ()); }
 		public void StartForeground (int id, Notification notification) { Host.Record ("foreground service: " + GetType ().Name); }
 		public void StopForeground (bool removeNotification) { }
 
@@ -510,9 +504,6 @@ namespace Android.App
 namespace Android.OS
 {
 	public interface IBinder : IJavaObject { }
-
-	[Register ("android/os/Binder", DoNotGenerateAcw = true)]
-	public class Binder : Java.Lang.Object, IBinder { }
 }
 
 namespace Android.Views
@@ -521,7 +512,6 @@ namespace Android.Views
 	public class ContextThemeWrapper : ContextWrapper
 	{
 		public ContextThemeWrapper () { }
-		public ContextThemeWrapper (Context baseContext, int themeResId) : base (baseContext) { ThemeResId = themeResId; }
 		protected ContextThemeWrapper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		public int ThemeResId { get; private set; }
 		public virtual void SetTheme (int resId) { ThemeResId = resId; }

@@ -37,7 +37,6 @@ namespace Android.App
 		public Context Context { get { return Activity; } }
 		public Android.Content.Res.Resources Resources { get { return Activity.Resources; } }
 		public string Tag { get; internal set; }
-		public bool IsAdded { get { return Activity != null; } }
 		public FragmentManager FragmentManager { get { return Activity == null ? null : Activity.FragmentManager; } }
 		public void StartActivityForResult (Intent intent, int requestCode) { Activity.ResultFragment = this; Activity.StartActivityForResult (intent, requestCode); }
 		public virtual void OnAttach (Context context) { }
@@ -89,7 +88,6 @@ namespace Android.App
 		internal readonly List<Fragment> Added = new List<Fragment> ();
 		internal FragmentManager (Activity activity) { Activity = activity; }
 		internal Activity Activity { get; }
-		public Fragment FindFragmentByTag (string tag) { return Added.FirstOrDefault (f => f.Tag == tag); }
 	}
 
 	/// <summary>Starts its intents in order, each above the last, in place of the task's activities.</summary>
@@ -156,7 +154,6 @@ namespace Android.Accounts
 	[Register ("android/accounts/Account", DoNotGenerateAcw = true)]
 	public class Account : Java.Lang.Object
 	{
-		public Account (string name, string type) { Name = name; Type = type; }
 		public string Name { get; }
 		public string Type { get; }
 	}
@@ -171,7 +168,6 @@ namespace Android.Content
 		public class SendIntentException : Android.Util.AndroidException
 		{
 			public SendIntentException () { }
-			public SendIntentException (string name) : base (name) { }
 		}
 	}
 }

@@ -42,7 +42,6 @@ namespace Android.Content
 		public virtual void UnregisterReceiver (BroadcastReceiver receiver) { BroadcastReceiver.Unregister (receiver); }
 
 		public virtual ComponentName StartService (Intent service) { return Android.App.Service.Start (this, service); }
-		public virtual bool StopService (Intent service) { return Android.App.Service.Stop (service); }
 
 		public virtual ISharedPreferences GetSharedPreferences (string name, FileCreationMode mode) { return SharedPreferences.Open (name); }
 
@@ -63,10 +62,7 @@ namespace Android.Content
 	public class ContextWrapper : Context
 	{
 		public ContextWrapper () { }
-		public ContextWrapper (Context baseContext) { BaseContext = baseContext; }
 		protected ContextWrapper (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public Context BaseContext { get; private set; }
-		protected virtual void AttachBaseContext (Context @base) { BaseContext = @base; }
 	}
 
 	[Register ("android/content/ComponentName", DoNotGenerateAcw = true)]
@@ -100,13 +96,6 @@ namespace Android.Content
 		public Intent (string action) { Action = action; }
 		public Intent (string action, Android.Net.Uri uri) { Action = action; Data = uri; }
 		public Intent (Context packageContext, Type type) { Component = new ComponentName (packageContext, type); }
-		public Intent (Intent o)
-		{
-			Action = o.Action; Data = o.Data; Type = o.Type; Component = o.Component; Flags = o.Flags;
-			categories.AddRange (o.categories);
-			if (o.Extras != null)
-				Extras = new Android.OS.Bundle (o.Extras);
-		}
 
 		public string Action { get; set; }
 		public Android.Net.Uri Data { get; set; }
@@ -124,34 +113,28 @@ namespace Android.Content
 		public Intent SetType (string type) { Type = type; Data = null; return this; }
 		public Intent SetDataAndType (Android.Net.Uri data, string type) { Data = data; Type = type; return this; }
 		public Intent SetClass (Context packageContext, Type cls) { Component = new ComponentName (packageContext, cls); return this; }
-		public Intent SetClassName (Context packageContext, string className) { Component = new ComponentName (packageContext == null ? null : packageContext.PackageName, className); return this; }
 		public Intent SetClassName (string packageName, string className) { Component = new ComponentName (packageName, className); return this; }
 		public Intent AddFlags (ActivityFlags flags) { Flags |= flags; return this; }
-		public Intent SetFlags (ActivityFlags flags) { Flags = flags; return this; }
 		public Intent AddCategory (string category) { categories.Add (category); return this; }
 
 		Android.OS.Bundle Put () { return Extras ?? (Extras = new Android.OS.Bundle ()); }
 		public Intent PutExtra (string name, string value) { Put ().Put (name, value); return this; }
 		public Intent PutExtra (string name, bool value) { Put ().Put (name, value); return this; }
 		public Intent PutExtra (string name, int value) { Put ().Put (name, value); return this; }
-		public Intent PutExtra (string name, long value) { Put ().Put (name, value); return this; }
 		public Intent PutExtra (string name, double value) { Put ().Put (name, value); return this; }
 		public Intent PutExtra (string name, byte[] value) { Put ().Put (name, value); return this; }
 		public Intent PutExtra (string name, string[] value) { Put ().Put (name, value); return this; }
 		public Intent PutExtra (string name, Android.OS.IParcelable value) { Put ().Put (name, value); return this; }
 		public Intent PutExtra (string name, Android.OS.Bundle value) { Put ().Put (name, value); return this; }
 		public Intent PutExtras (Android.OS.Bundle extras) { Put ().PutAll (extras); return this; }
-		public Intent PutParcelableArrayListExtra (string name, IList<Android.OS.IParcelable> value) { Put ().Put (name, value); return this; }
 		public void RemoveExtra (string name) { if (Extras != null) Extras.Remove (name); }
 		public bool HasExtra (string name) { return Extras != null && Extras.ContainsKey (name); }
 
 		public string GetStringExtra (string name) { return Extras == null ? null : Extras.GetString (name); }
 		public bool GetBooleanExtra (string name, bool defaultValue) { return Extras == null ? defaultValue : Extras.GetBoolean (name, defaultValue); }
 		public int GetIntExtra (string name, int defaultValue) { return Extras == null ? defaultValue : Extras.GetInt (name, defaultValue); }
-		public long GetLongExtra (string name, long defaultValue) { return Extras == null ? defaultValue : Extras.GetLong (name, defaultValue); }
 		public double GetDoubleExtra (string name, double defaultValue) { return Extras == null ? defaultValue : Extras.GetDouble (name, defaultValue); }
 		public byte[] GetByteArrayExtra (string name) { return Extras == null ? null : Extras.GetByteArray (name); }
-		public string[] GetStringArrayExtra (string name) { return Extras == null ? null : Extras.GetStringArray (name); }
 		public Java.Lang.Object GetParcelableExtra (string name) { return Extras == null ? null : Extras.GetParcelable (name); }
 		public IList<Android.OS.IParcelable> GetParcelableArrayListExtra (string name) { return Extras == null ? null : Extras.Value (name) as IList<Android.OS.IParcelable>; }
 
@@ -422,15 +405,12 @@ namespace Android.Content
 		public string Text { get { return items [0].Text; } }
 		public int ItemCount { get { return items.Count; } }
 		public Item GetItemAt (int index) { return items [index]; }
-		public void AddItem (Item item) { items.Add (item); }
 		public static ClipData NewPlainText (string label, string text) { return new ClipData (label, new[] { ClipDescription.MimetypeTextPlain }, new Item (text)); }
-		public static ClipData NewRawUri (string label, Android.Net.Uri uri) { return new ClipData (label, new[] { ClipDescription.MimetypeTextUrilist }, new Item (uri)); }
 
 		[Register ("android/content/ClipData$Item", DoNotGenerateAcw = true)]
 		public class Item : Java.Lang.Object
 		{
 			public Item (string text) { Text = text; }
-			public Item (Android.Net.Uri uri) { Uri = uri; }
 			public string Text { get; }
 			public Java.Lang.ICharSequence TextFormatted { get { return Text == null ? null : new Java.Lang.String (Text); } }
 			public Android.Net.Uri Uri { get; }
@@ -444,8 +424,6 @@ namespace Android.Content
 		readonly string[] mimeTypes;
 		public ClipDescription (string label, string[] mimeTypes) { Label = label; this.mimeTypes = mimeTypes ?? new string [0]; }
 		public string Label { get; }
-		public int MimeTypeCount { get { return mimeTypes.Length; } }
-		public string GetMimeType (int index) { return mimeTypes [index]; }
 		/// <summary>True if one of the clip's types matches; either side may end in "/*".</summary>
 		public bool HasMimeType (string mimeType) { return mimeTypes.Any (t => CompareMimeTypes (t, mimeType)); }
 		public static bool CompareMimeTypes (string concreteType, string desiredType)

@@ -41,7 +41,6 @@ namespace Android.Content
 	public static class ContentUris
 	{
 		public static Android.Net.Uri WithAppendedId (Android.Net.Uri contentUri, long id) { return Android.Net.Uri.WithAppendedPath (contentUri, id.ToString ()); }
-		public static long ParseId (Android.Net.Uri contentUri) { long id; return long.TryParse (contentUri.LastPathSegment, out id) ? id : -1; }
 	}
 }
 
@@ -83,7 +82,6 @@ namespace Android.Net
 		public ConnectivityType Type { get; }
 		public bool IsConnected { get; internal set; } = true;
 		public bool IsConnectedOrConnecting { get { return IsConnected; } }
-		public bool IsAvailable { get { return true; } }
 	}
 
 	/// <summary>The device's network: connected on Wi-Fi unless the host turns it off.</summary>
@@ -117,8 +115,6 @@ namespace Android.Telephony
 		/// the test network (MCC 001, MNC 01), which no carrier list names.</summary>
 		public string Line1Number { get { return ""; } }
 		public string NetworkOperator { get { return "00101"; } }
-		public string NetworkCountryIso { get { return "us"; } }
-		public string SimCountryIso { get { return "us"; } }
 		public string SimSerialNumber { get { return ""; } }
 		public string DeviceId { get { return ""; } }
 	}

@@ -15,7 +15,6 @@ namespace Android.App
 		static readonly List<Dialog> showing = new List<Dialog> ();
 
 		public Dialog (Context context) { Context = context; }
-		public Dialog (Context context, int themeResId) : this (context) { }
 		protected Dialog (Context context, bool cancelable, IDialogInterfaceOnCancelListener cancelListener) : this (context) { Cancelable = cancelable; }
 		protected Dialog (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
@@ -25,7 +24,6 @@ namespace Android.App
 		public Context Context { get; }
 		public Android.Views.Window Window { get { return window ?? (window = new Android.Views.Window (Context)); } }
 		Android.Views.Window window;
-		public bool IsShowing { get { lock (showing) return showing.Contains (this); } }
 		public bool Cancelable { get; private set; } = true;
 		public string Title { get; private set; }
 		public View ContentView { get; private set; }
@@ -114,7 +112,6 @@ namespace Android.App
 			public Builder (Context context) { dialog = new AlertDialog (context); }
 			/// <summary>Fills the given dialog: the support library's builder hands in its own kind.</summary>
 			internal Builder (AlertDialog dialog) { this.dialog = dialog; }
-			public Builder (Context context, int themeResId) : this (context) { }
 			string Text (int id) { return dialog.Context.GetString (id); }
 			public Builder SetTitle (string title) { dialog.SetTitle (title); return this; }
 			public Builder SetTitle (int titleId) { dialog.SetTitle (titleId); return this; }

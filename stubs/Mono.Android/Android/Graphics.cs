@@ -28,7 +28,6 @@ namespace Android.Graphics
 		public static Color White { get { return new Color (unchecked ((int) 0xffffffff)); } }
 		public static Color Gray { get { return new Color (unchecked ((int) 0xff808080)); } }
 		public static Color Red { get { return new Color (unchecked ((int) 0xffff0000)); } }
-		public static Color Green { get { return new Color (unchecked ((int) 0xff008000)); } }
 		public static Color Orange { get { return new Color (unchecked ((int) 0xffffa500)); } }
 		public static Color YellowGreen { get { return new Color (unchecked ((int) 0xff9acd32)); } }
 
@@ -51,7 +50,6 @@ namespace Android.Graphics
 		}
 
 		public static Color Argb (int alpha, int red, int green, int blue) { return new Color (alpha, red, green, blue); }
-		public static Color Rgb (int red, int green, int blue) { return new Color (red, green, blue); }
 		public static int GetAlphaComponent (int color) { return (color >> 24) & 0xff; }
 		public static int GetRedComponent (int color) { return (color >> 16) & 0xff; }
 		public static int GetGreenComponent (int color) { return (color >> 8) & 0xff; }
@@ -196,7 +194,6 @@ namespace Android.Graphics
 			public int InSampleSize { get; set; }
 			public int OutWidth { get; set; }
 			public int OutHeight { get; set; }
-			public Bitmap.Config InPreferredConfig { get; set; }
 		}
 	}
 
@@ -206,11 +203,8 @@ namespace Android.Graphics
 		public Canvas () { }
 		public Canvas (Bitmap bitmap) { Width = bitmap.Width; Height = bitmap.Height; }
 		public void DrawCircle (float cx, float cy, float radius, Paint paint) { }
-		public void DrawBitmap (Bitmap bitmap, float left, float top, Paint paint) { }
 		public void DrawBitmap (Bitmap bitmap, Rect src, Rect dst, Paint paint) { }
-		public void DrawBitmap (Bitmap bitmap, Matrix matrix, Paint paint) { }
 		public void DrawColor (Color color) { }
-		public void DrawRect (Rect r, Paint paint) { }
 		public int Width { get; }
 		public int Height { get; }
 	}

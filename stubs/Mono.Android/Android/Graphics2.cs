@@ -27,7 +27,6 @@ namespace Android.Graphics
 	public partial class Canvas
 	{
 		int saves = 1;
-		public int SaveCount { get { return saves; } }
 		public int Save () { return saves++; }
 		public int SaveLayerAlpha (RectF bounds, int alpha, int saveFlags) { return saves++; }
 		public void Restore () { if (saves > 1) saves--; }
@@ -35,11 +34,8 @@ namespace Android.Graphics
 		public void Translate (float dx, float dy) { }
 		public void Scale (float sx, float sy) { }
 		public bool ClipRect (Rect rect) { return true; }
-		public bool ClipRect (RectF rect) { return true; }
-		public bool ClipRect (int left, int top, int right, int bottom) { return true; }
 		public void DrawArc (RectF oval, float startAngle, float sweepAngle, bool useCenter, Paint paint) { }
 		public void DrawRect (float left, float top, float right, float bottom, Paint paint) { }
-		public void DrawRect (RectF rect, Paint paint) { }
 	}
 }
 
@@ -64,7 +60,6 @@ namespace Android.Graphics.Drawables
 		public virtual bool SetVisible (bool visible, bool restart) { var changed = IsVisible != visible; IsVisible = visible; return changed; }
 		public virtual Drawable Mutate () { return this; }
 		public void SetColorFilter (Color color, PorterDuff.Mode mode) { SetColorFilter (new PorterDuffColorFilter (color, mode)); }
-		public void InvalidateSelf () { if (Callback != null) Callback.InvalidateDrawable (this); }
 
 		/// <summary>A drawable of the picture file at the path, or null if there is none.</summary>
 		public static Drawable CreateFromPath (string pathName)
@@ -87,11 +82,7 @@ namespace Android.Graphics.Drawables
 		public float CornerRadius { get; private set; }
 		public ShapeType Shape { get; private set; }
 		public void SetColor (int argb) { Color = new Color (argb); }
-		public void SetColor (Color argb) { Color = argb; }
 		public void SetCornerRadius (float radius) { CornerRadius = radius; }
-		public void SetCornerRadii (float[] radii) { }
-		public void SetShape (ShapeType shape) { Shape = shape; }
-		public void SetStroke (int width, Color color) { }
 		public override void Draw (Canvas canvas) { }
 		public override void SetAlpha (int alpha) { Alpha = alpha; }
 		public override void SetColorFilter (ColorFilter colorFilter) { }
@@ -131,8 +122,6 @@ namespace Android.Graphics.Drawables
 	{
 		public AnimationDrawable () { }
 		public bool IsRunning { get; private set; }
-		public bool OneShot { get; set; }
-		public void AddFrame (Drawable frame, int duration) { if (Current == null) Current = frame; }
 		public void Start () { IsRunning = true; }
 		public void Stop () { IsRunning = false; }
 	}
@@ -142,7 +131,6 @@ namespace Android.Graphics.Drawables
 	{
 		readonly Drawable[] layers;
 		public LayerDrawable (Drawable[] layers) { this.layers = layers ?? new Drawable[0]; }
-		public int NumberOfLayers { get { return layers.Length; } }
 		public Drawable GetDrawable (int index) { return layers [index]; }
 		public override void Draw (Canvas canvas) { }
 		public override void SetAlpha (int alpha) { }
@@ -160,7 +148,6 @@ namespace Android.Graphics.Drawables
 		public int ShownLayer { get; private set; }
 		public void StartTransition (int durationMillis) { ShownLayer = 1; }
 		public void ReverseTransition (int duration) { ShownLayer = 1 - ShownLayer; }
-		public void ResetTransition () { ShownLayer = 0; }
 	}
 }
 
@@ -171,7 +158,6 @@ namespace Android.Graphics.Drawables.Shapes
 	{
 		public float Width { get; private set; }
 		public float Height { get; private set; }
-		public void Resize (float width, float height) { Width = width; Height = height; }
 		public abstract void Draw (Canvas canvas, Paint paint);
 	}
 }

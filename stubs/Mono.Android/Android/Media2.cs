@@ -33,10 +33,7 @@ namespace Android.Media
 		public void SetDataSource (string path) { source = path; }
 		public void SetDataSource (Context context, Android.Net.Uri uri) { source = uri == null ? null : uri.ToString (); }
 		public void SetAudioStreamType (Stream streamtype) { }
-		public void SetOnPreparedListener (IOnPreparedListener listener) { Prepared += (s, e) => listener.OnPrepared (this); }
-		public void SetOnCompletionListener (IOnCompletionListener listener) { Completion += (s, e) => listener.OnCompletion (this); }
 		public void Prepare () { var h = Prepared; if (h != null) h (this, EventArgs.Empty); }
-		public void PrepareAsync () { new Android.OS.Handler (Android.OS.Looper.MainLooper).Post (Prepare); }
 		public void SeekTo (int msec) { CurrentPosition = msec; }
 		public void Pause () { IsPlaying = false; }
 		public void Stop () { IsPlaying = false; }

@@ -27,7 +27,6 @@ namespace Android.Content
 		readonly List<Tuple<Android.Net.Uri, bool, Android.Database.ContentObserver>> observers = new List<Tuple<Android.Net.Uri, bool, Android.Database.ContentObserver>> ();
 
 		public void RegisterContentObserver (Android.Net.Uri uri, bool notifyForDescendants, Android.Database.ContentObserver observer) { lock (observers) observers.Add (Tuple.Create (uri, notifyForDescendants, observer)); }
-		public void UnregisterContentObserver (Android.Database.ContentObserver observer) { lock (observers) observers.RemoveAll (o => o.Item3 == observer); }
 
 		/// <summary>Tells the observers of the uri (or of a parent, if they asked for descendants) that it changed.</summary>
 		public void NotifyChange (Android.Net.Uri uri, Android.Database.ContentObserver observer)
@@ -80,7 +79,6 @@ namespace Android.Content.Res
 		internal TypedArray (Android.Content.Context context, int[] attrs) { this.attrs = attrs ?? new int [0]; }
 		public int Length () { return attrs.Length; }
 		public Android.Graphics.Drawables.Drawable GetDrawable (int index) { return new Android.Graphics.Drawables.ColorDrawable (Android.Graphics.Color.Transparent); }
-		public int GetResourceId (int index, int defValue) { return defValue; }
 		public int GetColor (int index, int defValue) { return defValue; }
 		public void Recycle () { }
 	}
@@ -91,14 +89,6 @@ namespace Android.Content.Res
 		readonly int[] colors;
 		/// <summary>Colours by view state; the default colour is that of the first (most general) entry.</summary>
 		public ColorStateList (int[][] states, int[] colors) { this.states = states; this.colors = colors; DefaultColor = colors.Length > 0 ? colors [0] : 0; }
-		public int GetColorForState (int[] stateSet, int defaultColor)
-		{
-			if (states == null) return DefaultColor;
-			for (int i = 0; i < states.Length; i++)
-				if (states [i].All (s => s < 0 ? !(stateSet ?? new int [0]).Contains (-s) : (stateSet ?? new int [0]).Contains (s)))
-					return colors [i];
-			return defaultColor;
-		}
 	}
 }
 
@@ -303,15 +293,12 @@ namespace Java.Lang
 		Runtime () { }
 		public static Runtime GetRuntime () { return runtime; }
 		public Process Exec (string command) { Host.Record ("exec: " + command); return new Process (); }
-		public int AvailableProcessors () { return System.Environment.ProcessorCount; }
 	}
 
 	[Register ("java/lang/Process", DoNotGenerateAcw = true)]
 	public class Process : Object
 	{
 		internal Process () { }
-		public int WaitFor () { return 0; }
-		public int ExitValue () { return 0; }
 	}
 }
 
@@ -323,7 +310,6 @@ namespace Java.Lang.Reflect
 		readonly MethodInfo method;
 		internal Method (MethodInfo method) { this.method = method; }
 		public string Name { get { return method.Name; } }
-		public void Accessible (bool flag) { }
 		public Java.Lang.Object Invoke (Java.Lang.Object obj, params Java.Lang.Object[] args)
 		{
 			try {
@@ -362,11 +348,6 @@ namespace Android.Widget
 	{
 		public Android.Graphics.Drawables.Drawable[] CompoundDrawables { get; private set; } = new Android.Graphics.Drawables.Drawable [4];
 		public void SetCompoundDrawablesWithIntrinsicBounds (Android.Graphics.Drawables.Drawable left, Android.Graphics.Drawables.Drawable top, Android.Graphics.Drawables.Drawable right, Android.Graphics.Drawables.Drawable bottom) { CompoundDrawables = new[] { left, top, right, bottom }; }
-		public void SetCompoundDrawablesWithIntrinsicBounds (int left, int top, int right, int bottom)
-		{
-			Func<int, Android.Graphics.Drawables.Drawable> d = id => id == 0 ? null : Context.Resources.GetDrawable (id);
-			SetCompoundDrawablesWithIntrinsicBounds (d (left), d (top), d (right), d (bottom));
-		}
 
 		/// <summary>The listener hears the keyboard's action key, before the EditorAction handlers.</summary>
 		public void SetOnEditorActionListener (IOnEditorActionListener l)
@@ -405,8 +386,6 @@ namespace Android.Support.V4.View
 				PageSelected += (s, e) => { if (pageChangeListener != null) pageChangeListener.OnPageSelected (e.Position); };
 			pageChangeListener = listener;
 		}
-		public void AddOnPageChangeListener (IOnPageChangeListener listener) { PageSelected += (s, e) => listener.OnPageSelected (e.Position); }
-		public void SetPageTransformer (bool reverseDrawingOrder, IPageTransformer transformer) { PageTransformer = transformer; }
 
 		[Register ("android/support/v4/view/ViewPager$OnPageChangeListener", "", "Android.Support.V4.View.ViewPager/IOnPageChangeListenerInvoker")]
 		public interface IOnPageChangeListener : IJavaObject

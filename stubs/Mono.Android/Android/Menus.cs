@@ -148,15 +148,10 @@ namespace Android.Views
 		public View DecorView { get; }
 		public WindowManagerFlags Flags { get; private set; }
 		public int StatusBarColor { get; private set; }
-		public SoftInput SoftInputMode { get; private set; }
 		public void AddFlags (WindowManagerFlags flags) { Flags |= flags; }
-		public void ClearFlags (WindowManagerFlags flags) { Flags &= ~flags; }
-		public void SetFlags (WindowManagerFlags flags, WindowManagerFlags mask) { Flags = (Flags & ~mask) | (flags & mask); }
 		public bool RequestFeature (WindowFeatures featureId) { return true; }
 		public void SetStatusBarColor (Android.Graphics.Color color) { StatusBarColor = color; }
-		public void SetSoftInputMode (SoftInput mode) { SoftInputMode = mode; }
 		public void SetLayout (int width, int height) { }
-		public void SetBackgroundDrawable (Drawable drawable) { }
 	}
 
 	public interface IWindowManager : IJavaObject
@@ -188,7 +183,6 @@ namespace Android.Graphics
 	public class Point : Java.Lang.Object
 	{
 		public Point () { }
-		public Point (int x, int y) { X = x; Y = y; }
 		public int X { get; set; }
 		public int Y { get; set; }
 	}

@@ -93,7 +93,6 @@ namespace Android.Animation
 		public event EventHandler<AnimatorUpdateEventArgs> Update;
 		public object AnimatedValue { get; private set; }
 		public static ValueAnimator OfInt (params int[] values) { return new ValueAnimator { Values = Array.ConvertAll (values, v => (object) v) }; }
-		public static ValueAnimator OfFloat (params float[] values) { return new ValueAnimator { Values = Array.ConvertAll (values, v => (object) v) }; }
 		public new ValueAnimator SetDuration (long duration) { Duration = duration; return this; }
 		public override void Start ()
 		{
@@ -123,7 +122,6 @@ namespace Android.Animation
 	{
 		readonly List<Animator> items = new List<Animator> ();
 		public void PlayTogether (params Animator[] items) { this.items.AddRange (items); }
-		public void PlaySequentially (params Animator[] items) { this.items.AddRange (items); }
 		public override void Start () { foreach (var a in items) a.Start (); base.Start (); }
 	}
 }
@@ -159,7 +157,6 @@ namespace Android.Views
 			public virtual bool OnScroll (MotionEvent e1, MotionEvent e2, float distanceX, float distanceY) { return false; }
 			public virtual void OnShowPress (MotionEvent e) { }
 			public virtual bool OnSingleTapUp (MotionEvent e) { return false; }
-			public virtual bool OnSingleTapConfirmed (MotionEvent e) { return false; }
 		}
 	}
 }
@@ -171,7 +168,6 @@ namespace Android.Views.InputMethods
 	[Register ("android/view/inputmethod/EditorInfo", DoNotGenerateAcw = true)]
 	public partial class EditorInfo : Java.Lang.Object
 	{
-		public ImeFlags ImeOptions { get; set; }
 	}
 
 	[Flags] public enum ImeFlags { NoExtractUi = 0x10000000, NoEnterAction = 0x40000000 }
@@ -212,8 +208,6 @@ namespace Android.Webkit
 			}
 		}
 
-		public bool CanGoBack () { return false; }
-		public void GoBack () { }
 		public void Reload () { LoadUrl (Url); }
 	}
 
@@ -222,10 +216,8 @@ namespace Android.Webkit
 	{
 		public bool JavaScriptEnabled { get; set; }
 		public bool BuiltInZoomControls { get; set; }
-		public bool DisplayZoomControls { get; set; }
 		public bool LoadWithOverviewMode { get; set; }
 		public bool UseWideViewPort { get; set; }
-		public bool DomStorageEnabled { get; set; }
 	}
 
 	[Register ("android/webkit/WebViewClient", DoNotGenerateAcw = true)]
@@ -248,7 +240,6 @@ namespace Android.Webkit
 		public static MimeTypeMap Singleton { get; } = new MimeTypeMap ();
 		public string GetMimeTypeFromExtension (string extension) { string t; return extension != null && types.TryGetValue (extension.ToLowerInvariant (), out t) ? t : null; }
 		public string GetExtensionFromMimeType (string mimeType) { foreach (var kv in types) if (kv.Value == mimeType) return kv.Key; return null; }
-		public static string GetFileExtensionFromUrl (string url) { var ext = Path.GetExtension (url ?? ""); return ext.Length > 1 ? ext.Substring (1) : ""; }
 	}
 }
 

@@ -31,7 +31,6 @@ namespace Java.Lang
 	{
 		static readonly System.Random random = new System.Random ();
 		public static int Round (float a) { return (int) System.Math.Floor (a + 0.5f); }
-		public static long Round (double a) { return (long) System.Math.Floor (a + 0.5); }
 		public static double Random () { lock (random) return random.NextDouble (); }
 	}
 }

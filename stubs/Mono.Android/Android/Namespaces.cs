@@ -33,7 +33,6 @@ namespace Android.Locations
 	[Register ("android/location/Location", DoNotGenerateAcw = true)]
 	public class Location : Java.Lang.Object
 	{
-		public Location (string provider) { Provider = provider; }
 		public string Provider { get; }
 		public double Latitude { get; set; }
 		public double Longitude { get; set; }
@@ -51,8 +50,6 @@ namespace Android.Views.Accessibility
 	public sealed class AccessibilityManager : Java.Lang.Object
 	{
 		AccessibilityManager () { }
-		/// <summary>The stand-in device runs no accessibility service.</summary>
-		public bool IsEnabled { get { return false; } }
 	}
 }
 
@@ -107,6 +104,5 @@ namespace Android.OS
 	public sealed class Debug : Java.Lang.Object
 	{
 		Debug () { }
-		public static bool IsDebuggerConnected { get { return System.Diagnostics.Debugger.IsAttached; } }
 	}
 }

@@ -24,7 +24,6 @@ namespace Android.App
 	[Register ("android/app/NotificationChannel", DoNotGenerateAcw = true)]
 	public sealed class NotificationChannel : Java.Lang.Object
 	{
-		public NotificationChannel (string id, Java.Lang.ICharSequence name, NotificationImportance importance) { Id = id; Name = name == null ? null : name.ToString (); Importance = importance; }
 		public NotificationChannel (string id, string name, NotificationImportance importance) { Id = id; Name = name; Importance = importance; }
 		public string Id { get; }
 		public string Name { get; }
@@ -73,7 +72,6 @@ namespace Android.App
 		static readonly List<Tuple<int, Notification>> shown = new List<Tuple<int, Notification>> ();
 		public void Notify (int id, Notification notification) { lock (shown) { shown.RemoveAll (n => n.Item1 == id); shown.Add (Tuple.Create (id, notification)); } Host.Record ("notification " + id + ": " + notification.Title + " - " + notification.Text); }
 		public void Cancel (int id) { lock (shown) shown.RemoveAll (n => n.Item1 == id); Host.Record ("notification " + id + " cancelled"); }
-		public void CancelAll () { lock (shown) shown.Clear (); Host.Record ("notifications cancelled"); }
 
 		/// <summary>The user taps the newest notification shown: its intent is sent.</summary>
 		public static void TapNewest ()
@@ -108,7 +106,6 @@ namespace Android.App
 		public Intent Intent { get; private set; }
 		public static PendingIntent GetBroadcast (Context context, int requestCode, Intent intent, PendingIntentFlags flags) { return Get (context, requestCode, intent, flags, true); }
 		public static PendingIntent GetActivity (Context context, int requestCode, Intent intent, PendingIntentFlags flags) { return Get (context, requestCode, intent, flags, false); }
-		public static PendingIntent GetService (Context context, int requestCode, Intent intent, PendingIntentFlags flags) { return Get (context, requestCode, intent, flags, false); }
 
 		static PendingIntent Get (Context context, int requestCode, Intent intent, PendingIntentFlags flags, bool broadcast)
 		{

@@ -16,7 +16,6 @@ namespace Android.OS
 		readonly Dictionary<string, object> values = new Dictionary<string, object> ();
 
 		public Bundle () { }
-		public Bundle (Bundle b) { if (b != null) PutAll (b); }
 
 		internal void Put (string key, object value) { lock (values) values [key] = value; }
 		internal object Value (string key) { lock (values) { object v; return values.TryGetValue (key, out v) ? v : null; } }
@@ -43,15 +42,12 @@ namespace Android.OS
 		public bool ContainsKey (string key) { lock (values) return values.ContainsKey (key); }
 		public void Remove (string key) { lock (values) values.Remove (key); }
 		public bool IsEmpty { get { lock (values) return values.Count == 0; } }
-		public ICollection<string> KeySet () { lock (values) return values.Keys.ToList (); }
 
 		public void PutString (string key, string value) { Put (key, value); }
 		public void PutBoolean (string key, bool value) { Put (key, value); }
 		public void PutInt (string key, int value) { Put (key, value); }
 		public void PutLong (string key, long value) { Put (key, value); }
 		public void PutByteArray (string key, byte[] value) { Put (key, value); }
-		public void PutStringArray (string key, string[] value) { Put (key, value); }
-		public void PutParcelable (string key, IParcelable value) { Put (key, value); }
 		/// <summary>An array of PDUs, as the radio puts them into an SMS broadcast.</summary>
 		public void PutByteArrays (string key, byte[][] value) { Put (key, value); }
 
@@ -61,11 +57,8 @@ namespace Android.OS
 		public bool GetBoolean (string key, bool defaultValue) { return Get (key, defaultValue); }
 		public int GetInt (string key) { return Get (key, 0); }
 		public int GetInt (string key, int defaultValue) { return Get (key, defaultValue); }
-		public long GetLong (string key) { return Get (key, 0L); }
-		public long GetLong (string key, long defaultValue) { return Get (key, defaultValue); }
 		public double GetDouble (string key, double defaultValue) { return Get (key, defaultValue); }
 		public byte[] GetByteArray (string key) { return Value (key) as byte[]; }
-		public string[] GetStringArray (string key) { return Value (key) as string[]; }
 		public Java.Lang.Object GetParcelable (string key) { return Value (key) as Java.Lang.Object; }
 	}
 
@@ -115,13 +108,6 @@ namespace Android.OS
 				ran++;
 			}
 		}
-
-		/// <summary>The time until the next posted action is due, or null if none is queued.</summary>
-		public static TimeSpan? NextDue ()
-		{
-			lock (main.queue)
-				return main.queue.Count == 0 ? (TimeSpan?) null : main.queue.Min (t => t.Item1) - DateTime.UtcNow;
-		}
 	}
 
 	[Register ("android/os/Handler", DoNotGenerateAcw = true)]
@@ -136,7 +122,6 @@ namespace Android.OS
 		public bool Post (Action action) { looper.Post (action, 0); return true; }
 		public bool PostDelayed (Action action, long delayMillis) { looper.Post (action, delayMillis); return true; }
 		public void RemoveCallbacks (Action action) { looper.Remove (action); }
-		public void RemoveCallbacksAndMessages (Java.Lang.Object token) { }
 	}
 
 	public enum BuildVersionCodes { JellyBean = 16, JellyBeanMr1 = 17, JellyBeanMr2 = 18, Kitkat = 19, Lollipop = 21, LollipopMr1 = 22, M = 23, N = 24, NMr1 = 25, O = 26, OMr1 = 27, P = 28 }
@@ -182,11 +167,9 @@ namespace Android.OS
 			readonly string tag;
 			int held;
 			internal WakeLock (string tag) { this.tag = tag; }
-			public bool IsHeld { get { return held > 0; } }
 			public void Acquire () { held++; Host.Record ("wake lock acquired: " + tag); }
 			public void Acquire (long timeout) { Acquire (); }
 			public void Release () { if (held > 0) held--; Host.Record ("wake lock released: " + tag); }
-			public void SetReferenceCounted (bool value) { }
 		}
 	}
 
@@ -209,7 +192,6 @@ namespace Android.OS
 	[Register ("android/os/StatFs", DoNotGenerateAcw = true)]
 	public class StatFs : Java.Lang.Object
 	{
-		public StatFs (string path) { Path = path; }
 		public string Path { get; }
 	}
 }

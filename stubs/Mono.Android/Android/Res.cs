@@ -32,12 +32,10 @@ namespace Android.Content.Res
 		}
 		public string GetString (int id, params Java.Lang.Object[] formatArgs) { return Format (GetString (id), formatArgs); }
 		public string GetText (int id) { return GetString (id); }
-		public Java.Lang.ICharSequence GetTextFormatted (int id) { return new Java.Lang.String (GetString (id)); }
 		public int GetInteger (int id) { return int.Parse (Value (id, "integer"), CultureInfo.InvariantCulture); }
 		public Android.Graphics.Color GetColor (int id) { return Android.Graphics.Color.ParseColor (Value (id, "color")); }
 		public Android.Graphics.Color GetColor (int id, Theme theme) { return GetColor (id); }
 		public float GetDimension (int id) { return Dimension (Value (id, "dimen")); }
-		public int GetDimensionPixelSize (int id) { return (int) Math.Round (GetDimension (id)); }
 		public string GetResourceEntryName (int id) { return ResourceTable.Find (id).Name; }
 		public int GetIdentifier (string name, string defType, string defPackage) { return ResourceTable.IdOf (defType, name); }
 

@@ -28,7 +28,6 @@ namespace Android.Telephony
 		public string OriginatingAddress { get; private set; }
 		public string MessageBody { get; private set; }
 		public string DisplayMessageBody { get { return MessageBody; } }
-		public string DisplayOriginatingAddress { get { return OriginatingAddress; } }
 		public long TimestampMillis { get; private set; }
 
 		/// <summary>Parses an SMS-DELIVER PDU (SMSC, sender, 7-bit or UCS-2 text, timestamp).</summary>

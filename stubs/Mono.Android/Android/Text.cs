@@ -54,8 +54,6 @@ namespace Android.Text
 		public SpannableStringBuilder (string text) : base (text) { }
 		public SpannableStringBuilder (Java.Lang.ICharSequence text) : base (text) { }
 
-		public SpannableStringBuilder Append (string text) { Value += text; return this; }
-		public SpannableStringBuilder Append (Java.Lang.ICharSequence text) { return Insert (Value.Length, text); }
 		public SpannableStringBuilder Insert (int where, Java.Lang.ICharSequence text) { return Replace (where, where, text); }
 		public SpannableStringBuilder Insert (int where, string text) { return Replace (where, where, new Java.Lang.String (text)); }
 		public SpannableStringBuilder Delete (int start, int end) { return Replace (start, end, new Java.Lang.String ("")); }
@@ -89,7 +87,6 @@ namespace Android.Text
 	{
 		public bool UnderlineText { get; set; }
 		public float TextSize { get; set; }
-		public int LinkColor { get; set; }
 	}
 }
 
@@ -114,13 +111,6 @@ namespace Android.Text.Style
 	{
 		public ForegroundColorSpan (Color color) { ForegroundColor = color; }
 		public int ForegroundColor { get; }
-	}
-
-	[Register ("android/text/style/ImageSpan", DoNotGenerateAcw = true)]
-	public class ImageSpan : CharacterStyle
-	{
-		public ImageSpan (Android.Graphics.Drawables.Drawable drawable) { Drawable = drawable; }
-		public Android.Graphics.Drawables.Drawable Drawable { get; }
 	}
 }
 

@@ -28,14 +28,11 @@ namespace Android.Text
 		{
 			Alignment () : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer) { }
 			public static Alignment AlignNormal { get; } = new Alignment ();
-			public static Alignment AlignOpposite { get; } = new Alignment ();
-			public static Alignment AlignCenter { get; } = new Alignment ();
 		}
 
 		public float GetLineLeft (int line) { return 0; }
 		/// <summary>A line's width: 10 px a character, as the stand-in lays out text.</summary>
 		public float GetLineWidth (int line) { var lines = text.Split ('\n'); return line < lines.Length ? lines [line].Length * 10 : 0; }
-		public int GetLineTop (int line) { return line * 20; }
 		public int GetLineBottom (int line) { return (line + 1) * 20; }
 		public int Height { get { return LineCount * 20; } }
 		public void Draw (Canvas canvas) { }
@@ -44,7 +41,6 @@ namespace Android.Text
 	[Register ("android/text/StaticLayout", DoNotGenerateAcw = true)]
 	public class StaticLayout : Layout
 	{
-		public StaticLayout (Java.Lang.ICharSequence source, TextPaint paint, int width, Layout.Alignment align, float spacingmult, float spacingadd, bool includepad) : base (source == null ? null : source.ToString ()) { }
 		public StaticLayout (string source, TextPaint paint, int width, Layout.Alignment align, float spacingmult, float spacingadd, bool includepad) : base (source) { }
 	}
 }
@@ -66,12 +62,6 @@ namespace Android.Text.Util
 {
 	[Flags]
 	public enum MatchOptions { WebUrls = 1, EmailAddresses = 2, PhoneNumbers = 4, MapAddresses = 8, All = 15 }
-
-	[Register ("android/text/util/Linkify", DoNotGenerateAcw = true)]
-	public class Linkify : Java.Lang.Object
-	{
-		public static bool AddLinks (Android.Widget.TextView text, MatchOptions mask) { text.AutoLinkMask = mask; return true; }
-	}
 }
 
 namespace Java.Text
@@ -111,7 +101,6 @@ namespace Java.Util
 		public UUID (long mostSigBits, long leastSigBits) { MostSignificantBits = mostSigBits; LeastSignificantBits = leastSigBits; }
 		public long MostSignificantBits { get; }
 		public long LeastSignificantBits { get; }
-		public static UUID RandomUUID () { var b = Guid.NewGuid ().ToByteArray (); return new UUID (BitConverter.ToInt64 (b, 0), BitConverter.ToInt64 (b, 8)); }
 		public override string ToString ()
 		{
 			string m = MostSignificantBits.ToString ("x16"), l = LeastSignificantBits.ToString ("x16");
@@ -133,9 +122,6 @@ namespace Java.Util
 	{
 		readonly System.Collections.Generic.List<TimerTask> tasks = new System.Collections.Generic.List<TimerTask> ();
 		public Timer () { }
-		public Timer (bool isDaemon) { }
-		public void Schedule (TimerTask task, long delay) { Add (task, delay, System.Threading.Timeout.Infinite); }
-		public void Schedule (TimerTask task, long delay, long period) { Add (task, delay, period); }
 		public void ScheduleAtFixedRate (TimerTask task, long delay, long period) { Add (task, delay, period); }
 		void Add (TimerTask task, long delay, long period)
 		{
@@ -154,7 +140,6 @@ namespace Java.Util.Logging
 	{
 		Logger (string name) { Name = name; }
 		public string Name { get; }
-		public static Logger GetLogger (string name) { return new Logger (name); }
 		public void Info (string msg) { Android.Util.Log.Info (Name, msg); }
 	}
 }

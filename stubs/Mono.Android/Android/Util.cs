@@ -22,7 +22,6 @@ namespace Android.Util
 		public float ScaledDensity { get; set; } = 2.625f;
 		public float Xdpi { get; set; } = 420f;
 		public float Ydpi { get; set; } = 420f;
-		public int DensityDpi { get; set; } = 420;
 	}
 
 	public enum ComplexUnitType { Px = 0, Dip = 1, Sp = 2, Pt = 3, In = 4, Mm = 5 }
@@ -46,16 +45,13 @@ namespace Android.Util
 	{
 		public static int Debug (string tag, string msg) { return Write ("D", tag, msg); }
 		public static int Info (string tag, string msg) { return Write ("I", tag, msg); }
-		public static int Warn (string tag, string msg) { return Write ("W", tag, msg); }
 		public static int Error (string tag, string msg) { return Write ("E", tag, msg); }
-		public static int Verbose (string tag, string msg) { return Write ("V", tag, msg); }
 		static int Write (string level, string tag, string msg) { System.Diagnostics.Debug.WriteLine (level + "/" + tag + ": " + msg); return 0; }
 	}
 
 	[Register ("android/util/Pair", DoNotGenerateAcw = true)]
 	public class Pair : Java.Lang.Object
 	{
-		public Pair (Java.Lang.Object first, Java.Lang.Object second) { First = first; Second = second; }
 		public Java.Lang.Object First { get; }
 		public Java.Lang.Object Second { get; }
 	}
@@ -63,7 +59,6 @@ namespace Android.Util
 	[Register ("android/util/Property", DoNotGenerateAcw = true)]
 	public abstract class Property : Java.Lang.Object
 	{
-		protected Property (Java.Lang.Class type, string name) { Name = name; }
 		protected Property (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		public string Name { get; }
 	}

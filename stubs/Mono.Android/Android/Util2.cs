@@ -13,21 +13,13 @@ namespace Android.Util
 	{
 		readonly SortedList<int, E> map = new SortedList<int, E> ();
 		public SparseArray () { }
-		public SparseArray (int initialCapacity) { }
 		public E Get (int key) { return Get (key, default (E)); }
 		public E Get (int key, E valueIfKeyNotFound) { E v; return map.TryGetValue (key, out v) ? v : valueIfKeyNotFound; }
 		public void Put (int key, E value) { map [key] = value; }
-		public void Append (int key, E value) { map [key] = value; }
 		public void Delete (int key) { map.Remove (key); }
 		public void Remove (int key) { map.Remove (key); }
-		public void RemoveAt (int index) { map.RemoveAt (index); }
 		public void Clear () { map.Clear (); }
 		public int Size () { return map.Count; }
-		public int KeyAt (int index) { return map.Keys [index]; }
-		public E ValueAt (int index) { return map.Values [index]; }
-		public void SetValueAt (int index, E value) { map [map.Keys [index]] = value; }
-		public int IndexOfKey (int key) { return map.IndexOfKey (key); }
-		public int IndexOfValue (E value) { return map.IndexOfValue (value); }
 	}
 
 	[Flags]
@@ -51,7 +43,6 @@ namespace Android.Util
 			return sb.ToString ();
 		}
 
-		public static byte[] Encode (byte[] input, Base64Flags flags) { return Encoding.ASCII.GetBytes (EncodeToString (input, flags)); }
 		public static byte[] Decode (byte[] input, Base64Flags flags) { return Decode (Encoding.ASCII.GetString (input), flags); }
 
 		/// <summary>Decodes either alphabet, with or without padding and line breaks; bad input throws IllegalArgumentException.</summary>

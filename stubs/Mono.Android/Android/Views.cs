@@ -35,7 +35,6 @@ namespace Android.Views
 
 		public View (Context context) { Context = context; }
 		public View (Context context, Android.Util.IAttributeSet attrs) : this (context) { Attributes = attrs; }
-		public View (Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : this (context, attrs) { }
 		protected View (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public Context Context { get; private set; }
@@ -50,13 +49,11 @@ namespace Android.Views
 		public bool Clickable { get; set; }
 		public bool LongClickable { get; set; }
 		public virtual bool Selected { get; set; }
-		public bool Activated { get; set; }
 		public float Alpha { get; set; } = 1f;
 		public float ScaleX { get; set; } = 1f;
 		public float ScaleY { get; set; } = 1f;
 		public float TranslationX { get; set; }
 		public float TranslationY { get; set; }
-		public float Rotation { get; set; }
 		public int PaddingLeft { get; private set; }
 		public int PaddingTop { get; private set; }
 		public int PaddingRight { get; private set; }
@@ -76,7 +73,6 @@ namespace Android.Views
 		/// <summary>With the cache on, a bitmap of the view's size.</summary>
 		public Bitmap DrawingCache { get { return DrawingCacheEnabled ? Bitmap.CreateBitmap (Width, Height, Bitmap.Config.Argb8888) : null; } }
 		public bool IsInEditMode { get { return false; } }
-		public bool IsShown { get { for (View v = this; v != null; v = v.Parent as View) if (v.Visibility != ViewStates.Visible) return false; return true; } }
 		public bool HasFocus { get; private set; }
 		public virtual ViewGroup.LayoutParams LayoutParameters { get; set; }
 		public IViewParent Parent { get; internal set; }
@@ -112,12 +108,8 @@ namespace Android.Views
 		protected virtual void OnLayout (bool changed, int left, int top, int right, int bottom) { }
 		public virtual void Draw (Canvas canvas) { OnDraw (canvas); }
 		protected virtual void OnDraw (Canvas canvas) { }
-		protected virtual void OnSizeChanged (int w, int h, int oldw, int oldh) { }
-		protected virtual void OnAttachedToWindow () { }
-		protected virtual void OnDetachedFromWindow () { }
 		public void Invalidate () { }
 		public void PostInvalidate () { }
-		public void RequestLayout () { }
 		public bool RequestFocus () { HasFocus = true; return true; }
 		public void ClearFocus () { HasFocus = false; }
 
@@ -236,12 +228,10 @@ namespace Android.Views
 		/// <summary>The layout params a child of this kind of group gets from a layout file.</summary>
 		internal virtual LayoutParams NewLayoutParams (int width, int height) { return new MarginLayoutParams (width, height); }
 		public View GetChildAt (int index) { return index >= 0 && index < children.Count ? children [index] : null; }
-		public int IndexOfChild (View child) { return children.IndexOf (child); }
 
 		public virtual void AddView (View child) { AddView (child, -1); }
 		public virtual void AddView (View child, ViewGroup.LayoutParams lp) { AddView (child, -1, lp); }
 		public virtual void AddView (View child, int index, ViewGroup.LayoutParams lp) { child.LayoutParameters = lp; AddView (child, index); }
-		public virtual void AddView (View child, int width, int height) { AddView (child, new LayoutParams (width, height)); }
 		public virtual void AddView (View child, int index)
 		{
 			if (child.Parent != null)
@@ -281,7 +271,6 @@ namespace Android.Views
 		{
 			public const int MatchParent = -1, FillParent = -1, WrapContent = -2;
 			public LayoutParams (int width, int height) { Width = width; Height = height; }
-			public LayoutParams (LayoutParams source) : this (source.Width, source.Height) { }
 			public int Width { get; set; }
 			public int Height { get; set; }
 		}
@@ -290,7 +279,6 @@ namespace Android.Views
 		public class MarginLayoutParams : LayoutParams
 		{
 			public MarginLayoutParams (int width, int height) : base (width, height) { }
-			public MarginLayoutParams (LayoutParams source) : base (source) { }
 			public int LeftMargin { get; set; }
 			public int TopMargin { get; set; }
 			public int RightMargin { get; set; }
@@ -304,14 +292,12 @@ namespace Android.Views
 	{
 		public event EventHandler GlobalLayout;
 		public void AddOnGlobalLayoutListener (IOnGlobalLayoutListener listener) { GlobalLayout += (s, e) => listener.OnGlobalLayout (); }
-		public void RemoveOnGlobalLayoutListener (IOnGlobalLayoutListener listener) { }
 		public void RemoveGlobalOnLayoutListener (IOnGlobalLayoutListener listener) { }
 		public void AddOnPreDrawListener (IOnPreDrawListener listener) { }
 		public void RemoveOnPreDrawListener (IOnPreDrawListener listener) { }
 		public interface IOnGlobalLayoutListener : IJavaObject { void OnGlobalLayout (); }
 		public interface IOnPreDrawListener : IJavaObject { bool OnPreDraw (); }
 		public bool IsAlive { get { return true; } }
-		internal void DispatchGlobalLayout () { var h = GlobalLayout; if (h != null) h (this, EventArgs.Empty); }
 	}
 
 	[Register ("android/view/ViewPropertyAnimator", DoNotGenerateAcw = true)]
@@ -327,11 +313,8 @@ namespace Android.Views
 		public ViewPropertyAnimator TranslationY (float value) { view.TranslationY = value; return this; }
 		public ViewPropertyAnimator ScaleX (float value) { view.ScaleX = value; return this; }
 		public ViewPropertyAnimator ScaleY (float value) { view.ScaleY = value; return this; }
-		public ViewPropertyAnimator Rotation (float value) { view.Rotation = value; return this; }
 		public ViewPropertyAnimator SetDuration (long duration) { return this; }
-		public ViewPropertyAnimator SetStartDelay (long delay) { return this; }
 		public ViewPropertyAnimator SetInterpolator (Android.Animation.ITimeInterpolator value) { return this; }
-		public ViewPropertyAnimator WithEndAction (Action action) { end = action; return this; }
 		public ViewPropertyAnimator SetListener (Android.Animation.Animator.IAnimatorListener listener) { end = () => { if (listener != null) listener.OnAnimationEnd (null); }; return this; }
 		/// <summary>Animations end at once here: the values are set, then the end action runs.</summary>
 		public void Start () { view.Post (End); }
@@ -501,13 +484,9 @@ namespace Android.Views
 	{
 		float x, y;
 		public MotionEventActions Action { get; private set; }
-		public MotionEventActions ActionMasked { get { return Action; } }
 		public float GetX () { return x; }
 		public float GetY () { return y; }
-		public float RawX { get { return x; } }
-		public float RawY { get { return y; } }
 		public static MotionEvent Obtain (long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState) { return new MotionEvent { Action = action, x = x, y = y }; }
-		public void Recycle () { }
 	}
 
 	[Flags]

@@ -58,10 +58,8 @@ namespace Android.Widget
 		public Android.Text.TextUtils.TruncateAt Ellipsize { get; set; }
 		public Android.Text.Method.IMovementMethod MovementMethod { get; set; }
 		public Android.Text.InputTypes InputType { get; set; }
-		public Android.Views.InputMethods.ImeAction ImeOptions { get; set; }
 		public int Length () { return text.Length; }
 
-		public void SetText (string value, BufferType type) { Text = value; }
 		public void SetText (Java.Lang.ICharSequence value, BufferType type) { TextFormatted = value; }
 		public void SetText (int resid) { Text = Context.GetString (resid); }
 		public void SetTextColor (Color color) { CurrentTextColor = color; }
@@ -73,7 +71,6 @@ namespace Android.Widget
 		public void SetTextSize (Android.Util.ComplexUnitType unit, float size) { TextSize = size; }
 		public void SetMaxLines (int maxLines) { MaxLines = maxLines; }
 		public void SetTypeface (Typeface tf, TypefaceStyle style) { Typeface = tf; }
-		public void Append (string value) { Text = text + value; }
 
 		protected virtual void OnTextChanged (Java.Lang.ICharSequence text, int start, int lengthBefore, int lengthAfter) { }
 		public virtual bool OnTextContextMenuItem (int id) { return false; }
@@ -192,7 +189,6 @@ namespace Android.Widget
 		public void SetImageDrawable (Drawable drawable) { Drawable = drawable; }
 		public void SetImageBitmap (Bitmap bm) { Drawable = bm == null ? null : new BitmapDrawable (Context.Resources, bm); }
 		public void SetImageResource (int resId) { Drawable = resId == 0 ? null : Context.Resources.GetDrawable (resId); }
-		public void SetImageURI (Android.Net.Uri uri) { Drawable = uri == null ? null : new BitmapDrawable (Context.Resources, BitmapFactory.DecodeFile (uri.Path)); }
 		public void SetScaleType (ScaleType scaleType) { }
 		public void SetColorFilter (Color color, PorterDuff.Mode mode) { ColorFilter = new PorterDuffColorFilter (color, mode); }
 		public void SetColorFilter (ColorFilter cf) { ColorFilter = cf; }
@@ -250,7 +246,6 @@ namespace Android.Widget
 	{
 		public LinearLayout (Context context) : base (context) { }
 		public LinearLayout (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
-		public LinearLayout (Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : base (context, attrs) { }
 		protected LinearLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 		public Orientation Orientation { get; set; }
 		public GravityFlags Gravity { get; private set; }
@@ -262,7 +257,6 @@ namespace Android.Widget
 		{
 			public LayoutParams (int width, int height) : base (width, height) { }
 			public LayoutParams (int width, int height, float weight) : base (width, height) { Weight = weight; }
-			public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
 			public float Weight { get; set; }
 			public GravityFlags Gravity { get; set; }
 		}
@@ -284,10 +278,8 @@ namespace Android.Widget
 		{
 			readonly Dictionary<LayoutRules, int> rules = new Dictionary<LayoutRules, int> ();
 			public LayoutParams (int width, int height) : base (width, height) { }
-			public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
 			public void AddRule (LayoutRules verb) { rules [verb] = -1; }
 			public void AddRule (LayoutRules verb, int subject) { rules [verb] = subject; }
-			public void RemoveRule (LayoutRules verb) { rules.Remove (verb); }
 		}
 	}
 
@@ -304,8 +296,6 @@ namespace Android.Widget
 		public new class LayoutParams : ViewGroup.MarginLayoutParams
 		{
 			public LayoutParams (int width, int height) : base (width, height) { }
-			public LayoutParams (int width, int height, GravityFlags gravity) : base (width, height) { Gravity = gravity; }
-			public LayoutParams (ViewGroup.LayoutParams source) : base (source) { }
 			public GravityFlags Gravity { get; set; }
 		}
 	}
@@ -344,7 +334,6 @@ namespace Android.Widget
 		public virtual int GetItemViewType (int position) { return 0; }
 		public virtual bool IsEnabled (int position) { return true; }
 		public virtual bool AreAllItemsEnabled () { return true; }
-		public virtual bool HasStableIds { get { return false; } }
 		public virtual void NotifyDataSetChanged () { var h = Changed; if (h != null) h (this, EventArgs.Empty); }
 		public virtual void NotifyDataSetInvalidated () { NotifyDataSetChanged (); }
 	}
@@ -379,7 +368,6 @@ namespace Android.Widget
 
 	public class ArrayAdapter<T> : ArrayAdapter
 	{
-		public ArrayAdapter (Context context, int textViewResourceId) : base (context, textViewResourceId, new List<T> ()) { }
 		public ArrayAdapter (Context context, int textViewResourceId, IList<T> objects) : base (context, textViewResourceId, objects) { }
 		public ArrayAdapter (Context context, int textViewResourceId, T[] objects) : base (context, textViewResourceId, objects) { }
 		public new T GetItem (int position) { return (T) Items [position]; }
@@ -394,7 +382,6 @@ namespace Android.Widget
 		protected AdapterView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
 
 		public event EventHandler<ItemClickEventArgs> ItemClick;
-		public void SetOnItemClickListener (IOnItemClickListener listener) { ItemClick += (s, e) => listener.OnItemClick (e.Parent, e.View, e.Position, e.Id); }
 		public interface IOnItemClickListener : IJavaObject { void OnItemClick (AdapterView parent, View view, int position, long id); }
 		public event EventHandler<ItemLongClickEventArgs> ItemLongClick;
 		public event EventHandler<ItemSelectedEventArgs> ItemSelected;
@@ -470,13 +457,11 @@ namespace Android.Widget
 		public void SetAdapter (IListAdapter value) { Adapter = value; }
 		public int Count { get { return adapter == null ? 0 : adapter.Count; } }
 		public int FirstVisiblePosition { get { return 0; } }
-		public int LastVisiblePosition { get { return Count - 1; } }
 		public bool StackFromBottom { get; set; }
 		public Drawable Divider { get; set; }
 		public int DividerHeight { get; set; }
 		public void InvalidateViews () { Refresh (this, EventArgs.Empty); }
 		public void SetSelection (int position) { }
-		public void SmoothScrollToPosition (int position) { }
 		public event EventHandler<ScrollEventArgs> Scroll;
 		public event EventHandler<ScrollStateChangedEventArgs> ScrollStateChanged;
 		public void SetOnScrollListener (IOnScrollListener l) { }
@@ -509,7 +494,6 @@ namespace Android.Widget
 
 		public class ScrollEventArgs : EventArgs
 		{
-			public ScrollEventArgs (AbsListView view, int firstVisibleItem, int visibleItemCount, int totalItemCount) { View = view; FirstVisibleItem = firstVisibleItem; VisibleItemCount = visibleItemCount; TotalItemCount = totalItemCount; }
 			public AbsListView View { get; }
 			public int FirstVisibleItem { get; }
 			public int VisibleItemCount { get; }
@@ -518,7 +502,6 @@ namespace Android.Widget
 
 		public class ScrollStateChangedEventArgs : EventArgs
 		{
-			public ScrollStateChangedEventArgs (AbsListView view, ScrollState scrollState) { View = view; ScrollState = scrollState; }
 			public AbsListView View { get; }
 			public ScrollState ScrollState { get; }
 		}
@@ -541,7 +524,6 @@ namespace Android.Widget
 		public GridView (Context context) : base (context) { }
 		public GridView (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
 		protected GridView (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public int NumColumns { get; set; }
 	}
 }
 
@@ -598,7 +580,6 @@ namespace Android.Graphics
 		public string Family { get; }
 		public TypefaceStyle Style { get; }
 		public static Typeface Default { get; } = new Typeface ("sans-serif", TypefaceStyle.Normal);
-		public static Typeface DefaultBold { get; } = new Typeface ("sans-serif", TypefaceStyle.Bold);
 		public static Typeface DefaultFromStyle (TypefaceStyle style) { return new Typeface ("sans-serif", style); }
 		public static Typeface Create (string familyName, TypefaceStyle style) { return new Typeface (familyName, style); }
 		public static Typeface Create (Typeface family, TypefaceStyle style) { return new Typeface (family == null ? "sans-serif" : family.Family, style); }

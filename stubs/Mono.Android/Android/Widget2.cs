@@ -28,20 +28,6 @@ namespace Android.Widget
 	}
 }
 
-namespace Android.Text
-{
-	public static class IEditableExtensions
-	{
-		public static IEditable Insert (this IEditable self, int where, string text)
-		{
-			var view = self as Android.Widget.TextView.Editable;
-			if (view != null) return view.Insert (where, text);
-			return ((SpannableStringBuilder) self).Insert (where, text);
-		}
-		public static IEditable Insert (this IEditable self, int where, Java.Lang.ICharSequence text) { return Insert (self, where, text == null ? "" : text.ToString ()); }
-	}
-}
-
 namespace Android.Webkit
 {
 	public enum CacheModes { Default = -1, NoCache = 2, CacheElseNetwork = 1, CacheOnly = 3 }

@@ -34,7 +34,6 @@ namespace Android.Widget
 		public int Count { get { return adapter == null ? 0 : adapter.Count; } }
 		public int SelectedItemPosition { get { return selected; } }
 		public long SelectedItemId { get { return selected < 0 || adapter == null ? long.MinValue : adapter.GetItemId (selected); } }
-		public Java.Lang.Object SelectedItem { get { return selected < 0 || adapter == null ? null : adapter.GetItem (selected); } }
 		public View SelectedView { get { return GetChildAt (0); } }
 
 		public virtual void SetSelection (int position)
@@ -48,8 +47,6 @@ namespace Android.Widget
 				OnItemSelected (SelectedView, selected, SelectedItemId);
 			});
 		}
-
-		public void SetSelection (int position, bool animate) { SetSelection (position); }
 
 		void Refresh (object sender, EventArgs e)
 		{
@@ -70,7 +67,6 @@ namespace Android.Widget
 		public Spinner (Context context) : base (context) { }
 		public Spinner (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
 		protected Spinner (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
-		public string Prompt { get; set; }
 	}
 
 	/// <summary>A video view: it keeps the video it is given; nothing is played.</summary>
@@ -93,29 +89,14 @@ namespace Android.Widget
 		public event EventHandler<MenuItemClickEventArgs> MenuItemClick;
 		public event EventHandler<DismissEventArgs> DismissEvent;
 		public void Show () { IsShowing = true; }
-		public void Dismiss () { if (!IsShowing) return; IsShowing = false; var h = DismissEvent; if (h != null) h (this, new DismissEventArgs (this)); }
-
-		/// <summary>Taps the item with the given id, as a user would; the menu then closes.</summary>
-		public bool PerformItemClick (int itemId)
-		{
-			var item = Menu.FindItem (itemId);
-			var h = MenuItemClick;
-			var e = new MenuItemClickEventArgs (true, item);
-			if (item != null && h != null) h (this, e);
-			Dismiss ();
-			return item != null && e.Handled;
-		}
 
 		public class MenuItemClickEventArgs : EventArgs
 		{
-			public MenuItemClickEventArgs (bool handled, IMenuItem item) { Handled = handled; Item = item; }
-			public bool Handled { get; set; }
 			public IMenuItem Item { get; }
 		}
 
 		public class DismissEventArgs : EventArgs
 		{
-			public DismissEventArgs (PopupMenu menu) { Menu = menu; }
 			public PopupMenu Menu { get; }
 		}
 	}

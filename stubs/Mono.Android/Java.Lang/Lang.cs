@@ -26,7 +26,6 @@ namespace Java.Lang
 		readonly Type type;
 		public Class (Type type) { this.type = type; }
 		public string Name { get { return type.FullName; } }
-		public string SimpleName { get { return type.Name; } }
 		public static Class FromType (Type type) { return new Class (type); }
 		public Class Superclass { get { return type.BaseType == null ? null : new Class (type.BaseType); } }
 		public bool IsInstance (Object obj) { return obj != null && type.IsInstanceOfType (obj); }
@@ -40,7 +39,6 @@ namespace Java.Lang
 		IntPtr handle;
 		public Throwable () { SetHandle (IntPtr.Zero, JniHandleOwnership.DoNotTransfer); }
 		public Throwable (string message) : base (message) { SetHandle (IntPtr.Zero, JniHandleOwnership.DoNotTransfer); }
-		public Throwable (string message, Throwable cause) : base (message, cause) { SetHandle (IntPtr.Zero, JniHandleOwnership.DoNotTransfer); }
 		public Throwable (IntPtr javaReference, JniHandleOwnership transfer)
 		{
 			if (javaReference != IntPtr.Zero)
@@ -93,7 +91,6 @@ namespace Java.Lang
 	{
 		public Integer (int value) { Value = value; }
 		public int Value { get; }
-		public int IntValue () { return Value; }
 		public override string ToString () { return Value.ToString (); }
 	}
 }

@@ -34,7 +34,6 @@ namespace Java.Net
 	[Register ("java/net/URL", DoNotGenerateAcw = true)]
 	public sealed class URL : Java.Lang.Object
 	{
-		public URL (string spec) { Spec = spec; }
 		public string Spec { get; }
 		public override string ToString () { return Spec; }
 	}

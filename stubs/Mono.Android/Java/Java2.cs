@@ -17,7 +17,6 @@ namespace Java.IO
 	{
 		readonly System.IO.Stream stream;
 		public FileInputStream (string name) { stream = System.IO.File.OpenRead (name); }
-		public FileInputStream (File file) : this (file.Path) { }
 		public FileInputStream (FileDescriptor fdObj) : this (fdObj.Path) { }
 		public override int Read () { return stream.ReadByte (); }
 		public override int Read (byte[] b, int off, int len) { int n = stream.Read (b, off, len); return n == 0 && len > 0 ? -1 : n; }

@@ -22,11 +22,6 @@ namespace Prilafen.Android
 		{
 			private const string TAG_CONVERSATION_ADAPTER = "ConversationAdapter";
 
-			/// <summary>
-			/// How many older messages one scroll to the top pages in.
-			/// </summary>
-			private const int PrependPageSize = 20;
-
 			private readonly Conversation _context;
 
 			private BubbleGroup _activeBubbleGroup;

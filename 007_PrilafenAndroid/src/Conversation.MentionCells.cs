@@ -12,17 +12,14 @@ using Service = Prilafen.Framework.Service;
 namespace Prilafen.Android
 {
 	/// <summary>
-	/// A suggestion list under the message box, for one service. It keeps the recent hashtags.
+	/// A suggestion list under the message box, for one service. The hashtag steps are the ones
+	/// its subclass calls down to; nothing reads recent hashtags, so it keeps none.
 	/// </summary>
 	public abstract class BaseSearchAdapterRecycler : RecyclerView.Adapter
 	{
 		protected Activity _context;
 
 		protected Service _service;
-
-		protected List<Hashtag> _hashtags;
-
-		protected Dictionary<string, Hashtag> _hashtagsByName;
 
 		protected BaseSearchAdapterRecycler(Activity context, Service service)
 		{
@@ -32,14 +29,10 @@ namespace Prilafen.Android
 
 		public virtual void ClearRecentHashtags()
 		{
-			_hashtags = new List<Hashtag>();
-			_hashtagsByName = new Dictionary<string, Hashtag>();
 		}
 
 		protected virtual void SetHashtags(List<Hashtag> arrayList, Dictionary<string, Hashtag> hashMap)
 		{
-			_hashtags = arrayList;
-			_hashtagsByName = hashMap;
 		}
 	}
 
@@ -48,13 +41,11 @@ namespace Prilafen.Android
 	/// </summary>
 	public class MentionCell : LinearLayout
 	{
-		private readonly Service _service;
 		private readonly TextView _name;
 		private readonly TextView _detail;
 
 		public MentionCell(Activity context, Service service) : base(context)
 		{
-			_service = service;
 			Orientation = Orientation.Horizontal;
 			LayoutParameters = new RecyclerView.LayoutParams(ViewGroup.LayoutParams.MatchParent, MediaUtils.GetPixels(context, 36));
 			SetPadding(MediaUtils.GetPixels(context, 12), 0, MediaUtils.GetPixels(context, 12), 0);

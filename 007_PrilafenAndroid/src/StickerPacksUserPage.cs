@@ -21,8 +21,6 @@ namespace Prilafen.Android
     [Activity(Label = "@string/sticker_packs_user_title", Theme = "@style/Prilafen.DarkActionBar.Light", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation)]
     public class StickerPacksUserPage : StickerPacksPage
     {
-        const string TAG = "[StickerPacksUserPage]";
-
         private readonly List<StickerPack> _stickerPacks = new List<StickerPack>();
         // Archived packs too: the saved order holds them.
         private List<StickerPack> _allStickerPacks = new List<StickerPack>();

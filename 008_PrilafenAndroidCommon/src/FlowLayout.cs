@@ -34,10 +34,6 @@ namespace Prilafen.Android.Common
         {
         }
 
-        public FlowLayout(Context context, IAttributeSet attrs, int defStyleAttr) : base(context, attrs, defStyleAttr)
-        {
-        }
-
         protected override void OnMeasure(int widthMeasureSpec, int heightMeasureSpec)
         {
             var maxWidth = MeasureSpec.GetSize(widthMeasureSpec) - PaddingLeft - PaddingRight;

@@ -1,20 +1,10 @@
-using Android.App;
-
 namespace Prilafen.Android.Dialogs
 {
     /// <summary>
-    /// The plugin changelog dialog under the name the update banner imports: one page per plugin
-    /// update, as PluginChangelog shows it.
+    /// The name the update banner's using alias imports. Its calls go to PluginChangelog, the
+    /// class of that name in its own namespace, which the alias does not hide.
     /// </summary>
     public static class Changelog
     {
-        public static void Show(Activity activity, Item[] items)
-        {
-            PluginChangelog.Show(activity, items);
-        }
-
-        public class Item : PluginChangelog.Item
-        {
-        }
     }
 }

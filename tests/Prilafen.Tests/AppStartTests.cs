@@ -31,14 +31,14 @@ namespace Prilafen.Tests
             }
         }
 
-        // The data of a user who went through the tour, accepted the terms and ended the
-        // onboarding.
         // A data folder the app has not seen yet, as on a first start.
         internal static string NewUser()
         {
             return Path.Combine(Path.GetTempPath(), "prilafen-app-" + Guid.NewGuid().ToString("N"));
         }
 
+        // The data of a user who went through the tour, accepted the terms and ended the
+        // onboarding.
         internal static string ReturningUser()
         {
             var data = NewUser();

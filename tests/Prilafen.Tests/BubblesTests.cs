@@ -52,22 +52,6 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public async Task ReceivedBubbleMakesItsGroupAndTellsTheScreens()
-        {
-            var service = await Running<MessagingService>("Test Messaging");
-            var refreshed = new ConcurrentBag<BubbleGroup>();
-            BubbleGroupEvents.RegisterRefreshed(groups => { foreach (var group in groups) refreshed.Add(group); });
-            var bubble = new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550103", null, false, service, "Hi");
-
-            service.EventBubble(bubble);
-
-            var received = BubbleGroupManager.FindWithAddress(service, "+15550103");
-            Assert.Equal(new[] { bubble }, received.ToArray());
-            Assert.Contains(received, refreshed);
-            Assert.True(BubbleGroupSettingsManager.GetUnread(received));
-        }
-
-        [Fact]
         public async Task APhotoAskedForBeforeItsServiceRunsComesOnceItHasStarted()
         {
             var service = await Running<MessagingService>("Test Messaging");

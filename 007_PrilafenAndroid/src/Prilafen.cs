@@ -428,6 +428,11 @@ namespace Prilafen.Android
                     await PrilafenState.Write(this, PrilafenState.State.OnboardingStart);
                     CheckState();
                 }
+                // Once the terms are accepted, the state stored before them applies again.
+                else if (state == PrilafenState.State.Legal)
+                {
+                    CheckState();
+                }
                 else
                 {
                     await PrilafenState.Write(this, PrilafenState.State.None);

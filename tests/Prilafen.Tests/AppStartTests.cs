@@ -390,6 +390,17 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TermsAcceptedDuringTheOnboardingLeadToTheOnboarding()
+        {
+            // A state kept without the terms' time: the terms come first, then that state.
+            var data = NewUser();
+            File.WriteAllBytes(Path.Combine(Directory.CreateDirectory(Path.Combine(data, "app", "files", "settings")).FullName, "PrilafenState.txt"), new byte[] { 4 });
+            var output = Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nwait 1000\n");
+
+            Assert.Contains("[AddService]", After(output, "wait 1000"));
+        }
+
+        [Fact]
         public void TheLastOpenedChatIsNotifiedOnceTheListShowsOrTheAppIsClosed()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nsms +15550001111 While open\nwait 1000\n"

@@ -10,6 +10,8 @@ namespace Prilafen.Tests
     public class PluginsAndHelpTests
     {
         const string Start = "wait 1000\n";
+        // Picture messages are left in the MMS inbox for a manual download.
+        const string ManualDownload = "settings Text\nwait 500\ntap TextSettingsAutoDownloadMms\nback\nwait 1000\n";
 
         [Fact]
         public void TheStoreShowsItsTutorialBannerOnlyDuringTheOnboardingAndItsCloseButtonHidesIt()
@@ -101,7 +103,7 @@ namespace Prilafen.Tests
         [Fact]
         public void TheMmsInboxListsAWaitingPictureMessageWhileTheSmsServiceIsPaused()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsAutoDownloadMms\nback\nwait 1000\n"
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + ManualDownload
                 + "mms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\npause Text\nopen TextMmsInboxActivity\n");
 
             Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550003333\"", AppStartTests.After(output, "open TextMmsInboxActivity"));
@@ -111,7 +113,7 @@ namespace Prilafen.Tests
         public void APictureMessageLeftForManualDownloadShowsItsBannerWhoseInboxDownloadsItIntoTheChatList()
         {
             var picture = AppStartTests.PictureFile();
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsAutoDownloadMms\nback\nwait 1000\n"
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + ManualDownload
                 + "mms +15550003333 " + picture + "\nwait 1000\ntap ImageView\ntap TextMmsInboxRowDownload\nwait 2000\nback\n");
 
             var waiting = AppStartTests.After(output, "mms");
@@ -128,7 +130,7 @@ namespace Prilafen.Tests
         public void TheMmsInboxBannerShowsOnTheChatListThatADarkModeRelaunchMade()
         {
             // The relaunch makes the new chat list before the old one is destroyed.
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsAutoDownloadMms\nback\nwait 1000\n"
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + ManualDownload
                 + "menu settings\nwait 500\npage stMainPager 2\ntap SettingsDarkMode\nwait 900\nback\nmms +15550003333 " + AppStartTests.PictureFile() + "\n");
 
             Assert.Contains("TextView #WarningToastMmsInboxTitle", AppStartTests.After(output, "mms"));
@@ -150,7 +152,7 @@ namespace Prilafen.Tests
         [Fact]
         public void APictureMessageLeftForManualDownloadWhileTheAppIsClosedIsNotified()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsAutoDownloadMms\nback\nwait 1000\nback\nwait 1500\n"
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + ManualDownload + "back\nwait 1500\n"
                 + "mms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\nrecords\n");
 
             Assert.Contains("Warning toast download mms inbox notification singular +15550003333", AppStartTests.After(output, "records"));

@@ -515,7 +515,7 @@ namespace Prilafen.Framework.Text.Android
 			var contacts = TextContactsHelper.GetContacts(this)
 				.Where(x => text == null ||
 				            Utils.Search(x.FullName, text) ||
-				            (digits.Length > 0 && x.Ids.Any(y => new string(y.Id.Where(char.IsDigit).ToArray()).Contains(digits))))
+				            (digits.Length > 0 && !text.Any(char.IsLetter) && x.Ids.Any(y => new string(y.Id.Where(char.IsDigit).ToArray()).Contains(digits))))
 				.OrderBy(x => x.FullName, StringComparer.CurrentCultureIgnoreCase)
 				.Cast<Contact>()
 				.ToList();

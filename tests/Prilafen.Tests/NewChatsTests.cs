@@ -83,7 +83,7 @@ namespace Prilafen.Tests
         {
             // A name's accents count in the search, as typed.
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Chloé +15550005555\n" + Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nmenu MenuNewSearch\ntype SearchView Chloé\n"
-                + "item FragmentNewMessageListView 0\ntap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactRemove\ntype SearchView Nobody\n");
+                + "item FragmentNewMessageListView 0\ntap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactRemove\ntype SearchView Nobody5\n");
 
             var found = AppStartTests.After(output, "type SearchView Chloé");
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Chloé\"", found);
@@ -96,8 +96,8 @@ namespace Prilafen.Tests
             var chip = AppStartTests.After(output, "tap FragmentNewMessageSelectedContactContainer");
             Assert.Contains("RelativeLayout #FragmentNewMessageSelectedContactRemove", chip.Substring(0, chip.IndexOf("> tap FragmentNewMessageSelectedContactRemove", StringComparison.Ordinal)));
             Assert.DoesNotContain("#FragmentNewMessageSelectedContactName", AppStartTests.After(output, "tap FragmentNewMessageSelectedContactRemove"));
-            // A search that finds no one says so.
-            Assert.Contains("TextView #FragmentNewMessageNoItems \"New message service fragment no contacts\"", AppStartTests.After(output, "type SearchView Nobody"));
+            // A search that finds no one says so; a name with a digit is not taken for a number.
+            Assert.Contains("TextView #FragmentNewMessageNoItems \"New message service fragment no contacts\"", AppStartTests.After(output, "type SearchView Nobody5"));
         }
 
         [Fact]

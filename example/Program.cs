@@ -23,6 +23,8 @@ static class Program
         // The phone's MMS service reaches the carrier's MMSC.
         Android.Telephony.SmsManager.MmscFetch = Com.Prilafen.Googlemmswrapper.MmsCarrier.Fetch;
         Android.Telephony.SmsManager.MmscSend = Com.Prilafen.Googlemmswrapper.MmsCarrier.Take;
+        // The app may end the process itself (a reset does, in the middle of a command).
+        AppDomain.CurrentDomain.ProcessExit += (s, e) => { if (Killed()) Console.WriteLine("[process ended]"); };
         var app = new Prilafen.Android.PrilafenApp(IntPtr.Zero, JniHandleOwnership.DoNotTransfer);
         // The launcher activity starts as the application's OnCreate returns, as on a phone,
         // whatever that left running.
@@ -45,11 +47,8 @@ static class Program
             Settle();
             Print();
             // The app ended its process (a restart): on a phone the next start runs it again.
-            if (Host.Records.Any(r => r.StartsWith("process killed", StringComparison.Ordinal)))
-            {
-                Console.WriteLine("[process ended]");
+            if (Killed())
                 break;
-            }
         }
         // The phone ends the app's process, whatever threads it left running.
         Environment.Exit(0);
@@ -453,6 +452,8 @@ static class Program
             for (int i = 0; i < g.ChildCount; i++)
                 Measure(g.GetChildAt(i));
     }
+
+    static bool Killed() => Host.Records.Any(r => r.StartsWith("process killed", StringComparison.Ordinal));
 
     static void Print()
     {

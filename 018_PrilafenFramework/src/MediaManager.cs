@@ -18,32 +18,32 @@ namespace Prilafen.Framework
 
         public static string GetPrilafenPicturesPath()
         {
-            return Folder(Platform.Implementation.GetPicturesPath(), "Prilafen Images");
+            return MediaFolder(Platform.Implementation.GetPicturesPath(), "Prilafen Images");
         }
 
         public static string GetPrilafenVideosPath()
         {
-            return Folder(Platform.Implementation.GetVideosPath(), "Prilafen Videos");
+            return MediaFolder(Platform.Implementation.GetVideosPath(), "Prilafen Videos");
         }
 
         public static string GetPrilafenAudioPath()
         {
-            return Folder(Platform.Implementation.GetAudioPath(), "Prilafen Audio");
+            return MediaFolder(Platform.Implementation.GetAudioPath(), "Prilafen Audio");
         }
 
         public static string GetPrilafenFilesPath()
         {
-            return Folder(Platform.Implementation.GetFilesPath(), "Prilafen Files");
+            return MediaFolder(Platform.Implementation.GetFilesPath(), "Prilafen Files");
         }
 
         public static string GetPrilafenGifsPath()
         {
-            return Folder(Platform.Implementation.GetGifsPath(), "Prilafen Gifs");
+            return MediaFolder(Platform.Implementation.GetGifsPath(), "Prilafen Gifs");
         }
 
         public static string GetPrilafenStickersPath()
         {
-            return Folder(Platform.Implementation.GetStickersPath(), "Prilafen Stickers");
+            return MediaFolder(Platform.Implementation.GetStickersPath(), "Prilafen Stickers");
         }
 
         /// <summary>
@@ -237,6 +237,22 @@ namespace Prilafen.Framework
         }
 
         #endregion
+
+        /// <summary>
+        /// A folder of the phone's shared storage. A .nomedia file in it keeps the phone's gallery
+        /// and players out, unless the general settings turn that off (the app then has each file
+        /// it saves there scanned).
+        /// </summary>
+        private static string MediaFolder(string parent, string name)
+        {
+            var path = Folder(parent, name);
+            var noMedia = Path.Combine(path, ".nomedia");
+            if (Statics.Settings != null && Statics.Settings.DisableNoMedias)
+                File.Delete(noMedia);
+            else if (!File.Exists(noMedia))
+                File.WriteAllBytes(noMedia, new byte[0]);
+            return path;
+        }
 
         private static string Folder(string parent, string name)
         {

@@ -71,6 +71,17 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void WithNoMediaFilesTurnedOffASentPictureIsScannedIntoTheGallery()
+        {
+            var data = ReturningUser();
+            File.WriteAllText(Path.Combine(data, "app", "files", "settings", "General.xml"), "<PrilafenGeneralSettings><DisableNoMedias>true</DisableNoMedias></PrilafenGeneralSettings>");
+            var output = Start(data, Mms + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + PictureFile() + "\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
+
+            Assert.Contains("  media scan: " + Path.Combine(data, "storage", "Pictures", "Prilafen Images"), After(output, "records"));
+            Assert.Empty(Directory.GetFiles(Path.Combine(data, "storage"), ".nomedia", SearchOption.AllDirectories));
+        }
+
+        [Fact]
         public void APictureTheImageTileCantReadIsRefusedLeavingNoCopy()
         {
             var data = ReturningUser();
@@ -79,7 +90,7 @@ namespace Prilafen.Tests
             var output = Start(data, Mms + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + picture + "\nwait 1000\nrecords\n");
 
             Assert.Contains("  toast: Unable to make new file", After(output, "records"));
-            Assert.Empty(Directory.GetFiles(Path.Combine(data, "storage"), "*", SearchOption.AllDirectories));
+            Assert.Equal(new[] { ".nomedia" }, Directory.GetFiles(Path.Combine(data, "storage"), "*", SearchOption.AllDirectories).Select(Path.GetFileName));
         }
 
         [Fact]

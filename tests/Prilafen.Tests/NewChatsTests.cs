@@ -159,13 +159,14 @@ namespace Prilafen.Tests
             Assert.Contains("  MMS to +15550003333 through the phone's MMS service: image/jpeg", records);
             Assert.Contains("  SMS to +15550003333: Look at this", records);
 
-            // A picture is kept as the JPEG it is sent as; the next start deletes the copy still
-            // only in a preview and keeps the sent one.
+            // A picture is kept as the JPEG it is sent as, in a folder the phone's gallery keeps
+            // out of (.nomedia); the next start deletes the copy still only in a preview and keeps
+            // the sent one.
             string[] Copies() => Directory.GetFiles(Path.Combine(data, "storage"), "*", SearchOption.AllDirectories)
                 .Select(Path.GetExtension).OrderBy(x => x).ToArray();
-            Assert.Equal(new[] { ".jpg", ".jpg", ".text" }, Copies());
+            Assert.Equal(new[] { ".jpg", ".jpg", ".nomedia", ".text" }, Copies());
             AppStartTests.Start(data, "wait 1500\n");
-            Assert.Equal(new[] { ".jpg", ".text" }, Copies());
+            Assert.Equal(new[] { ".jpg", ".nomedia", ".text" }, Copies());
         }
 
         [Fact]

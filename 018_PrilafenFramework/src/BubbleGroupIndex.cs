@@ -8,9 +8,8 @@ namespace Prilafen.Framework
     public static class BubbleGroupIndex
     {
         /// <summary>
-        /// Records that the conversation's last message is now lastBubble (null when it has
-        /// none), and its last change lastModified (Unix seconds; -1: the last message's time, or
-        /// now when there is none). The conversation list is told.
+        /// Records the conversation's last change lastModified (Unix seconds; -1: the time of
+        /// lastBubble, its last message, or now when it has none). The conversation list is told.
         /// </summary>
         public static void UpdateLastBubbleOrAndLastModifiedIndex(string groupId, VisualBubble lastBubble, long lastModified)
         {

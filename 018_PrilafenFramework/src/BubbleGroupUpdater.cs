@@ -209,14 +209,25 @@ namespace Prilafen.Framework
         }
 
         /// <summary>
-        /// Asks for the name, the legible address and, for a party, the participants of a
-        /// conversation; the conversation list is told of the answers.
+        /// Asks for a party's participants (first, as its drawn photo needs them), then the name
+        /// and the legible address of a conversation; the conversation list is told of the
+        /// answers.
         /// </summary>
         internal static void Update(BubbleGroup group)
         {
             if (group == null || !CanAsk(group.Service))
                 return;
 
+            if (group.IsParty)
+            {
+                Ask(group.Service, "participants", () => group.Service.GetBubbleGroupPartyParticipants(group, participants =>
+                {
+                    if (participants == null)
+                        return;
+                    group.Participants = participants.Where(x => x != null).ToList();
+                    BubbleGroupEvents.RaiseBubblesUpdated(group);
+                }));
+            }
             Ask(group.Service, "name", () => group.Service.GetBubbleGroupName(group, title =>
             {
                 if (title == null || title == group.Title)
@@ -232,16 +243,6 @@ namespace Prilafen.Framework
                 group.LegibleId = legibleId;
                 BubbleGroupDatabase.SaveGroup(group);
             }));
-            if (group.IsParty)
-            {
-                Ask(group.Service, "participants", () => group.Service.GetBubbleGroupPartyParticipants(group, participants =>
-                {
-                    if (participants == null)
-                        return;
-                    group.Participants = participants.Where(x => x != null).ToList();
-                    BubbleGroupEvents.RaiseBubblesUpdated(group);
-                }));
-            }
         }
 
         private static void SetPhoto(BubbleGroup group, PrilafenThumbnail photo, Action<PrilafenThumbnail> result)

@@ -2566,7 +2566,7 @@ namespace Prilafen.Android
                     : " (" + subItem.Name + ")");
                 if (item.Picture == null)
                 {
-                    GenericImageLoader.LoadDefault(picture, name.Text);
+                    GenericImageLoader.LoadDefault(picture, item.Name);
                 }
                 else
                 {

@@ -19,15 +19,16 @@ namespace Prilafen.Framework
 
         /// <summary>
         /// A picture made on the device (e.g. drawn or cropped): the bytes are written to a file
-        /// of the service's in the "Thumbnails" folder of the database path, named after their
-        /// content, with the extension of name (".png" when it has none).
+        /// of the service's in the "thumbnailcache" folder of the database path, named after their
+        /// content, with the extension of name (".png" when it has none). The app purges that
+        /// folder after a crash and leaves it out of backups; the service gives the picture again.
         /// </summary>
         public PrilafenThumbnail(Service service, byte[] bytes, string name)
         {
             var serviceName = service != null && service.Information != null ? service.Information.ServiceName : "Unknown";
             foreach (var c in Path.GetInvalidFileNameChars())
                 serviceName = serviceName.Replace(c, '_');
-            var folder = Path.Combine(Platform.GetDatabasePath(), "Thumbnails", serviceName);
+            var folder = Path.Combine(Platform.GetDatabasePath(), "thumbnailcache", serviceName);
             Directory.CreateDirectory(folder);
 
             string hash;

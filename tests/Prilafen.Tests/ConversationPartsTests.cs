@@ -177,7 +177,7 @@ namespace Prilafen.Tests
         public void AContactsPhotoIsTheChatsAndTheCardsPhotoOpensInTheViewerWhichSharesIt()
         {
             var data = ReturningUser();
-            var thumbnails = Path.Combine(data, "app", "files", "database", "Thumbnails", "Text");
+            var thumbnails = Path.Combine(data, "app", "files", "database", "thumbnailcache", "Text");
             Start(data, "contact Ann +15550001111 " + PictureFile() + "\n" + Chat);
             Assert.Contains(Directory.GetFiles(thumbnails), x => File.ReadAllBytes(x).SequenceEqual(File.ReadAllBytes(PictureFile())));
 

@@ -660,6 +660,9 @@ namespace Prilafen.Android
 
             public void ShowFab()
             {
+                // The menu belongs to the search for parties alone, as when it was hooked.
+                if (!NewMessageInstance.SearchForParties)
+                    return;
                 _list.SetOnScrollListener(new AndroidUtils.FabOnListViewScrollListener(_fabMenu, scrollState =>
                 {
                     if (scrollState != ScrollState.Idle)

@@ -158,7 +158,7 @@ namespace Prilafen.Tests
         public void ABubblesSenderShowsTheContactsCardWithItsActions()
         {
             var output = Start(ReturningUser(), "contact Ann +15550001111\n" + Mms + Chat + "tap messageImage\nwait 1000\nhold PrimaryAction\ntap PrimaryAction\nrecords\n"
-                + "tap TertiaryAction\nwait 1500\n");
+                + "tap TertiaryAction\nwait 1500\ntap FragmentNewMessageSelectedContactName\ntap FragmentNewMessageSelectedContactRemove\n");
 
             var card = After(output, "tap messageImage");
             Assert.Contains("TextView #PrimaryActionTitle \"Ann\"", card);
@@ -171,6 +171,10 @@ namespace Prilafen.Tests
             Assert.Contains("no activity for Intent { act=android.intent.action.DIAL dat=tel:+15550001111 }", records);
             // Starting a party opens the contact picker with the contact already picked.
             Assert.Contains("TextView #FragmentNewMessageSelectedContactName \"Ann (Mobile)\"", After(output, "tap TertiaryAction"));
+            // Removing that contact brings back no button for parties, which starting one hides.
+            var removed = After(output, "tap FragmentNewMessageSelectedContactRemove");
+            Assert.DoesNotContain("\"Ann (Mobile)\"", removed);
+            Assert.DoesNotContain("#FragmentNewMessageFloatingActionMenu", removed);
         }
 
         [Fact]

@@ -2171,7 +2171,15 @@ namespace Prilafen.Android
                 MarkAllServicesToBeRefreshedIfCanAddContact();
                 if (NeedsRefresh(_pager.CurrentItem))
                 {
-                    RefreshCurrentPage();
+                    // A running search is carried onto the reloaded list, as onto a newly
+                    // selected page.
+                    RefreshCurrentPage(() =>
+                    {
+                        if (_searching)
+                        {
+                            ToggleSearchingState(true);
+                        }
+                    });
                 }
             });
         }

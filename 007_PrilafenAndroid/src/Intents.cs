@@ -242,13 +242,19 @@ namespace Prilafen.Android
                             if (ext != "jpeg" && ext != "jpg")
                             {
                                 var big = Path.ChangeExtension(fileLocation, ".jpg");
+                                // Another picture shared in the same second may have its JPEG
+                                // there already.
+                                for (var n = 1; File.Exists(big); n++)
+                                    big = Path.ChangeExtension(fileLocation, null) + " (" + n + ").jpg";
                                 MediaShareDeletes.Remove(new[] { fileLocation }, true);
                                 fileLocation = big;
                             }    
                             
+                            // Registered before it is written, so that a copy that can't be
+                            // written is deleted below.
+                            MediaShareDeletes.Add(fileLocation);
                             using (var handle = System.IO.File.Create(fileLocation))
                                 a.Compress(global::Android.Graphics.Bitmap.CompressFormat.Jpeg, 100, handle);
-                            MediaShareDeletes.Add(fileLocation);
                         }
                     });
                 }

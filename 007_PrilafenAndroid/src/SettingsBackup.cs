@@ -1110,6 +1110,9 @@ namespace Prilafen.Android
 							Action onSuccess = async () =>
 							{
 								SettingsBackup._onboardingHero.SetText(Resource.String.after_restore_title);
+								// The screen may be left during the countdown, so the app's context,
+								// which restarts it, is taken now.
+								var context = Activity.ApplicationContext;
 
 								// Restart
 								endOnboarding(false);
@@ -1129,8 +1132,6 @@ namespace Prilafen.Android
 									catch { }
 									if(i == 0)
 									{
-										// The fragment has no activity once it is destroyed, so the app's context restarts it.
-										var context = Activity.ApplicationContext;
 										try { Activity.Finish(); }
 										catch(Exception) { }
 
@@ -1304,6 +1305,9 @@ namespace Prilafen.Android
 							Action onSuccess = async () =>
 							{
 								SettingsBackup._onboardingHero.SetText(Resource.String.after_restore_title);
+								// The screen may be left during the countdown, so the app's context,
+								// which restarts it, is taken now.
+								var context = Activity.ApplicationContext;
 
 								// Restart
 								endOnboarding(false);
@@ -1320,8 +1324,6 @@ namespace Prilafen.Android
 
 									if (i == 0)
 									{
-										// The fragment has no activity once it is destroyed, so the app's context restarts it.
-										var context = Activity.ApplicationContext;
 										try { Activity.Finish(); }
 										catch (Exception) { }
 

@@ -246,12 +246,13 @@ namespace Prilafen.Tests
         {
             var data = AppStartTests.ReturningUser();
             var first = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap backupButton\nwait 2000\n"
-                + "tap doneButton\nback\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalRestore\ntap restoreButton\nwait 8000\n");
+                + "tap doneButton\nback\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalRestore\ntap restoreButton\nwait 2500\ntap doneButton\nback\nwait 8000\n");
             Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip"));
             Assert.Contains("RadioButton #restoreItemCheck [x]", Screen(first, "tap SettingsBackupLocalRestore"));
             // The local list loads at once: the spinner is the Drive list's.
             Assert.DoesNotContain("#driveRefresh", Screen(first, "tap SettingsBackupLocalRestore"));
-            // The restore restarts the app: its process ends.
+            // The restore restarts the app, also when its screen was left during the countdown:
+            // its process ends.
             Assert.EndsWith("[process ended]\n", first);
 
             Assert.Equal("SwitchCompat [x]", Row(Screen(AppStartTests.Start(data, Open + "page stMainPager 2\n"), "page stMainPager 2"), "SettingsPortrait"));

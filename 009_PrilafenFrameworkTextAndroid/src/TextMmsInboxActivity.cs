@@ -226,6 +226,11 @@ namespace Prilafen.Framework.Text.Android
                     if (item.ItemId == Resource.Id.TextMmsInboxActivityMenuDeleteAll
                         || item.ItemId == Resource.Id.TextMmsInboxActivityMenuDownloadAll)
                     {
+                        // Without its list (offline, or an MMS sending) the screen shows only the
+                        // warning, though rows of an earlier opening are still kept.
+                        if (_list == null)
+                            break;
+
                         if (!_mmss.Any())
                         {
                             Toast.MakeText(this, Resource.String.text_mms_inbox_no_failed, ToastLength.Long)

@@ -103,10 +103,16 @@ namespace Prilafen.Tests
         [Fact]
         public void TheMmsInboxListsAWaitingPictureMessageWhileTheSmsServiceIsPaused()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + ManualDownload
-                + "mms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\npause Text\nopen TextMmsInboxActivity\n");
+            // The phone's own MMS service is not used once an APN is added.
+            const string Apn = "settings Text\nwait 500\nitem TextSettingsSelectedAPN 2\ntap NewAPNNameClick\ntype EditText Carrier X\ndialog ok\n"
+                + "tap NewAPNMMSCClick\ntype EditText http://mmsc.example/mms\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\nback\nwait 1000\n";
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + Apn + ManualDownload
+                + "mms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\npause Text\nopen TextMmsInboxActivity\nback\n"
+                + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\nopen TextMmsInboxActivity\nmenu TextMmsInboxActivityMenuDownloadAll\n");
 
             Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550003333\"", AppStartTests.After(output, "open TextMmsInboxActivity"));
+            // Offline the screen shows its warning alone, and its menu leaves the kept rows be.
+            Assert.DoesNotContain("\n! ", AppStartTests.After(output, "menu TextMmsInboxActivityMenuDownloadAll"));
         }
 
         [Fact]

@@ -104,6 +104,13 @@ static class Program
                 // What Start in the service's menu in the services list runs.
                 Prilafen.Framework.ServiceManager.Start(Prilafen.Framework.ServiceManager.GetByName(c[1]), true, 10);
                 break;
+            case "remove":
+                // What Remove in the service's menu in the services list runs.
+                var removed = Prilafen.Framework.ServiceManager.GetByName(c[1]);
+                Prilafen.Framework.ServiceManager.Abort(removed);
+                Prilafen.Framework.ServiceManager.Unregister(removed);
+                Prilafen.Framework.ServiceManager.RegisteredServicesDatabase.SaveAllRegistered();
+                break;
             case "personalize":
                 // What Personalize in the service's menu in the services list runs.
                 top.StartActivity(new Intent(top, typeof(Prilafen.Android.ServiceUserSettings)).PutExtra("guid", Prilafen.Framework.ServiceManager.GetByName(c[1]).Guid));

@@ -183,7 +183,8 @@ namespace Prilafen.Android {
                 _status.Visibility = ViewStates.Gone;
                 _layout.Visibility = ViewStates.Visible;
                 _list.Visibility = ViewStates.Visible;
-                _bottomBar.Visibility = ViewStates.Visible;
+                // Input stays hidden while the chat's services are not registered.
+                _bottomBar.Visibility = _inputDisabledBecauseServicesNotRegistered ? ViewStates.Gone : ViewStates.Visible;
             } else {
                 Prilafen.ConversationInfoVisibility = false;
                 _status.Visibility = ViewStates.Visible;

@@ -85,6 +85,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AChatOfARemovedServiceShowsItsMessagesButTakesNoInput()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550001111 Hello one\nwait 1000\nremove Text\nitem conversation_items 0\nwait 1000\n");
+
+            var chat = AppStartTests.After(output, "item conversation_items");
+            Assert.Contains("TextView #messageText \"Hello one\"", chat);
+            Assert.DoesNotContain("#bottom_bar", chat);
+        }
+
+        [Fact]
         public void WithLowReceptionBackoffOnTheServicesStartAndAMessageComesIn()
         {
             var data = AppStartTests.ReturningUser();

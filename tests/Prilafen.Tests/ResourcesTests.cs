@@ -64,6 +64,13 @@ namespace Prilafen.Tests
                     if (!found)
                         missing.Add(kind + "." + name);
                 }
+            // A few calls give a string's number; the part's resource class names it.
+            var numbered = Directory.GetFiles(Path.Combine(Root(), part, "src"), "Resource*.cs").Select(File.ReadAllText)
+                .SelectMany(t => Regex.Matches(t, @"public const int (\w+) = (\d+);")).ToLookup(m => m.Groups[2].Value, m => m.Groups[1].Value);
+            foreach (var text in Sources(part))
+                foreach (Match m in Regex.Matches(text, @"Toast\.MakeText\(\w+, (\d+),"))
+                    if (!numbered[m.Groups[1].Value].Any(strings.Contains))
+                        missing.Add("String " + m.Groups[1].Value);
             // A string named in an attribute or a resource file may be any part's: the app merges them.
             var all = new HashSet<string>(new[] { "007_PrilafenAndroid", "008_PrilafenAndroidCommon", "009_PrilafenFrameworkTextAndroid" }
                 .SelectMany(p => Directory.GetFiles(Path.Combine(Root(), p, "Resources", "values"), "*.xml"))

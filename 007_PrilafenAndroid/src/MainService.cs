@@ -183,14 +183,15 @@ namespace Prilafen.Android
                 }
 
                 // The built-in SMS service: using its type loads its assembly, and the framework
-                // gets to know the services of each assembly loaded. It is registered once, so it
-                // is started with the others.
+                // gets to know the services of each assembly loaded. It is registered while no
+                // registrations were saved yet, so it is started with the others; once removed in
+                // Settings it stays removed.
                 var text = ServiceManager.Get(typeof(global::Prilafen.Framework.Text.Android.Text));
                 if (text == null)
                 {
                     Utils.DebugPrint("The built-in SMS service is not known to the framework.");
                 }
-                else if (!ServiceManager.IsRegistered(text))
+                else if (!ServiceManager.IsRegistered(text) && !System.IO.File.Exists(System.IO.Path.Combine(Platform.GetSettingsPath(), "RegisteredServices.txt")))
                 {
                     ServiceManager.Register(text);
                     ServiceManager.RegisteredServicesDatabase.SaveAllRegistered();

@@ -87,11 +87,14 @@ namespace Prilafen.Tests
         [Fact]
         public void AChatOfARemovedServiceShowsItsMessagesButTakesNoInput()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550001111 Hello one\nwait 1000\nremove Text\nitem conversation_items 0\nwait 1000\n");
+            var data = AppStartTests.ReturningUser();
+            var output = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello one\nwait 1000\nremove Text\nitem conversation_items 0\nwait 1000\n");
 
             var chat = AppStartTests.After(output, "item conversation_items");
             Assert.Contains("TextView #messageText \"Hello one\"", chat);
             Assert.DoesNotContain("#bottom_bar", chat);
+            // The removal is kept at the next start.
+            Assert.DoesNotContain("#bottom_bar", AppStartTests.After(AppStartTests.Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\n"), "item conversation_items"));
         }
 
         [Fact]

@@ -250,11 +250,12 @@ namespace Prilafen.Framework.Text.Android
 				throw new InvalidOperationException("MMS is not set up.");
 
 			var context = Context;
+			var disableWifi = Settings.DisableWifi;
 			var tuple = MmsHandler.RegisterForSend(bubble);
 			TextQueuedManager.Enqueue(bubble.Address, bubble.ID);
 			try
 			{
-				if (Settings.DisableWifi)
+				if (disableWifi)
 					TextMmsHelper.ChangeWifiState(context, false);
 
 				// Without the MMS connection now, the pass runs when it comes up
@@ -279,6 +280,10 @@ namespace Prilafen.Framework.Text.Android
 			{
 				MmsHandler.UnregisterForSend(tuple);
 				TextQueuedManager.Dequeue(bubble.ID);
+				// A pass that takes the MMS turns Wi-Fi on again when it ends; with none in time
+				// the send does.
+				if (disableWifi && !tuple.IsFinished)
+					TextMmsHelper.ChangeWifiState(context, true);
 			}
 		}
 

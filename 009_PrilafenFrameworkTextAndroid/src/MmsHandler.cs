@@ -81,7 +81,8 @@ namespace Prilafen.Framework.Text.Android
                         if (TextSettings.DisableWifi)
                             TextMmsHelper.ChangeWifiState(context, false);
 
-                        if (TextMmsHelper.IsUsingSystemMms(TextSettings) || MmsNetwork.EnableMms(context) == 0)
+                        var enabled = TextMmsHelper.IsUsingSystemMms(TextSettings) ? 0 : MmsNetwork.EnableMms(context);
+                        if (enabled == 0)
                         {
                             Utils.DebugPrint("EnableMMS is enabled.");
                             var wakeLock = Platform.AquireWakeLock("IncomingMMS");
@@ -91,7 +92,12 @@ namespace Prilafen.Framework.Text.Android
                                 .ContinueWith(x => wakeLock.Dispose());
                         }
                         else
+                        {
                             Utils.DebugPrint("We'll need to wait for EnableMMS");
+                            // A connection that can't be had brings no pass to turn Wi-Fi on again.
+                            if (enabled > 1 && TextSettings.DisableWifi)
+                                TextMmsHelper.ChangeWifiState(context, true);
+                        }
                     }
                 };
 
@@ -903,7 +909,8 @@ namespace Prilafen.Framework.Text.Android
 
                     // EnableMms returning 0 is treated as the connection being ready now; any
                     // other result leaves the work in the database for a later trigger.
-                    if (TextMmsHelper.IsUsingSystemMms(TextSettings) || MmsNetwork.EnableMms(context) == 0)
+                    var enabled = TextMmsHelper.IsUsingSystemMms(TextSettings) ? 0 : MmsNetwork.EnableMms(context);
+                    if (enabled == 0)
                     {
                         Utils.DebugPrint("EnableMMS is enabled.");
                         var wakeLock = Platform.AquireWakeLock("IncomingMMS");
@@ -911,7 +918,12 @@ namespace Prilafen.Framework.Text.Android
                             .ContinueWith(x => wakeLock.Dispose());
                     }
                     else
+                    {
                         Utils.DebugPrint("We need to wait for EnableMMS...");
+                        // A connection that can't be had brings no pass to turn Wi-Fi on again.
+                        if (enabled > 1 && TextSettings.DisableWifi)
+                            TextMmsHelper.ChangeWifiState(context, true);
+                    }
                 }
             }
         }

@@ -11,6 +11,9 @@ namespace Prilafen.Tests
     {
         const string Start = "wait 1000\n";
         // Picture messages are left in the MMS inbox for a manual download.
+        // The phone's own MMS service is not used once an APN is added.
+        const string Apn = "settings Text\nwait 500\nitem TextSettingsSelectedAPN 2\ntap NewAPNNameClick\ntype EditText Carrier X\ndialog ok\n"
+            + "tap NewAPNMMSCClick\ntype EditText http://mmsc.example/mms\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\nback\nwait 1000\n";
         const string ManualDownload = "settings Text\nwait 500\ntap TextSettingsAutoDownloadMms\nback\nwait 1000\n";
 
         [Fact]
@@ -103,9 +106,6 @@ namespace Prilafen.Tests
         [Fact]
         public void TheMmsInboxListsAWaitingPictureMessageWhileTheSmsServiceIsPaused()
         {
-            // The phone's own MMS service is not used once an APN is added.
-            const string Apn = "settings Text\nwait 500\nitem TextSettingsSelectedAPN 2\ntap NewAPNNameClick\ntype EditText Carrier X\ndialog ok\n"
-                + "tap NewAPNMMSCClick\ntype EditText http://mmsc.example/mms\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\nback\nwait 1000\n";
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + Apn + ManualDownload
                 + "mms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\npause Text\nopen TextMmsInboxActivity\nback\n"
                 + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\nopen TextMmsInboxActivity\nmenu TextMmsInboxActivityMenuDownloadAll\n");
@@ -113,6 +113,15 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550003333\"", AppStartTests.After(output, "open TextMmsInboxActivity"));
             // Offline the screen shows its warning alone, and its menu leaves the kept rows be.
             Assert.DoesNotContain("\n! ", AppStartTests.After(output, "menu TextMmsInboxActivityMenuDownloadAll"));
+        }
+
+        [Fact]
+        public void WifiTurnedOffForAPictureMessageComesBackWhenTheMmsConnectionCantBeHad()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + Apn.Replace("back\n", "tap TextSettingsDisableWifi\nback\n")
+                + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\nmms +15550003333 " + AppStartTests.PictureFile() + "\nwait 8000\nrecords\n");
+
+            Assert.Contains("  wifi off\n  MMS connection refused: no mobile data\n  wifi on", AppStartTests.After(output, "records"));
         }
 
         [Fact]

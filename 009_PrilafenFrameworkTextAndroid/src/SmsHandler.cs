@@ -444,9 +444,10 @@ namespace Prilafen.Framework.Text.Android
 					// Request code 0 is used for every part, and each intent carries the bubble
 					// guid and address as extras. The phone tells pending intents apart by their
 					// data, not their extras (and keeps them past this process), so the data names
-					// the bubble and the part.
+					// the bubble and the part. A resend replaces an earlier send's intents, whose
+					// reports would otherwise stand for it.
 					pendingIntents.Add(PendingIntent.GetBroadcast(mContext, 0, sentIntent,
-						PendingIntentFlags.OneShot));
+						PendingIntentFlags.OneShot | PendingIntentFlags.CancelCurrent));
 
 					if (deliveryReport)
 					{
@@ -454,7 +455,7 @@ namespace Prilafen.Framework.Text.Android
 						deliveredIntent.PutExtra("guid", b.ID);
 						deliveredIntent.PutExtra("address", b.Address);
 						deliveredPendingIntents.Add(PendingIntent.GetBroadcast(mContext, 0, deliveredIntent,
-							PendingIntentFlags.OneShot));
+							PendingIntentFlags.OneShot | PendingIntentFlags.CancelCurrent));
 					}
 				}
 

@@ -288,9 +288,6 @@ namespace Prilafen.Android.Common
             _adapter = new PagerAdapter(SupportFragmentManager, _totalMedias);
             _viewPager.Adapter = _adapter;
 
-            if (foundIndex != -1)
-                _viewPager.CurrentItem = foundIndex;
-
             // Reaching the last page fetches the next batch. Only a null result stops further
             // loads; an empty list does not, so paging may retry.
             _viewPager.PageSelected += async (sender, e) =>
@@ -318,6 +315,11 @@ namespace Prilafen.Android.Common
                     _loadingMore.Visibility = ViewStates.Gone;
                 }
             };
+
+            // Opening on the tapped picture selects its page, so the handler above is already
+            // there when that picture is the last one loaded.
+            if (foundIndex != -1)
+                _viewPager.CurrentItem = foundIndex;
 
             // Menu items are shown only after the load, because the menu can be created before or
             // after this point and actions need a non-empty list.

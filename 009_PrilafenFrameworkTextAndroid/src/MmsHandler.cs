@@ -456,10 +456,10 @@ namespace Prilafen.Framework.Text.Android
         /// Returns true only when roaming while roaming MMS is turned off, so a true result means
         /// the message is blocked.
         /// </summary>
-        public static bool IsRoamingAndRoamingEnabled(Context context)
+        public static bool IsRoamingAndRoamingEnabled(Context context, TextSettings settings)
         {
             var connectivity = (ConnectivityManager)context.GetSystemService(Context.ConnectivityService);
-            if (connectivity.ActiveNetworkInfo != null && connectivity.ActiveNetworkInfo.IsRoaming && !TextSettings.RoamingMms)
+            if (connectivity.ActiveNetworkInfo != null && connectivity.ActiveNetworkInfo.IsRoaming && !settings.RoamingMms)
                 return true;
 
             return false;

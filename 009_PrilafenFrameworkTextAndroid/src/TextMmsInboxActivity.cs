@@ -497,7 +497,7 @@ namespace Prilafen.Framework.Text.Android
 
                 if (!MmsHandler.CanSendOrReceive(_context, _settings))
                 {
-                    if (MmsHandler.IsRoamingAndRoamingEnabled(_context))
+                    if (MmsHandler.IsRoamingAndRoamingEnabled(_context, _settings))
                         Toast.MakeText(_context, Resource.String.text_mms_inbox_cant_download_roaming, ToastLength.Long)
                              .Show();
                     else

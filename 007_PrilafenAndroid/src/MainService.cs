@@ -191,7 +191,7 @@ namespace Prilafen.Android
                 {
                     Utils.DebugPrint("The built-in SMS service is not known to the framework.");
                 }
-                else if (!ServiceManager.IsRegistered(text) && !System.IO.File.Exists(System.IO.Path.Combine(Platform.GetSettingsPath(), "RegisteredServices.txt")))
+                else if (!ServiceManager.IsRegistered(text) && !ServiceManager.RegisteredServicesDatabase.IsSaved())
                 {
                     ServiceManager.Register(text);
                     ServiceManager.RegisteredServicesDatabase.SaveAllRegistered();

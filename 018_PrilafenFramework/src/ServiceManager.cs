@@ -276,6 +276,14 @@ namespace Prilafen.Framework
                 Write(settingsPath, names);
             }
 
+            /// <summary>
+            /// Whether registrations were saved at all (an empty list counts).
+            /// </summary>
+            public static bool IsSaved()
+            {
+                return File.Exists(Path.Combine(Platform.GetSettingsPath(), FileName));
+            }
+
             internal static List<string> Read(string settingsPath)
             {
                 var path = Path.Combine(settingsPath, FileName);

@@ -10,10 +10,10 @@ namespace Prilafen.Tests
     public class PluginsAndHelpTests
     {
         const string Start = "wait 1000\n";
-        // Picture messages are left in the MMS inbox for a manual download.
         // The phone's own MMS service is not used once an APN is added.
         const string Apn = "settings Text\nwait 500\nitem TextSettingsSelectedAPN 2\ntap NewAPNNameClick\ntype EditText Carrier X\ndialog ok\n"
             + "tap NewAPNMMSCClick\ntype EditText http://mmsc.example/mms\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\nback\nwait 1000\n";
+        // Picture messages are left in the MMS inbox for a manual download.
         const string ManualDownload = "settings Text\nwait 500\ntap TextSettingsAutoDownloadMms\nback\nwait 1000\n";
 
         [Fact]

@@ -204,6 +204,8 @@ namespace Prilafen.Android.Common
         public void Destroy()
         {
             Emoji.NotificationCenter.Handler -= OnEmojiUpdated;
+            // The panel goes with the destroyed view.
+            IsShowing = false;
         }
 
         /// <summary>

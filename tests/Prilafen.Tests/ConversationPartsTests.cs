@@ -117,12 +117,17 @@ namespace Prilafen.Tests
         [Fact]
         public void TheEmojiPanelPutsAnEmojiInTheMessageAndBackClosesItInTheChat()
         {
-            var output = Start(ReturningUser(), "wait 1000\n" + Chat + "tap bottombar_emoji_open\nwait 300\ntap 😀\nback\n");
+            // Left open, the panel isn't shown by the screen made again when the app is reopened,
+            // whose first tap opens it.
+            var output = Start(ReturningUser(), "wait 1000\n" + Chat + "tap bottombar_emoji_open\nwait 300\ntap 😀\nback\n"
+                + "tap bottombar_emoji_open\nwait 300\npage prilafen_pager 0\nback\nopen Prilafen\nwait 1000\nitem conversation_items 0\nwait 1000\n"
+                + "tap bottombar_emoji_open\nwait 300\n");
 
             Assert.Contains("EmojiEditText #conversation_message \"😀\"", After(output, "tap 😀"));
             var back = After(output, "back");
             Assert.Contains("EmojiEditText #conversation_message", back);
-            Assert.DoesNotContain("EmojiView", back);
+            Assert.DoesNotContain("EmojiView", back.Substring(0, back.IndexOf("> tap", StringComparison.Ordinal)));
+            Assert.Contains("EmojiView", After(output, "open Prilafen").Split("> wait 300").Last());
         }
 
         [Fact]

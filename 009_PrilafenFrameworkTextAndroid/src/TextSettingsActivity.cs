@@ -130,9 +130,9 @@ namespace Prilafen.Framework.Text.Android
 					_adjustedSettings.CustomApns [_adjustedSettings.CustomApns.Length - 1] = customApnString;
 				}
 
-				// The list is assumed to end with three fixed entries, so a new custom APN is
-				// inserted just before them; with six entries it goes in at index 3.
-				var position = _organizedApns.Count - 3;
+				// A new custom APN goes after the last one that isn't a fixed entry (the phone's own
+				// MMS entry is there from Android 5.0 only).
+				var position = _organizedApns.FindLastIndex (x => !(x is MmsApns.SystemMmsApn || x is MmsApns.NoMmsApn || x is MmsApns.AddMmsApn)) + 1;
 				_organizedApns.Insert (position, customApn);
 
 				// The adapter is rebuilt from the list rather than patched, so spinner positions

@@ -853,7 +853,7 @@ namespace Prilafen.Android
 			public const int tips_MergingConversations_Message = 2131297520;
 			public const int tips_MergingConversations_Title = 2131297521;
 			public const int tips_PrivacyList_Message = 2131297522;
-			public const int tips_PrivacyList_Title = privacy_list_title;
+			public const int tips_PrivacyList_Title = 2131297568;
 			public const int toast_choose_zip_file = 2131297523;
 			public const int toast_message_sticker_pack_install_failed = 2131297524;
 			public const int toast_message_sticker_pack_installed = 2131297525;

@@ -77,6 +77,7 @@ namespace Prilafen.Tests
 
             var list = AppStartTests.After(output, "tap TextSettingsPrivacyList");
             Assert.Contains("[PrivacyList]", list);
+            Assert.Contains("[action bar] Privacy list title - Text", list);
             Assert.Contains("TextView #PrivacyNoBans \"Privacy list no one banned\"", list);
             // Its tip shows until it is closed once.
             Assert.Contains("TextView #TipMessageTitleTextView \"Tips privacy list title\"", list.Substring(0, list.IndexOf("> tap TipMessageHideImageView", StringComparison.Ordinal)));

@@ -203,7 +203,7 @@ namespace Prilafen.Android
 					{
 						var unread = group.Reverse()
 							.TakeWhile(x => x.Direction == Bubble.BubbleDirection.Incoming)
-							.Where(x => !(x is NewBubble)).ToList();
+							.Where(x => !(x is NewBubble)).Take(BubbleGroupSettingsManager.GetUnreadCount(unified)).ToList();
 						_unreadMessages = unread.Count;
 						_firstUnreadId = unread.Select(x => x.ID).LastOrDefault();
 						BubbleGroupSettingsManager.SetUnread(unified, false);

@@ -130,8 +130,8 @@ namespace Prilafen.Framework
 
             var unified = new UnifiedBubbleGroup(null, members, primaryGroup);
             // The unified group is unread while one of its groups was; they are read through it.
-            if (members.Any(BubbleGroupSettingsManager.GetUnread))
-                BubbleGroupSettingsManager.SetUnread(unified, true);
+            foreach (var member in members.Where(BubbleGroupSettingsManager.GetUnread))
+                BubbleGroupSettingsManager.AddUnread(unified, BubbleGroupSettingsManager.GetUnreadCount(member));
             foreach (var member in members)
                 BubbleGroupSettingsManager.SetUnread(member, false);
             BubbleGroupManager.Add(unified);
@@ -156,7 +156,7 @@ namespace Prilafen.Framework
             // Its groups stay unread while it was.
             if (!deleteGroups && BubbleGroupSettingsManager.GetUnread(unified))
                 foreach (var member in members)
-                    BubbleGroupSettingsManager.SetUnread(member, true);
+                    BubbleGroupSettingsManager.AddUnread(member, BubbleGroupSettingsManager.GetUnreadCount(unified));
             BubbleGroupManager.Remove(unified);
             BubbleGroupDatabase.DeleteUnifiedGroup(unified);
             foreach (var member in members)

@@ -34,7 +34,29 @@ namespace Prilafen.Framework
 
         public static void SetUnread(BubbleGroup group, bool unread)
         {
-            Set(group, x => x.Unread = unread);
+            Set(group, x =>
+            {
+                x.Unread = unread;
+                if (!unread)
+                    x.UnreadCount = 0;
+            });
+        }
+
+        /// <summary>
+        /// How many messages came in since the conversation was last read.
+        /// </summary>
+        public static int GetUnreadCount(BubbleGroup group)
+        {
+            return Get(group, x => x.UnreadCount);
+        }
+
+        internal static void AddUnread(BubbleGroup group, int count)
+        {
+            Set(group, x =>
+            {
+                x.Unread = true;
+                x.UnreadCount += count;
+            });
         }
 
         public static string GetRingtone(BubbleGroup group)

@@ -15,6 +15,8 @@ namespace Prilafen.Framework
 
         public bool Unread { get; set; }
 
+        public int UnreadCount { get; set; }
+
         public string Ringtone { get; set; }
 
         public bool RingtoneDisabled { get; set; }

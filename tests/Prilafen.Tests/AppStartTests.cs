@@ -233,10 +233,17 @@ namespace Prilafen.Tests
         [Fact]
         public void AChatOpenedOnceIsReadAndShowsNoUnreadMarkTheNextTime()
         {
-            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nback\nwait 1000\nitem conversation_items 0\nwait 1000\n");
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nback\nwait 1000\nitem conversation_items 0\nwait 1000\n"
+                + "back\nsms +15550001111 Again\nwait 1000\nitem conversation_items 0\nwait 1000\n");
 
             Assert.Contains("TextView #unreadMessages \"Conversation unread message 1\"", After(output, "item conversation_items 0"));
-            Assert.DoesNotContain("#unreadMessages", After(After(output, "back"), "item conversation_items 0"));
+            var again = After(After(output, "back"), "item conversation_items 0");
+            Assert.DoesNotContain("#unreadMessages", again.Substring(0, again.IndexOf("> back", StringComparison.Ordinal)));
+            // A message after the read ones is the only one counted, and the mark stands below those.
+            var later = After(output, "sms +15550001111 Again");
+            later = later.Substring(later.LastIndexOf("> item conversation_items 0", StringComparison.Ordinal));
+            Assert.Contains("TextView #unreadMessages \"Conversation unread message 1\"", later);
+            Assert.True(later.IndexOf("\"Hello\"", StringComparison.Ordinal) < later.IndexOf("#unreadMessages", StringComparison.Ordinal));
         }
 
         [Fact]

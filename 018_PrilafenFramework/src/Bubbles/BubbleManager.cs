@@ -386,7 +386,7 @@ namespace Prilafen.Framework.Bubbles
                 var unified = BubbleGroupManager.GetUnifiedIfPossible(group);
                 if (!IsOnUi(group))
                 {
-                    BubbleGroupSettingsManager.SetUnread(unified, true);
+                    BubbleGroupSettingsManager.AddUnread(unified, 1);
                     unread = unified;
                 }
             }

@@ -494,7 +494,8 @@ namespace Prilafen.Framework.Text.Android
 		}
 
 		/// <summary>
-		/// Contacts whose name or number holds the query, by name; for parties, the text parties
+		/// Contacts whose name or number holds the query (or is the number it writes another way),
+		/// by name; for parties, the text parties
 		/// whose name holds it.
 		/// </summary>
 		public void GetContacts(string query, bool searchForParties, Action<List<Contact>> result)
@@ -520,7 +521,8 @@ namespace Prilafen.Framework.Text.Android
 			var contacts = TextContactsHelper.GetContacts(this)
 				.Where(x => text == null ||
 				            Utils.Search(x.FullName, text) ||
-				            (digits.Length > 0 && !text.Any(char.IsLetter) && x.Ids.Any(y => new string(y.Id.Where(char.IsDigit).ToArray()).Contains(digits))))
+				            (digits.Length > 0 && !text.Any(char.IsLetter) && x.Ids.Any(y => new string(y.Id.Where(char.IsDigit).ToArray()).Contains(digits)
+				                || PhoneBook.AreSameNumber(y.Id, text))))
 				.OrderBy(x => x.FullName, StringComparer.CurrentCultureIgnoreCase)
 				.Cast<Contact>()
 				.ToList();

@@ -87,8 +87,9 @@ namespace Prilafen.Tests
         public void ThePickersSearchListsTheMatchingContacts()
         {
             // A name's accents count in the search, as typed.
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Chloé +15550005555\n" + Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nmenu MenuNewSearch\ntype SearchView Chloé\n"
-                + "item FragmentNewMessageListView 0\ntap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactRemove\ntype SearchView Nobody5\n");
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Chloé +442079460958\n" + Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nmenu MenuNewSearch\ntype SearchView Chloé\n"
+                + "item FragmentNewMessageListView 0\ntap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactRemove\ntype SearchView Nobody5\n"
+                + "type SearchView 02079460958\n");
 
             var found = AppStartTests.After(output, "type SearchView Chloé");
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Chloé\"", found);
@@ -103,6 +104,8 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#FragmentNewMessageSelectedContactName", AppStartTests.After(output, "tap FragmentNewMessageSelectedContactRemove"));
             // A search that finds no one says so; a name with a digit is not taken for a number.
             Assert.Contains("TextView #FragmentNewMessageNoItems \"New message service fragment no contacts\"", AppStartTests.After(output, "type SearchView Nobody5"));
+            // A whole number finds its contact written in the other form (national for international).
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Chloé\"", AppStartTests.After(output, "type SearchView 0207"));
         }
 
         [Fact]

@@ -120,8 +120,15 @@ namespace Prilafen.Android
 
                 var primary = BubbleGroupManager.GetPrimary(group);
                 var last = group.LastBubbleSafe();
-                var text = last is Framework.Bubbles.TextBubble textBubble
-                    ? textBubble.Message : context.Resources.GetString(Resource.String.conversationNewMessage);
+                // Another kind of message is named as the chat list names it.
+                var text = last is Framework.Bubbles.TextBubble textBubble ? textBubble.Message
+                    : context.Resources.GetString(last is Framework.Bubbles.ImageBubble ? Resource.String.conversationImage
+                        : last is Framework.Bubbles.VideoBubble ? Resource.String.conversationVideo
+                        : last is Framework.Bubbles.AudioBubble ? Resource.String.conversationAudio
+                        : last is Framework.Bubbles.LocationBubble ? Resource.String.conversationLocation
+                        : last is Framework.Bubbles.ContactBubble ? Resource.String.conversationContact
+                        : last is Framework.Bubbles.FileBubble ? Resource.String.conversationFile
+                        : Resource.String.conversationNewMessage);
 
                 var intent = new Intent(context, typeof(Prilafen));
                 intent.AddFlags(ActivityFlags.ClearTop);

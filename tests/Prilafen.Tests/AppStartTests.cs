@@ -174,6 +174,7 @@ namespace Prilafen.Tests
                 + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + picture + "\nwait 500\ntap bottombar_send\nwait 2000\nmms +15550002222 " + picture + "\nwait 2000\nrecords\n");
 
             Assert.Contains("TextView #conversationMessage \"Conversation image\"", After(output, "mms"));
+            Assert.Contains(": +15550002222 - Conversation image", After(output, "records"));
             // The picture shows from its thumbnail, with no spinner left over it.
             Assert.Contains("ImageView #messagePhoto", After(output, "item conversation_items 0"));
             Assert.DoesNotContain("#messageThumbnailProgress", After(output, "item conversation_items 0"));

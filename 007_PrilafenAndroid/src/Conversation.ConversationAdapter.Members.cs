@@ -250,7 +250,8 @@ namespace Prilafen.Android
 
 			/// <summary>
 			/// Works out again which incoming messages show their sender's photo: those whose
-			/// previous message has another sender or direction.
+			/// previous message has another sender or direction, or stands above a date row or the
+			/// unread mark.
 			/// </summary>
 			public void ContractInfo()
 			{
@@ -260,9 +261,15 @@ namespace Prilafen.Android
 					bubble.NeedsPhoto = bubble.Direction == Bubble.BubbleDirection.Incoming &&
 						(previous == null || previous.Direction != bubble.Direction ||
 						 previous.ParticipantAddress != bubble.ParticipantAddress ||
-						 previous is PartyInformationBubble || previous is SoloInformationBubble || previous is NewBubble);
+						 previous is PartyInformationBubble || previous is SoloInformationBubble || previous is NewBubble ||
+						 DayOf(previous) != DayOf(bubble) || bubble.ID == _firstUnreadId);
 					previous = bubble;
 				}
+			}
+
+			private static DateTime DayOf(VisualBubble bubble)
+			{
+				return Time.Epoch.AddSeconds(bubble.Time).ToLocalTime().Date;
 			}
 
 			/// <summary>
@@ -336,7 +343,7 @@ namespace Prilafen.Android
 				for (var i = 0; i < _messages.Count; i++)
 				{
 					var bubble = _messages[i];
-					var day = Time.Epoch.AddSeconds(bubble.Time).ToLocalTime().Date;
+					var day = DayOf(bubble);
 					if (lastDay != day && !(bubble is NewBubble))
 					{
 						_bubbles.Add(new NewDay(bubble.Time, bubble.Party));

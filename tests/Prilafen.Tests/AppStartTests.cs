@@ -245,6 +245,9 @@ namespace Prilafen.Tests
             later = later.Substring(later.LastIndexOf("> item conversation_items 0", StringComparison.Ordinal));
             Assert.Contains("TextView #unreadMessages \"Conversation unread message 1\"", later);
             Assert.True(later.IndexOf("\"Hello\"", StringComparison.Ordinal) < later.IndexOf("#unreadMessages", StringComparison.Ordinal));
+            // Under the mark, the sender's photo shows again.
+            var mark = later.IndexOf("#unreadMessages", StringComparison.Ordinal);
+            Assert.Contains("ImageView #messageImage", later.Substring(mark, later.IndexOf("\"Again\"", StringComparison.Ordinal) - mark));
         }
 
         [Fact]

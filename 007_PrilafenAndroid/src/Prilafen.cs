@@ -581,7 +581,7 @@ namespace Prilafen.Android
             var search = menu.FindItem(Resource.Id.menu_search);
             if (search != null && search.ActionView == null)
             {
-                search.SetActionView(new SearchView(this));
+                search.SetActionView(new SearchView(this) { QueryHint = GetString(Resource.String.prilafen_conversation_search_hint) });
             }
 
             return base.OnCreateOptionsMenu(menu);

@@ -81,9 +81,10 @@ namespace Prilafen.Framework.Text.Android
 			apns.Add(new AddMmsApn { Carrier = context.Resources.GetString(Resource.String.text_settings_add_custom_apn) });
 
 			// The settings screen takes the first entry as chosen: the access point saved, or no
-			// MMS once that was chosen (a choice keeps the SIM serial with it).
+			// MMS once that was chosen (a choice keeps the SIM serial with it). The phone's own entry
+			// is known by its MMSC, as its name follows the phone's language.
 			var inUse = settings == null ? null : settings.MmsEnabled
-				? apns.FirstOrDefault(x => x.Carrier == settings.Carrier && x.Mmsc == settings.Mmsc)
+				? apns.FirstOrDefault(x => x.Mmsc == settings.Mmsc && (x is SystemMmsApn || x.Carrier == settings.Carrier))
 				: settings.SimSerial != null ? apns.OfType<NoMmsApn>().First() : null;
 			if (inUse != null)
 			{

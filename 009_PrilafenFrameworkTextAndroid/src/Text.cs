@@ -495,8 +495,7 @@ namespace Prilafen.Framework.Text.Android
 
 		/// <summary>
 		/// Contacts whose name or number holds the query (or is the number it writes another way),
-		/// by name; for parties, the text parties
-		/// whose name holds it.
+		/// by name; for parties, the text parties whose name holds it.
 		/// </summary>
 		public void GetContacts(string query, bool searchForParties, Action<List<Contact>> result)
 		{

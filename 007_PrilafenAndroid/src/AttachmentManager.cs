@@ -1611,11 +1611,10 @@ namespace Prilafen.Android
                                     // inside the task, so later steps see the new path.
                                     if (ext != "jpeg" && ext != "jpg")
                                     {
-                                        var newPath = System.IO.Path.ChangeExtension(path, ".jpg");
                                         // Another picture copied in the same second may have its
                                         // JPEG there already.
-                                        for (var n = 1; System.IO.File.Exists(newPath); n++)
-                                            newPath = System.IO.Path.ChangeExtension(path, null) + " (" + n + ").jpg";
+                                        var newPath = MediaManager.GeneratePrilafenFileLocation(() => System.IO.Path.GetDirectoryName(path),
+                                            System.IO.Path.ChangeExtension(System.IO.Path.GetFileName(path), ".jpg"));
                                         MediaShareDeletes.Remove(new[] { path }, true);
                                         path = newPath;
                                     }

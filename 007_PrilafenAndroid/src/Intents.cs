@@ -241,11 +241,10 @@ namespace Prilafen.Android
                             var ext = MediaManager.GetExtensionWithoutPeriod(fileLocation);
                             if (ext != "jpeg" && ext != "jpg")
                             {
-                                var big = Path.ChangeExtension(fileLocation, ".jpg");
                                 // Another picture shared in the same second may have its JPEG
                                 // there already.
-                                for (var n = 1; File.Exists(big); n++)
-                                    big = Path.ChangeExtension(fileLocation, null) + " (" + n + ").jpg";
+                                var big = MediaManager.GeneratePrilafenFileLocation(() => Path.GetDirectoryName(fileLocation),
+                                    Path.ChangeExtension(Path.GetFileName(fileLocation), ".jpg"));
                                 MediaShareDeletes.Remove(new[] { fileLocation }, true);
                                 fileLocation = big;
                             }    

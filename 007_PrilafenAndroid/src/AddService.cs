@@ -145,13 +145,12 @@ namespace Prilafen.Android
 		}
 		
 		/// <summary>
-		/// Runs the continuation straight away for official production plugins. Otherwise it asks
-		/// the user first, and "no" does nothing. A deprecated entry that is neither unofficial nor
-		/// alpha never reaches the deprecated message, because the first check returns early.
+		/// Runs the continuation straight away for official production plugins that are not
+		/// deprecated. Otherwise it asks the user first, and "no" does nothing.
 		/// </summary>
 		private void ShowInstallWarningIfNeeded(System.Action @continue, string name, bool deprecated, bool unofficial, bool alpha)
 		{
-			if (!unofficial && !alpha)
+			if (!unofficial && !alpha && !deprecated)
 			{
 				@continue();
 				return;

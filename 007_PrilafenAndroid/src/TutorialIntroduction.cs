@@ -13,7 +13,8 @@ namespace Prilafen.Android
     /// <summary>
     /// The introduction tour: a few pages stepped through with Next, closed with Done. The extra
     /// "State" (a PrilafenState.State) tells why it was opened; it is handed back in the result,
-    /// Ok once the tour was finished and Canceled when it was left with back.
+    /// Ok once the tour was finished and Canceled when it was left with back. Where the terms are
+    /// still to be accepted, the last page asks for that first.
     /// </summary>
     [Activity(Theme = "@style/Prilafen.DarkActionBar.Light", ConfigurationChanges = ConfigChanges.ScreenSize | ConfigChanges.Orientation)]
     public class TutorialIntroduction : AppCompatActivity
@@ -28,6 +29,8 @@ namespace Prilafen.Android
         private ViewPager _pager;
         private Button _next;
         private TextView _progress;
+        private CheckBox _agree;
+        private TextView _terms;
         private PrilafenState.State _state;
 
         private class TutorialPagerAdapter : PagerAdapter
@@ -85,6 +88,9 @@ namespace Prilafen.Android
             _pager = FindViewById<ViewPager>(Resource.Id.TutorialIntroductionPager);
             _next = FindViewById<Button>(Resource.Id.TutorialIntroductionBottomBarNext);
             _progress = FindViewById<TextView>(Resource.Id.TutorialIntroductionBottomBarProgress);
+            _agree = FindViewById<CheckBox>(Resource.Id.TutorialIntroductionBottomBarCheck);
+            _terms = FindViewById<TextView>(Resource.Id.TutorialIntroductionOpenBrowserText);
+            _terms.Click += (sender, e) => Framework.Platform.LaunchViewIntent("http://www.vendor.example/tosandprivacy.html?hidenav=true");
 
             _pager.Adapter = new TutorialPagerAdapter(LayoutInflater);
             _pager.PageSelected += (sender, e) => UpdateBottomBar();
@@ -93,6 +99,10 @@ namespace Prilafen.Android
                 if (_pager.CurrentItem < Pages.Length - 1)
                 {
                     _pager.SetCurrentItem(_pager.CurrentItem + 1, true);
+                }
+                else if (LegalNeeded && !_agree.Checked)
+                {
+                    Toast.MakeText(this, Resource.String.tutorial_introduction_legal_read_agree_needed, ToastLength.Short).Show();
                 }
                 else
                 {
@@ -107,6 +117,12 @@ namespace Prilafen.Android
             var last = _pager.CurrentItem >= Pages.Length - 1;
             _next.SetText(last ? Resource.String.tutorial_introduction_done : Resource.String.tutorial_introduction_next);
             _progress.Text = (_pager.CurrentItem + 1) + "/" + Pages.Length;
+            _agree.Visibility = _terms.Visibility = last && LegalNeeded ? ViewStates.Visible : ViewStates.Gone;
+        }
+
+        private bool LegalNeeded
+        {
+            get { return _state == PrilafenState.State.TutorialLegalAndOnboarding || _state == PrilafenState.State.Legal; }
         }
 
         private void Done(Result result)

@@ -1071,6 +1071,8 @@ namespace Prilafen.Android.Common
                     var maybeProduction = qrParts[++part];
                     try
                     {
+                        if (maybeProduction == "true")
+                            throw new FormatException();
                         developer = Encoding.UTF8.GetString(Convert.FromBase64String(maybeProduction));
                         production = true;
                     }

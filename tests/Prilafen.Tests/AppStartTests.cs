@@ -369,10 +369,13 @@ namespace Prilafen.Tests
         {
             var data = NewUser();
 
-            // The tour's three pages, then the onboarding asks for a first service and its setup.
-            var first = Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nwait 1000\n"
-                + "add Text\ntap TextSettingsCompleteSetup\nwait 1000\n");
+            // The tour's three pages, the last one done only once the terms are agreed to, then the
+            // onboarding asks for a first service and its setup.
+            var first = Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nrecords\n"
+                + "tap TutorialIntroductionBottomBarCheck\ntap TutorialIntroductionBottomBarNext\nwait 1000\nadd Text\ntap TextSettingsCompleteSetup\nwait 1000\n");
             Assert.Contains("[TutorialIntroduction]", first);
+            Assert.Contains("toast: Tutorial introduction legal read agree needed", After(first, "records"));
+            Assert.Contains("[TutorialIntroduction]", After(first, "records"));
             Assert.Contains("[AddService]", After(first, "wait 1000"));
             Assert.Contains("[TextSettingsActivity]", After(first, "add Text"));
             Assert.Contains("Button #TextSettingsCompleteSetup \"Text settings complete setup\"", After(first, "add Text"));
@@ -392,7 +395,7 @@ namespace Prilafen.Tests
         public void ASharesDuringTheTourAndTheOnboardingKeepThemAndReachThePickerAfterTheOnboarding()
         {
             var data = NewUser();
-            var output = Start(data, "share text/plain Look at this\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\n"
+            var output = Start(data, "share text/plain Look at this\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarCheck\ntap TutorialIntroductionBottomBarNext\n"
                 + "wait 500\nshare text/plain And this\nwait 1000\nadd Text\ntap TextSettingsCompleteSetup\nwait 1000\n");
 
             Assert.Contains("[TutorialIntroduction]", After(output, "share text/plain"));
@@ -404,7 +407,7 @@ namespace Prilafen.Tests
         public void AStartDuringTheOnboardingOpensItAgain()
         {
             var data = NewUser();
-            Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nwait 1000\n");
+            Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarCheck\ntap TutorialIntroductionBottomBarNext\nwait 1000\n");
 
             Assert.Contains("[AddService]", After(Start(data, "wait 1000\n"), "wait 1000"));
         }
@@ -415,7 +418,7 @@ namespace Prilafen.Tests
             // A state kept without the terms' time: the terms come first, then that state.
             var data = NewUser();
             File.WriteAllBytes(Path.Combine(Directory.CreateDirectory(Path.Combine(data, "app", "files", "settings")).FullName, "PrilafenState.txt"), new byte[] { 4 });
-            var output = Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nwait 1000\n");
+            var output = Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarCheck\ntap TutorialIntroductionBottomBarNext\nwait 1000\n");
 
             Assert.Contains("[AddService]", After(output, "wait 1000"));
         }

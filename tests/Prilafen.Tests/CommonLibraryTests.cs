@@ -31,6 +31,20 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AStoreEntryReadsItsFieldsInPlaceWhateverItsProductionFlag()
+        {
+            Func<string, string> encode = text => Convert.ToBase64String(System.Text.Encoding.UTF8.GetBytes(text));
+            foreach (var flag in new[] { "", "true|", "false|" })
+            {
+                var entry = Plugin.ParseQr("prilafen|" + encode("Name") + "|" + flag + encode("Developer") + "|" + encode("Description")
+                    + "|" + encode("http://picture.example") + "|" + encode("http://manifest.example"));
+                Assert.Equal("Developer", entry.Developer);
+                Assert.Equal("http://manifest.example", entry.ExternalManifest);
+                Assert.Equal(flag != "false|", entry.Production);
+            }
+        }
+
+        [Fact]
         public void FirstRunStateIsKeptOnceTheTermsAreAccepted()
         {
             Assert.Equal(PrilafenState.State.TutorialLegalAndOnboarding, PrilafenState.Fetch(App).Result);

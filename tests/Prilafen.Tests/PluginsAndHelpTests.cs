@@ -22,7 +22,7 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#tutorial", AppStartTests.After(AppStartTests.Start(AppStartTests.ReturningUser(), Start + "open AddService\n"), "open AddService"));
 
             var data = AppStartTests.NewUser();
-            var output = AppStartTests.Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nwait 1000\ntap tutorialCloseButton\n");
+            var output = AppStartTests.Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarCheck\ntap TutorialIntroductionBottomBarNext\nwait 1000\ntap tutorialCloseButton\n");
             Assert.Contains("FrameLayout #tutorial", AppStartTests.After(output, "wait 1000"));
             Assert.DoesNotContain("#tutorial", AppStartTests.After(output, "tap tutorialCloseButton"));
         }

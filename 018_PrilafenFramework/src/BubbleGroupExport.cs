@@ -95,7 +95,7 @@ namespace Prilafen.Framework
                     var bubbles = BubbleGroupManager.GetInner(group)
                         .Where(x => !(x is ComposeBubbleGroup))
                         .SelectMany(x => BubbleGroupDatabase.LoadBubblesSince(x, from))
-                        .Where(x => !x.Deleted)
+                        .Where(x => !x.Deleted && !(x is NewBubble))
                         .OrderBy(x => x.Time)
                         .ToList();
 

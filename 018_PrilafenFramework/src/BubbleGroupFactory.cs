@@ -153,10 +153,14 @@ namespace Prilafen.Framework
                 return;
 
             var members = unified.Groups.ToList();
-            // Its groups stay unread while it was.
+            // Its groups stay unread while it was, each with its own of the unread messages.
             if (!deleteGroups && BubbleGroupSettingsManager.GetUnread(unified))
+            {
+                var unread = unified.Reverse().TakeWhile(x => x.Direction == Bubble.BubbleDirection.Incoming)
+                    .Where(x => !(x is NewBubble)).Take(BubbleGroupSettingsManager.GetUnreadCount(unified)).ToList();
                 foreach (var member in members)
-                    BubbleGroupSettingsManager.AddUnread(member, BubbleGroupSettingsManager.GetUnreadCount(unified));
+                    BubbleGroupSettingsManager.AddUnread(member, unread.Count(member.ContainsBubble));
+            }
             BubbleGroupManager.Remove(unified);
             BubbleGroupDatabase.DeleteUnifiedGroup(unified);
             foreach (var member in members)

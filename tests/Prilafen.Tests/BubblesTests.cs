@@ -111,8 +111,28 @@ namespace Prilafen.Tests
             await Restart();
             Assert.Equal("+15550109", BubbleGroupManager.Find(unified.ID).Address);
 
+            // Each group gets back its own unread message.
             BubbleGroupFactory.DeleteUnified((UnifiedBubbleGroup)BubbleGroupManager.Find(unified.ID));
             Assert.True(BubbleGroupSettingsManager.GetUnread(BubbleGroupManager.FindWithAddress(service, "+15550108")));
+            Assert.Equal(1, BubbleGroupSettingsManager.GetUnreadCount(BubbleGroupManager.FindWithAddress(service, "+15550108")));
+        }
+
+        [Fact]
+        public async Task AReportFindsItsMessageBehindTheLatestHundredAfterARestart()
+        {
+            var service = await Running<MessagingService>("Test Messaging");
+            var now = Time.GetNowUnixTimestamp();
+            var mine = new TextBubble(now - 200, Bubble.BubbleDirection.Outgoing, "+15550113", null, false, service, "Mine");
+            service.EventBubble(mine);
+            for (var i = 0; i < 120; i++)
+                service.EventBubble(new TextBubble(now - 150 + i, Bubble.BubbleDirection.Incoming, "+15550113", null, false, service, "Newer"));
+            await Restart();
+
+            BubbleManager.UpdateStatus(service, "+15550113", mine.ID, Bubble.BubbleStatus.Delivered);
+
+            var group = BubbleGroupManager.FindWithAddress(service, "+15550113");
+            BubbleGroupFactory.LoadFullyIfNeeded(group, false);
+            Assert.Equal(Bubble.BubbleStatus.Delivered, group.First(x => x.ID == mine.ID).Status);
         }
 
         [Fact]
@@ -152,9 +172,10 @@ namespace Prilafen.Tests
         {
             var service = await Running<MessagingService>("Test Messaging");
             var now = Time.GetNowUnixTimestamp();
-            service.EventBubble(new TextBubble(now - 2 * 3600, Bubble.BubbleDirection.Incoming, "+15550107", null, false, service, "Old"));
-            service.EventBubble(new TextBubble(now - 60, Bubble.BubbleDirection.Incoming, "+15550107", null, false, service, "Recent"));
-            var group = BubbleGroupManager.FindWithAddress(service, "+15550107");
+            // A chat started by the user keeps its start as a first message of no content.
+            var group = BubbleGroupFactory.AddNew(new NewBubble(now - 120, Bubble.BubbleDirection.Incoming, "+15550114", null, false, service), false);
+            service.EventBubble(new TextBubble(now - 2 * 3600, Bubble.BubbleDirection.Incoming, "+15550114", null, false, service, "Old"));
+            service.EventBubble(new TextBubble(now - 60, Bubble.BubbleDirection.Incoming, "+15550114", null, false, service, "Recent"));
 
             var result = await BubbleGroupExport.ExportAsync(group, new CancellationTokenSource(),
                 new BubbleGroupExport.Options { ExportTime = BubbleGroupExport.Options.Time.OneHour });

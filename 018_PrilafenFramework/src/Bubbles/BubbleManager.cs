@@ -266,6 +266,11 @@ namespace Prilafen.Framework.Bubbles
             }
 
             var bubble = group.FindBubble(x => x.ID == bubbleId);
+            if (bubble == null && group.PartiallyLoaded)
+            {
+                BubbleGroupFactory.LoadFullyIfNeeded(group, false);
+                bubble = group.FindBubble(x => x.ID == bubbleId);
+            }
             if (bubble == null)
             {
                 Utils.DebugPrint("No message " + bubbleId + " in the conversation at " + address + ".");

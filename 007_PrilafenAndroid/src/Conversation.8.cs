@@ -61,8 +61,8 @@ namespace Prilafen.Android
                     // gets the dialog for this single bubble's sender.
                     var ubg = _activeBubbleGroup as UnifiedBubbleGroup;
                     var dialog = ubg == null
-                        ? UserInformation.CreateDialog(_context.Activity, bubble)
-                        : UserInformation.CreateDialog(_context.Activity, ubg);
+                        ? UserInformation.CreateDialog(_context.Activity, bubble, true)
+                        : UserInformation.CreateDialog(_context.Activity, ubg, true);
                     
                     // CreateDialog may return null, in which case the tap does nothing.
                     dialog?.Show();

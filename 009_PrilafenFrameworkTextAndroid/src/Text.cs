@@ -102,7 +102,10 @@ namespace Prilafen.Framework.Text.Android
 				SmsHandler.ProcessIncoming(context);
 				MmsHandler.ProcessOutgoingAcknowledgements(context);
 				if (Settings.MmsEnabled)
+				{
 					MmsHandler.ProcessIncoming(context);
+					WarningToasts.MmsInbox.Notification.Raise(context);
+				}
 			}
 			catch (Exception e)
 			{

@@ -163,7 +163,7 @@ namespace Prilafen.Tests
         public void ABubblesSenderShowsTheContactsCardWithItsActions()
         {
             var output = Start(ReturningUser(), "contact Ann +15550001111\n" + Mms + Chat + "tap messageImage\nwait 1000\nhold PrimaryAction\ntap PrimaryAction\nrecords\n"
-                + "tap TertiaryAction\nwait 1500\ntap FragmentNewMessageSelectedContactName\ntap FragmentNewMessageSelectedContactRemove\n");
+                + "tap TertiaryAction\nwait 1500\ntap FragmentNewMessageSelectedContactName\ntap FragmentNewMessageSelectedContactRemove\nback\n");
 
             var card = After(output, "tap messageImage");
             Assert.Contains("TextView #PrimaryActionTitle \"Ann\"", card);
@@ -180,6 +180,8 @@ namespace Prilafen.Tests
             var removed = After(output, "tap FragmentNewMessageSelectedContactRemove");
             Assert.DoesNotContain("\"Ann (Mobile)\"", removed);
             Assert.DoesNotContain("#FragmentNewMessageFloatingActionMenu", removed);
+            // The card closed as the picker opened, so the chat is back without it.
+            Assert.DoesNotContain("[dialog]", output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal)));
         }
 
         [Fact]

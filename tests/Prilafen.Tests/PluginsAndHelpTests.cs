@@ -166,12 +166,14 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void APictureMessageLeftForManualDownloadWhileTheAppIsClosedIsNotified()
+        public void APictureMessageLeftForManualDownloadWhileTheAppIsClosedIsNotifiedAndShownAgainAfterARestart()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + ManualDownload + "back\nwait 1500\n"
+            var data = AppStartTests.ReturningUser();
+            var output = AppStartTests.Start(data, Start + ManualDownload + "back\nwait 1500\n"
                 + "mms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\nrecords\n");
 
             Assert.Contains("Warning toast download mms inbox notification singular +15550003333", AppStartTests.After(output, "records"));
+            Assert.Contains("TextView #WarningToastMmsInboxTitle", AppStartTests.Start(data, Start));
         }
 
         [Fact]

@@ -237,13 +237,14 @@ namespace Prilafen.Tests
         public void ABannerShowsWhileTheAppIsNotTheDefaultSmsAppAndATapLeadsOnceToTheSmsSettings()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "broadcast android.provider.action.DEFAULT_SMS_PACKAGE_CHANGED android.provider.extra.IS_DEFAULT_SMS_APP=false\n"
-                + "open WhatsNew\nback\nwait 1000\nopen WhatsNew\nback\nwait 500\ntap Warning default SMS\nrecords\nbroadcast android.provider.action.DEFAULT_SMS_PACKAGE_CHANGED android.provider.extra.IS_DEFAULT_SMS_APP=true\nback\nwait 2000\n");
+                + "open WhatsNew\nback\nwait 1000\nopen WhatsNew\nback\nwait 500\ntap Warning default SMS\nrecords\npick content://accept\nback\nwait 2000\n");
 
             Assert.DoesNotContain("#prilafen_warning_toasts", output.Substring(0, output.IndexOf("> back", StringComparison.Ordinal)));
             Assert.Contains("LinearLayout #prilafen_warning_toasts", AppStartTests.After(output, "wait 1000"));
             Assert.Contains("TextView \"Warning default SMS\"", AppStartTests.After(output, "wait 1000"));
             Assert.Contains("[TextSettingsActivity]", AppStartTests.After(output, "tap Warning default SMS"));
             Assert.Contains("  no activity for Intent { act=android.provider.Telephony.ACTION_CHANGE_DEFAULT }", AppStartTests.After(output, "records"));
+            // The phone's prompt, accepted, makes the app the default again.
             Assert.Contains("[Prilafen]", AppStartTests.After(output, "wait 2000"));
             Assert.DoesNotContain("#prilafen_warning_toasts", AppStartTests.After(output, "wait 2000"));
         }

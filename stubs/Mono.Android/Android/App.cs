@@ -371,6 +371,9 @@ namespace Android.App
 			outside = null;
 			if (asked == null)
 				return;
+			// The phone's "default SMS app" screen, accepted, makes the app the default.
+			if (resultCode == Result.Ok && asked.Item3.Action == Android.Provider.Telephony.Sms.Intents.ActionChangeDefault)
+				Host.DefaultSmsPackage = null;
 			asked.Item1.DispatchActivityResult (asked.Item2, resultCode, data);
 			asked.Item1.ComeBack ();
 		}

@@ -178,10 +178,11 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void SmsLinksOpenTheChatOrStartANewOneWithTheBodyFilledIn()
+        public void SmsLinksOpenTheChatOrStartANewOneWithTheBodyFilledInAndThePhonesThreadOpensItsChat()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550003333 Hello there\nwait 1000\n"
-                + "view sms:+15550003333 Reply text\nwait 1500\nview smsto:+15550006666 New one\nwait 1500\nback\n");
+                + "view sms:+15550003333 Reply text\nwait 1500\nview smsto:+15550006666 New one\nwait 1500\nback\n"
+                + "view content://mms-sms/conversations/1\nwait 1500\n");
 
             var existing = AppStartTests.After(output, "view sms:");
             Assert.Contains("TextView #messageText \"Hello there\"", existing);
@@ -190,6 +191,7 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("TextView #messageText \"Hello there\"", created.Substring(0, created.IndexOf("> wait", StringComparison.Ordinal)));
             Assert.Contains("EmojiEditText #conversation_message \"New one\"", created);
             Assert.Contains("TextView #conversationName \"+15550006666\"", AppStartTests.After(output, "back"));
+            Assert.Contains("TextView #messageText \"Hello there\"", AppStartTests.After(output, "view content:"));
         }
     }
 }

@@ -122,7 +122,7 @@ namespace Com.Prilafen.Googlemmswrapper
 				throw new IOException ("No MMSC to send to.");
 			var sendReq = Pdu.Generate (context, to, parts);
 			var sendConf = MmsCarrier.Receive (to, mmsc, sendReq);
-			var uri = persist ? MmsCarrier.Keep ("MMS to " + to + " (" + parts.Length + " parts)", "mms") : null;
+			var uri = persist ? MmsCarrier.Keep ("MMS to " + to + " (" + parts.Length + " parts)", "mms", to.Split (';')) : null;
 			return new SendPartsResult (sendConf, uri);
 		}
 
@@ -163,7 +163,7 @@ namespace Com.Prilafen.Googlemmswrapper
 		public static Android.Net.Uri PersistReceivedSms (Context context, SmsMessage[] messages)
 		{
 			var text = string.Concat (messages.Select (x => x.MessageBody));
-			return MmsCarrier.Keep ("SMS from " + messages.First ().OriginatingAddress + ": " + text, "sms/inbox");
+			return MmsCarrier.Keep ("SMS from " + messages.First ().OriginatingAddress + ": " + text, "sms/inbox", new[] { messages.First ().OriginatingAddress });
 		}
 	}
 
@@ -268,9 +268,11 @@ namespace Com.Prilafen.Googlemmswrapper
 			return new byte [0];
 		}
 
-		/// <summary>Keeps a message in the phone's store, giving its uri (content://sms/inbox/1, …).</summary>
-		internal static Android.Net.Uri Keep (string what, string kind)
+		/// <summary>Keeps a message with these numbers in the phone's store and their thread, giving
+		/// its uri (content://sms/inbox/1, …).</summary>
+		internal static Android.Net.Uri Keep (string what, string kind, IEnumerable<string> numbers)
 		{
+			Host.KeepThread (numbers);
 			int id;
 			var store = Path.Combine (Host.DataDirectory, "message_store");
 			lock (storeLock) {

@@ -73,7 +73,7 @@ namespace Com.Prilafen.Googlemmswrapper2
 				recipients.AddRange (headers.To.Concat (headers.Cc).Where (x => !recipients.Contains (x)));
 			foreach (var part in headers.Parts)
 				part.Recipients = recipients.ToArray ();
-			var uri = persist ? MmsCarrier.Keep ("MMS from " + headers.From + " (" + headers.Parts.Count + " parts)", "mms") : null;
+			var uri = persist ? MmsCarrier.Keep ("MMS from " + headers.From + " (" + headers.Parts.Count + " parts)", "mms", recipients) : null;
 			return new MmsReceived.GetPartsResult (uri, headers.Parts.ToArray ());
 		}
 	}

@@ -165,7 +165,8 @@ namespace Android.App
 			var schemes = (f.DataSchemes ?? new string [0]).Concat (f.DataScheme == null ? new string [0] : new [] { f.DataScheme }).ToArray ();
 			var types = (f.DataMimeTypes ?? new string [0]).Concat (f.DataMimeType == null ? new string [0] : new [] { f.DataMimeType }).ToArray ();
 			var scheme = intent.Scheme;
-			var type = intent.Type;
+			// A content: uri without a type has its provider's, as the phone resolves it.
+			var type = intent.Type ?? (scheme == "content" ? Application.Context.ContentResolver.GetType (intent.Data) : null);
 			bool schemeTaken = schemes.Length > 0 ? schemes.Contains (scheme) : scheme == null || (types.Length > 0 && (scheme == "content" || scheme == "file"));
 			bool typeTaken = types.Length > 0
 				? type != null && types.Any (m => m == "*/*" || m == type || (m.EndsWith ("/*", StringComparison.Ordinal) && type.StartsWith (m.Substring (0, m.Length - 1), StringComparison.Ordinal)))

@@ -354,7 +354,7 @@ namespace Android.Content
 			var provider = uri.Scheme == "content" ? ContentProvider.Declared (uri.SchemeSpecificPart.TrimStart ('/').Split ('/') [0]) : null;
 			return provider != null ? provider.OpenFile (uri, mode).FileDescriptor.Path : Host.PhotoOf (uri) ?? uri.Path;
 		}
-		public string GetType (Android.Net.Uri uri) { var ext = Path.GetExtension (uri.Path ?? ""); return Android.Webkit.MimeTypeMap.Singleton.GetMimeTypeFromExtension (ext.TrimStart ('.')); }
+		public string GetType (Android.Net.Uri uri) { if (uri.ToString ().StartsWith ("content://mms-sms/", StringComparison.Ordinal)) return "vnd.android-dir/mms-sms"; var ext = Path.GetExtension (uri.Path ?? ""); return Android.Webkit.MimeTypeMap.Singleton.GetMimeTypeFromExtension (ext.TrimStart ('.')); }
 	}
 
 	[AttributeUsage (AttributeTargets.Class)]

@@ -1,6 +1,6 @@
 // Stand-in for the Android host: the device's content providers. The phone book holds the contacts
 // the host adds (Host.Contacts) and answers for one a picker gave; a file URI answers with its name
-// and path. Other providers have nothing to give, and a query to them returns null, as for a
+// and path; the message store answers for its threads and their numbers. Other providers have nothing to give, and a query to them returns null, as for a
 // provider that isn't installed.
 using System;
 using System.Collections.Generic;
@@ -120,6 +120,18 @@ namespace Android.Content
 				var cursor = new MatrixCursor (projection ?? new[] { Android.Provider.OpenableColumns.DisplayName, Android.Provider.MediaStore.MediaColumns.Data });
 				cursor.AddRow (Values (cursor, new Dictionary<string, object> { { Android.Provider.OpenableColumns.DisplayName, Path.GetFileName (uri.Path) }, { Android.Provider.MediaStore.MediaColumns.Data, uri.Path } }));
 				return cursor;
+			}
+			if (text.StartsWith ("content://mms-sms/", StringComparison.Ordinal)) {
+				// A thread (its numbers' canonical ids) or a canonical address, by the _id selected.
+				var threads = Host.Threads;
+				var numbers = threads.SelectMany (x => x).Distinct ().ToList ();
+				var found = new MatrixCursor (projection);
+				int id = selectionArgs != null && selectionArgs.Length == 1 && int.TryParse (selectionArgs [0], out id) ? id : 0;
+				if (uri.Path == "/conversations" && id >= 1 && id <= threads.Count)
+					found.AddRow (Values (found, new Dictionary<string, object> { { "recipient_ids", string.Join (" ", threads [id - 1].Select (n => numbers.IndexOf (n) + 1)) } }));
+				else if (uri.Path == "/canonical-addresses" && id >= 1 && id <= numbers.Count)
+					found.AddRow (Values (found, new Dictionary<string, object> { { "address", numbers [id - 1] } }));
+				return found;
 			}
 			var contactsUri = Android.Provider.ContactsContract.Contacts.ContentUri + "/";
 			int picked;

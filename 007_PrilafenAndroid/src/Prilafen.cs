@@ -9,6 +9,7 @@ using Android.Content.PM;
 using Android.Graphics.Drawables;
 using Android.OS;
 using Android.Preferences;
+using Android.Runtime;
 using Android.Support.V4.App;
 using Android.Support.V7.App;
 using Android.Views;
@@ -578,10 +579,11 @@ namespace Prilafen.Android
         {
             MenuInflater.Inflate(Resource.Menu.prilafen, menu);
 
+            // The menu makes the search field; it takes the hint here.
             var search = menu.FindItem(Resource.Id.menu_search);
-            if (search != null && search.ActionView == null)
+            if (search?.ActionView != null)
             {
-                search.SetActionView(new SearchView(this) { QueryHint = GetString(Resource.String.prilafen_conversation_search_hint) });
+                search.ActionView.JavaCast<SearchView>().QueryHint = GetString(Resource.String.prilafen_conversation_search_hint);
             }
 
             return base.OnCreateOptionsMenu(menu);

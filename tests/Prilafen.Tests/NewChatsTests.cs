@@ -84,6 +84,17 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AContactAddedWhileItsServiceIsPausedGivesItsChatItsPhotoOnceTheServiceRuns()
+        {
+            var data = AppStartTests.ReturningUser();
+            AppStartTests.Start(data, "wait 1000\nsms +15550003333 Hi\nwait 1000\npause Text\ncontact Alice +15550003333 " + AppStartTests.PictureFile() + "\n"
+                + "back\nwait 1500\nopen Prilafen\nwait 1000\nstart Text\nwait 2000\n");
+
+            using (var groups = new SQLite.SQLiteConnection(Path.Combine(data, "app", "files", "database", "BubbleGroups.db")))
+                Assert.NotEmpty(groups.ExecuteScalar<string>("SELECT PhotoLocation FROM Groups") ?? "");
+        }
+
+        [Fact]
         public void ThePickersSearchListsTheMatchingContacts()
         {
             // A name's accents count in the search, as typed.

@@ -395,20 +395,6 @@ namespace Prilafen.Framework.Text.Android
 
 		private static readonly List<WaitTask> _sendingWaitTasks = new List<WaitTask>();
 
-		/// <summary>
-		/// As the service stops, sends still waiting for their sent report end unsent; a report
-		/// that comes while it is stopped is kept and applied at its next start.
-		/// </summary>
-		public static void EndSendingWaitTasks()
-		{
-			lock (_sendingWaitTasks)
-			{
-				foreach (var task in _sendingWaitTasks)
-					task.WaitDone = true;
-				_sendingWaitTasks.Clear();
-			}
-		}
-
 		private static WaitTask CreateSendingWaitTask(string bubbleId, int partCount)
 		{
 			var waitTask = new WaitTask(bubbleId, partCount);
@@ -531,9 +517,20 @@ namespace Prilafen.Framework.Text.Android
 		{
 			lock (_resourceLock)
 			{
-				// With no service registered, the result is kept as a type 0 ack.
+				// With no service registered, the result is kept as a type 0 ack; a send still
+				// waiting for it ends with it.
 				if (_service == null)
 				{
+					lock (_sendingWaitTasks)
+					{
+						var task = _sendingWaitTasks.LastOrDefault(x => x.BubbleId == guid);
+						if (task != null)
+						{
+							task.Success = success;
+							task.WaitDone = true;
+							_sendingWaitTasks.Remove(task);
+						}
+					}
 					Utils.DebugPrint(">>>>>>> SETTING " + guid + " to sent (SMS) - db record.");
 					AddAckToDb(context, new SmsAcknowledgement
 					{

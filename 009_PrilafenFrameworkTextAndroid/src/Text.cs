@@ -84,7 +84,6 @@ namespace Prilafen.Framework.Text.Android
 		public override void Disconnect()
 		{
 			SmsHandler.Unregister();
-			SmsHandler.EndSendingWaitTasks();
 			MmsHandler.Unregister();
 		}
 

@@ -145,11 +145,12 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void AReplyResentWhileItsFirstSendIsStillWithTheRadioTakesItsOwnReport()
+        public void AReplyStillWithTheRadioWhenTheSmsSettingsCloseTakesItsReport()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\ntype conversation_message one\n"
-                + "tap bottombar_send\nwait 500\npause Text\nstart Text\nwait 1500\nitem conversation_list 3\nwait 1000\nsent fail\nwait 1500\nsent\nwait 1500\n");
+                + "tap bottombar_send\nwait 500\nsettings Text\nwait 500\nback\nwait 2500\nsent\nwait 1500\n");
 
+            Assert.DoesNotContain("Prilafen message status failed", output);
             Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", output.Substring(output.LastIndexOf("> wait", StringComparison.Ordinal)));
         }
 

@@ -82,6 +82,15 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void APictureThatCouldNotGoOutShowsItFailed()
+        {
+            // Picture messages are set up only once the SMS service's settings close.
+            var output = Start(ReturningUser(), "wait 1000\n" + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + PictureFile() + "\nwait 1000\ntap bottombar_send\nwait 2000\n");
+
+            Assert.Contains("TextView #messageStatus \"Prilafen message status failed\"", After(output, "wait 2000"));
+        }
+
+        [Fact]
         public void APictureTheImageTileCantReadIsRefusedLeavingNoCopy()
         {
             var data = ReturningUser();

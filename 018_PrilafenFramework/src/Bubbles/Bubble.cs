@@ -30,7 +30,8 @@ namespace Prilafen.Framework.Bubbles
         /// <summary>
         /// Queued: waiting for its service to run. InProgress: being sent or its media uploaded.
         /// Sent, Delivered, Failed as the names say. Complete (an MMS sent in full) is Sent;
-        /// Failure and MmsFailed are Failed.
+        /// MmsFailed is Failed. Failure, which the screens read beside Delivered, is a state of
+        /// its own that no send here ends in.
         /// </summary>
         public enum BubbleStatus
         {
@@ -39,8 +40,8 @@ namespace Prilafen.Framework.Bubbles
             InProgress,
             Delivered,
             Failed,
+            Failure,
             Complete = Sent,
-            Failure = Failed,
             MmsFailed = Failed,
         }
 

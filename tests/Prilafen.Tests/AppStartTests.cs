@@ -204,8 +204,10 @@ namespace Prilafen.Tests
             var picture = PictureFile();
             var output = Start(ReturningUser(), "wait 1000\nsettings Text\ntap TextSettingsDisableWifi\nback\nwait 1000\nmms +15550002222 " + picture + "\nmms +15550003333 " + picture + "\nwait 14000\nrecords\n");
 
+            // Off for the first, and on once the second is in too.
             var records = After(output, "records");
-            Assert.True(records.IndexOf("  wifi off", StringComparison.Ordinal) < records.IndexOf("  wifi on", StringComparison.Ordinal));
+            Assert.Equal(new[] { "  wifi off", "  wifi on" }, records.Split('\n').Where(x => x.StartsWith("  wifi", StringComparison.Ordinal)));
+            Assert.True(records.IndexOf("MMS from +15550003333", StringComparison.Ordinal) < records.IndexOf("  wifi on", StringComparison.Ordinal));
         }
 
         [Fact]

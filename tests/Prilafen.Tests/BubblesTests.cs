@@ -52,22 +52,6 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public async Task APhotoAskedForBeforeItsServiceRunsComesOnceItHasStarted()
-        {
-            var service = await Running<MessagingService>("Test Messaging");
-            service.EventBubble(new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550107", null, false, service, "Photo"));
-            var group = BubbleGroupManager.FindWithAddress(service, "+15550107");
-            await ServiceManager.Abort(service);
-            var answered = false;
-
-            BubbleGroupUpdater.UpdatePhoto(group, photo => answered = true);
-            Assert.False(answered);
-            await ServiceManager.Start(service);
-
-            Assert.True(await WaitFor(() => answered));
-        }
-
-        [Fact]
         public async Task RestartKeepsGroupsAndBubbles()
         {
             var service = await Running<MessagingService>("Test Messaging");

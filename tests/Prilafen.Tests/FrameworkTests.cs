@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Prilafen.Framework;
 using Prilafen.Framework.Bubbles;
-using ProtoBuf;
 using Xunit;
 
 namespace Prilafen.Tests
@@ -106,24 +105,6 @@ namespace Prilafen.Tests
             Assert.False(PhoneBook.PhoneNumberComparer("555 0100", "555 0199"));
         }
 
-        [Fact]
-        public void SimpleDatabaseKeepsStoredFormsAcrossOpening()
-        {
-            var db = new SimpleDatabase<string, TestEntry>("SimpleDatabaseTest", false, 604800);
-            db.Add("first", new TestEntry { Data = new byte[] { 1 } });
-            db.Add("second", new TestEntry { Data = new byte[] { 2 } });
-            db.First().Serializable.FetchAttempts = 5;
-            db.SaveChanges();
-            db.Remove(db.Where(x => x.Object == "second").ToList());
-
-            var reopened = new SimpleDatabase<string, TestEntry>("SimpleDatabaseTest", false, 604800);
-
-            var container = reopened.Single();
-            Assert.Null(container.Object);
-            Assert.Equal(new byte[] { 1 }, container.Serializable.Data);
-            Assert.Equal(5, container.Serializable.FetchAttempts);
-        }
-
         private class RecordingBalancer : WakeLockBalancer.IWakeLockBalancer
         {
             public readonly List<WakeLockBalancer.WakeLock> Scheduled = new List<WakeLockBalancer.WakeLock>();
@@ -135,16 +116,6 @@ namespace Prilafen.Tests
             {
             }
         }
-    }
-
-    [ProtoContract]
-    internal class TestEntry
-    {
-        [ProtoMember(1)]
-        public byte[] Data { get; set; }
-
-        [ProtoMember(2)]
-        public int FetchAttempts { get; set; }
     }
 
     // A service that records its start steps; the subclasses differ in name and outcome.

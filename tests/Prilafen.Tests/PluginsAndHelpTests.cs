@@ -230,6 +230,7 @@ namespace Prilafen.Tests
             var opened = AppStartTests.After(output, "open WebBrowser URL");
             Assert.Contains("[WebBrowser]", opened);
             Assert.Contains("WebView #WebBrowser_WebView", opened);
+            Assert.Contains("[action bar] Help", opened);
             Assert.DoesNotContain("#WebBrowser_Progress", opened);
         }
 
@@ -306,6 +307,7 @@ namespace Prilafen.Tests
 
             Assert.Contains("Airplane mode enabled. Stopping all non-aborted internet services...", output);
             Assert.Contains("Airplane mode disabled. Starting all internet services...", output);
+            Assert.DoesNotContain("Text stopped.", output);
             // The stopped list was kept when airplane mode came on, so it is not rebuilt.
             Assert.DoesNotContain("Last stopped services not in memory", output);
             Assert.DoesNotContain("\n! ", AppStartTests.After(output, "broadcast"));

@@ -170,6 +170,9 @@ namespace Prilafen.Android
 
         private void DoMerge()
         {
+            // A merged chat merged again goes, and its notification with it.
+            foreach (var old in _groups.Select(x => x.Unified).Where(x => x != null).Distinct().ToList())
+                Statics.RemoveNotificationLines(ApplicationContext, old);
             UnifiedBubbleGroup unified = null;
             try
             {

@@ -125,6 +125,9 @@ namespace Prilafen.Framework
             if (members.Count < 2 || !members.Contains(primaryGroup))
                 throw new ArgumentException("A unified conversation joins at least two conversations, one of them the primary.", nameof(groups));
 
+            // A unified group of these groups alone is undone first, handing back its unread messages.
+            foreach (var old in members.Select(x => x.Unified).Where(x => x != null && x.Groups.All(members.Contains)).Distinct().ToList())
+                DeleteUnified(old);
             foreach (var member in members.Where(x => x.Unified != null))
                 Leave(member);
 

@@ -102,6 +102,23 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public async Task AMergedChatMergedAgainWithAnotherKeepsTheUnreadMessagesOfAll()
+        {
+            var service = await Running<MessagingService>("Test Messaging");
+            var groups = new List<BubbleGroup>();
+            foreach (var address in new[] { "+15550115", "+15550116", "+15550117" })
+            {
+                service.EventBubble(new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, address, null, false, service, "Unread"));
+                groups.Add(BubbleGroupManager.FindWithAddress(service, address));
+            }
+
+            BubbleGroupFactory.CreateUnified(groups.Take(2).ToList(), groups[1]);
+            var again = BubbleGroupFactory.CreateUnified(groups, groups[1]);
+
+            Assert.Equal(3, BubbleGroupSettingsManager.GetUnreadCount(again));
+        }
+
+        [Fact]
         public async Task AReportFindsItsMessageBehindTheLatestHundredAfterARestart()
         {
             var service = await Running<MessagingService>("Test Messaging");

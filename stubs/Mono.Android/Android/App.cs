@@ -97,6 +97,9 @@ namespace Android.App
 	{
 		static Application current;
 
+		// The phone's runtime knows the code pages (Latin-2, Shift_JIS, Big5) a text may come in.
+		static Application () { System.Text.Encoding.RegisterProvider (System.Text.CodePagesEncodingProvider.Instance); }
+
 		public Application () { current = this; }
 		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { current = this; }
 

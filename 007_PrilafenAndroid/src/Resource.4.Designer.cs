@@ -527,7 +527,7 @@ namespace Prilafen.Android
 			public const int MessageHintPrefix = conversation_message_hint_prefix;
 			public const int Message_Mobile = 2131297215;
 			public const int Message_WebPlatform = 2131297216;
-			public const int NOW = 2131297217;
+			public const int NOW = time_formatter_now;
 			public const int NameChangedOtherName = 2131297218;
 			public const int NameChangedOwnName = 2131297219;
 			public const int NameWasChanged = 2131297220;
@@ -720,7 +720,7 @@ namespace Prilafen.Android
 			public const int install_message_unofficial = 2131297399;
 			public const int install_title = 2131297400;
 			public const int invalid_audio_file = 2131297401;
-			public const int last_seen_other = 2131297402;
+			public const int last_seen_other = time_formatter_last_seen;
 			public const int last_seen_today = time_formatter_last_seen_today;
 			public const int last_seen_yesterday = time_formatter_last_seen_yesterday;
 			public const int location = 2131297403;

@@ -64,6 +64,12 @@ namespace Prilafen.Android
         private bool _tutorialInterrupted;
 
         /// <summary>
+        /// Set while storage was asked for and not given: it may be given in the phone's settings
+        /// meanwhile, and the next resume starts what it holds back.
+        /// </summary>
+        private bool _storageAsked;
+
+        /// <summary>
         /// Request code of the onboarding in Settings, which finishes once the first service is set up.
         /// </summary>
         private const int IntentOnboarding = 3738;
@@ -260,6 +266,12 @@ namespace Prilafen.Android
             PrilafenInstance.PersistPrilafenInstance(this);
             PersistActionBarColor();
             CheckWarningToasts();
+            if (_storageAsked && Permissions.HasStoragePermission(this))
+            {
+                _storageAsked = false;
+                MainService.Start(this);
+                CheckState();
+            }
         }
 
         protected override void OnPause()
@@ -312,6 +324,7 @@ namespace Prilafen.Android
             {
                 if (!Permissions.HasStoragePermission(this))
                 {
+                    _storageAsked = true;
                     ActivityCompat.RequestPermissions(this, new[] { global::Android.Manifest.Permission.WriteExternalStorage,
                         global::Android.Manifest.Permission.ReadExternalStorage }, IntentStoragePermission);
                     return;
@@ -372,6 +385,7 @@ namespace Prilafen.Android
             base.OnRequestPermissionsResult(requestCode, permissions, grantResults);
             if (requestCode != IntentStoragePermission || !Permissions.HasStoragePermission(this))
                 return;
+            _storageAsked = false;
 
             // The application could not start the framework without it; the service does now.
             MainService.Start(this);

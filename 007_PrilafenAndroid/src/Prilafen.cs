@@ -70,6 +70,11 @@ namespace Prilafen.Android
         private bool _storageAsked;
 
         /// <summary>
+        /// The tour's or the onboarding's result, run as this screen resumes.
+        /// </summary>
+        private Action _firstRunResult;
+
+        /// <summary>
         /// Request code of the onboarding in Settings, which finishes once the first service is set up.
         /// </summary>
         private const int IntentOnboarding = 3738;
@@ -262,6 +267,9 @@ namespace Prilafen.Android
         protected override void OnResume()
         {
             base.OnResume();
+            var firstRunResult = _firstRunResult;
+            _firstRunResult = null;
+            firstRunResult?.Invoke();
             IsOnTop = true;
             PrilafenInstance.PersistPrilafenInstance(this);
             PersistActionBarColor();
@@ -656,15 +664,20 @@ namespace Prilafen.Android
 
             switch (requestCode)
             {
+                // Decided as the screen resumes: an intent that closed the tour or the onboarding
+                // reaches OnNewIntent only after this result.
                 case IntentTutorial:
-                    OnTutorialResult(resultCode, data);
+                    _firstRunResult = () => OnTutorialResult(resultCode, data);
                     return;
                 case IntentOnboarding:
                     // An intent that brought this screen back closed the onboarding: it shows again.
-                    if (_tutorialInterrupted)
-                        CheckState();
-                    else
-                        PrilafenState.Write(this, PrilafenState.State.OnboardingFinished);
+                    _firstRunResult = () =>
+                    {
+                        if (_tutorialInterrupted)
+                            CheckState();
+                        else
+                            PrilafenState.Write(this, PrilafenState.State.OnboardingFinished);
+                    };
                     return;
                 case NewMessage.IntentCreate:
                     if (resultCode == Result.Ok)

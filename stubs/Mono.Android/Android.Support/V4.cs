@@ -77,8 +77,8 @@ namespace Android.Support.V4.App
 			OnStart ();
 			if (!resume)
 				return;
-			OnResume ();
 			IsResumed = true;
+			OnResume ();
 		}
 
 		internal void Detach ()
@@ -172,7 +172,7 @@ namespace Android.Support.V4.App
 		public IList<Fragment> Fragments { get { return added.ToList (); } }
 		public FragmentTransaction BeginTransaction () { return new FragmentTransaction (this); }
 
-		internal void Add (Fragment f, ViewGroup container, bool resume = true) { added.Add (f); f.Attach (Activity, container, resume); }
+		internal void Add (Fragment f, ViewGroup container, bool resume = true) { added.Add (f); f.Attach (Activity, container, resume && Activity.IsResumedStandIn); }
 		internal void Remove (Fragment f) { if (added.Remove (f)) f.Detach (); }
 	}
 

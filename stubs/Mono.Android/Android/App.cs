@@ -312,8 +312,9 @@ namespace Android.App
 				stack.Remove (this);
 				below = stack.LastOrDefault ();
 			}
-			if (caller != null && requestCode >= 0)
-				caller.DispatchActivityResult (requestCode, resultCode, resultData);
+			// The caller hears the result as it next comes back (at once, when it is the screen below).
+			if (caller != null && requestCode >= 0 && !caller.IsFinishing)
+				caller.pendingResults.Add (Tuple.Create (requestCode, resultCode, resultData));
 			if (wasTop && below != null && !below.IsFinishing)
 				below.ComeBack ();
 		}
@@ -321,6 +322,7 @@ namespace Android.App
 		/// <summary>The screen leaves the front, its app's lifecycle listeners told.</summary>
 		void Pause ()
 		{
+			IsResumedStandIn = false;
 			OnPause ();
 			Each (c => c.OnActivityPaused (this));
 		}
@@ -332,13 +334,30 @@ namespace Android.App
 			Each (c => c.OnActivityStopped (this));
 		}
 
+		/// <summary>Between its resume and its pause: fragments added meanwhile are resumed at once.</summary>
+		internal bool IsResumedStandIn;
+		/// <summary>What reached the screen while others covered it: the results of those that
+		/// closed, then an intent brought to it, heard in that order as it comes back.</summary>
+		readonly List<Tuple<int, Result, Intent>> pendingResults = new List<Tuple<int, Result, Intent>> ();
+		Intent pendingNewIntent;
+
 		/// <summary>A stopped screen comes back to the front: restarted and resumed, its app's
 		/// lifecycle listeners told.</summary>
 		void ComeBack ()
 		{
+			foreach (var r in pendingResults.ToList ()) {
+				pendingResults.Remove (r);
+				DispatchActivityResult (r.Item1, r.Item2, r.Item3);
+			}
+			if (pendingNewIntent != null) {
+				var i = pendingNewIntent;
+				pendingNewIntent = null;
+				OnNewIntent (i);
+			}
 			OnRestart ();
 			OnStart ();
 			Each (c => c.OnActivityStarted (this));
+			IsResumedStandIn = true;
 			OnResume ();
 			Each (c => c.OnActivityResumed (this));
 		}
@@ -413,11 +432,14 @@ namespace Android.App
 				var above = Stack.SkipWhile (a => a != running).Skip (1).ToList ();
 				if (above.Count == 0) {
 					running.Pause ();
-				}
-				running.OnNewIntent (intent);
+					running.OnNewIntent (intent);
+				} else
+					// Stopped under them: the results of those closed reach it first, then the intent, as it comes back.
+					running.pendingNewIntent = intent;
 				foreach (var a in above)
 					a.Finish ();
 				if (above.Count == 0) {
+					running.IsResumedStandIn = true;
 					running.OnResume ();
 					Each (c => c.OnActivityResumed (running));
 				}
@@ -441,6 +463,7 @@ namespace Android.App
 				return activity;
 			activity.OnStart ();
 			Each (c => c.OnActivityStarted (activity));
+			activity.IsResumedStandIn = true;
 			activity.OnResume ();
 			activity.OnPostResume ();
 			Each (c => c.OnActivityResumed (activity));

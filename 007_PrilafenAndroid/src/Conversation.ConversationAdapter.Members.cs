@@ -201,9 +201,7 @@ namespace Prilafen.Android
 					var unified = BubbleGroupManager.GetUnifiedIfPossible(group);
 					if (markAsRead && BubbleGroupSettingsManager.GetUnread(unified))
 					{
-						var unread = group.Reverse()
-							.TakeWhile(x => x.Direction == Bubble.BubbleDirection.Incoming)
-							.Where(x => !(x is NewBubble)).Take(BubbleGroupSettingsManager.GetUnreadCount(unified)).ToList();
+						var unread = BubbleGroupSettingsManager.GetUnreadBubbles(group, BubbleGroupSettingsManager.GetUnreadCount(unified));
 						_unreadMessages = unread.Count;
 						_firstUnreadId = unread.Select(x => x.ID).LastOrDefault();
 						BubbleGroupSettingsManager.SetUnread(unified, false);

@@ -159,8 +159,7 @@ namespace Prilafen.Framework
             // Its groups stay unread while it was, each with its own of the unread messages.
             if (!deleteGroups && BubbleGroupSettingsManager.GetUnread(unified))
             {
-                var unread = unified.Reverse().TakeWhile(x => x.Direction == Bubble.BubbleDirection.Incoming)
-                    .Where(x => !(x is NewBubble)).Take(BubbleGroupSettingsManager.GetUnreadCount(unified)).ToList();
+                var unread = BubbleGroupSettingsManager.GetUnreadBubbles(unified, BubbleGroupSettingsManager.GetUnreadCount(unified));
                 foreach (var member in members)
                     BubbleGroupSettingsManager.AddUnread(member, unread.Count(member.ContainsBubble));
             }

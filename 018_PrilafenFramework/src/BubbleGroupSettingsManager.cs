@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using Prilafen.Framework.Bubbles;
 
 namespace Prilafen.Framework
 {
@@ -48,6 +51,15 @@ namespace Prilafen.Framework
         public static int GetUnreadCount(BubbleGroup group)
         {
             return Get(group, x => x.UnreadCount);
+        }
+
+        /// <summary>
+        /// The group's unread messages: its latest incoming ones, as many as count, newest first.
+        /// </summary>
+        public static List<VisualBubble> GetUnreadBubbles(BubbleGroup group, int count)
+        {
+            return group.Reverse().TakeWhile(x => x.Direction == Bubble.BubbleDirection.Incoming)
+                .Where(x => !(x is NewBubble)).Take(count).ToList();
         }
 
         internal static void AddUnread(BubbleGroup group, int count)

@@ -192,11 +192,12 @@ namespace Prilafen.Framework.Text.Android
 		}
 
 		/// <summary>
-		/// A text too long for one SMS goes as MMS when the user asked for that and MMS is set up.
+		/// A text too long for one SMS goes as MMS when the user asked for that and MMS is set up
+		/// and can go now; else it goes as SMS.
 		/// </summary>
 		private bool IsForMms(TextBubble bubble)
 		{
-			if (Settings == null || !Settings.ConvertToMms || !Settings.MmsEnabled)
+			if (Settings == null || !Settings.ConvertToMms || !Settings.MmsEnabled || !MmsHandler.CanSendOrReceive(Context, Settings))
 				return false;
 
 			return SmsManager.Default.DivideMessage(bubble.Message ?? string.Empty).Count > 1;

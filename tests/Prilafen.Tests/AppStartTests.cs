@@ -93,7 +93,7 @@ namespace Prilafen.Tests
         public void TappingAConversationShowsItsMessagesAndAReplyGoesOutAsSms()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550001111 Second one\nwait 1000\nitem conversation_items 0\nwait 1000\n"
-                + "type conversation_message Hi back\ntap bottombar_send\nwait 1000\nrecords\n");
+                + "type conversation_message Hi back\ntap bottombar_send\nwait 1000\nrecords\njni\nsms +15550001111 See https://example.com/page\nwait 1000\njni\n");
             var opened = output.Substring(output.IndexOf("> item", StringComparison.Ordinal));
 
             Assert.Contains("TextView #messageText \"Hello there\"", opened);
@@ -102,6 +102,10 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#linkPreviewTitle", opened);
             Assert.Contains("TextView #messageText \"Hi back\"", opened.Substring(opened.IndexOf("> tap bottombar_send", StringComparison.Ordinal)));
             Assert.Contains("  SMS to +15550001111: Hi back", output.Substring(output.IndexOf("> records", StringComparison.Ordinal)));
+            // Only a message with a link has its page crawled for a preview.
+            const string crawl = "TextCrawler.makePreview";
+            Assert.DoesNotContain(crawl, After(output, "jni").Substring(0, After(output, "jni").IndexOf("> sms", StringComparison.Ordinal)));
+            Assert.Contains(crawl, output.Substring(output.LastIndexOf("> jni", StringComparison.Ordinal)));
         }
 
         internal static string After(string output, string command)

@@ -1,6 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Prilafen.Framework.Bots;
 
 namespace Prilafen.Framework.Bubbles
 {
@@ -460,10 +462,19 @@ namespace Prilafen.Framework.Bubbles
 
         /// <summary>
         /// Decides where an Unchecked media path points: a URL is a link, anything else a file
-        /// (an audio file only when it exists).
+        /// (an audio file only when it exists). A text's first link, when the service marked
+        /// none, gets a BubbleMarkupUrl for the conversation's preview.
         /// </summary>
         private static void CheckType(VisualBubble bubble)
         {
+            var text = bubble as TextBubble;
+            if (text != null && text.Message != null && (text.BubbleMarkups == null || !text.BubbleMarkups.OfType<BubbleMarkupUrl>().Any()))
+            {
+                var link = text.Message.Split((char[])null, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault(Utils.IsUrl);
+                if (link != null)
+                    (text.BubbleMarkups = text.BubbleMarkups ?? new List<BubbleMarkup>()).Add(new BubbleMarkupUrl { Offset = text.Message.IndexOf(link, StringComparison.Ordinal), Length = link.Length, Url = link });
+            }
+
             var image = bubble as ImageBubble;
             if (image != null && image.ImageType == ImageBubble.Type.Unchecked)
                 image.ImageType = Utils.IsUrl(image.ImagePath) ? ImageBubble.Type.Link : ImageBubble.Type.Stored;

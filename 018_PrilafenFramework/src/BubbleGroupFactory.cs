@@ -160,7 +160,7 @@ namespace Prilafen.Framework
             if (!deleteGroups && BubbleGroupSettingsManager.GetUnread(unified))
             {
                 var unread = BubbleGroupSettingsManager.GetUnreadBubbles(unified, BubbleGroupSettingsManager.GetUnreadCount(unified));
-                foreach (var member in members)
+                foreach (var member in members.Where(x => unread.Any(x.ContainsBubble)))
                     BubbleGroupSettingsManager.AddUnread(member, unread.Count(member.ContainsBubble));
             }
             BubbleGroupManager.Remove(unified);

@@ -67,11 +67,10 @@ namespace Prilafen.Framework
                         BubbleGroupUpdater.UpdatePhoto(group, _ => BubbleGroupEvents.RaiseRefreshed(group));
                     }
                 }
-                // A paused service's conversations ask for their photos again when next shown;
-                // it answers once it runs.
+                // A paused service's conversations get their photos once it runs.
                 foreach (var group in BubbleGroupManager.DisplayNonUnifiedImmutable.Where(x => x.Service != null
                     && !ServiceManager.IsRunning(x.Service) && x.Service.Information != null && x.Service.Information.UsesPhoneBook))
-                    group.IsPhotoSetFromService = false;
+                    BubbleGroupUpdater.UpdatePhoto(group, _ => BubbleGroupEvents.RaiseRefreshed(group));
             });
         }
 

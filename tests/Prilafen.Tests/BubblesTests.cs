@@ -80,9 +80,10 @@ namespace Prilafen.Tests
         {
             var service = await Running<MessagingService>("Test Messaging");
             service.EventBubble(new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550108", null, false, service, "One"));
-            service.EventBubble(new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550109", null, false, service, "Two"));
+            service.EventBubble(new TextBubble(Time.GetNowUnixTimestamp() - 10, Bubble.BubbleDirection.Incoming, "+15550109", null, false, service, "Two"));
             var first = BubbleGroupManager.FindWithAddress(service, "+15550108");
             var second = BubbleGroupManager.FindWithAddress(service, "+15550109");
+            BubbleGroupSettingsManager.SetUnread(second, false);
 
             var unified = BubbleGroupFactory.CreateUnified(new List<BubbleGroup> { first, second }, second);
             Assert.True(BubbleGroupSettingsManager.GetUnread(unified));
@@ -95,10 +96,11 @@ namespace Prilafen.Tests
             await Restart();
             Assert.Equal("+15550109", BubbleGroupManager.Find(unified.ID).Address);
 
-            // Each group gets back its own unread message.
+            // Each group gets back its own unread message; one that had none stays read.
             BubbleGroupFactory.DeleteUnified((UnifiedBubbleGroup)BubbleGroupManager.Find(unified.ID));
             Assert.True(BubbleGroupSettingsManager.GetUnread(BubbleGroupManager.FindWithAddress(service, "+15550108")));
             Assert.Equal(1, BubbleGroupSettingsManager.GetUnreadCount(BubbleGroupManager.FindWithAddress(service, "+15550108")));
+            Assert.False(BubbleGroupSettingsManager.GetUnread(BubbleGroupManager.FindWithAddress(service, "+15550109")));
         }
 
         [Fact]

@@ -41,11 +41,13 @@ namespace Prilafen.Framework.Text.Android
 				return;
 			}
 
-			// Wi-Fi that was off already when MMS asked for it off stays off afterwards.
+			// Wi-Fi that was off already when MMS asked for it off stays off afterwards; found on
+			// at a later pass (turned on meanwhile), it is turned off for that pass.
 			if (_wifiTurnedOff)
 			{
 				_wifiTurnedOff = false;
-				return;
+				if (enabled)
+					return;
 			}
 
 			Utils.DebugPrint("Text: Changing Wifi status: " + enabled);

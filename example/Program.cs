@@ -252,7 +252,9 @@ static class Program
                     else
                         broadcast.PutExtra(pair[0], pair[1]);
                 }
-                if (c[1] == Intent.ActionAirplaneModeChanged)
+                if (c[1] == "android.net.wifi.WIFI_STATE_CHANGED")
+                    ((Android.Net.Wifi.WifiManager)Application.Context.GetSystemService(Context.WifiService)).SetWifiEnabled(broadcast.GetStringExtra("wifi_state") == "3");
+                else if (c[1] == Intent.ActionAirplaneModeChanged)
                     Android.Provider.Settings.System.PutInt(Application.Context.ContentResolver, Android.Provider.Settings.System.AirplaneModeOn, broadcast.GetBooleanExtra("state", false) ? 1 : 0);
                 else if (c[1] == Android.Net.ConnectivityManager.ConnectivityAction)
                 {

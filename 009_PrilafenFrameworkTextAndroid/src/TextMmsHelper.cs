@@ -41,9 +41,10 @@ namespace Prilafen.Framework.Text.Android
 				return;
 			}
 
-			// Wi-Fi that was off already when MMS asked for it off stays off afterwards; found on
-			// at a later pass (turned on meanwhile), it is turned off for that pass.
-			if (_wifiTurnedOff)
+			// Wi-Fi is turned on again only when MMS turned it off: Wi-Fi that was off already when
+			// MMS asked for it off stays off afterwards; found on at a later pass (turned on
+			// meanwhile), it is turned off for that pass.
+			if (_wifiTurnedOff || (enabled && !_wifiTurnedOffByMms))
 			{
 				_wifiTurnedOff = false;
 				if (enabled)

@@ -137,6 +137,13 @@ namespace Prilafen.Tests
                 + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\nmms +15550003333 " + AppStartTests.PictureFile() + "\nwait 8000\nrecords\n");
 
             Assert.Contains("  wifi off\n  MMS connection refused: no mobile data\n  wifi on", AppStartTests.After(output, "records"));
+
+            // Wi-Fi the user had off stays off when the message is fetched later.
+            output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + Apn.Replace("back\n", "tap TextSettingsDisableWifi\nback\n") + "broadcast android.net.wifi.WIFI_STATE_CHANGED wifi_state=1\n"
+                + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\nmms +15550003333 " + AppStartTests.PictureFile() + "\nwait 8000\n"
+                + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=false\nwait 8000\nrecords\n");
+            Assert.Contains("  MMS fetched", AppStartTests.After(output, "records"));
+            Assert.DoesNotContain("wifi on", AppStartTests.After(output, "records"));
         }
 
         [Fact]

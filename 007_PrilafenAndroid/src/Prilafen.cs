@@ -8,7 +8,6 @@ using Android.Content;
 using Android.Content.PM;
 using Android.Graphics.Drawables;
 using Android.OS;
-using Android.Preferences;
 using Android.Runtime;
 using Android.Support.V4.App;
 using Android.Support.V7.App;
@@ -193,8 +192,7 @@ namespace Prilafen.Android
 
         protected override void OnCreate(Bundle savedInstanceState)
         {
-            var darkMode = PreferenceManager.GetDefaultSharedPreferences(ApplicationContext).GetBoolean(Settings.DARK_MODE_STATE, false);
-            AppCompatDelegate.DefaultNightMode = darkMode ? AppCompatDelegate.ModeNightYes : AppCompatDelegate.ModeNightNo;
+            var darkMode = AppCompatDelegate.DefaultNightMode == AppCompatDelegate.ModeNightYes;
             SetTheme(darkMode ? Resource.Style.Prilafen_DarkActionBar_Light_Dark : Resource.Style.Prilafen_DarkActionBar_Light);
 
             base.OnCreate(savedInstanceState);

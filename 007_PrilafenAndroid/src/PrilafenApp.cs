@@ -31,6 +31,11 @@ namespace Prilafen.Android
                 return;
             }
 
+            // The dark-mode choice holds from the process's first screen on, which a share or a
+            // link makes without the main screen.
+            var darkMode = global::Android.Preferences.PreferenceManager.GetDefaultSharedPreferences(this).GetBoolean(Settings.DARK_MODE_STATE, false);
+            global::Android.Support.V7.App.AppCompatDelegate.DefaultNightMode = darkMode ? global::Android.Support.V7.App.AppCompatDelegate.ModeNightYes : global::Android.Support.V7.App.AppCompatDelegate.ModeNightNo;
+
             // This is registered before the remaining setup, so a crash there also purges the
             // caches.
             System.AppDomain.CurrentDomain.UnhandledException += UnhandledException;

@@ -58,19 +58,15 @@ namespace Prilafen.Framework
             {
                 Reload();
                 foreach (var service in ServiceManager.RunningNoUnified.Where(x => x.Information != null && x.Information.UsesPhoneBook))
-                {
                     ServiceEvents.RaiseContactsUpdated(service);
-                    // Its conversations' names and photos come from the phone book.
-                    foreach (var group in BubbleGroupManager.DisplayNonUnifiedImmutable.Where(x => x.Service == service))
-                    {
-                        BubbleGroupUpdater.Update(group);
-                        BubbleGroupUpdater.UpdatePhoto(group, _ => BubbleGroupEvents.RaiseRefreshed(group));
-                    }
-                }
-                // A paused service's conversations get their photos once it runs.
+                // Their conversations' names and photos come from the phone book; a paused
+                // service's conversations get their photos once it runs.
                 foreach (var group in BubbleGroupManager.DisplayNonUnifiedImmutable.Where(x => x.Service != null
-                    && !ServiceManager.IsRunning(x.Service) && x.Service.Information != null && x.Service.Information.UsesPhoneBook))
+                    && x.Service.Information != null && x.Service.Information.UsesPhoneBook))
+                {
+                    BubbleGroupUpdater.Update(group);
                     BubbleGroupUpdater.UpdatePhoto(group, _ => BubbleGroupEvents.RaiseRefreshed(group));
+                }
             });
         }
 

@@ -15,7 +15,6 @@ namespace Prilafen.Framework.Text.Android
 {
 	internal static class TextMmsHelper
 	{
-		private static bool _wifiTurnedOff;
 		private static bool _wifiTurnedOffByMms;
 
 		public static void ChangeWifiState(Context c, Boolean enabled)
@@ -33,23 +32,10 @@ namespace Prilafen.Framework.Text.Android
 				return;
 			}
 
-			// Wi-Fi that MMS itself turned off for an earlier pass is turned on again afterwards.
-			if (!manager.IsWifiEnabled && !enabled)
-			{
-				if (!_wifiTurnedOffByMms)
-					_wifiTurnedOff = true;
+			// Wi-Fi that is off stays off, unless MMS itself turned it off for a pass and asks for it
+			// on again: Wi-Fi the user had off stays off afterwards.
+			if (!manager.IsWifiEnabled && (!enabled || !_wifiTurnedOffByMms))
 				return;
-			}
-
-			// Wi-Fi is turned on again only when MMS turned it off: Wi-Fi that was off already when
-			// MMS asked for it off stays off afterwards; found on at a later pass (turned on
-			// meanwhile), it is turned off for that pass.
-			if (_wifiTurnedOff || (enabled && !_wifiTurnedOffByMms))
-			{
-				_wifiTurnedOff = false;
-				if (enabled)
-					return;
-			}
 
 			Utils.DebugPrint("Text: Changing Wifi status: " + enabled);
 			manager.SetWifiEnabled(enabled);

@@ -216,6 +216,12 @@ static class Program
                     top.CloseContextMenu();
                 else if (dialog != null && dialog.Cancelable)
                     dialog.Cancel();
+                else if (dialog == null && Expanded() != null)
+                {
+                    // Back first closes a view open in the toolbar; a search field is emptied as it closes.
+                    (expanded.ActionView as Android.Support.V7.Widget.SearchView)?.SetQuery("", false);
+                    expanded = null;
+                }
                 else if (dialog == null)
                     top.OnBackPressed();
                 break;

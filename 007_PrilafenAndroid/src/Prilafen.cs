@@ -802,7 +802,8 @@ namespace Prilafen.Android
         /// </summary>
         public async void CheckWarningToasts()
         {
-            if (_warningToastsLayout == null)
+            // A screen that is not on top checks again as it resumes.
+            if (_warningToastsLayout == null || !IsOnTop)
                 return;
 
             var check = ++_warningToastsCheck;

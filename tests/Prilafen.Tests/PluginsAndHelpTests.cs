@@ -187,13 +187,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void APictureMessageLeftForManualDownloadWhileTheAppIsClosedIsNotifiedAndShownAgainAfterARestart()
+        public void APictureMessageLeftForManualDownloadWhileTheAppIsInTheBackgroundIsNotifiedAndShownAgainAfterARestart()
         {
+            // The phone's picker, which the app waits on, puts it in the background with its screens kept.
             var data = AppStartTests.ReturningUser();
-            var output = AppStartTests.Start(data, Start + ManualDownload + "back\nwait 1500\n"
+            var output = AppStartTests.Start(data, Start + ManualDownload + "sms +15550001111 hi\nwait 500\nitem conversation_items 0\n"
+                + "tap bottombar_attach\nitem attachmentsmenuGridView 3\nwait 1500\n"
                 + "mms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\nrecords\n");
 
             Assert.Contains("Warning toast download mms inbox notification singular +15550003333", AppStartTests.After(output, "records"));
+            Assert.DoesNotContain("notification 273829 cancelled", AppStartTests.After(output, "records"));
             Assert.Contains("TextView #WarningToastMmsInboxTitle", AppStartTests.Start(data, Start));
         }
 

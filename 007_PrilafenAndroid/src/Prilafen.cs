@@ -361,6 +361,15 @@ namespace Prilafen.Android
                         else
                             await LaunchServiceSettings();
                         break;
+                    // The onboarding's end is told once.
+                    case PrilafenState.State.OnboardingFinished:
+                        await PrilafenState.Write(this, PrilafenState.State.None);
+                        new global::Android.Support.V7.App.AlertDialog.Builder(this)
+                            .SetTitle(Resource.String.onboarding_finished_title)
+                            .SetMessage(Resource.String.onboarding_finished_message)
+                            .SetPositiveButton(Resource.String.okay, (s, e) => { })
+                            .Show();
+                        break;
                     // Past the first run, a plug-in the framework has outgrown is updated first; then
                     // the phone maker's battery savers are asked to spare the app.
                     default:
@@ -669,12 +678,11 @@ namespace Prilafen.Android
                     return;
                 case IntentOnboarding:
                     // An intent that brought this screen back closed the onboarding: it shows again.
-                    _firstRunResult = () =>
+                    _firstRunResult = async () =>
                     {
-                        if (_tutorialInterrupted)
-                            CheckState();
-                        else
-                            PrilafenState.Write(this, PrilafenState.State.OnboardingFinished);
+                        if (!_tutorialInterrupted)
+                            await PrilafenState.Write(this, PrilafenState.State.OnboardingFinished);
+                        CheckState();
                     };
                     return;
                 case NewMessage.IntentCreate:

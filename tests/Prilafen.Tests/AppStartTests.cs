@@ -387,8 +387,10 @@ namespace Prilafen.Tests
             Assert.Contains("[TextSettingsActivity]", After(first, "add Text"));
             Assert.Contains("Button #TextSettingsCompleteSetup \"Text settings complete setup\"", After(first, "add Text"));
             Assert.Contains("ListView #conversation_items", After(first, "tap TextSettingsCompleteSetup"));
+            Assert.Contains("[dialog] Onboarding finished title", After(first, "tap TextSettingsCompleteSetup"));
 
             var second = Start(data, "");
+            Assert.DoesNotContain("Onboarding finished", second);
             Assert.DoesNotContain("[TutorialIntroduction]", second);
             Assert.DoesNotContain("[AddService]", second);
             Assert.Contains("ListView #conversation_items", second);

@@ -220,7 +220,9 @@ static class Program
                 {
                     // Back first closes a view open in the toolbar; a search field is emptied as it closes.
                     (expanded.ActionView as Android.Support.V7.Widget.SearchView)?.SetQuery("", false);
+                    var collapsing = expanded;
                     expanded = null;
+                    collapsing.CollapseActionView();
                 }
                 else if (dialog == null)
                     top.OnBackPressed();

@@ -336,7 +336,10 @@ namespace Android.Support.V4.View
 	public static class MenuItemCompat
 	{
 		public static Android.Views.View GetActionView (IMenuItem item) { return item.ActionView; }
-		public static IMenuItem SetOnActionExpandListener (IMenuItem item, IOnActionExpandListener listener) { return item; }
+		static readonly System.Runtime.CompilerServices.ConditionalWeakTable<IMenuItem, IOnActionExpandListener> expandListeners = new System.Runtime.CompilerServices.ConditionalWeakTable<IMenuItem, IOnActionExpandListener> ();
+		public static IMenuItem SetOnActionExpandListener (IMenuItem item, IOnActionExpandListener listener) { expandListeners.AddOrUpdate (item, listener); return item; }
+		// A collapsing item tells the listener set for it.
+		internal static void Collapsed (IMenuItem item) { if (expandListeners.TryGetValue (item, out var listener)) listener.OnMenuItemActionCollapse (item); }
 		public interface IOnActionExpandListener : IJavaObject { bool OnMenuItemActionExpand (IMenuItem item); bool OnMenuItemActionCollapse (IMenuItem item); }
 	}
 

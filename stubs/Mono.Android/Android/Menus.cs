@@ -105,7 +105,13 @@ namespace Android.Views
 			public IMenuItem SetActionView (View view) { ActionView = view; return this; }
 			public IMenuItem SetOnMenuItemClickListener (IMenuItemOnMenuItemClickListener listener) { ClickListener = listener; return this; }
 			public bool ExpandActionView () { return ActionView != null; }
-			public bool CollapseActionView () { return ActionView != null; }
+			public bool CollapseActionView ()
+			{
+				if (ActionView == null)
+					return false;
+				Android.Support.V4.View.MenuItemCompat.Collapsed (this);
+				return true;
+			}
 			public override string ToString () { return TitleFormatted; }
 		}
 	}

@@ -160,8 +160,12 @@ namespace Prilafen.Framework
             if (!deleteGroups && BubbleGroupSettingsManager.GetUnread(unified))
             {
                 var unread = BubbleGroupSettingsManager.GetUnreadBubbles(unified, BubbleGroupSettingsManager.GetUnreadCount(unified));
-                foreach (var member in members.Where(x => unread.Any(x.ContainsBubble)))
-                    BubbleGroupSettingsManager.AddUnread(member, unread.Count(member.ContainsBubble));
+                foreach (var member in members)
+                {
+                    var count = unread.Count(member.ContainsBubble);
+                    if (count > 0)
+                        BubbleGroupSettingsManager.AddUnread(member, count);
+                }
             }
             BubbleGroupManager.Remove(unified);
             BubbleGroupDatabase.DeleteUnifiedGroup(unified);

@@ -71,12 +71,19 @@ static class Program
         var top = Activity.Stack.LastOrDefault();
         if (expanded != null && top == expandedIn && top.OptionsMenu.FindItem(expanded.ItemId) != expanded)
         {
-            // Its activity made its menu again: the toolbar collapses the item's view, and a search
-            // field is emptied as it collapses.
-            (expanded.ActionView as Android.Support.V7.Widget.SearchView)?.SetQuery("", false);
-            expanded = null;
+            // Its activity made its menu again: the toolbar collapses the item's view.
+            CloseExpanded();
         }
         return expanded != null && top == expandedIn ? expanded.ActionView : null;
+    }
+
+    // The toolbar closes the item's view; a search field is emptied as it closes.
+    static IMenuItem CloseExpanded()
+    {
+        var closing = expanded;
+        (closing.ActionView as Android.Support.V7.Widget.SearchView)?.SetQuery("", false);
+        expanded = null;
+        return closing;
     }
 
     static void Run(string[] c)
@@ -217,13 +224,8 @@ static class Program
                 else if (dialog != null && dialog.Cancelable)
                     dialog.Cancel();
                 else if (dialog == null && Expanded() != null)
-                {
-                    // Back first closes a view open in the toolbar; a search field is emptied as it closes.
-                    (expanded.ActionView as Android.Support.V7.Widget.SearchView)?.SetQuery("", false);
-                    var collapsing = expanded;
-                    expanded = null;
-                    collapsing.CollapseActionView();
-                }
+                    // Back first closes a view open in the toolbar, and the app hears it close.
+                    CloseExpanded().CollapseActionView();
                 else if (dialog == null)
                     top.OnBackPressed();
                 break;

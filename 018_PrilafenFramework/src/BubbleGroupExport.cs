@@ -100,7 +100,8 @@ namespace Prilafen.Framework
                         .ToList();
 
                     var title = BubbleGroupManager.GetPrimary(group).Title ?? group.Address ?? "Conversation";
-                    foreach (var c in Path.GetInvalidFileNameChars())
+                    // Shared storage refuses what FAT refuses, and the zip's file: link breaks at '#', '?' and '%'.
+                    foreach (var c in Path.GetInvalidFileNameChars().Concat("\"*:<>?\\|#%"))
                         title = title.Replace(c, '_');
                     output = MediaManager.GeneratePrilafenFileLocation(title + " " +
                         DateTime.Now.ToString("yyyy-MM-dd HH-mm", CultureInfo.InvariantCulture) + ".zip");

@@ -177,6 +177,7 @@ namespace Prilafen.Tests
             var now = Time.GetNowUnixTimestamp();
             // A chat started by the user keeps its start as a first message of no content.
             var group = BubbleGroupFactory.AddNew(new NewBubble(now - 120, Bubble.BubbleDirection.Incoming, "+15550114", null, false, service), false);
+            group.Title = "Mom?#1";
             service.EventBubble(new TextBubble(now - 2 * 3600, Bubble.BubbleDirection.Incoming, "+15550114", null, false, service, "Old"));
             service.EventBubble(new TextBubble(now - 60, Bubble.BubbleDirection.Incoming, "+15550114", null, false, service, "Recent"));
 
@@ -184,6 +185,7 @@ namespace Prilafen.Tests
                 new BubbleGroupExport.Options { ExportTime = BubbleGroupExport.Options.Time.OneHour });
 
             Assert.Equal(BubbleGroupExport.Result.State.Success, result.Case);
+            Assert.StartsWith("Mom__1 ", Path.GetFileName(result.OutputLocation));
             using (var zip = ZipFile.OpenRead(result.OutputLocation))
             using (var json = JsonDocument.Parse(zip.GetEntry("messages.json").Open()))
             {

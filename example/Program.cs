@@ -218,6 +218,8 @@ static class Program
                     alert.Press(c[1] == "ok" ? DialogButtonType.Positive : c[1] == "cancel" ? DialogButtonType.Negative : DialogButtonType.Neutral);
                 break;
             case "back":
+                if (top == null)
+                    break;
                 var dialog = Dialogs().LastOrDefault();
                 if (top.ContextMenu != null)
                     top.CloseContextMenu();

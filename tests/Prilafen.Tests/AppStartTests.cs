@@ -68,10 +68,11 @@ namespace Prilafen.Tests
             Assert.Equal(last.IndexOf("#conversationName", StringComparison.Ordinal), last.LastIndexOf("#conversationName", StringComparison.Ordinal));
 
             // The next start finds it in the database once the SMS service is up, and the chat
-            // takes that number's next SMS.
-            var next = Start(data, "wait 1000\nsms +15550001111 After a restart\nwait 1000\n");
+            // takes that number's next SMS, a long one in several parts.
+            var longText = "After a restart " + new string('x', 160);
+            var next = Start(data, "wait 1000\nsms +15550001111 " + longText + "\nwait 1000\n");
             Assert.Contains("TextView #conversationMessage \"Second one\"", After(next, "wait 1000"));
-            Assert.Contains("TextView #conversationMessage \"After a restart\"", next.Substring(next.LastIndexOf("[Prilafen]", StringComparison.Ordinal)));
+            Assert.Contains("TextView #conversationMessage \"" + longText + "\"", next.Substring(next.LastIndexOf("[Prilafen]", StringComparison.Ordinal)));
         }
 
         [Fact]
@@ -92,7 +93,8 @@ namespace Prilafen.Tests
         [Fact]
         public void TappingAConversationShowsItsMessagesAndAReplyGoesOutAsSms()
         {
-            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550001111 Second one\nwait 1000\nitem conversation_items 0\nwait 1000\n"
+            var data = ReturningUser();
+            var output = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550001111 Second one\nwait 1000\nitem conversation_items 0\nwait 1000\n"
                 + "type conversation_message Hi back\ntap bottombar_send\nwait 1000\nrecords\njni\nsms +15550001111 See https://example.com/page\nwait 1000\njni\n");
             var opened = output.Substring(output.IndexOf("> item", StringComparison.Ordinal));
 
@@ -106,6 +108,8 @@ namespace Prilafen.Tests
             const string crawl = "TextCrawler.makePreview";
             Assert.DoesNotContain(crawl, After(output, "jni").Substring(0, After(output, "jni").IndexOf("> sms", StringComparison.Ordinal)));
             Assert.Contains(crawl, output.Substring(output.LastIndexOf("> jni", StringComparison.Ordinal)));
+            // The reply is kept.
+            Assert.Contains("TextView #messageText \"Hi back\"", After(Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\n"), "item conversation_items 0"));
         }
 
         internal static string After(string output, string command)
@@ -260,7 +264,8 @@ namespace Prilafen.Tests
         [Fact]
         public void AHeldConversationIsMutedAndDeletedFromTheChatList()
         {
-            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nhold conversation_items 0\nback\nhold conversation_items 0\ntap conversationMute\nrecords\n"
+            var data = ReturningUser();
+            var output = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nhold conversation_items 0\nback\nhold conversation_items 0\ntap conversationMute\nrecords\n"
                 + "tap conversationDelete\ndialog ok\nwait 1000\n");
 
             // The selection's actions show only once a chat is held.
@@ -276,6 +281,8 @@ namespace Prilafen.Tests
             var deleting = output.Substring(output.IndexOf("> tap conversationDelete", StringComparison.Ordinal));
             Assert.Contains("[dialog] Conversation delete confirm title", deleting);
             Assert.DoesNotContain("#conversationName", deleting.Substring(deleting.IndexOf("> dialog ok", StringComparison.Ordinal)));
+            // The next start doesn't bring it back.
+            Assert.DoesNotContain("#conversationName", After(Start(data, "wait 1000\n"), "wait 1000"));
         }
 
         [Fact]

@@ -153,10 +153,11 @@ namespace Prilafen.Tests
             Assert.Equal(new[] { "Keep" }, (await cursor.FetchNextAsync()).Select(x => ((TextBubble)x).Message));
             Assert.Null(await cursor.FetchNextAsync());
 
-            // A merged conversation's pages come newest first across its groups.
+            // A merged conversation's pages come newest first across its groups, messages of one
+            // second too.
             for (var i = 0; i < 25; i++)
             {
-                service.EventBubble(new TextBubble(now - 1000 + i, Bubble.BubbleDirection.Incoming, "+15550111", null, false, service, "Old"));
+                service.EventBubble(new TextBubble(now - 1000, Bubble.BubbleDirection.Incoming, "+15550111", null, false, service, "Old"));
                 service.EventBubble(new TextBubble(now - 500 + i, Bubble.BubbleDirection.Incoming, "+15550112", null, false, service, "New"));
             }
             var merged = new BubbleGroupFactory.Cursor(BubbleGroupFactory.CreateUnified(new List<BubbleGroup>

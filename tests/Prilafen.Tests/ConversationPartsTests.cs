@@ -105,13 +105,14 @@ namespace Prilafen.Tests
         [Fact]
         public void AHeldMicrophoneRecordsAVoiceMessageThatGoesOutAndPlays()
         {
-            // A touch while text is typed doesn't record: the button sends.
+            // A touch while text is typed doesn't record: the button sends. A short touch without
+            // text sends nothing.
             var output = Start(ReturningUser(), Mms + Chat + "type conversation_message Hi\ntouch bottombar_send down\ntouch bottombar_send up\ntype conversation_message\n"
-                + "touch bottombar_send down\nwait 2500\ntouch bottombar_send up\nwait 3000\ntap messageControl\nwait 500\nrecords\n");
+                + "touch bottombar_send down\ntouch bottombar_send up\ntouch bottombar_send down\nwait 2500\ntouch bottombar_send up\nwait 3000\ntap messageControl\nwait 500\nrecords\n");
 
             var records = After(output, "records");
-            Assert.Single(records.Split("  audio record: ").Skip(1));
-            Assert.Contains("MMS to +15550001111 through the phone's MMS service: video/3gpp", records);
+            Assert.Equal(2, records.Split("  audio record: ").Length - 1);
+            Assert.Single(records.Split("MMS to +15550001111 through the phone's MMS service: video/3gpp").Skip(1));
             Assert.Contains("  audio play: ", records);
             // The recording panel shows only while the finger is down.
             var recording = After(output, "wait 2500");

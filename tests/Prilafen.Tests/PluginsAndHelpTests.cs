@@ -302,11 +302,13 @@ namespace Prilafen.Tests
         [Fact]
         public void SnoozingNotificationsShowsItsBannerWithTheTimeItEnds()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu snooze\ndialog 1\n");
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu snooze\ndialog 1\nsms +15550001111 Hello\nwait 1000\nrecords\n");
 
             Assert.Contains("  Snooze options one hour", AppStartTests.After(output, "menu snooze"));
             // An hour from now after 23:00 falls on the next day, which the time then names.
             Assert.Matches("TextView #snooze_time \"Snooze until (\\w{3} \\d{2}, )?\\d{1,2}:\\d{2} (AM|PM)\"", AppStartTests.After(output, "dialog 1"));
+            // While it lasts, a message posts no notification.
+            Assert.DoesNotContain("  notification", AppStartTests.After(output, "records"));
         }
 
         [Fact]

@@ -258,7 +258,7 @@ namespace Prilafen.Tests
         public void ALocalBackupIsWrittenAndItsRestoreBringsBackTheSettings()
         {
             var data = AppStartTests.ReturningUser();
-            var first = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap backupButton\nwait 2000\n"
+            var first = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello there\n" + Open + "page stMainPager 2\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap backupButton\nwait 2000\n"
                 + "tap doneButton\nback\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalRestore\ntap restoreButton\nwait 2500\ntap doneButton\nback\nwait 8000\n");
             Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip"));
             Assert.Contains("RadioButton #restoreItemCheck [x]", Screen(first, "tap SettingsBackupLocalRestore"));
@@ -268,7 +268,10 @@ namespace Prilafen.Tests
             // its process ends.
             Assert.EndsWith("[process ended]\n", first);
 
-            Assert.Equal("SwitchCompat [x]", Row(Screen(AppStartTests.Start(data, Open + "page stMainPager 2\n"), "page stMainPager 2"), "SettingsPortrait"));
+            var restored = AppStartTests.Start(data, Open + "page stMainPager 2\n");
+            Assert.Equal("SwitchCompat [x]", Row(Screen(restored, "page stMainPager 2"), "SettingsPortrait"));
+            // The chats come back with it.
+            Assert.Contains("#conversationName \"+15550001111\"", Screen(restored, "wait 1000"));
         }
 
         [Fact]

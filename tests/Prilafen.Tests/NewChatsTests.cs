@@ -124,13 +124,16 @@ namespace Prilafen.Tests
         {
             // Bob's chat is the newest, so it opens; its row 2 is his message.
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "sms +15550003333 Hello there\nwait 1000\nsms +15550004444 Hi from Bob\nwait 1000\n"
-                + "item conversation_items 0\nwait 1000\nhold conversation_list 2\nmenu Forward\nwait 1500\nitem FragmentNewMessageListView 1\nwait 1500\ntap bottombar_send\nwait 1000\nrecords\n");
+                + "item conversation_items 0\nwait 1000\nhold conversation_list 2\nmenu Forward\nwait 1500\nmenu MenuNewSearch\ntype SearchView ali\nwait 500\nitem FragmentNewMessageListView 0\nwait 1500\ntap bottombar_send\nwait 1000\nrecords\n");
 
             Assert.Contains("[context menu]", AppStartTests.After(output, "hold"));
             var picker = AppStartTests.After(output, "menu Forward");
             Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
             Assert.Contains("TextView #MergeRowName \"Alice\"", picker);
-            Assert.Contains("EmojiEditText #conversation_message \"Hi from Bob\"", AppStartTests.After(output, "item FragmentNewMessageListView 1"));
+            // Its search finds the chat by part of its name.
+            var found = AppStartTests.After(output, "wait 500");
+            Assert.Equal(1, found.Substring(0, found.IndexOf("> item", StringComparison.Ordinal)).Split("#MergeRowName").Length - 1);
+            Assert.Contains("EmojiEditText #conversation_message \"Hi from Bob\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
             Assert.Contains("  SMS to +15550003333: Hi from Bob", AppStartTests.After(output, "records"));
         }
 

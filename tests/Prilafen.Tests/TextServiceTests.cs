@@ -70,10 +70,16 @@ namespace Prilafen.Tests
                 new MmsPart(".png", "image/png", picture, 0, 0),
                 new MmsPart(".png", "image/png", picture, 0, 0));
 
-            var intent = new Intent("android.provider.Telephony.WAP_PUSH_DELIVER");
-            intent.SetType("application/vnd.wap.mms-message");
-            intent.PutExtra("data", push);
-            Context.SendBroadcast(intent);
+            // One from a blocked number comes first and comes to nothing.
+            service.AddToPrivacyList("+15550147");
+            var blocked = MmsCarrier.Offer("+15550147", new[] { "+15550100" }, new MmsPart(".txt", "text/plain", Encoding.UTF8.GetBytes("Buy now"), 106, 0));
+            foreach (var data in new[] { blocked, push })
+            {
+                var intent = new Intent("android.provider.Telephony.WAP_PUSH_DELIVER");
+                intent.SetType("application/vnd.wap.mms-message");
+                intent.PutExtra("data", data);
+                Context.SendBroadcast(intent);
+            }
 
             var group = await WaitFor(() =>
             {
@@ -84,6 +90,7 @@ namespace Prilafen.Tests
             Assert.Equal("Look at this", text.Message);
             Assert.All(group.OfType<ImageBubble>(), image => Assert.Equal(picture, File.ReadAllBytes(image.ImagePath)));
             Assert.All(group, x => Assert.Equal(Bubble.BubbleDirection.Incoming, x.Direction));
+            Assert.Null(BubbleGroupManager.FindWithAddress(service, "+15550147"));
         }
 
         // The text service, registered and running; with settings, they are saved and the service

@@ -270,7 +270,7 @@ namespace Prilafen.Tests
         public void AChatIsExportedToAZip()
         {
             var data = ReturningUser();
-            var output = Start(data, "wait 1000\n" + Chat + "menu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuExportConvo\nwait 1000\n"
+            var output = Start(data, Mms + "mms +15550001111 " + PictureFile() + "\nwait 2000\n" + Chat + "menu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuExportConvo\nwait 1000\n"
                 + "tap Select export length\ntap Export\nwait 2000\ntap Share\nwait 1500\n");
 
             Assert.Contains("[ExportConvoBootstrapper]", After(output, "menu SoloOptionsMenuExportConvo"));
@@ -278,7 +278,12 @@ namespace Prilafen.Tests
             Assert.Contains("TextView \"Export saved to " + zip + "\"", After(output, "tap Export"));
             Assert.Contains("+15550001111", Path.GetFileName(zip));
             using (var archive = System.IO.Compression.ZipFile.OpenRead(zip))
-                Assert.Equal(new[] { "index.html", "messages.json" }, archive.Entries.Select(x => x.FullName));
+            {
+                // The chat's picture goes along.
+                var names = archive.Entries.Select(x => x.FullName).ToList();
+                Assert.Equal(new[] { "index.html", "messages.json" }, names.Where(x => !x.StartsWith("media/")));
+                Assert.Contains(names, x => x.StartsWith("media/") && x.EndsWith(".png"));
+            }
             // Its share goes to the phone's share targets, this app among them.
             Assert.Contains("[NewMessage]", After(output, "tap Share"));
         }

@@ -176,8 +176,9 @@ static class Program
                     break;
                 }
                 position = Row(list, position);
-                // A row that takes its own taps keeps them from the list, as on a phone.
-                if (!list.GetChildAt(position).PerformClick())
+                // A row that takes its own taps keeps them from the list, and a row its adapter
+                // disables (a header) takes none from it, as on a phone.
+                if (!list.GetChildAt(position).PerformClick() && !(list is AbsListView rowList && rowList.Adapter is BaseAdapter rows && !rows.IsEnabled(position)))
                     list.PerformItemClick(list.GetChildAt(position), position, position);
                 break;
             case "page":

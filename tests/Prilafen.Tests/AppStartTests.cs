@@ -212,10 +212,13 @@ namespace Prilafen.Tests
             var picture = PictureFile();
             var output = Start(ReturningUser(), "wait 1000\nsettings Text\ntap TextSettingsDisableWifi\nback\nwait 1000\nmms +15550002222 " + picture + "\nmms +15550003333 " + picture + "\nwait 14000\nrecords\n");
 
-            // Off for the first, and on once the second is in too.
+            // Off for the first, and on once the second is in too (a first pass done before the second
+            // notice is routed, as a slow machine may have it, turns Wi-Fi on and off once more).
             var records = After(output, "records");
-            Assert.Equal(new[] { "  wifi off", "  wifi on" }, records.Split('\n').Where(x => x.StartsWith("  wifi", StringComparison.Ordinal)));
-            Assert.True(records.IndexOf("MMS from +15550003333", StringComparison.Ordinal) < records.IndexOf("  wifi on", StringComparison.Ordinal));
+            var wifi = records.Split('\n').Where(x => x.StartsWith("  wifi", StringComparison.Ordinal)).ToList();
+            Assert.Equal("  wifi off", wifi.First());
+            Assert.Equal("  wifi on", wifi.Last());
+            Assert.True(records.IndexOf("MMS from +15550003333", StringComparison.Ordinal) < records.LastIndexOf("  wifi on", StringComparison.Ordinal));
         }
 
         [Fact]

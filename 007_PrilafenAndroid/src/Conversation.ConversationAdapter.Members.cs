@@ -40,6 +40,11 @@ namespace Prilafen.Android
 			/// </summary>
 			private string _firstUnreadId;
 
+			/// <summary>
+			/// The messages that were unread when the conversation was shown.
+			/// </summary>
+			private HashSet<string> _unreadIds = new HashSet<string>();
+
 			private readonly TypingPane _typingPane = new TypingPane();
 
 			private BubbleGroupFactory.Cursor _olderMessages;
@@ -193,8 +198,7 @@ namespace Prilafen.Android
 				EndOfAddingMoreBubbles = false;
 				TimeSwapped = Time.GetNowUnixTimestampMilliseconds();
 				_typingPane.SendBubbleActions = null;
-				_unreadMessages = 0;
-				_firstUnreadId = null;
+				_unreadIds = new HashSet<string>();
 
 				if (group != null)
 				{
@@ -202,8 +206,7 @@ namespace Prilafen.Android
 					if (markAsRead && BubbleGroupSettingsManager.GetUnread(unified))
 					{
 						var unread = BubbleGroupSettingsManager.GetUnreadBubbles(group, BubbleGroupSettingsManager.GetUnreadCount(unified));
-						_unreadMessages = unread.Count;
-						_firstUnreadId = unread.Select(x => x.ID).LastOrDefault();
+						_unreadIds = new HashSet<string>(unread.Select(x => x.ID));
 						BubbleGroupSettingsManager.SetUnread(unified, false);
 					}
 				}
@@ -331,6 +334,11 @@ namespace Prilafen.Android
 			/// </summary>
 			private void Rebuild()
 			{
+				// A deleted unread message leaves the mark above the ones still there.
+				var unreadLeft = _messages.Where(x => _unreadIds.Contains(x.ID)).ToList();
+				_unreadMessages = unreadLeft.Count;
+				_firstUnreadId = unreadLeft.Select(x => x.ID).FirstOrDefault();
+
 				ContractInfo();
 
 				_bubbles.Clear();

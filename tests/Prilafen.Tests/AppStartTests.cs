@@ -175,6 +175,21 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void ALongTextResentWhileItsFailedSendStillWaitsStaysSendingUntilItsOwnReport()
+        {
+            // Its second part's report marks it failed before the first send has seen the first part's.
+            var text = new string('f', 170);
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\ntype conversation_message " + text + "\ntap bottombar_send\nwait 1050\nsent fail\nitem conversation_list 3\nwait 1500\nsent\nwait 1500\nrecords\n");
+
+            // The first send ends failed while the resend waits for its report.
+            var waiting = After(output, "wait 1500");
+            Assert.Contains("TextView #messageStatus \"Conversation message status sending\"", waiting.Substring(0, waiting.IndexOf("> sent", StringComparison.Ordinal)));
+            var records = After(output, "records");
+            Assert.Equal(2, records.Split("SMS to +15550001111: " + text).Length - 1);
+            Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", records);
+        }
+
+        [Fact]
         public void APictureMessageArrivesAsAnImageAndAPictureGoesOutAsMms()
         {
             var picture = PictureFile();

@@ -22,6 +22,9 @@ namespace Prilafen.Framework.Bubbles
         internal static readonly object _groupLock = new object();
         private static readonly object _presenceLock = new object();
         private static readonly System.Collections.Generic.Dictionary<Service, bool> _lastPresence = new System.Collections.Generic.Dictionary<Service, bool>();
+        // The latest send of each message the services have; an earlier send that ends after the
+        // message was sent again leaves its status to the later one.
+        private static readonly System.Collections.Concurrent.ConcurrentDictionary<string, object> _latestSends = new System.Collections.Concurrent.ConcurrentDictionary<string, object>();
 
         #region Sending
 
@@ -188,6 +191,9 @@ namespace Prilafen.Framework.Bubbles
         /// </summary>
         internal static Task<bool> SendNow(BubbleGroup group, VisualBubble bubble)
         {
+            var send = new object();
+            _latestSends[bubble.ID] = send;
+            Func<bool> latest = () => { object last; return _latestSends.TryGetValue(bubble.ID, out last) && last == send; };
             SetStatus(group, bubble, Bubble.BubbleStatus.InProgress);
             BubbleQueueManager.AddNotQueued(group, bubble);
 
@@ -196,20 +202,24 @@ namespace Prilafen.Framework.Bubbles
                 try
                 {
                     bubble.Service.SendBubble(bubble);
-                    if (bubble.Status == Bubble.BubbleStatus.InProgress)
+                    if (latest() && bubble.Status == Bubble.BubbleStatus.InProgress)
                         SetStatus(group, bubble, Bubble.BubbleStatus.Sent);
                     return bubble.Status != Bubble.BubbleStatus.Failed;
                 }
                 catch (Exception e)
                 {
                     Utils.DebugPrint("Failed to send " + bubble.ID + " through " + bubble.Service.Information.ServiceName + ": " + e);
-                    SetStatus(group, bubble, Bubble.BubbleStatus.Failed);
-                    BubbleGroupEvents.RaiseBubbleFailed(bubble, group);
+                    if (latest())
+                    {
+                        SetStatus(group, bubble, Bubble.BubbleStatus.Failed);
+                        BubbleGroupEvents.RaiseBubbleFailed(bubble, group);
+                    }
                     return false;
                 }
                 finally
                 {
-                    BubbleQueueManager.PurgeNotQueuedBubble(bubble.ID);
+                    if (((ICollection<KeyValuePair<string, object>>)_latestSends).Remove(new KeyValuePair<string, object>(bubble.ID, send)))
+                        BubbleQueueManager.PurgeNotQueuedBubble(bubble.ID);
                 }
             });
         }

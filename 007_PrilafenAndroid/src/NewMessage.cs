@@ -298,7 +298,7 @@ namespace Prilafen.Android
                 // conversation once rather than with the conversations it joins. They are
                 // sorted by newest last message first, which is why the comparison is negated.
                 var bubbleGroups = BubbleGroupManager.DisplayImmutable.Where(b => !b.InputDisabled && !b.IsUnified).ToList();
-                bubbleGroups.TimSort((x, y) => -x.LastBubbleSafe().Time.CompareTo(y.LastBubbleSafe().Time));
+                bubbleGroups.TimSort((x, y) => -(x.LastBubbleSafe()?.Time ?? 0).CompareTo(y.LastBubbleSafe()?.Time ?? 0));
                 foreach (var contact in bubbleGroups)
                 {
                     var primary = BubbleGroupManager.GetPrimary(contact);

@@ -150,6 +150,19 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void APickerListsAChatASplitLeftWithNoMessages()
+        {
+            // The merged chat's message from +15550002222, its row 3, is deleted before the split.
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1100\nsms +15550002222 Hi\nwait 1000\n"
+                + "hold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\ntap MergeActionBarBottom\nwait 1000\nitem conversation_items 0\nwait 1000\n"
+                + "hold conversation_list 3\nmenu Conversation delete\ndialog ok\nback\nhold conversation_items 0\ntap conversationDisband\nwait 1000\nshare text/plain Hello\n");
+
+            var picker = AppStartTests.After(output, "share text/plain");
+            Assert.Contains("TextView #MergeRowName \"+15550001111\"", picker);
+            Assert.Contains("TextView #MergeRowName \"+15550002222\"", picker);
+        }
+
+        [Fact]
         public void APickerWithNoServiceRunningSaysSoAndHidesItsSearch()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "sms +15550004444 Hi from Bob\nwait 1000\npause Text\nwait 500\n"

@@ -1162,6 +1162,7 @@ namespace Prilafen.Android
                         };
 
                         if (last != null) setBubbleDate();
+                        else viewHolder.Date.Text = string.Empty;
 
                         // The legible id replaces nothing for merged chats, and it is hidden while
                         // the chat shows as unread incoming, the same condition as the bold name.

@@ -150,13 +150,17 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void APickerListsAChatASplitLeftWithNoMessages()
+        public void AChatASplitLeftWithNoMessagesShowsNoTimeInTheChatListAndIsListedByThePicker()
         {
             // The merged chat's message from +15550002222, its row 3, is deleted before the split.
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1100\nsms +15550002222 Hi\nwait 1000\n"
                 + "hold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\ntap MergeActionBarBottom\nwait 1000\nitem conversation_items 0\nwait 1000\n"
-                + "hold conversation_list 3\nmenu Conversation delete\ndialog ok\nback\nhold conversation_items 0\ntap conversationDisband\nwait 1000\nshare text/plain Hello\n");
+                + "hold conversation_list 3\nmenu Conversation delete\ndialog ok\nback\nhold conversation_items 0\ntap conversationDisband\nwait 1000\n"
+                + "menu menu_search\ntype SearchView 2222\nback\nshare text/plain Hello\n");
 
+            // The search shows it in the row that showed the other chat.
+            var found = AppStartTests.After(output, "type SearchView 2222");
+            Assert.Contains("TextView #conversationDate\n", found.Substring(0, found.IndexOf("> back", StringComparison.Ordinal)));
             var picker = AppStartTests.After(output, "share text/plain");
             Assert.Contains("TextView #MergeRowName \"+15550001111\"", picker);
             Assert.Contains("TextView #MergeRowName \"+15550002222\"", picker);

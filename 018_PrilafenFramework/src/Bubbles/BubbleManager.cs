@@ -218,7 +218,7 @@ namespace Prilafen.Framework.Bubbles
                 }
                 finally
                 {
-                    if (((ICollection<KeyValuePair<string, object>>)_latestSends).Remove(new KeyValuePair<string, object>(bubble.ID, send)))
+                    if (_latestSends.TryRemove(new KeyValuePair<string, object>(bubble.ID, send)))
                         BubbleQueueManager.PurgeNotQueuedBubble(bubble.ID);
                 }
             });

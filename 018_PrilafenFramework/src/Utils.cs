@@ -87,7 +87,7 @@ namespace Prilafen.Framework
             if (text == null)
                 return false;
 
-            return RemoveDiacritics(text).ToLowerInvariant().Contains(RemoveDiacritics(query).ToLowerInvariant());
+            return RemoveDiacritics(text).ToUpperInvariant().Contains(RemoveDiacritics(query).ToUpperInvariant());
         }
 
         public static string RemoveDiacritics(string text)

@@ -98,9 +98,9 @@ namespace Prilafen.Tests
         public void ThePickersSearchListsTheMatchingContacts()
         {
             // A name's accents count in the search, as typed.
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Chloé +442079460958\n" + Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nmenu MenuNewSearch\ntype SearchView Chloé\n"
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Chloé +442079460958\ncontact Νίκος +15550005555\n" + Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nmenu MenuNewSearch\ntype SearchView Chloé\n"
                 + "item FragmentNewMessageListView 0\ntap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactRemove\ntype SearchView Nobody5\n"
-                + "type SearchView 02079460958\n");
+                + "type SearchView 02079460958\ntype SearchView ΝΙΚΟΣ\n");
 
             var found = AppStartTests.After(output, "type SearchView Chloé");
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Chloé\"", found);
@@ -117,6 +117,8 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #FragmentNewMessageNoItems \"New message service fragment no contacts\"", AppStartTests.After(output, "type SearchView Nobody5"));
             // A whole number finds its contact written in the other form (national for international).
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Chloé\"", AppStartTests.After(output, "type SearchView 0207"));
+            // Case is ignored, also where a small letter has two forms (a word's last sigma).
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Νίκος\"", AppStartTests.After(output, "type SearchView ΝΙΚΟΣ"));
         }
 
         [Fact]

@@ -77,7 +77,8 @@ namespace Prilafen.Framework
         #region Text
 
         /// <summary>
-        /// True when text contains query, ignoring case and accents ("Zoë" matches "zoe"). An
+        /// True when text contains query, ignoring case and accents ("Zoë" matches "zoe") as the
+        /// phone's language pairs its letters (Turkish "ı" with "I", Greek "ς" with "Σ"). An
         /// empty query matches everything; a null text matches nothing.
         /// </summary>
         public static bool Search(string text, string query)
@@ -87,7 +88,7 @@ namespace Prilafen.Framework
             if (text == null)
                 return false;
 
-            return RemoveDiacritics(text).ToUpperInvariant().Contains(RemoveDiacritics(query).ToUpperInvariant());
+            return CultureInfo.CurrentCulture.CompareInfo.IndexOf(text, query, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace) >= 0;
         }
 
         public static string RemoveDiacritics(string text)

@@ -52,7 +52,7 @@ namespace Android.App
 					if (System.IO.File.Exists (ChannelsFile))
 						foreach (var line in System.IO.File.ReadAllLines (ChannelsFile)) {
 							var f = line.Split ('\t');
-							channels [f [0]] = new NotificationChannel (f [0], f [1], (NotificationImportance) int.Parse (f [2])) { LightColor = int.Parse (f [3]) };
+							channels [f [0]] = new NotificationChannel (f [0], f [1], (NotificationImportance) int.Parse (f [2], System.Globalization.CultureInfo.InvariantCulture)) { LightColor = int.Parse (f [3], System.Globalization.CultureInfo.InvariantCulture) };
 						}
 				}
 				return channels;
@@ -62,7 +62,7 @@ namespace Android.App
 		{
 			var lines = new List<string> ();
 			foreach (var c in Channels.Values)
-				lines.Add (c.Id + "\t" + c.Name + "\t" + (int) c.Importance + "\t" + c.LightColor);
+				lines.Add (c.Id + "\t" + c.Name + "\t" + ((int) c.Importance).ToString (System.Globalization.CultureInfo.InvariantCulture) + "\t" + c.LightColor.ToString (System.Globalization.CultureInfo.InvariantCulture));
 			System.IO.File.WriteAllLines (ChannelsFile, lines);
 		}
 		public NotificationChannel GetNotificationChannel (string channelId) { lock (typeof (NotificationManager)) { NotificationChannel c; return Channels.TryGetValue (channelId, out c) ? c : null; } }

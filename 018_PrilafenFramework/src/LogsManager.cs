@@ -11,8 +11,8 @@ namespace Prilafen.Framework
     /// </summary>
     public static class LogsManager
     {
-        // Lines are kept in memory and written out in batches of this size, or on WriteOutAsync.
-        private const int BatchSize = 100;
+        // Each line is written out as it comes, so a process the phone ends keeps its log.
+        private const int BatchSize = 1;
 
         private static readonly object _lock = new object();
         private static readonly object _fileLock = new object();

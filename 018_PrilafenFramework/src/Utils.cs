@@ -88,7 +88,11 @@ namespace Prilafen.Framework
             if (text == null)
                 return false;
 
-            return CultureInfo.CurrentCulture.CompareInfo.IndexOf(text, query, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace) >= 0;
+            // A caller may hand the query without its marks (RemoveDiacritics), which in some
+            // scripts are vowels: the text is then tried without them too.
+            var compare = CultureInfo.CurrentCulture.CompareInfo;
+            const CompareOptions options = CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace;
+            return compare.IndexOf(text, query, options) >= 0 || compare.IndexOf(RemoveDiacritics(text), query, options) >= 0;
         }
 
         public static string RemoveDiacritics(string text)

@@ -98,9 +98,9 @@ namespace Prilafen.Tests
         public void ThePickersSearchListsTheMatchingContacts()
         {
             // A name's accents count in the search, as typed.
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Chloé +442079460958\ncontact Νίκος +15550005555\n" + Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nmenu MenuNewSearch\ntype SearchView Chloé\n"
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Chloé +442079460958\ncontact Νίκος +15550005555\ncontact सुरेश +15550006666\n" + Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nmenu MenuNewSearch\ntype SearchView Chloé\n"
                 + "item FragmentNewMessageListView 0\ntap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactRemove\ntype SearchView Nobody5\n"
-                + "type SearchView 02079460958\ntype SearchView ΝΙΚΟΣ\n");
+                + "type SearchView 02079460958\ntype SearchView ΝΙΚΟΣ\ntype SearchView सुरेश\n");
 
             var found = AppStartTests.After(output, "type SearchView Chloé");
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Chloé\"", found);
@@ -119,6 +119,8 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Chloé\"", AppStartTests.After(output, "type SearchView 0207"));
             // Case is ignored, also where a small letter has two forms (a word's last sigma).
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Νίκος\"", AppStartTests.After(output, "type SearchView ΝΙΚΟΣ"));
+            // The picker hands the query on without its marks; in Hindi they are vowels.
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"सुरेश\"", AppStartTests.After(output, "type SearchView सुरेश"));
         }
 
         [Fact]

@@ -22,7 +22,7 @@ namespace Prilafen.Framework
             Console.WriteLine(message);
 
             var settings = Statics.Settings;
-            if (settings != null && settings.Logging && Platform.Ready)
+            if (settings != null && settings.Logging && PlatformManager.Implementation != null)
                 LogsManager.Add(DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss", CultureInfo.InvariantCulture) + " " + message);
         }
 

@@ -76,6 +76,18 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public async Task AReceivedTextsLinkIsMarkedForItsPreviewWithoutThePunctuationAroundIt()
+        {
+            var service = await Running<MessagingService>("Test Messaging");
+            var bubble = new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550130", null, false, service, "Read this (https://example.com/news/story).");
+            service.EventBubble(bubble);
+
+            var markup = Assert.IsType<BubbleMarkupUrl>(Assert.Single(bubble.BubbleMarkups));
+            Assert.Equal("https://example.com/news/story", markup.Url);
+            Assert.Equal(11, markup.Offset);
+        }
+
+        [Fact]
         public async Task AUnifiedGroupTakesTheUnreadOfItsGroupsUntilDisbandedKeepsALockedSendingGroupAndShowsItsPrimaryAfterARestart()
         {
             var service = await Running<MessagingService>("Test Messaging");

@@ -480,7 +480,10 @@ namespace Prilafen.Framework.Bubbles
             var text = bubble as TextBubble;
             if (text != null && text.Message != null && (text.BubbleMarkups == null || !text.BubbleMarkups.OfType<BubbleMarkupUrl>().Any()))
             {
-                var link = text.Message.Split((char[])null, StringSplitOptions.RemoveEmptyEntries).FirstOrDefault(Utils.IsUrl);
+                // Brackets, quotes and a sentence's punctuation around a link are not part of it.
+                var link = text.Message.Split((char[])null, StringSplitOptions.RemoveEmptyEntries)
+                    .Select(x => x.TrimStart('(', '[', '<', '"', '\'').TrimEnd('.', ',', ';', ':', '!', '?', ')', ']', '>', '"', '\''))
+                    .FirstOrDefault(Utils.IsUrl);
                 if (link != null)
                     (text.BubbleMarkups = text.BubbleMarkups ?? new List<BubbleMarkup>()).Add(new BubbleMarkupUrl { Offset = text.Message.IndexOf(link, StringComparison.Ordinal), Length = link.Length, Url = link });
             }

@@ -11,9 +11,6 @@ namespace Prilafen.Framework
     /// </summary>
     public static class LogsManager
     {
-        // Each line is written out as it comes, so a process the phone ends keeps its log.
-        private const int BatchSize = 1;
-
         private static readonly object _lock = new object();
         private static readonly object _fileLock = new object();
         private static List<string> _lines = new List<string>();
@@ -32,17 +29,14 @@ namespace Prilafen.Framework
             return Task.Factory.StartNew(WriteOut);
         }
 
+        /// <summary>
+        /// Each line is written out as it comes, so a process the phone ends keeps its log.
+        /// </summary>
         internal static void Add(string line)
         {
-            bool full;
             lock (_lock)
-            {
                 _lines.Add(line);
-                full = _lines.Count >= BatchSize;
-            }
-
-            if (full)
-                WriteOutAsync();
+            WriteOutAsync();
         }
 
         internal static void WriteOut()

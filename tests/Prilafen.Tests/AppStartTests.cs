@@ -60,12 +60,15 @@ namespace Prilafen.Tests
         public void SmsFromOneNumberMakesOneConversationInTheChatList()
         {
             var data = ReturningUser();
-            var output = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550001111 Second one\nwait 1000\n");
+            // A number given with its last seven digits alone is the same number.
+            var output = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550001111 Second one\nwait 1000\n"
+                + "sms +12125550100 Hi\nsms 5550100 Again\nwait 1000\n");
             var last = output.Substring(output.LastIndexOf("[Prilafen]", StringComparison.Ordinal));
 
             Assert.Contains("TextView #conversationName \"+15550001111\"", last);
             Assert.Contains("TextView #conversationMessage \"Second one\"", last);
-            Assert.Equal(last.IndexOf("#conversationName", StringComparison.Ordinal), last.LastIndexOf("#conversationName", StringComparison.Ordinal));
+            Assert.Contains("TextView #conversationMessage \"Again\"", last);
+            Assert.Equal(2, Rows(last));
 
             // The next start finds it in the database once the SMS service is up, and the chat
             // takes that number's next SMS, a long one in several parts.
@@ -123,13 +126,20 @@ namespace Prilafen.Tests
         [Fact]
         public void AReplyShowsSentThenDeliveredWhenTheServiceAsksForDeliveryReports()
         {
-            var output = Start(ReturningUser(), "wait 1000\nsettings Text\nwait 500\ntap TextSettingsSMSDelivery\nback\nwait 2000\n"
-                + Reply + "sent\nwait 2000\ndelivered\nwait 2000\n");
+            // Without them, the network's report changes nothing; the switch is shown on when
+            // the settings open again.
+            var output = Start(ReturningUser(), Reply + "sent\nwait 1000\ndelivered\nwait 1500\nback\nsettings Text\nwait 500\ntap TextSettingsSMSDelivery\nback\nwait 1000\n"
+                + "settings Text\nwait 500\nback\nwait 2000\nitem conversation_items 0\nwait 1000\ntype conversation_message Second\ntap bottombar_send\nwait 1000\n"
+                + "sent\nwait 2000\ndelivered\nwait 2000\n");
 
-            Assert.Contains("[TextSettingsActivity]", output);
             Assert.Contains("TextView #messageStatus \"Conversation message status sending\"", After(output, "tap bottombar_send"));
-            Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", After(output, "sent"));
-            Assert.Contains("TextView #messageStatus \"Conversation message status delivered\"", After(output, "delivered"));
+            var unasked = After(output, "delivered");
+            unasked = unasked.Substring(0, unasked.IndexOf("> back", StringComparison.Ordinal));
+            Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", unasked);
+            Assert.DoesNotContain("status delivered", unasked);
+            var reopened = output.Substring(output.LastIndexOf("> settings Text", StringComparison.Ordinal));
+            Assert.Matches("#TextSettingsSMSDelivery\n(?:[^\n]*\n){3} *SwitchCompat \\[x\\]", reopened.Substring(0, reopened.IndexOf("> back", StringComparison.Ordinal)));
+            Assert.Contains("TextView #messageStatus \"Conversation message status delivered\"", output.Substring(output.LastIndexOf("> delivered", StringComparison.Ordinal)));
         }
 
         [Fact]
@@ -257,6 +267,7 @@ namespace Prilafen.Tests
             Assert.True(replied.IndexOf("#unreadMessages", StringComparison.Ordinal) < replied.IndexOf("\"Hello\"", StringComparison.Ordinal));
             var list = After(output, "back");
             Assert.Contains("TextView #conversationName \"+15550001111\"", list.Substring(0, list.IndexOf("#conversationName \"+15550002222", StringComparison.Ordinal)));
+            Assert.Contains("TextView #conversationMessage \"Side me: Reply\"", list);
             Assert.Contains("TextView #messageText \"Reply\"", After(output, "item conversation_items 0"));
         }
 
@@ -307,10 +318,12 @@ namespace Prilafen.Tests
         public void TwoHeldConversationsAreMergedIntoOneRowThatALaterStartKeepsAndDisbandSplits()
         {
             var data = ReturningUser();
-            // Merged under a search, the merged chat matches it.
-            var merged = After(Start(data, "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nmenu menu_search\ntype SearchView 555000\nhold conversation_items 0\nitem conversation_items 1\n"
-                + "tap conversationMerge\ntap MergeActionBarBottom\nwait 1000\n"), "tap MergeActionBarBottom");
+            // Merged under a search, the merged chat matches it; it takes the name of the number
+            // picked as its primary.
+            var merged = After(Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550002222 Hi\nwait 1000\nmenu menu_search\ntype SearchView 555000\nhold conversation_items 0\nitem conversation_items 1\n"
+                + "tap conversationMerge\nitem MergeList 1\ntap MergeActionBarBottom\nwait 1000\n"), "tap MergeActionBarBottom");
             Assert.Equal(1, Rows(merged.Substring(merged.IndexOf("> wait", StringComparison.Ordinal))));
+            Assert.Contains("TextView #conversationName \"+15550001111\"", merged);
             Assert.DoesNotContain("#conversationCancel", merged);
 
             // The merged chats' own rows stay in the list, hidden; the merged row shows the
@@ -473,7 +486,9 @@ namespace Prilafen.Tests
         public void AMessageIntoAChatNotOnScreenIsNotifiedUnlessMutedAndItsNotificationOpensTheChat()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1000\nhold conversation_items 0\ntap conversationMute\ntap conversationCancel\n"
-                + "sms +15550001111 Muted one\nsms +15550002222 Hey\nwait 1000\nrecords\nmenu settings\nwait 500\nnotification\nwait 1000\nback\n");
+                + "sms +15550001111 Muted one\nsms +15550002222 Hey\nwait 1000\nrecords\nmenu settings\nwait 500\nnotification\nwait 1000\nback\n"
+                + "sms +15550003333 Third\nwait 1500\nitem conversation_items 0\nwait 1000\nmenu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuMuteNotifications\nback\nback\nwait 500\n"
+                + "sms +15550003333 Quiet\nwait 1000\nrecords\n");
 
             var records = After(output, "records");
             Assert.Matches("notification -?[0-9]+: \\+15550001111 - Hello\n", records);
@@ -483,6 +498,10 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #messageText \"Hey\"", After(output, "notification"));
             Assert.StartsWith("> back\n[Prilafen]", After(output, "back"));
             Assert.Contains("ListView #conversation_items", After(output, "back"));
+            // Muted from the chat's options too.
+            var optionsMuted = output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal));
+            Assert.Equal(2, optionsMuted.Split(new[] { "  toast: Muted" }, StringSplitOptions.None).Length - 1);
+            Assert.DoesNotContain("- Quiet", optionsMuted);
         }
     }
 }

@@ -271,7 +271,8 @@ namespace Prilafen.Tests
         public void AChatIsExportedToAZip()
         {
             var data = ReturningUser();
-            var output = Start(data, Mms + "mms +15550001111 " + PictureFile() + "\nwait 2000\n" + Chat + "menu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuExportConvo\nwait 1000\n"
+            var output = Start(data, Mms + "mms +15550001111 " + PictureFile() + "\nwait 2000\n" + Chat + "touch bottombar_send down\nwait 2500\ntouch bottombar_send up\nwait 3000\n"
+                + "menu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuExportConvo\nwait 1000\n"
                 + "tap Select export length\ntap Export\nwait 2000\ntap Share\nwait 1500\n");
 
             Assert.Contains("[ExportConvoBootstrapper]", After(output, "menu SoloOptionsMenuExportConvo"));
@@ -280,10 +281,11 @@ namespace Prilafen.Tests
             Assert.Contains("+15550001111", Path.GetFileName(zip));
             using (var archive = System.IO.Compression.ZipFile.OpenRead(zip))
             {
-                // The chat's picture goes along.
+                // The chat's picture and voice message go along.
                 var names = archive.Entries.Select(x => x.FullName).ToList();
                 Assert.Equal(new[] { "index.html", "messages.json" }, names.Where(x => !x.StartsWith("media/")));
                 Assert.Contains(names, x => x.StartsWith("media/") && x.EndsWith(".png"));
+                Assert.Contains(names, x => x.StartsWith("media/") && x.EndsWith(".3gp"));
             }
             // Its share goes to the phone's share targets, this app among them.
             Assert.Contains("[NewMessage]", After(output, "tap Share"));

@@ -71,7 +71,7 @@ namespace Prilafen.Tests
             const string Picker = "item FabMenu 0\nitem FabMenu 2\nwait 1500\n";
             var data = AppStartTests.ReturningUser();
             var output = AppStartTests.Start(data, "wait 1000\nsms +15550003333 Hi\n" + Picker + "back\ncontact Alice +15550003333 " + AppStartTests.PictureFile() + "\n" + Picker
-                + "back\nback\nwait 2000\nopen Prilafen\nwait 1000\n" + Picker);
+                + "back\nback\nwait 2000\nopen Prilafen\nwait 1000\n" + Picker + "back\nsms +15550003333 Again\nwait 1000\nrecords\n");
 
             // The phone book read for the first picker is kept until the app leaves the screen.
             var running = AppStartTests.After(output, "contact Alice");
@@ -79,6 +79,8 @@ namespace Prilafen.Tests
             var back = AppStartTests.After(output, "open Prilafen");
             Assert.Contains("TextView #conversationName \"Alice\"", back.Substring(0, back.IndexOf("> item", StringComparison.Ordinal)));
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Alice\"", back);
+            // Her messages' notifications name her too.
+            Assert.Matches("notification -?[0-9]+: Alice - Again\n", AppStartTests.After(output, "records"));
             using (var groups = new SQLite.SQLiteConnection(Path.Combine(data, "app", "files", "database", "BubbleGroups.db")))
                 Assert.NotEmpty(groups.ExecuteScalar<string>("SELECT PhotoLocation FROM Groups") ?? "");
         }
@@ -217,7 +219,7 @@ namespace Prilafen.Tests
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550003333 Hello there\nwait 1000\n"
                 + "view sms:+15550003333 Reply text\nwait 1500\nview smsto:+15550006666 New one\nwait 1500\nback\n"
-                + "view content://mms-sms/conversations/1\nwait 1500\n");
+                + "view content://mms-sms/conversations/1\nwait 1500\nview sms:611 STOP\nwait 1500\n");
 
             var existing = AppStartTests.After(output, "view sms:");
             Assert.Contains("TextView #messageText \"Hello there\"", existing);
@@ -227,6 +229,9 @@ namespace Prilafen.Tests
             Assert.Contains("EmojiEditText #conversation_message \"New one\"", created);
             Assert.Contains("TextView #conversationName \"+15550006666\"", AppStartTests.After(output, "back"));
             Assert.Contains("TextView #messageText \"Hello there\"", AppStartTests.After(output, "view content:"));
+            // A short code is a number too.
+            Assert.Contains("TextView #actionbar_title_conversation_title \"611\"", AppStartTests.After(output, "view sms:611"));
+            Assert.Contains("EmojiEditText #conversation_message \"STOP\"", AppStartTests.After(output, "view sms:611"));
         }
     }
 }

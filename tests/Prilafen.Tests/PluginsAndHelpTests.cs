@@ -69,16 +69,22 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void WithLongTextsAsMmsALongReplyGoesAsMmsAndAsSmsWhileMmsCantGo()
+        public void ALongReplyGoesAsMmsOnlyWithLongTextsAsMmsAndAsSmsWhileMmsCantGo()
         {
             var online = string.Concat(System.Linq.Enumerable.Repeat("word ", 40)).Trim();
             var offline = string.Concat(System.Linq.Enumerable.Repeat("offline ", 30)).Trim();
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + Apn + "settings Text\ntap TextSettingsConvertToMms\nback\nwait 1000\n"
-                + "sms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\ntype conversation_message " + online + "\ntap bottombar_send\nwait 2000\n"
+            var before = string.Concat(System.Linq.Enumerable.Repeat("before ", 30)).Trim();
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + Apn + "sms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\n"
+                + "type conversation_message " + before + "\ntap bottombar_send\nwait 1000\nback\nsettings Text\ntap TextSettingsConvertToMms\nback\nwait 1000\n"
+                + "item conversation_items 0\nwait 1000\ntype conversation_message Short one\ntap bottombar_send\nwait 1000\n"
+                + "type conversation_message " + online + "\ntap bottombar_send\nwait 2000\n"
                 + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\ntype conversation_message " + offline + "\ntap bottombar_send\nwait 2000\nrecords\n");
 
             var records = AppStartTests.After(output, "records");
+            Assert.Contains("  SMS to +15550001111: " + before, records);
+            Assert.Contains("  SMS to +15550001111: Short one", records);
             Assert.Contains("  MMS to +15550001111 through http://mmsc.example/mms: text/plain", records);
+            Assert.Equal(1, records.Split(new[] { "  MMS to" }, StringSplitOptions.None).Length - 1);
             Assert.Contains("  SMS to +15550001111: " + offline, records);
         }
 

@@ -30,13 +30,20 @@ namespace Prilafen.Framework
         }
 
         /// <summary>
-        /// Each line is written out as it comes, so a process the phone ends keeps its log.
+        /// Each line is written out as it comes, so a process the phone ends keeps its log. The
+        /// first line gathered starts a write-out, which takes the lines that join it meanwhile.
         /// </summary>
         internal static void Add(string line)
         {
+            bool first;
             lock (_lock)
+            {
+                first = _lines.Count == 0;
                 _lines.Add(line);
-            WriteOutAsync();
+            }
+
+            if (first)
+                WriteOutAsync();
         }
 
         internal static void WriteOut()

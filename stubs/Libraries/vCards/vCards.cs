@@ -1,12 +1,10 @@
 // Stand-in for Thought.vCards (the C# vCard library), which no registry serves: the members the
 // app calls, handing the reading and writing of vCard text on to FolkerKinzel.VCards.
-using System.Collections.Generic;
 using System.Collections.ObjectModel;
 using System.IO;
 using System.Linq;
 using FolkerKinzel.VCards;
 using FolkerKinzel.VCards.Enums;
-using FolkerKinzel.VCards.Extensions;
 
 namespace Thought.vCards
 {

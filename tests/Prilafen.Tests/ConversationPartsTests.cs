@@ -29,6 +29,21 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void APictureMessagesTextAndContactCardShowInItsChat()
+        {
+            var text = Path.Combine(Path.GetTempPath(), "prilafen-text-" + Guid.NewGuid().ToString("N") + ".txt");
+            File.WriteAllText(text, "Grüße aus Köln");
+            var card = Path.Combine(Path.GetTempPath(), "prilafen-card-" + Guid.NewGuid().ToString("N") + ".vcf");
+            File.WriteAllText(card, "BEGIN:VCARD\nVERSION:3.0\nFN:Carol Jones\nTEL;TYPE=CELL:+15550005555\nEND:VCARD\n");
+            var output = Start(ReturningUser(), Mms + "mms +15550002222 " + text + " " + card + "\nwait 2000\nitem conversation_items 0\nwait 1000\n");
+
+            // A text part without a charset is read as UTF-8; a card shows the name it carries.
+            var chat = After(output, "item conversation_items 0");
+            Assert.Contains("TextView #messageText \"Grüße aus Köln\"", chat);
+            Assert.Contains("TextView #contactName \"Carol Jones\"", chat);
+        }
+
+        [Fact]
         public void TheCameraTilesPhotoGoesOutAsAPicture()
         {
             var output = Start(ReturningUser(), Mms + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 1\npick " + PictureFile() + "\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");

@@ -31,13 +31,15 @@ namespace Prilafen.Tests
         public void ACustomApnIsAddedEditedAndRemovedInTheSmsSettings()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\nitem TextSettingsSelectedAPN 2\n"
-                + "tap NewAPNNameClick\ntype EditText Carrier X\ndialog ok\ntap NewAPNMMSCClick\ntype EditText http://mmsc.example/mms\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\n"
+                + "tap NewAPNNameClick\ntype EditText Carrier X\ndialog ok\ntap NewAPNMMSCClick\ntype EditText http://mmsc.example/mms\ndialog ok\n"
+                + "tap NewAPNProxyClick\ntype EditText proxy.example\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\n"
                 + "tap TextSettingsEditCustomApn\nback\ntap TextSettingsEditCustomApn\ntap NewAPNNameClick\ntype EditText Carrier Y\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\n"
                 + "tap TextSettingsRemoveCustomApn\ndialog ok\n");
 
             Assert.Contains("[TextSettingsNewApnActivity]", AppStartTests.After(output, "item TextSettingsSelectedAPN 2"));
             Assert.Contains("TextView \"Carrier X\"", AppStartTests.After(output, "menu TextSettingsNewApnActivityMenuFinish"));
             Assert.Contains("TextView #NewAPNMMSCSetting \"http://mmsc.example/mms\"", AppStartTests.After(output, "tap TextSettingsEditCustomApn"));
+            Assert.Contains("TextView #NewAPNProxySetting \"proxy.example\"", AppStartTests.After(output, "tap TextSettingsEditCustomApn"));
             // Leaving the edit screen keeps the access point as it was.
             Assert.Contains("Spinner #TextSettingsSelectedAPN\n          TextView \"Carrier X\"", AppStartTests.After(output, "back"));
             var edited = AppStartTests.After(AppStartTests.After(output, "type EditText Carrier Y"), "menu TextSettingsNewApnActivityMenuFinish");
@@ -170,6 +172,28 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TwoPictureMessagesLeftForManualDownloadShowThePluralBannerAndTheInboxNamesThemAndDeletesOneThenAll()
+        {
+            var picture = AppStartTests.PictureFile();
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "contact Ann +15550003333\n" + ManualDownload
+                + "mms +15550003333 " + picture + "\nmms +15550004444 " + picture + "\nwait 1000\ntap ImageView\ntap TextMmsInboxRowDelete\ndialog ok\n"
+                + "menu TextMmsInboxActivityMenuDeleteAll\ndialog ok\n");
+
+            var waiting = AppStartTests.After(output, "mms +15550004444");
+            Assert.Contains("TextView #WarningToastMmsInboxTitle \"Warning toast mms inbox singular plural\"", waiting.Substring(0, waiting.IndexOf("> tap ImageView", StringComparison.Ordinal)));
+            var inbox = AppStartTests.After(output, "tap ImageView");
+            Assert.Contains("TextView #TextMmsInboxRowFrom \"Ann\"\n", inbox);
+            Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550004444\"", inbox);
+            var deleted = AppStartTests.After(AppStartTests.After(output, "tap TextMmsInboxRowDelete"), "dialog ok");
+            deleted = deleted.Substring(0, deleted.IndexOf("> menu", StringComparison.Ordinal));
+            Assert.DoesNotContain("\"Ann\"", deleted);
+            Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550004444\"", deleted);
+            var none = AppStartTests.After(AppStartTests.After(output, "menu TextMmsInboxActivityMenuDeleteAll"), "dialog ok");
+            Assert.Contains("LinearLayout #TextMmsInboxEmpty", none);
+            Assert.DoesNotContain("#TextMmsInboxRowFrom", none);
+        }
+
+        [Fact]
         public void TheMmsInboxBannerShowsOnTheChatListThatADarkModeRelaunchMade()
         {
             // The relaunch makes the new chat list before the old one is destroyed.
@@ -197,11 +221,13 @@ namespace Prilafen.Tests
         {
             // The phone's picker, which the app waits on, puts it in the background with its screens kept.
             var data = AppStartTests.ReturningUser();
-            var output = AppStartTests.Start(data, Start + ManualDownload + "sms +15550001111 hi\nwait 500\nitem conversation_items 0\n"
+            var output = AppStartTests.Start(data, Start + "contact Ann +15550003333\n" + ManualDownload + "sms +15550001111 hi\nwait 500\nitem conversation_items 0\n"
                 + "tap bottombar_attach\nitem attachmentsmenuGridView 3\nwait 1500\n"
-                + "mms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\nrecords\n");
+                + "mms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\nrecords\nmms +15550004444 " + AppStartTests.PictureFile() + "\nwait 1000\nrecords\n");
 
-            Assert.Contains("Warning toast download mms inbox notification singular +15550003333", AppStartTests.After(output, "records"));
+            // It names the sender as the phone book has her, and counts a second one.
+            Assert.Contains("Warning toast download mms inbox notification singular Ann\n", AppStartTests.After(output, "records"));
+            Assert.Contains("Warning toast download mms inbox notification plural\n", output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal)));
             Assert.DoesNotContain("notification 273829 cancelled", AppStartTests.After(output, "records"));
             Assert.Contains("TextView #WarningToastMmsInboxTitle", AppStartTests.Start(data, Start));
         }
@@ -344,6 +370,16 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("Last stopped services not in memory", output);
             Assert.DoesNotContain("\n! ", AppStartTests.After(output, "broadcast"));
             Assert.Contains("TextView #conversationMessage \"Still here\"", AppStartTests.After(output, "sms"));
+        }
+
+        [Fact]
+        public void ANetworkChangeLeavesAPausedSmsServicePaused()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "sms +15550001111 One\nwait 1000\npause Text\n"
+                + "broadcast android.net.conn.CONNECTIVITY_CHANGE\nwait 7000\nsms +15550001111 Two\nwait 1500\n");
+
+            Assert.Contains("TextView #conversationMessage \"One\"", AppStartTests.After(output, "sms +15550001111 Two"));
+            Assert.DoesNotContain("\"Two\"", AppStartTests.After(output, "sms +15550001111 Two"));
         }
 
         [Fact]

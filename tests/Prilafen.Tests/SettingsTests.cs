@@ -101,10 +101,14 @@ namespace Prilafen.Tests
         public void WithLowReceptionBackoffOnTheServicesStartAndAMessageComesIn()
         {
             var data = AppStartTests.ReturningUser();
-            File.WriteAllText(Path.Combine(data, "app", "files", "settings", "General.xml"), "<PrilafenGeneralSettings><LowReceptionBackoff>true</LowReceptionBackoff></PrilafenGeneralSettings>");
-            var output = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\n");
+            File.WriteAllText(Path.Combine(data, "app", "files", "settings", "General.xml"), "<PrilafenGeneralSettings><LowReceptionBackoff>true</LowReceptionBackoff><AdvancedMode>true</AdvancedMode></PrilafenGeneralSettings>");
+            var output = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nmenu settings\nwait 500\npage stMainPager 2\n");
 
             Assert.Contains("TextView #conversationMessage \"Hello there\"", AppStartTests.After(output, "sms"));
+            // Its switch in the General tab's advanced section shows it on, beside logging left off.
+            var general = Screen(output, "page stMainPager 2");
+            Assert.Equal("SwitchCompat [x]", Row(general, "SettingsLowReceptionBackoff"));
+            Assert.Equal("SwitchCompat [ ]", Row(general, "SettingsDisableLogging"));
         }
 
         [Fact]
@@ -164,7 +168,11 @@ namespace Prilafen.Tests
             Assert.Contains("[Prilafen]", Screen(first, "back"));
             Assert.Contains("[no activity]", first.Substring(first.LastIndexOf("> back", StringComparison.Ordinal)));
 
-            Assert.Equal("SwitchCompat [x]", Row(Screen(AppStartTests.Start(data, Open + "page stMainPager 2\n"), "page stMainPager 2"), "SettingsDarkMode"));
+            var second = AppStartTests.Start(data, Open + "page stMainPager 2\npage stMainPager 3\ntap SettingsBubbleColors\ntap noColors\ntap SettingsBackgroundPicker\n");
+            Assert.Equal("SwitchCompat [x]", Row(Screen(second, "page stMainPager 2"), "SettingsDarkMode"));
+            // The built-in colours, left unchanged, follow to their dark values.
+            Assert.Equal(1, Marked(Screen(second, "tap SettingsBubbleColors"), "ImageView #color\n", "ImageView #checkmark"));
+            Assert.Equal(1, Marked(Screen(second, "tap SettingsBackgroundPicker"), "ImageView #circleColor\n", "ImageView #circleCheck"));
         }
 
         [Fact]
@@ -172,15 +180,31 @@ namespace Prilafen.Tests
         {
             var data = AppStartTests.ReturningUser();
             AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsFastServiceSwitch\ntap SettingsAbsoluteTime\n"
-                + "tap SettingsBubbleColors\nitem grid1 6\ntap yesColors\ntap SettingsBackgroundPicker\nitem gridBackgrounds 8\ntap partySaveButton\n");
+                + "tap SettingsBubbleColors\nitem grid1 6\ntap sentBubbleButton\nitem grid1 3\ntap yesColors\ntap SettingsBackgroundPicker\nitem gridBackgrounds 8\ntap partySaveButton\n");
 
-            var second = AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap noColors\ntap SettingsBackgroundPicker\n");
+            var second = AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap sentBubbleButton\ntap noColors\ntap SettingsBackgroundPicker\n");
             var tab = Screen(second, "page stMainPager 3");
             Assert.Equal("SwitchCompat [x]", Row(tab, "SettingsFastServiceSwitch"));
             Assert.Equal("SwitchCompat [x]", Row(tab, "SettingsAbsoluteTime"));
             Assert.Equal("SwitchCompat [ ]", Row(tab, "SettingsHideEmojiKeyboard"));
+            Assert.Equal("SwitchCompat [ ]", Row(tab, "AutoKeyboard"));
             Assert.Equal(6, Marked(Screen(second, "tap SettingsBubbleColors"), "ImageView #color\n", "ImageView #checkmark"));
+            // The sent bubble's tab marks its own colour.
+            Assert.Equal(3, Marked(Screen(second, "tap sentBubbleButton"), "ImageView #color\n", "ImageView #checkmark"));
             Assert.Equal(8, Marked(Screen(second, "tap SettingsBackgroundPicker"), "ImageView #circleColor\n", "ImageView #circleCheck"));
+        }
+
+        [Fact]
+        public void ResetTakesEveryBubbleColourBackAndASentTextColourAloneIsKept()
+        {
+            var data = AppStartTests.ReturningUser();
+            AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap receivedFontButton\nitem grid1 6\ntap reset\n"
+                + "tap sentFontButton\nitem grid1 9\ntap yesColors\n");
+
+            var second = AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap receivedFontButton\ntap sentFontButton\n");
+            // The received text is black again, the sent text keeps its colour.
+            Assert.Equal(2, Marked(Screen(second, "tap receivedFontButton"), "ImageView #color\n", "ImageView #checkmark"));
+            Assert.Equal(9, Marked(Screen(second, "tap sentFontButton"), "ImageView #color\n", "ImageView #checkmark"));
         }
 
         [Fact]
@@ -216,8 +240,10 @@ namespace Prilafen.Tests
             var data = AppStartTests.ReturningUser();
             AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 1\nitem grid1 6\ntap yesColors\n");
 
-            var second = AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 1\n");
+            var second = AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 1\ntap noColors\nmenu ServiceUserSettingsRevert\nitem ServiceUserSettingsList 1\n");
             Assert.Equal(6, Marked(Screen(second, "item ServiceUserSettingsList 1"), "ImageView #color\n", "ImageView #checkmark"));
+            // Revert takes them back to the built-in white.
+            Assert.Equal(0, Marked(Screen(AppStartTests.After(second, "menu ServiceUserSettingsRevert"), "item ServiceUserSettingsList 1"), "ImageView #color\n", "ImageView #checkmark"));
         }
 
         [Fact]
@@ -229,8 +255,15 @@ namespace Prilafen.Tests
             AppStartTests.Start(data, "wait 1000\n" + Background + "tap partyPictureButton\npick " + AppStartTests.PictureFile() + "\ntap BackgroundCropperSet\ntap partySaveButton\n");
             Assert.True(File.Exists(picture));
 
-            AppStartTests.Start(data, "wait 1000\n" + Background + "item gridBackgrounds 3\ntap partySaveButton\n");
+            var output = AppStartTests.Start(data, "wait 1000\n" + Background + "item gridBackgrounds 3\ntap partySaveButton\n"
+                + "item ServiceUserSettingsList 2\ntap partyDefaultButton\nitem gridBackgrounds 5\ntap partySaveButton\nitem ServiceUserSettingsList 2\n");
             Assert.False(File.Exists(picture));
+            // Opened again it marks the service's colour; Default marks the general one, and a
+            // colour picked after it is the service's again.
+            var again = AppStartTests.After(output, "tap partySaveButton");
+            Assert.Equal(3, Marked(Screen(again, "item ServiceUserSettingsList 2"), "ImageView #circleColor\n", "ImageView #circleCheck"));
+            Assert.Equal(0, Marked(Screen(again, "tap partyDefaultButton"), "ImageView #circleColor\n", "ImageView #circleCheck"));
+            Assert.Equal(5, Marked(Screen(AppStartTests.After(again, "item gridBackgrounds 5"), "item ServiceUserSettingsList 2"), "ImageView #circleColor\n", "ImageView #circleCheck"));
         }
 
         [Fact]

@@ -106,13 +106,17 @@ namespace Prilafen.Tests
             // A message without a link shows no link preview.
             Assert.DoesNotContain("#linkPreviewTitle", opened);
             Assert.Contains("TextView #messageText \"Hi back\"", opened.Substring(opened.IndexOf("> tap bottombar_send", StringComparison.Ordinal)));
+            // The field is emptied once its text went out.
+            Assert.Contains("EmojiEditText #conversation_message\n", After(output, "tap bottombar_send"));
             Assert.Contains("  SMS to +15550001111: Hi back", output.Substring(output.IndexOf("> records", StringComparison.Ordinal)));
             // Only a message with a link has its page crawled for a preview.
             const string crawl = "TextCrawler.makePreview";
             Assert.DoesNotContain(crawl, After(output, "jni").Substring(0, After(output, "jni").IndexOf("> sms", StringComparison.Ordinal)));
             Assert.Contains(crawl, output.Substring(output.LastIndexOf("> jni", StringComparison.Ordinal)));
-            // The reply is kept.
-            Assert.Contains("TextView #messageText \"Hi back\"", After(Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\n"), "item conversation_items 0"));
+            // The reply is kept; the radio never reported it before the app ended, so it shows failed.
+            var kept = After(Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\n"), "item conversation_items 0");
+            Assert.Contains("TextView #messageText \"Hi back\"", kept);
+            Assert.Contains("TextView #messageStatus \"Prilafen message status failed\"", kept);
         }
 
         internal static string After(string output, string command)
@@ -140,6 +144,18 @@ namespace Prilafen.Tests
             var reopened = output.Substring(output.LastIndexOf("> settings Text", StringComparison.Ordinal));
             Assert.Matches("#TextSettingsSMSDelivery\n(?:[^\n]*\n){3} *SwitchCompat \\[x\\]", reopened.Substring(0, reopened.IndexOf("> back", StringComparison.Ordinal)));
             Assert.Contains("TextView #messageStatus \"Conversation message status delivered\"", output.Substring(output.LastIndexOf("> delivered", StringComparison.Ordinal)));
+        }
+
+        [Fact]
+        public void ADeliveryReportThatCameWhileTheSmsServiceWasPausedShowsOnceItRunsAndIsKept()
+        {
+            var data = ReturningUser();
+            var output = Start(data, "wait 1000\nsettings Text\nwait 500\ntap TextSettingsSMSDelivery\nback\n" + Reply
+                + "sent\nwait 1500\npause Text\ndelivered\nwait 1500\nstart Text\nwait 2000\n");
+
+            const string delivered = "TextView #messageStatus \"Conversation message status delivered\"";
+            Assert.Contains(delivered, After(output, "start Text"));
+            Assert.Contains(delivered, After(Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\n"), "item conversation_items 0"));
         }
 
         [Fact]
@@ -176,9 +192,13 @@ namespace Prilafen.Tests
         public void AnEmptyFieldSendsNothingAndAFailedReplyIsResentByATap()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\ntap bottombar_send\n"
-                + "type conversation_message Hi back\ntap bottombar_send\nwait 1000\nsent fail\nwait 2000\nitem conversation_list 3\nwait 1000\nrecords\n");
+                + "type conversation_message Hi back\ntap bottombar_send\nwait 1000\nhold conversation_list 3\nback\nsent fail\nwait 2000\nhold conversation_list 3\nback\nitem conversation_list 3\nwait 1000\nrecords\n");
 
             Assert.Contains("TextView #messageStatus \"Prilafen message status failed\"", After(output, "sent fail"));
+            // Its menu offers a resend only once it failed.
+            var sending = After(output, "hold conversation_list 3");
+            Assert.DoesNotContain("Conversation resend", sending.Substring(0, sending.IndexOf("> back", StringComparison.Ordinal)));
+            Assert.Contains("  Conversation resend", After(After(output, "sent fail"), "hold conversation_list 3"));
             var records = After(output, "records");
             Assert.Equal(2, records.Split("SMS to +15550001111: Hi back").Length - 1);
             Assert.DoesNotContain("SMS to +15550001111: \n", records);
@@ -294,7 +314,8 @@ namespace Prilafen.Tests
         public void AHeldConversationIsMutedAndDeletedFromTheChatList()
         {
             var data = ReturningUser();
-            var output = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nhold conversation_items 0\nback\nhold conversation_items 0\ntap conversationMute\nrecords\n"
+            var output = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nhold conversation_items 0\nback\nhold conversation_items 0\nitem conversation_items 0\n"
+                + "hold conversation_items 0\ntap conversationMute\ntap conversationMerge\nrecords\n"
                 + "tap conversationDelete\ndialog ok\nwait 1000\n");
 
             // The selection's actions show only once a chat is held.
@@ -305,8 +326,14 @@ namespace Prilafen.Tests
             var back = After(output, "back");
             Assert.StartsWith("> back\n[Prilafen]", back);
             Assert.DoesNotContain("#conversationCancel", back.Substring(0, back.IndexOf("> hold", StringComparison.Ordinal)));
+            // So does a tap on the only held chat; Disband is only for merged chats.
+            var untapped = After(output, "item conversation_items 0");
+            Assert.DoesNotContain("#conversationCancel", untapped.Substring(0, untapped.IndexOf("> hold", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#conversationDisband", output);
 
             Assert.Contains("  toast: Muted", output.Substring(output.IndexOf("> records", StringComparison.Ordinal)));
+            // One held chat alone is not merged.
+            Assert.Contains("  toast: Merge need two special", After(output, "records"));
             var deleting = output.Substring(output.IndexOf("> tap conversationDelete", StringComparison.Ordinal));
             Assert.Contains("[dialog] Conversation delete confirm title", deleting);
             Assert.DoesNotContain("#conversationName", deleting.Substring(deleting.IndexOf("> dialog ok", StringComparison.Ordinal)));
@@ -328,22 +355,32 @@ namespace Prilafen.Tests
 
             // The merged chats' own rows stay in the list, hidden; the merged row shows the
             // messages of both.
-            var output = Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\nback\nhold conversation_items 0\ntap conversationDisband\nwait 1000\n");
+            var output = Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\ntype conversation_message Two\ntap bottombar_send\nwait 1000\nrecords\n"
+                + "back\nmenu menu_search\ntype SearchView 1111\nhold conversation_items 0\ntap conversationDisband\nwait 1000\n");
             var list = After(output, "wait 1000");
             Assert.Equal(1, Rows(list.Substring(0, list.IndexOf("> item", StringComparison.Ordinal))));
             var chat = After(output, "item conversation_items 0");
             Assert.Contains("TextView #messageText \"Hello there\"", chat);
             Assert.Contains("TextView #messageText \"Hi\"", chat);
+            // A reply goes to the number of the chat it writes through, its primary, after a restart too.
+            Assert.Contains("  SMS to +15550001111: Two", After(output, "records"));
             Assert.Equal(2, Rows(output.Substring(output.LastIndexOf("> wait", StringComparison.Ordinal))));
+            // Split under a search, both chats show at once.
+            var split = After(output, "tap conversationDisband");
+            Assert.Contains("TextView #conversationName \"+15550002222\"", split.Substring(0, split.IndexOf("> wait", StringComparison.Ordinal)));
         }
 
         [Fact]
         public void AChatOpenBehindTheListIsClosedWhenItIsMerged()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nitem conversation_items 0\nback\n"
-                + "hold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\ntap MergeActionBarBottom\nwait 1000\npage prilafen_pager 1\n");
+                + "hold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\ntap MergeActionBarBottom\nwait 1000\npage prilafen_pager 1\nback\n"
+                + "view content://mms-sms/conversations/2\nwait 1500\n");
 
-            Assert.DoesNotContain("#messageText", After(output, "page prilafen_pager 1"));
+            Assert.DoesNotContain("#messageText", After(output, "page prilafen_pager 1").Substring(0, After(output, "page prilafen_pager 1").IndexOf("> back", StringComparison.Ordinal)));
+            // The phone's thread of one of its numbers opens the merged chat.
+            Assert.Contains("TextView #messageText \"Hello there\"", After(output, "view"));
+            Assert.Contains("TextView #messageText \"Hi\"", After(output, "view"));
         }
 
         [Fact]
@@ -361,7 +398,7 @@ namespace Prilafen.Tests
         public void TheChatListsSearchShowsTheMatchingChatsUntilItIsCleared()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nmenu menu_search\ntype SearchView 1111\ntype SearchView 2222\ntype SearchView\n"
-                + "menu menu_search\ntype SearchView 1111\nitem conversation_items 0\nback\n");
+                + "menu menu_search\ntype SearchView 1111\nitem conversation_items 0\nback\nmenu menu_search\ntype SearchView 1111\nhold conversation_items 0\ntap conversationDelete\ndialog ok\n");
 
             var found = After(output, "type SearchView 2222");
             found = found.Substring(0, found.IndexOf("> type SearchView\n", StringComparison.Ordinal));
@@ -371,7 +408,10 @@ namespace Prilafen.Tests
             var cleared = After(output, "type SearchView\n");
             Assert.Equal(2, Rows(cleared.Substring(0, cleared.IndexOf("> menu", StringComparison.Ordinal))));
             // Opening a match closes the search, and the list shows every chat again.
-            Assert.Equal(2, Rows(After(output, "back")));
+            var back = After(output, "back");
+            Assert.Equal(2, Rows(back.Substring(0, back.IndexOf("> menu", StringComparison.Ordinal))));
+            // A chat deleted under a search leaves the list still searched.
+            Assert.Equal(0, Rows(After(output, "dialog ok")));
         }
 
         [Fact]
@@ -416,9 +456,11 @@ namespace Prilafen.Tests
 
             // The tour's three pages, the last one done only once the terms are agreed to, then the
             // onboarding asks for a first service and its setup.
-            var first = Start(data, "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nrecords\n"
+            var first = Start(data, "tap TutorialIntroductionBottomBarNext\nback\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nrecords\n"
                 + "tap TutorialIntroductionBottomBarCheck\ntap TutorialIntroductionBottomBarNext\nwait 1000\nadd Text\ntap TextSettingsCompleteSetup\nwait 1000\n");
             Assert.Contains("[TutorialIntroduction]", first);
+            // Back on a later page steps back a page.
+            Assert.Contains("TextView #TutorialIntroductionBottomBarProgress \"1/3\"", After(first, "back").Substring(0, After(first, "back").IndexOf("> tap", StringComparison.Ordinal)));
             Assert.Contains("toast: Tutorial introduction legal read agree needed", After(first, "records"));
             Assert.Contains("[TutorialIntroduction]", After(first, "records"));
             Assert.Contains("[AddService]", After(first, "wait 1000"));

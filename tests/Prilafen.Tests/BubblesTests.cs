@@ -142,6 +142,8 @@ namespace Prilafen.Tests
             for (var i = 0; i < 120; i++)
                 service.EventBubble(new TextBubble(now - 150 + i, Bubble.BubbleDirection.Incoming, "+15550113", null, false, service, "Newer"));
             await Restart();
+            // The latest hundred are held at the start.
+            Assert.Equal(now - 31, BubbleGroupManager.FindWithAddress(service, "+15550113").Last().Time);
 
             BubbleManager.UpdateStatus(service, "+15550113", mine.ID, Bubble.BubbleStatus.Delivered);
 

@@ -176,13 +176,16 @@ namespace Prilafen.Tests
         public void ADeletedFirstMessageLeavesNoHiddenRowAndTheNextShowsTheSendersPhotoUnderTheUnreadMark()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550006666 first\nsms +15550006666 second\nwait 1000\nitem conversation_items 0\nwait 1000\n"
-                + "hold conversation_list 2\nmenu Conversation delete\ndialog ok\n");
+                + "hold conversation_list 2\nmenu Conversation delete\ndialog ok\nhold conversation_list 2\nmenu Conversation delete\ndialog ok\nrecords\n");
 
             var chat = After(output, "dialog ok");
             Assert.DoesNotContain("\"first\"", chat);
             // The unread mark stays above the unread message left, counting it alone.
             Assert.Contains("TextView #unreadMessages \"Conversation unread message 1\"", chat);
             Assert.True(chat.IndexOf("ImageView #messageImage", StringComparison.Ordinal) < chat.IndexOf("\"second\"", StringComparison.Ordinal));
+            // The last message left is not deleted.
+            Assert.Contains("  toast: Convo remove bubble fail", After(output, "records"));
+            Assert.Contains("TextView #messageText \"second\"", After(output, "records"));
         }
 
         [Fact]

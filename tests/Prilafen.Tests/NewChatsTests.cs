@@ -16,7 +16,7 @@ namespace Prilafen.Tests
         {
             // The menu's own button, then the SMS service's (after the one that adds a service).
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\n"
-                + "item FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Alice\ntap bottombar_send\nwait 1000\nrecords\nback\n");
+                + "item FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Alice\ntap bottombar_send\nwait 1000\nrecords\nback\n");
 
             var picker = AppStartTests.After(output, "item FabMenu 2");
             Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
@@ -28,6 +28,8 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#ActivityNewMessageProgressBar", opened);
             Assert.DoesNotContain("#ActivityNewMessageSelectedContactsContainer", opened);
             Assert.Contains("TextView #FragmentNewMessageSelectedContactName \"Alice (Mobile)\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
+            // A second tap on a picked contact unpicks it.
+            Assert.DoesNotContain("#FragmentNewMessageSelectedContactName", output.Split("> item FragmentNewMessageListView 0")[2]);
             Assert.Contains("EmojiEditText #conversation_message", AppStartTests.After(output, "menu MenuNewSend"));
             Assert.Contains("TextView #actionbar_title_conversation_title \"Alice\"", AppStartTests.After(output, "tap bottombar_send"));
             Assert.Contains("  SMS to +15550003333: Hi Alice", AppStartTests.After(output, "records"));
@@ -136,6 +138,8 @@ namespace Prilafen.Tests
             var picker = AppStartTests.After(output, "menu Forward");
             Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
             Assert.Contains("TextView #MergeRowName \"Alice\"", picker);
+            // The newest chat comes first.
+            Assert.True(picker.IndexOf("#MergeRowName \"Bob\"", StringComparison.Ordinal) < picker.IndexOf("#MergeRowName \"Alice\"", StringComparison.Ordinal));
             // Its search finds the chat by part of its name.
             var found = AppStartTests.After(output, "wait 500");
             Assert.Equal(1, found.Substring(0, found.IndexOf("> item", StringComparison.Ordinal)).Split("#MergeRowName").Length - 1);
@@ -161,13 +165,18 @@ namespace Prilafen.Tests
             // The merged chat's message from +15550002222, its row 3, is deleted before the split.
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1100\nsms +15550002222 Hi\nwait 1000\n"
                 + "hold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\ntap MergeActionBarBottom\nwait 1000\nitem conversation_items 0\nwait 1000\n"
-                + "hold conversation_list 3\nmenu Conversation delete\ndialog ok\nback\nhold conversation_items 0\ntap conversationDisband\nwait 1000\n"
+                + "hold conversation_list 3\nmenu Conversation delete\ndialog ok\nback\nshare text/plain Hi\nback\nhold conversation_items 0\ntap conversationDisband\nwait 1000\n"
                 + "menu menu_search\ntype SearchView 2222\nback\nshare text/plain Hello\n");
 
             // The search shows it in the row that showed the other chat.
             var found = AppStartTests.After(output, "type SearchView 2222");
             Assert.Contains("TextView #conversationDate\n", found.Substring(0, found.IndexOf("> back", StringComparison.Ordinal)));
-            var picker = AppStartTests.After(output, "share text/plain");
+            // The first chat held is the primary one until another is tapped.
+            Assert.Contains("TextView #MergeRowID \"+15550002222 (Primary)\"", AppStartTests.After(output, "tap conversationMerge"));
+            // While merged, the picker lists the merged chat once, not its own chats.
+            var merged = AppStartTests.After(output, "share text/plain Hi");
+            Assert.Equal(1, merged.Substring(0, merged.IndexOf("> back", StringComparison.Ordinal)).Split("#MergeRowName").Length - 1);
+            var picker = AppStartTests.After(output, "share text/plain Hello");
             Assert.Contains("TextView #MergeRowName \"+15550001111\"", picker);
             Assert.Contains("TextView #MergeRowName \"+15550002222\"", picker);
         }
@@ -193,7 +202,8 @@ namespace Prilafen.Tests
             var data = AppStartTests.ReturningUser();
             var output = AppStartTests.Start(data, Contacts + "settings Text\nwait 500\nback\nwait 2000\nsms +15550003333 Hello there\nwait 1000\n"
                 + "share text/plain Look at this\n" + pick + "share image/png " + picture + "\n" + pick + "tap bottombar_send\nwait 2000\n"
-                + "share text/x-vcard " + card + "\n" + pick + "records\nshare image/png " + picture + "\n" + pick);
+                + "share text/x-vcard " + card + "\n" + pick + "share image/png " + Path.Combine(data, "app", "files", "settings", "PrilafenState.txt") + "\nwait 500\n"
+                + "records\nshare image/png " + picture + "\n" + pick);
 
             var picker = AppStartTests.After(output, "share text/plain");
             Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
@@ -203,6 +213,8 @@ namespace Prilafen.Tests
             var records = AppStartTests.After(output, "records");
             Assert.Contains("  MMS to +15550003333 through the phone's MMS service: image/jpeg", records);
             Assert.Contains("  SMS to +15550003333: Look at this", records);
+            // A file of the app's own folder is not shared.
+            Assert.Contains("  toast: Cannot find file", records);
 
             // A picture is kept as the JPEG it is sent as, in a folder the phone's gallery keeps
             // out of (.nomedia); the next start deletes the copy still only in a preview and keeps
@@ -219,7 +231,7 @@ namespace Prilafen.Tests
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550003333 Hello there\nwait 1000\n"
                 + "view sms:+15550003333 Reply text\nwait 1500\nview smsto:+15550006666 New one\nwait 1500\nback\n"
-                + "view content://mms-sms/conversations/1\nwait 1500\nview sms:611 STOP\nwait 1500\n");
+                + "view content://mms-sms/conversations/1\nwait 1500\nview sms:611 STOP\nwait 1500\nview sms:\nwait 500\nrecords\n");
 
             var existing = AppStartTests.After(output, "view sms:");
             Assert.Contains("TextView #messageText \"Hello there\"", existing);
@@ -232,6 +244,8 @@ namespace Prilafen.Tests
             // A short code is a number too.
             Assert.Contains("TextView #actionbar_title_conversation_title \"611\"", AppStartTests.After(output, "view sms:611"));
             Assert.Contains("EmojiEditText #conversation_message \"STOP\"", AppStartTests.After(output, "view sms:611"));
+            // A link without a number says so.
+            Assert.Contains("  toast: Error invalid recipient", AppStartTests.After(output, "records"));
         }
     }
 }

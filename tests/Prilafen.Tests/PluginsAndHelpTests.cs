@@ -293,24 +293,32 @@ namespace Prilafen.Tests
         [Fact]
         public void ABannerShowsWhileTheAppIsNotTheDefaultSmsAppAndATapLeadsOnceToTheSmsSettings()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "broadcast android.provider.action.DEFAULT_SMS_PACKAGE_CHANGED android.provider.extra.IS_DEFAULT_SMS_APP=false\n"
-                + "open WhatsNew\nback\nwait 1000\nopen WhatsNew\nback\nwait 500\ntap Warning default SMS\nrecords\npick content://accept\nback\nwait 2000\n");
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "sms +15550001111 Hello\nwait 1000\nbroadcast android.provider.action.DEFAULT_SMS_PACKAGE_CHANGED android.provider.extra.IS_DEFAULT_SMS_APP=false\n"
+                + "open WhatsNew\nback\nwait 1000\nitem conversation_items 0\nwait 1000\ntype conversation_message Reply\ntap bottombar_send\nwait 1500\nrecords\nback\n"
+                + "menu snooze\ndialog 1\nopen WhatsNew\nback\nwait 500\ntap Warning default SMS\nrecords\npick content://accept\nback\nwait 2000\n");
 
             Assert.DoesNotContain("#prilafen_warning_toasts", output.Substring(0, output.IndexOf("> back", StringComparison.Ordinal)));
             Assert.Contains("LinearLayout #prilafen_warning_toasts", AppStartTests.After(output, "wait 1000"));
             Assert.Contains("TextView \"Warning default SMS\"", AppStartTests.After(output, "wait 1000"));
+            // Meanwhile the SMS service is stopped and a reply waits, and the banner stands above the less important snooze banner.
+            var waiting = AppStartTests.After(output, "records");
+            Assert.DoesNotContain("SMS to +15550001111: Reply", waiting.Substring(0, waiting.IndexOf("> back", StringComparison.Ordinal)));
+            var both = AppStartTests.After(output, "dialog 1");
+            Assert.True(both.IndexOf("Warning default SMS", StringComparison.Ordinal) < both.IndexOf("#snooze_time", StringComparison.Ordinal));
             Assert.Contains("[TextSettingsActivity]", AppStartTests.After(output, "tap Warning default SMS"));
             Assert.Contains("  no activity for Intent { act=android.provider.Telephony.ACTION_CHANGE_DEFAULT }", AppStartTests.After(output, "records"));
             // The phone's prompt, accepted, makes the app the default again.
             Assert.Contains("[Prilafen]", AppStartTests.After(output, "wait 2000"));
-            Assert.DoesNotContain("#prilafen_warning_toasts", AppStartTests.After(output, "wait 2000"));
+            Assert.DoesNotContain("Warning default SMS", AppStartTests.After(output, "wait 2000"));
         }
 
         [Fact]
         public void TheMergingTipShowsAtAStartWithTwoChatsUntilItIsClosed()
         {
             var data = AppStartTests.ReturningUser();
-            Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.Start(data, Start + "sms +15550001111 Hello\nsms +15550002222 Hi\nwait 1000\n"));
+            // Not at a start with no chat or one chat, only at one with two.
+            Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.Start(data, Start + "sms +15550001111 Hello\nwait 1000\n"));
+            Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.Start(data, Start + "sms +15550002222 Hi\nwait 1000\n"));
 
             var output = AppStartTests.Start(data, Start + "tap TipMessageActionLayout\nrecords\ntap TipMessageHideImageView\n");
             Assert.Contains("TextView #TipMessageTitleTextView \"Tips merging conversations title\"", output.Substring(0, output.IndexOf("> tap", StringComparison.Ordinal)));
@@ -334,13 +342,19 @@ namespace Prilafen.Tests
         [Fact]
         public void SnoozingNotificationsShowsItsBannerWithTheTimeItEnds()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu snooze\ndialog 1\nsms +15550001111 Hello\nwait 1000\nrecords\n");
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu snooze\ndialog 1\nsms +15550001111 Hello\nwait 1000\nrecords\n"
+                + "tap ImageView\nmenu snooze\ndialog 2\nmenu snooze\ndialog 0\n");
 
             Assert.Contains("  Snooze options one hour", AppStartTests.After(output, "menu snooze"));
             // An hour from now after 23:00 falls on the next day, which the time then names.
             Assert.Matches("TextView #snooze_time \"Snooze until (\\w{3} \\d{2}, )?\\d{1,2}:\\d{2} (AM|PM)\"", AppStartTests.After(output, "dialog 1"));
             // While it lasts, a message posts no notification.
             Assert.DoesNotContain("  notification", AppStartTests.After(output, "records"));
+            // The banner's cancel button lifts it, and so does the dialog's first item.
+            var cancelled = AppStartTests.After(output, "tap ImageView");
+            Assert.DoesNotContain("#snooze_time", cancelled.Substring(0, cancelled.IndexOf("> menu", StringComparison.Ordinal)));
+            Assert.Contains("#snooze_time", AppStartTests.After(output, "dialog 2"));
+            Assert.DoesNotContain("#snooze_time", AppStartTests.After(output, "dialog 0"));
         }
 
         [Fact]
@@ -369,6 +383,9 @@ namespace Prilafen.Tests
             // The stopped list was kept when airplane mode came on, so it is not rebuilt.
             Assert.DoesNotContain("Last stopped services not in memory", output);
             Assert.DoesNotContain("\n! ", AppStartTests.After(output, "broadcast"));
+            // The SMS service needs no internet, so a lost connection shows no banner.
+            var offline = AppStartTests.After(output, "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true");
+            Assert.DoesNotContain("#warning_no_internet_title", offline.Substring(0, offline.IndexOf("> broadcast android.net.conn.CONNECTIVITY_CHANGE\n", StringComparison.Ordinal)));
             Assert.Contains("TextView #conversationMessage \"Still here\"", AppStartTests.After(output, "sms"));
         }
 

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.IO.Compression;
 using System.Linq;
 using Xunit;
 
@@ -208,7 +209,7 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void APictureBackgroundStaysWhenThePickerIsSavedAgainAfterARestart()
+        public void APictureBackgroundStaysWhenThePickerIsSavedAgainAfterARestartUntilAColourIsPicked()
         {
             var data = AppStartTests.ReturningUser();
             AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBackgroundPicker\ntap partyPictureButton\npick " + AppStartTests.PictureFile()
@@ -218,6 +219,11 @@ namespace Prilafen.Tests
             var picture = Path.Combine(data, "app", "files", "settings", "backgrounds", "global.png");
             Assert.Contains("<BackgroundImagePath>" + picture + "</BackgroundImagePath>", File.ReadAllText(Path.Combine(data, "app", "files", "settings", "General.xml")));
             Assert.True(File.Exists(picture));
+
+            // A colour then takes its place: the picker marks it when it opens again.
+            var colour = AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBackgroundPicker\nitem gridBackgrounds 5\ntap partySaveButton\ntap SettingsBackgroundPicker\n");
+            Assert.Equal(5, Marked(Screen(AppStartTests.After(colour, "tap partySaveButton"), "tap SettingsBackgroundPicker"), "ImageView #circleColor\n", "ImageView #circleCheck"));
+            Assert.False(File.Exists(picture));
         }
 
         [Fact]
@@ -264,6 +270,11 @@ namespace Prilafen.Tests
             Assert.Equal(3, Marked(Screen(again, "item ServiceUserSettingsList 2"), "ImageView #circleColor\n", "ImageView #circleCheck"));
             Assert.Equal(0, Marked(Screen(again, "tap partyDefaultButton"), "ImageView #circleColor\n", "ImageView #circleCheck"));
             Assert.Equal(5, Marked(Screen(AppStartTests.After(again, "item gridBackgrounds 5"), "item ServiceUserSettingsList 2"), "ImageView #circleColor\n", "ImageView #circleCheck"));
+
+            // Saved as Default, the service follows the general background, one picked later too.
+            var followed = AppStartTests.Start(data, "wait 1000\n" + Background + "tap partyDefaultButton\ntap partySaveButton\nback\nmenu settings\nwait 500\npage stMainPager 3\n"
+                + "tap SettingsBackgroundPicker\nitem gridBackgrounds 8\ntap partySaveButton\nback\nwait 500\n" + Background);
+            Assert.Equal(8, Marked(Screen(AppStartTests.After(followed, "tap SettingsBackgroundPicker"), "item ServiceUserSettingsList 2"), "ImageView #circleColor\n", "ImageView #circleCheck"));
         }
 
         [Fact]
@@ -307,6 +318,22 @@ namespace Prilafen.Tests
             Assert.Equal("SwitchCompat [x]", Row(Screen(restored, "page stMainPager 2"), "SettingsPortrait"));
             // The chats come back with it.
             Assert.Contains("#conversationName \"+15550001111\"", Screen(restored, "wait 1000"));
+        }
+
+        [Fact]
+        public void ALocalBackupHoldsTheMediaFoldersOnlyWithItsMediaSwitchOn()
+        {
+            var data = AppStartTests.ReturningUser();
+            AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap mediaSwitch\ntap backupButton\nwait 2000\ntap doneButton\n"
+                + "tap SettingsBackupLocalBackup\ntap backupButton\nwait 2000\n");
+
+            // The first was made with the switch on, the second with it off.
+            var withMedia = Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip").OrderBy(x => x).Select(x =>
+            {
+                using (var zip = ZipFile.OpenRead(x))
+                    return zip.Entries.Any(e => e.FullName.StartsWith("Media/Prilafen Images/", StringComparison.Ordinal));
+            });
+            Assert.Equal(new[] { true, false }, withMedia);
         }
 
         [Fact]

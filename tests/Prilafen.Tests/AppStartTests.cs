@@ -142,7 +142,10 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", unasked);
             Assert.DoesNotContain("status delivered", unasked);
             var reopened = output.Substring(output.LastIndexOf("> settings Text", StringComparison.Ordinal));
-            Assert.Matches("#TextSettingsSMSDelivery\n(?:[^\n]*\n){3} *SwitchCompat \\[x\\]", reopened.Substring(0, reopened.IndexOf("> back", StringComparison.Ordinal)));
+            reopened = reopened.Substring(0, reopened.IndexOf("> back", StringComparison.Ordinal));
+            Assert.Matches("#TextSettingsSMSDelivery\n(?:[^\n]*\n){3} *SwitchCompat \\[x\\]", reopened);
+            // The access point saved is named instead of the list.
+            Assert.Contains("TextView #TextSettingsSavedAPN \"Text settings saved apn Text settings system default android\"", reopened);
             Assert.Contains("TextView #messageStatus \"Conversation message status delivered\"", output.Substring(output.LastIndexOf("> delivered", StringComparison.Ordinal)));
         }
 
@@ -316,7 +319,7 @@ namespace Prilafen.Tests
             var data = ReturningUser();
             var output = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nhold conversation_items 0\nback\nhold conversation_items 0\nitem conversation_items 0\n"
                 + "hold conversation_items 0\ntap conversationMute\ntap conversationMerge\nrecords\n"
-                + "tap conversationDelete\ndialog ok\nwait 1000\n");
+                + "tap conversationDelete\ndialog ok\nwait 1000\nrecords\n");
 
             // The selection's actions show only once a chat is held.
             var list = After(output, "sms +15550001111 Hello there");
@@ -337,6 +340,9 @@ namespace Prilafen.Tests
             var deleting = output.Substring(output.IndexOf("> tap conversationDelete", StringComparison.Ordinal));
             Assert.Contains("[dialog] Conversation delete confirm title", deleting);
             Assert.DoesNotContain("#conversationName", deleting.Substring(deleting.IndexOf("> dialog ok", StringComparison.Ordinal)));
+            // Its notification goes with it.
+            var records = output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal));
+            Assert.Contains(records.Split('\n').First(x => x.StartsWith("  notification")).Split(':')[0] + " cancelled", records);
             // The next start doesn't bring it back.
             Assert.DoesNotContain("#conversationName", After(Start(data, "wait 1000\n"), "wait 1000"));
         }
@@ -469,12 +475,15 @@ namespace Prilafen.Tests
             Assert.Contains("ListView #conversation_items", After(first, "tap TextSettingsCompleteSetup"));
             Assert.Contains("[dialog] Onboarding finished title", After(first, "tap TextSettingsCompleteSetup"));
 
-            var second = Start(data, "");
+            var second = Start(data, "wait 1000\nsettings Text\nwait 500\n");
             Assert.DoesNotContain("Onboarding finished", second);
             Assert.DoesNotContain("[TutorialIntroduction]", second);
             Assert.DoesNotContain("[AddService]", second);
             Assert.Contains("ListView #conversation_items", second);
             Assert.Contains("TextView \"Conversations frame empty title\"", second);
+            // The service's settings opened outside the onboarding have no setup buttons.
+            Assert.Contains("[TextSettingsActivity]", After(second, "settings Text"));
+            Assert.DoesNotContain("#TextSettingsSetupControls", After(second, "settings Text"));
             // Past the first run the phone makers' battery screens are looked for; this phone has
             // none, so their prompts are never to be shown.
             Assert.Contains("name=\"skipProtectedAppsMessage\" value=\"true\"", File.ReadAllText(Path.Combine(data, "app", "shared_prefs", "ProtectedApps.xml")));

@@ -106,29 +106,35 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void APictureTheImageTileCantReadIsRefusedLeavingNoCopy()
+        public void APictureTheImageTileCantReadIsRefusedAndARemovedPreviewLeavesNoCopy()
         {
             var data = ReturningUser();
             var picture = Path.Combine(Path.GetTempPath(), "prilafen-unreadable-" + Guid.NewGuid().ToString("N") + ".png");
             File.WriteAllBytes(picture, new byte[] { 1, 2, 3 });
-            var output = Start(data, Mms + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + picture + "\nwait 1000\nrecords\n");
+            var image = "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick ";
+            var output = Start(data, Mms + Chat + image + picture + "\nwait 1000\nrecords\n" + image + PictureFile() + "\nwait 1000\ntap StackedImage_Cancel\nwait 500\n");
 
             Assert.Contains("  toast: Unable to make new file", After(output, "records"));
+            Assert.DoesNotContain("#conversation_preview_attach", After(output, "tap StackedImage_Cancel"));
             Assert.Equal(new[] { ".nomedia" }, Directory.GetFiles(Path.Combine(data, "storage"), "*", SearchOption.AllDirectories).Select(Path.GetFileName));
         }
 
         [Fact]
         public void AHeldMicrophoneRecordsAVoiceMessageThatGoesOutAndPlays()
         {
-            // A touch while text is typed doesn't record: the button sends. A short touch without
-            // text sends nothing.
-            var output = Start(ReturningUser(), Mms + Chat + "type conversation_message Hi\ntouch bottombar_send down\ntouch bottombar_send up\ntype conversation_message\n"
-                + "touch bottombar_send down\ntouch bottombar_send up\ntouch bottombar_send down\nwait 2500\ntouch bottombar_send up\nwait 3000\ntap messageControl\nwait 500\nrecords\n");
+            // A touch while text is typed doesn't record: the button sends. A touch under two
+            // seconds without text sends nothing and leaves no file.
+            var data = ReturningUser();
+            var output = Start(data, Mms + Chat + "type conversation_message Hi\ntouch bottombar_send down\ntouch bottombar_send up\ntype conversation_message\n"
+                + "touch bottombar_send down\nwait 1200\ntouch bottombar_send up\ntouch bottombar_send down\nwait 2500\ntouch bottombar_send up\nwait 3000\ntap messageControl\nwait 500\nrecords\n");
 
             var records = After(output, "records");
             Assert.Equal(2, records.Split("  audio record: ").Length - 1);
             Assert.Single(records.Split("MMS to +15550001111 through the phone's MMS service: video/3gpp").Skip(1));
             Assert.Contains("  audio play: ", records);
+            Assert.Single(Directory.GetFiles(data, "*.3gp", SearchOption.AllDirectories));
+            // With no-media files on, the recording is not scanned into the phone's gallery.
+            Assert.DoesNotContain("  media scan: ", records);
             // The recording panel shows only while the finger is down.
             var recording = After(output, "wait 2500");
             Assert.Contains("PushToTalk #conversation_push_to_talk", recording.Substring(0, recording.IndexOf("> touch", StringComparison.Ordinal)));
@@ -304,9 +310,27 @@ namespace Prilafen.Tests
                 Assert.Equal(new[] { "index.html", "messages.json" }, names.Where(x => !x.StartsWith("media/")));
                 Assert.Contains(names, x => x.StartsWith("media/") && x.EndsWith(".png"));
                 Assert.Contains(names, x => x.StartsWith("media/") && x.EndsWith(".3gp"));
+                // The messages go in time order, a text with its text.
+                var json = new StreamReader(archive.GetEntry("messages.json").Open()).ReadToEnd();
+                Assert.True(json.IndexOf("ImageBubble", StringComparison.Ordinal) < json.IndexOf("\"Text\": \"Hello there\"", StringComparison.Ordinal));
+                Assert.True(json.IndexOf("\"Text\": \"Hello there\"", StringComparison.Ordinal) < json.IndexOf("AudioBubble", StringComparison.Ordinal));
             }
             // Its share goes to the phone's share targets, this app among them.
             Assert.Contains("[NewMessage]", After(output, "tap Share"));
+        }
+
+        [Fact]
+        public void AnExportWithImagesSwitchedOffLeavesThePictureOut()
+        {
+            var data = ReturningUser();
+            Start(data, Mms + "mms +15550001111 " + PictureFile() + "\nwait 2000\n" + Chat + "menu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuExportConvo\nwait 1000\n"
+                + "tap Select export length\ntap Switch\ntap Export\nwait 2000\n");
+
+            using (var archive = System.IO.Compression.ZipFile.OpenRead(Directory.GetFiles(data, "*.zip", SearchOption.AllDirectories).Single()))
+            {
+                Assert.DoesNotContain(archive.Entries, x => x.FullName.StartsWith("media/"));
+                Assert.Contains("ImageBubble", new StreamReader(archive.GetEntry("messages.json").Open()).ReadToEnd());
+            }
         }
     }
 }

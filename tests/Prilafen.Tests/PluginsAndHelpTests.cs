@@ -34,7 +34,7 @@ namespace Prilafen.Tests
                 + "tap NewAPNNameClick\ntype EditText Carrier X\ndialog ok\ntap NewAPNMMSCClick\ntype EditText http://mmsc.example/mms\ndialog ok\n"
                 + "tap NewAPNProxyClick\ntype EditText proxy.example\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\n"
                 + "tap TextSettingsEditCustomApn\nback\ntap TextSettingsEditCustomApn\ntap NewAPNNameClick\ntype EditText Carrier Y\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\n"
-                + "tap TextSettingsRemoveCustomApn\ndialog ok\n");
+                + "tap TextSettingsRemoveCustomApn\ndialog ok\nback\nwait 1000\nsettings Text\nwait 500\ntap TextSettingsReloadAPNs\ndialog ok\nwait 500\nitem TextSettingsSelectedAPN 1\n");
 
             Assert.Contains("[TextSettingsNewApnActivity]", AppStartTests.After(output, "item TextSettingsSelectedAPN 2"));
             Assert.Contains("TextView \"Carrier X\"", AppStartTests.After(output, "menu TextSettingsNewApnActivityMenuFinish"));
@@ -47,6 +47,20 @@ namespace Prilafen.Tests
             var removed = AppStartTests.After(AppStartTests.After(output, "tap TextSettingsRemoveCustomApn"), "dialog ok");
             Assert.DoesNotContain("Carrier Y", removed);
             Assert.DoesNotContain("#TextSettingsCustomApnControls", removed);
+            // The list looked up again at the next opening has no removed access point.
+            Assert.Contains("Spinner #TextSettingsSelectedAPN\n          TextView \"Text settings no apn\"", AppStartTests.After(output, "item TextSettingsSelectedAPN 1"));
+        }
+
+        [Fact]
+        public void AnAccessPointWithoutANameIsRefusedAndLeavingItsScreenKeepsTheOnePickedBefore()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\nitem TextSettingsSelectedAPN 2\n"
+                + "tap NewAPNMMSCClick\ntype EditText http://mmsc.example/mms\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\nrecords\nback\n");
+
+            // It stays open and says a name is needed.
+            Assert.Contains("  toast: Text settings new apn no empty name\n[TextSettingsNewApnActivity]", AppStartTests.After(output, "records"));
+            // Left without one, the list shows the access point picked before, not the add entry.
+            Assert.Contains("Spinner #TextSettingsSelectedAPN\n          TextView \"Text settings system default android\"", AppStartTests.After(output, "back"));
         }
 
         [Fact]
@@ -64,10 +78,12 @@ namespace Prilafen.Tests
         public void NoMmsChosenInTheSmsSettingsIsStillChosenWhenTheyOpenAgain()
         {
             var data = AppStartTests.ReturningUser();
-            AppStartTests.Start(data, Start + "settings Text\nwait 500\nitem TextSettingsSelectedAPN 1\nback\nwait 1500\n");
+            AppStartTests.Start(data, Start + "settings Text\nwait 500\nitem TextSettingsSelectedAPN 1\ntap TextSettingsRoaming\nback\nwait 1500\n");
 
             var output = AppStartTests.Start(data, Start + "settings Text\nwait 500\n");
             Assert.Contains("Spinner #TextSettingsSelectedAPN\n          TextView \"Text settings no apn\"", AppStartTests.After(output, "wait 500"));
+            // So is the roaming switch turned on then, and delivery reports stay off.
+            Assert.Matches("#TextSettingsRoaming\n(?:[^\n]*\n){3} *SwitchCompat \\[x\\]\n(?:[^\n]*\n){4} *SwitchCompat \\[ \\]", AppStartTests.After(output, "wait 500"));
         }
 
         [Fact]

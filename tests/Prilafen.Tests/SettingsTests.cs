@@ -95,7 +95,12 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #messageText \"Hello one\"", chat);
             Assert.DoesNotContain("#bottom_bar", chat);
             // The removal is kept at the next start.
-            Assert.DoesNotContain("#bottom_bar", AppStartTests.After(AppStartTests.Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\n"), "item conversation_items"));
+            var next = AppStartTests.Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\nopen AddService\nwait 1000\nadd Text\nwait 1000\nsms +15550001111 Hello two\nwait 1000\n");
+            var removed = AppStartTests.After(next, "item conversation_items");
+            Assert.DoesNotContain("#bottom_bar", removed.Substring(0, removed.IndexOf("> open", StringComparison.Ordinal)));
+            // Added again from the store, it runs at once; its kept settings are not asked for.
+            Assert.DoesNotContain("[TextSettingsActivity]", Screen(next, "add Text"));
+            Assert.Contains("TextView #messageText \"Hello two\"", AppStartTests.After(next, "sms"));
         }
 
         [Fact]
@@ -132,6 +137,9 @@ namespace Prilafen.Tests
             var data = AppStartTests.ReturningUser();
             var first = AppStartTests.Start(data, Open + "page stMainPager 1\ntap SettingsNotificationWakeScreen\ntap SettingsRepeatNotifications\ntap SettingsCustomize\nrecords\n");
             Assert.Contains("  no activity for Intent { act=android.settings.CHANNEL_NOTIFICATION_SETTINGS", Screen(first, "records"));
+            // The phone's channels take the sound and alerts: their own switches don't show.
+            Assert.DoesNotContain("#SettingsNotificationInAppAlerts", Screen(first, "page stMainPager 1"));
+            Assert.DoesNotContain("#SettingsVibrate", Screen(first, "page stMainPager 1"));
 
             var output = AppStartTests.Start(data, Open + "page stMainPager 1\nback\nsms +15550001111 Hi\nwait 1000\nrecords\n");
             var second = Screen(output, "page stMainPager 1");
@@ -145,16 +153,24 @@ namespace Prilafen.Tests
         public void GeneralSwitchesAreKeptAfterARestartAndADeclinedRestartTurnsTheSwitchBack()
         {
             var data = AppStartTests.ReturningUser();
-            var first = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsPortrait\ntap SettingsAutoDownload\ntap SettingsSIMCardLocale\ndialog cancel\ntap SettingsForeground\n");
+            var general = Path.Combine(data, "app", "files", "settings", "General.xml");
+            File.WriteAllText(general, "<PrilafenGeneralSettings><AdvancedMode>true</AdvancedMode></PrilafenGeneralSettings>");
+            var first = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsPortrait\ntap SettingsAutoDownload\ntap SettingsSIMCardLocale\ndialog cancel\ntap SettingsForeground\n"
+                + "tap SettingsLowReceptionBackoff\ntap SettingsSaveToPublicStorage\ndialog cancel\n");
             Assert.Contains("[dialog] Restart required dialog title", Screen(first, "tap SettingsSIMCardLocale"));
             Assert.Equal("SwitchCompat [ ]", Row(Screen(first, "dialog cancel"), "SettingsSIMCardLocale"));
+            Assert.Equal("SwitchCompat [ ]", Row(Screen(AppStartTests.After(first, "tap SettingsSaveToPublicStorage"), "dialog cancel"), "SettingsSaveToPublicStorage"));
             // From API 26 the foreground service switch can't be changed.
             Assert.DoesNotContain("[dialog]", Screen(first, "tap SettingsForeground"));
 
-            var second = Screen(AppStartTests.Start(data, Open + "page stMainPager 2\n"), "page stMainPager 2");
+            var second = Screen(AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsDisableNoMedias\ndialog ok\n"), "page stMainPager 2");
             Assert.Equal("SwitchCompat [x]", Row(second, "SettingsPortrait"));
             Assert.Equal("SwitchCompat [ ]", Row(second, "SettingsAutoDownload"));
             Assert.Equal("SwitchCompat [ ]", Row(second, "SettingsSIMCardLocale"));
+            Assert.Equal("SwitchCompat [x]", Row(second, "SettingsLowReceptionBackoff"));
+            Assert.Equal("SwitchCompat [ ]", Row(second, "SettingsDisableLogging"));
+            // Turning off the .nomedia files is saved once the restart is accepted.
+            Assert.Contains("<DisableNoMedias>true</DisableNoMedias>", File.ReadAllText(general));
         }
 
         [Fact]
@@ -244,12 +260,14 @@ namespace Prilafen.Tests
         public void AServicesPersonalizedBubbleColoursAreKeptAfterARestart()
         {
             var data = AppStartTests.ReturningUser();
-            AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 1\nitem grid1 6\ntap yesColors\n");
+            AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 0\nitem ColorDialogColorGrid 5\ntap ColorDialogAddButton\nitem ServiceUserSettingsList 1\nitem grid1 6\ntap yesColors\n");
 
-            var second = AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 1\ntap noColors\nmenu ServiceUserSettingsRevert\nitem ServiceUserSettingsList 1\n");
+            var second = AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 1\ntap noColors\nmenu ServiceUserSettingsRevert\nitem ServiceUserSettingsList 1\ntap noColors\nitem ServiceUserSettingsList 0\n");
             Assert.Equal(6, Marked(Screen(second, "item ServiceUserSettingsList 1"), "ImageView #color\n", "ImageView #checkmark"));
             // Revert takes them back to the built-in white.
             Assert.Equal(0, Marked(Screen(AppStartTests.After(second, "menu ServiceUserSettingsRevert"), "item ServiceUserSettingsList 1"), "ImageView #color\n", "ImageView #checkmark"));
+            // The service's own colour has no default, so Revert keeps it.
+            Assert.Equal(5, Marked(Screen(second, "item ServiceUserSettingsList 0"), "ImageView #ColorDialogItemColor\n", "ImageView #ColorDialogItemCheckmark"));
         }
 
         [Fact]

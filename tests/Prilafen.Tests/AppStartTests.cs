@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using Xunit;
@@ -97,12 +98,17 @@ namespace Prilafen.Tests
         public void TappingAConversationShowsItsMessagesAndAReplyGoesOutAsSms()
         {
             var data = ReturningUser();
+            var day = DateTime.Now.ToString("MMMM d, yyyy", CultureInfo.InvariantCulture);
             var output = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550001111 Second one\nwait 1000\nitem conversation_items 0\nwait 1000\n"
                 + "type conversation_message Hi back\ntap bottombar_send\nwait 1000\nrecords\njni\nsms +15550001111 See https://example.com/page\nwait 1000\njni\n");
             var opened = output.Substring(output.IndexOf("> item", StringComparison.Ordinal));
 
             Assert.Contains("TextView #messageText \"Hello there\"", opened);
             Assert.Contains("TextView #messageText \"Second one\"", opened);
+            // Two unread messages are counted in the plural, under their day's date, each timed "now".
+            Assert.Contains("TextView #unreadMessages \"Conversation unread messages 2\"", opened);
+            Assert.Contains("TextView #messageDate \"" + day + "\"", opened);
+            Assert.Contains("TextView #messageDate \"NOW\"", opened);
             // A message without a link shows no link preview.
             Assert.DoesNotContain("#linkPreviewTitle", opened);
             Assert.Contains("TextView #messageText \"Hi back\"", opened.Substring(opened.IndexOf("> tap bottombar_send", StringComparison.Ordinal)));
@@ -241,6 +247,8 @@ namespace Prilafen.Tests
             Assert.Contains("  wake lock released: OutgoingMMS", After(output, "records"));
             var chat = After(output, "records");
             Assert.Equal(3, chat.Split("ImageView #messagePhoto").Length - 1);
+            // The sent picture still shows its status once sent.
+            Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", chat);
         }
 
         [Fact]
@@ -291,6 +299,9 @@ namespace Prilafen.Tests
             var list = After(output, "back");
             Assert.Contains("TextView #conversationName \"+15550001111\"", list.Substring(0, list.IndexOf("#conversationName \"+15550002222", StringComparison.Ordinal)));
             Assert.Contains("TextView #conversationMessage \"Side me: Reply\"", list);
+            // A row shows its number under the name unless it shows unread: the replied one only.
+            Assert.Contains("TextView #conversationID \"+15550001111\"", list);
+            Assert.DoesNotContain("#conversationID \"+15550002222\"", list.Substring(0, list.IndexOf("> wait", StringComparison.Ordinal)));
             Assert.Contains("TextView #messageText \"Reply\"", After(output, "item conversation_items 0"));
         }
 
@@ -343,8 +354,10 @@ namespace Prilafen.Tests
             // Its notification goes with it.
             var records = output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal));
             Assert.Contains(records.Split('\n').First(x => x.StartsWith("  notification")).Split(':')[0] + " cancelled", records);
-            // The next start doesn't bring it back.
-            Assert.DoesNotContain("#conversationName", After(Start(data, "wait 1000\n"), "wait 1000"));
+            // The next start doesn't bring it back; the empty list says so.
+            var empty = After(Start(data, "wait 1000\n"), "wait 1000");
+            Assert.DoesNotContain("#conversationName", empty);
+            Assert.Contains("LinearLayout #conversationEmpty", empty);
         }
 
         [Fact]
@@ -368,6 +381,9 @@ namespace Prilafen.Tests
             var chat = After(output, "item conversation_items 0");
             Assert.Contains("TextView #messageText \"Hello there\"", chat);
             Assert.Contains("TextView #messageText \"Hi\"", chat);
+            // Read, the merged row still shows no number under its name.
+            var read = After(output, "back");
+            Assert.DoesNotContain("#conversationID", read.Substring(0, read.IndexOf("> menu", StringComparison.Ordinal)));
             // A reply goes to the number of the chat it writes through, its primary, after a restart too.
             Assert.Contains("  SMS to +15550001111: Two", After(output, "records"));
             Assert.Equal(2, Rows(output.Substring(output.LastIndexOf("> wait", StringComparison.Ordinal))));

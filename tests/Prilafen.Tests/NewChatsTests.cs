@@ -62,8 +62,10 @@ namespace Prilafen.Tests
         public void TheFirstMessageInAChatStartedFromNewMessageShowsItsSendersPhoto()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\n"
-                + "item FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\nsms +15550003333 First reply\nwait 1000\n");
+                + "item FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\nback\nitem conversation_items 0\nwait 1000\nsms +15550003333 First reply\nwait 1000\n");
 
+            // Before any message, the chat list's row says a new message is being written.
+            Assert.Contains("TextView #conversationMessage \"Conversation new message\"", AppStartTests.After(output, "back"));
             Assert.Contains("ImageView #messageImage", AppStartTests.After(output, "sms"));
         }
 

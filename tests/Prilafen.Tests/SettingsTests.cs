@@ -197,14 +197,17 @@ namespace Prilafen.Tests
         {
             var data = AppStartTests.ReturningUser();
             AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsFastServiceSwitch\ntap SettingsAbsoluteTime\n"
-                + "tap SettingsBubbleColors\nitem grid1 6\ntap sentBubbleButton\nitem grid1 3\ntap yesColors\ntap SettingsBackgroundPicker\nitem gridBackgrounds 8\ntap partySaveButton\n");
+                + "tap SettingsBubbleColors\nitem grid1 6\ntap sentBubbleButton\nitem grid1 3\ntap yesColors\ntap SettingsBackgroundPicker\nitem gridBackgrounds 8\ntap partySaveButton\ntap SettingsHideEmojiKeyboard\n");
 
-            var second = AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap sentBubbleButton\ntap noColors\ntap SettingsBackgroundPicker\n");
+            var second = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nback\n"
+                + Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap sentBubbleButton\ntap noColors\ntap SettingsBackgroundPicker\n");
             var tab = Screen(second, "page stMainPager 3");
             Assert.Equal("SwitchCompat [x]", Row(tab, "SettingsFastServiceSwitch"));
             Assert.Equal("SwitchCompat [x]", Row(tab, "SettingsAbsoluteTime"));
-            Assert.Equal("SwitchCompat [ ]", Row(tab, "SettingsHideEmojiKeyboard"));
+            Assert.Equal("SwitchCompat [x]", Row(tab, "SettingsHideEmojiKeyboard"));
             Assert.Equal("SwitchCompat [ ]", Row(tab, "AutoKeyboard"));
+            // With the emoji keyboard hidden, a chat's bar shows the button that hides it.
+            Assert.Contains("#bottombar_emoji_hide", Screen(second, "item conversation_items 0"));
             Assert.Equal(6, Marked(Screen(second, "tap SettingsBubbleColors"), "ImageView #color\n", "ImageView #checkmark"));
             // The sent bubble's tab marks its own colour.
             Assert.Equal(3, Marked(Screen(second, "tap sentBubbleButton"), "ImageView #color\n", "ImageView #checkmark"));

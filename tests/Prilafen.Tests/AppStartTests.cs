@@ -101,7 +101,7 @@ namespace Prilafen.Tests
             var day = DateTime.Now.ToString("MMMM d, yyyy", CultureInfo.InvariantCulture);
             var output = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550001111 Second one\nwait 1000\nitem conversation_items 0\nwait 1000\n"
                 + "type conversation_message Hi back\ntap bottombar_send\nwait 1000\nrecords\njni\nsms +15550001111 See https://example.com/page\nwait 1000\njni\n");
-            var opened = output.Substring(output.IndexOf("> item", StringComparison.Ordinal));
+            var opened = After(output, "item");
 
             Assert.Contains("TextView #messageText \"Hello there\"", opened);
             Assert.Contains("TextView #messageText \"Second one\"", opened);
@@ -111,13 +111,13 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #messageDate \"NOW\"", opened);
             // A message without a link shows no link preview.
             Assert.DoesNotContain("#linkPreviewTitle", opened);
-            Assert.Contains("TextView #messageText \"Hi back\"", opened.Substring(opened.IndexOf("> tap bottombar_send", StringComparison.Ordinal)));
+            Assert.Contains("TextView #messageText \"Hi back\"", After(opened, "tap bottombar_send"));
             // The field is emptied once its text went out.
             Assert.Contains("EmojiEditText #conversation_message\n", After(output, "tap bottombar_send"));
-            Assert.Contains("  SMS to +15550001111: Hi back", output.Substring(output.IndexOf("> records", StringComparison.Ordinal)));
+            Assert.Contains("  SMS to +15550001111: Hi back", After(output, "records"));
             // Only a message with a link has its page crawled for a preview.
             const string crawl = "TextCrawler.makePreview";
-            Assert.DoesNotContain(crawl, After(output, "jni").Substring(0, After(output, "jni").IndexOf("> sms", StringComparison.Ordinal)));
+            Assert.DoesNotContain(crawl, Before(After(output, "jni"), "sms"));
             Assert.Contains(crawl, output.Substring(output.LastIndexOf("> jni", StringComparison.Ordinal)));
             // The reply is kept; the radio never reported it before the app ended, so it shows failed.
             var kept = After(Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\n"), "item conversation_items 0");
@@ -125,9 +125,16 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #messageStatus \"Prilafen message status failed\"", kept);
         }
 
+        /// <summary>What the host printed from the first time that command was given.</summary>
         internal static string After(string output, string command)
         {
             return output.Substring(output.IndexOf("> " + command, StringComparison.Ordinal));
+        }
+
+        /// <summary>What the host printed before the first time that command was given.</summary>
+        internal static string Before(string output, string command)
+        {
+            return output.Substring(0, output.IndexOf("> " + command, StringComparison.Ordinal));
         }
 
         const string Reply = "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\n"
@@ -144,11 +151,11 @@ namespace Prilafen.Tests
 
             Assert.Contains("TextView #messageStatus \"Conversation message status sending\"", After(output, "tap bottombar_send"));
             var unasked = After(output, "delivered");
-            unasked = unasked.Substring(0, unasked.IndexOf("> back", StringComparison.Ordinal));
+            unasked = Before(unasked, "back");
             Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", unasked);
             Assert.DoesNotContain("status delivered", unasked);
             var reopened = output.Substring(output.LastIndexOf("> settings Text", StringComparison.Ordinal));
-            reopened = reopened.Substring(0, reopened.IndexOf("> back", StringComparison.Ordinal));
+            reopened = Before(reopened, "back");
             Assert.Matches("#TextSettingsSMSDelivery\n(?:[^\n]*\n){3} *SwitchCompat \\[x\\]", reopened);
             // The access point saved is named instead of the list.
             Assert.Contains("TextView #TextSettingsSavedAPN \"Text settings saved apn Text settings system default android\"", reopened);
@@ -206,7 +213,7 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #messageStatus \"Prilafen message status failed\"", After(output, "sent fail"));
             // Its menu offers a resend only once it failed.
             var sending = After(output, "hold conversation_list 3");
-            Assert.DoesNotContain("Conversation resend", sending.Substring(0, sending.IndexOf("> back", StringComparison.Ordinal)));
+            Assert.DoesNotContain("Conversation resend", Before(sending, "back"));
             Assert.Contains("  Conversation resend", After(After(output, "sent fail"), "hold conversation_list 3"));
             var records = After(output, "records");
             Assert.Equal(2, records.Split("SMS to +15550001111: Hi back").Length - 1);
@@ -222,7 +229,7 @@ namespace Prilafen.Tests
 
             // The first send ends failed while the resend waits for its report.
             var waiting = After(output, "wait 1500");
-            Assert.Contains("TextView #messageStatus \"Conversation message status sending\"", waiting.Substring(0, waiting.IndexOf("> sent", StringComparison.Ordinal)));
+            Assert.Contains("TextView #messageStatus \"Conversation message status sending\"", Before(waiting, "sent"));
             var records = After(output, "records");
             Assert.Equal(2, records.Split("SMS to +15550001111: " + text).Length - 1);
             Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", records);
@@ -301,7 +308,7 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #conversationMessage \"Side me: Reply\"", list);
             // A row shows its number under the name unless it shows unread: the replied one only.
             Assert.Contains("TextView #conversationID \"+15550001111\"", list);
-            Assert.DoesNotContain("#conversationID \"+15550002222\"", list.Substring(0, list.IndexOf("> wait", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#conversationID \"+15550002222\"", Before(list, "wait"));
             Assert.Contains("TextView #messageText \"Reply\"", After(output, "item conversation_items 0"));
         }
 
@@ -313,7 +320,7 @@ namespace Prilafen.Tests
 
             Assert.Contains("TextView #unreadMessages \"Conversation unread message 1\"", After(output, "item conversation_items 0"));
             var again = After(After(output, "back"), "item conversation_items 0");
-            Assert.DoesNotContain("#unreadMessages", again.Substring(0, again.IndexOf("> back", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#unreadMessages", Before(again, "back"));
             // A message after the read ones is the only one counted, and the mark stands below those.
             var later = After(output, "sms +15550001111 Again");
             later = later.Substring(later.LastIndexOf("> item conversation_items 0", StringComparison.Ordinal));
@@ -334,23 +341,23 @@ namespace Prilafen.Tests
 
             // The selection's actions show only once a chat is held.
             var list = After(output, "sms +15550001111 Hello there");
-            Assert.DoesNotContain("#conversationDelete", list.Substring(0, list.IndexOf("> hold", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#conversationDelete", Before(list, "hold"));
             Assert.Contains("RelativeLayout #conversationDelete", After(output, "hold conversation_items 0"));
             // Back ends the selection and leaves the chat list on screen.
             var back = After(output, "back");
             Assert.StartsWith("> back\n[Prilafen]", back);
-            Assert.DoesNotContain("#conversationCancel", back.Substring(0, back.IndexOf("> hold", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#conversationCancel", Before(back, "hold"));
             // So does a tap on the only held chat; Disband is only for merged chats.
             var untapped = After(output, "item conversation_items 0");
-            Assert.DoesNotContain("#conversationCancel", untapped.Substring(0, untapped.IndexOf("> hold", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#conversationCancel", Before(untapped, "hold"));
             Assert.DoesNotContain("#conversationDisband", output);
 
-            Assert.Contains("  toast: Muted", output.Substring(output.IndexOf("> records", StringComparison.Ordinal)));
+            Assert.Contains("  toast: Muted", After(output, "records"));
             // One held chat alone is not merged.
             Assert.Contains("  toast: Merge need two special", After(output, "records"));
-            var deleting = output.Substring(output.IndexOf("> tap conversationDelete", StringComparison.Ordinal));
+            var deleting = After(output, "tap conversationDelete");
             Assert.Contains("[dialog] Conversation delete confirm title", deleting);
-            Assert.DoesNotContain("#conversationName", deleting.Substring(deleting.IndexOf("> dialog ok", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#conversationName", After(deleting, "dialog ok"));
             // Its notification goes with it.
             var records = output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal));
             Assert.Contains(records.Split('\n').First(x => x.StartsWith("  notification")).Split(':')[0] + " cancelled", records);
@@ -368,7 +375,7 @@ namespace Prilafen.Tests
             // picked as its primary.
             var merged = After(Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550002222 Hi\nwait 1000\nmenu menu_search\ntype SearchView 555000\nhold conversation_items 0\nitem conversation_items 1\n"
                 + "tap conversationMerge\nitem MergeList 1\ntap MergeActionBarBottom\nwait 1000\n"), "tap MergeActionBarBottom");
-            Assert.Equal(1, Rows(merged.Substring(merged.IndexOf("> wait", StringComparison.Ordinal))));
+            Assert.Equal(1, Rows(After(merged, "wait")));
             Assert.Contains("TextView #conversationName \"+15550001111\"", merged);
             Assert.DoesNotContain("#conversationCancel", merged);
 
@@ -377,19 +384,19 @@ namespace Prilafen.Tests
             var output = Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\ntype conversation_message Two\ntap bottombar_send\nwait 1000\nrecords\n"
                 + "back\nmenu menu_search\ntype SearchView 1111\nhold conversation_items 0\ntap conversationDisband\nwait 1000\n");
             var list = After(output, "wait 1000");
-            Assert.Equal(1, Rows(list.Substring(0, list.IndexOf("> item", StringComparison.Ordinal))));
+            Assert.Equal(1, Rows(Before(list, "item")));
             var chat = After(output, "item conversation_items 0");
             Assert.Contains("TextView #messageText \"Hello there\"", chat);
             Assert.Contains("TextView #messageText \"Hi\"", chat);
             // Read, the merged row still shows no number under its name.
             var read = After(output, "back");
-            Assert.DoesNotContain("#conversationID", read.Substring(0, read.IndexOf("> menu", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#conversationID", Before(read, "menu"));
             // A reply goes to the number of the chat it writes through, its primary, after a restart too.
             Assert.Contains("  SMS to +15550001111: Two", After(output, "records"));
             Assert.Equal(2, Rows(output.Substring(output.LastIndexOf("> wait", StringComparison.Ordinal))));
             // Split under a search, both chats show at once.
             var split = After(output, "tap conversationDisband");
-            Assert.Contains("TextView #conversationName \"+15550002222\"", split.Substring(0, split.IndexOf("> wait", StringComparison.Ordinal)));
+            Assert.Contains("TextView #conversationName \"+15550002222\"", Before(split, "wait"));
         }
 
         [Fact]
@@ -399,7 +406,7 @@ namespace Prilafen.Tests
                 + "hold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\ntap MergeActionBarBottom\nwait 1000\npage prilafen_pager 1\nback\n"
                 + "view content://mms-sms/conversations/2\nwait 1500\n");
 
-            Assert.DoesNotContain("#messageText", After(output, "page prilafen_pager 1").Substring(0, After(output, "page prilafen_pager 1").IndexOf("> back", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#messageText", Before(After(output, "page prilafen_pager 1"), "back"));
             // The phone's thread of one of its numbers opens the merged chat.
             Assert.Contains("TextView #messageText \"Hello there\"", After(output, "view"));
             Assert.Contains("TextView #messageText \"Hi\"", After(output, "view"));
@@ -423,15 +430,15 @@ namespace Prilafen.Tests
                 + "menu menu_search\ntype SearchView 1111\nitem conversation_items 0\nback\nmenu menu_search\ntype SearchView 1111\nhold conversation_items 0\ntap conversationDelete\ndialog ok\n");
 
             var found = After(output, "type SearchView 2222");
-            found = found.Substring(0, found.IndexOf("> type SearchView\n", StringComparison.Ordinal));
+            found = Before(found, "type SearchView\n");
             Assert.Contains("[toolbar]\n  SearchView", found);
             Assert.Equal(1, Rows(found));
             Assert.Contains("TextView #conversationName \"+15550002222\"", found);
             var cleared = After(output, "type SearchView\n");
-            Assert.Equal(2, Rows(cleared.Substring(0, cleared.IndexOf("> menu", StringComparison.Ordinal))));
+            Assert.Equal(2, Rows(Before(cleared, "menu")));
             // Opening a match closes the search, and the list shows every chat again.
             var back = After(output, "back");
-            Assert.Equal(2, Rows(back.Substring(0, back.IndexOf("> menu", StringComparison.Ordinal))));
+            Assert.Equal(2, Rows(Before(back, "menu")));
             // A chat deleted under a search leaves the list still searched.
             Assert.Equal(0, Rows(After(output, "dialog ok")));
         }
@@ -444,7 +451,7 @@ namespace Prilafen.Tests
 
             // A notification opens its chat with the attachment menu of the one left closed.
             var opened = After(output, "notification");
-            opened = opened.Substring(0, opened.IndexOf("> wait", StringComparison.Ordinal));
+            opened = Before(opened, "wait");
             Assert.Contains("#attachmentsmenuGridView", After(output, "tap bottombar_attach"));
             Assert.Contains("TextView #actionbar_title_conversation_title \"+15550002222\"", opened);
             Assert.DoesNotContain("#attachmentsmenuGridView", opened);
@@ -482,7 +489,7 @@ namespace Prilafen.Tests
                 + "tap TutorialIntroductionBottomBarCheck\ntap TutorialIntroductionBottomBarNext\nwait 1000\nadd Text\ntap TextSettingsCompleteSetup\nwait 1000\n");
             Assert.Contains("[TutorialIntroduction]", first);
             // Back on a later page steps back a page.
-            Assert.Contains("TextView #TutorialIntroductionBottomBarProgress \"1/3\"", After(first, "back").Substring(0, After(first, "back").IndexOf("> tap", StringComparison.Ordinal)));
+            Assert.Contains("TextView #TutorialIntroductionBottomBarProgress \"1/3\"", Before(After(first, "back"), "tap"));
             Assert.Contains("toast: Tutorial introduction legal read agree needed", After(first, "records"));
             Assert.Contains("[TutorialIntroduction]", After(first, "records"));
             Assert.Contains("[AddService]", After(first, "wait 1000"));

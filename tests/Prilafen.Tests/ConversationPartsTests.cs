@@ -21,7 +21,7 @@ namespace Prilafen.Tests
 
             var sheet = After(After(output, "tap bottombar_attach"), "wait 500");
             Assert.Equal(new[] { "Close", "Camera", "Video", "Image", "Contact", "Audio" },
-                sheet.Substring(0, sheet.IndexOf("> item", StringComparison.Ordinal)).Split('\n').Where(l => l.Contains("TextView #Text ")).Select(l => l.Split('"')[1]).ToArray());
+                AppStartTests.Before(sheet, "item").Split('\n').Where(l => l.Contains("TextView #Text ")).Select(l => l.Split('"')[1]).ToArray());
             Assert.Contains("no activity for Intent { act=android.intent.action.PICK dat=content://com.android.contacts/contacts }", After(output, "records"));
             Assert.Contains("StackedImagePreview #conversation_preview_attach", After(output, "pick"));
             Assert.Contains("TextView #contactName \"Ann\"", After(output, "tap bottombar_send"));
@@ -75,11 +75,11 @@ namespace Prilafen.Tests
                 + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 5\npick " + audio + ".mp3\nwait 1000\n" + refuse.Replace("wait 1000", "wait 1001") + "tap bottombar_send\nwait 2000\nrecords\n");
 
             var refused = After(output, "pick");
-            refused = refused.Substring(0, refused.IndexOf("> tap", StringComparison.Ordinal));
+            refused = AppStartTests.Before(refused, "tap");
             Assert.DoesNotContain("#conversation_preview_attach", refused);
             // A refusal after an accepted file leaves that file's preview as it was.
             var kept = After(output, "wait 1001");
-            Assert.Contains("#StackedImage_Cancel", kept.Substring(0, kept.IndexOf("> tap", StringComparison.Ordinal)));
+            Assert.Contains("#StackedImage_Cancel", AppStartTests.Before(kept, "tap"));
             Assert.Contains("  toast: Unable to make new file", After(output, "records"));
             Assert.Empty(Directory.GetFiles(data, "*.opus", SearchOption.AllDirectories));
             Assert.Contains("MMS to +15550001111 through the phone's MMS service: audio/mpeg", After(output, "records"));
@@ -137,9 +137,9 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("  media scan: ", records);
             // The recording panel shows only while the finger is down.
             var recording = After(output, "wait 2500");
-            Assert.Contains("PushToTalk #conversation_push_to_talk", recording.Substring(0, recording.IndexOf("> touch", StringComparison.Ordinal)));
+            Assert.Contains("PushToTalk #conversation_push_to_talk", AppStartTests.Before(recording, "touch"));
             var typed = After(output, "type conversation_message Hi");
-            Assert.DoesNotContain("PushToTalk", typed.Substring(0, typed.IndexOf("> touch", StringComparison.Ordinal)));
+            Assert.DoesNotContain("PushToTalk", AppStartTests.Before(typed, "touch"));
             var sent = After(output, "wait 3000");
             Assert.Contains("ImageButton #messageControl", sent);
             Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", sent);
@@ -157,7 +157,7 @@ namespace Prilafen.Tests
             Assert.Contains("EmojiEditText #conversation_message \"😀\"", After(output, "tap 😀"));
             var back = After(output, "back");
             Assert.Contains("EmojiEditText #conversation_message", back);
-            Assert.DoesNotContain("EmojiView", back.Substring(0, back.IndexOf("> tap", StringComparison.Ordinal)));
+            Assert.DoesNotContain("EmojiView", AppStartTests.Before(back, "tap"));
             Assert.Contains("EmojiView", After(output, "open Prilafen").Split("> wait 300").Last());
         }
 
@@ -174,7 +174,7 @@ namespace Prilafen.Tests
             Assert.Contains("  Forward", menu);
             Assert.Contains("  Share", menu);
             // The SMS service sends no quotes.
-            Assert.DoesNotContain("Conversation quote", menu.Substring(0, menu.IndexOf("> menu", StringComparison.Ordinal)));
+            Assert.DoesNotContain("Conversation quote", AppStartTests.Before(menu, "menu"));
             Assert.Contains("  clipboard: Hello there", After(output, "records"));
         }
 
@@ -241,13 +241,13 @@ namespace Prilafen.Tests
                 + "back\nback\nitem conversation_items 1\nwait 1000\nmenu ConversationOverflow\nwait 1000\nitem conversationGallery_gridView 0\nwait 1000\n");
 
             var empty = After(output, "menu ConversationOverflow");
-            empty = empty.Substring(0, empty.IndexOf("> back", StringComparison.Ordinal));
+            empty = AppStartTests.Before(empty, "back");
             Assert.Contains("[ConversationGallery]", empty);
             Assert.Contains("TextView #conversationGallery_noItemsLabel \"Conversation gallery no items\"", empty);
             var pictures = After(output, "item conversation_items 1");
-            pictures = pictures.Substring(pictures.IndexOf("> menu ConversationOverflow", StringComparison.Ordinal));
+            pictures = AppStartTests.After(pictures, "menu ConversationOverflow");
             Assert.Contains("SquareImageView", pictures);
-            Assert.DoesNotContain("#conversationGallery_noItemsLabel", pictures.Substring(0, pictures.IndexOf("> item", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#conversationGallery_noItemsLabel", AppStartTests.Before(pictures, "item"));
             Assert.Contains("[MediaFlipper]", After(output, "item conversationGallery_gridView 0"));
         }
 
@@ -258,7 +258,7 @@ namespace Prilafen.Tests
                 + "back\nback\nitem conversation_items 1\nwait 1000\nmenu ConversationOverflow\nwait 1000\ntap SoloOptionsGallery\nwait 1000\n");
 
             var none = After(output, "menu ConversationOverflow");
-            none = none.Substring(0, none.IndexOf("> back", StringComparison.Ordinal));
+            none = AppStartTests.Before(none, "back");
             Assert.Contains("[SoloOptions]", none);
             Assert.DoesNotContain("#SoloOptionsGallery", none);
             Assert.Contains("ConversationGalleryPreview #SoloOptionsGallery\n        FlowLayout\n          ImageView\n", After(output, "item conversation_items 1"));
@@ -274,7 +274,7 @@ namespace Prilafen.Tests
                 + "item conversation_list 2\nwait 1000\nmenu MediaFlipperMenuForward\nwait 500\n");
 
             var flipper = After(output, "item conversation_list 2");
-            flipper = flipper.Substring(0, flipper.IndexOf("> menu", StringComparison.Ordinal));
+            flipper = AppStartTests.Before(flipper, "menu");
             Assert.Contains("[MediaFlipper]", flipper);
             Assert.Contains("ImageView #MediaFlipperImage", flipper);
             Assert.Contains("TextView #MergeRowName \"+15550002222\"", After(output, "menu MediaFlipperMenuForward"));

@@ -24,7 +24,7 @@ namespace Prilafen.Tests
             // A phone-book contact has no presence and no last-seen time to show.
             Assert.DoesNotContain("#FragmentNewMessageABHSContactItemLastSeen", picker);
             // Its loading bar is for a search and its strip for picked contacts: neither shows yet.
-            var opened = picker.Substring(0, picker.IndexOf("> wait", StringComparison.Ordinal));
+            var opened = AppStartTests.Before(picker, "wait");
             Assert.DoesNotContain("#ActivityNewMessageProgressBar", opened);
             Assert.DoesNotContain("#ActivityNewMessageSelectedContactsContainer", opened);
             Assert.Contains("TextView #FragmentNewMessageSelectedContactName \"Alice (Mobile)\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
@@ -47,7 +47,7 @@ namespace Prilafen.Tests
 
             // A group needs MMS: before it is set up, the SMS service takes one contact.
             var smsOnly = AppStartTests.After(output, "item FragmentNewMessageListView 1");
-            smsOnly = smsOnly.Substring(0, smsOnly.IndexOf("> back", StringComparison.Ordinal));
+            smsOnly = AppStartTests.Before(smsOnly, "back");
             Assert.Contains("toast: Fragment new message max participants", smsOnly);
             Assert.DoesNotContain("\"Bob (Mobile)\"", smsOnly);
             Assert.Contains("TextView #actionbar_title_conversation_title \"Alice, Bob\"", AppStartTests.After(output, "menu MenuNewSend"));
@@ -79,9 +79,9 @@ namespace Prilafen.Tests
 
             // The phone book read for the first picker is kept until the app leaves the screen.
             var running = AppStartTests.After(output, "contact Alice");
-            Assert.DoesNotContain("\"Alice\"", running.Substring(0, running.IndexOf("> open", StringComparison.Ordinal)));
+            Assert.DoesNotContain("\"Alice\"", AppStartTests.Before(running, "open"));
             var back = AppStartTests.After(output, "open Prilafen");
-            Assert.Contains("TextView #conversationName \"Alice\"", back.Substring(0, back.IndexOf("> item", StringComparison.Ordinal)));
+            Assert.Contains("TextView #conversationName \"Alice\"", AppStartTests.Before(back, "item"));
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Alice\"", back);
             // Her messages' notifications name her too.
             Assert.Matches("notification -?[0-9]+: Alice - Again\n", AppStartTests.After(output, "records"));
@@ -110,14 +110,14 @@ namespace Prilafen.Tests
 
             var found = AppStartTests.After(output, "type SearchView Chloé");
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Chloé\"", found);
-            Assert.DoesNotContain("\"Alice\"", found.Substring(0, found.IndexOf("> item", StringComparison.Ordinal)));
+            Assert.DoesNotContain("\"Alice\"", AppStartTests.Before(found, "item"));
             // A pick clears the search, and the whole phone book shows again.
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Alice\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
             // A tap on the picked contact's chip offers its removal, which ends the selection.
             var picked = AppStartTests.After(output, "item FragmentNewMessageListView 0");
-            Assert.DoesNotContain("#FragmentNewMessageSelectedContactRemove", picked.Substring(0, picked.IndexOf("> tap", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#FragmentNewMessageSelectedContactRemove", AppStartTests.Before(picked, "tap"));
             var chip = AppStartTests.After(output, "tap FragmentNewMessageSelectedContactContainer");
-            Assert.Contains("RelativeLayout #FragmentNewMessageSelectedContactRemove", chip.Substring(0, chip.IndexOf("> tap FragmentNewMessageSelectedContactRemove", StringComparison.Ordinal)));
+            Assert.Contains("RelativeLayout #FragmentNewMessageSelectedContactRemove", AppStartTests.Before(chip, "tap FragmentNewMessageSelectedContactRemove"));
             Assert.DoesNotContain("#FragmentNewMessageSelectedContactName", AppStartTests.After(output, "tap FragmentNewMessageSelectedContactRemove"));
             // A search that finds no one says so; a name with a digit is not taken for a number.
             Assert.Contains("TextView #FragmentNewMessageNoItems \"New message service fragment no contacts\"", AppStartTests.After(output, "type SearchView Nobody5"));
@@ -144,7 +144,7 @@ namespace Prilafen.Tests
             Assert.True(picker.IndexOf("#MergeRowName \"Bob\"", StringComparison.Ordinal) < picker.IndexOf("#MergeRowName \"Alice\"", StringComparison.Ordinal));
             // Its search finds the chat by part of its name.
             var found = AppStartTests.After(output, "wait 500");
-            Assert.Equal(1, found.Substring(0, found.IndexOf("> item", StringComparison.Ordinal)).Split("#MergeRowName").Length - 1);
+            Assert.Equal(1, AppStartTests.Before(found, "item").Split("#MergeRowName").Length - 1);
             Assert.Contains("EmojiEditText #conversation_message \"Hi from Bob\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
             Assert.Contains("  SMS to +15550003333: Hi from Bob", AppStartTests.After(output, "records"));
         }
@@ -172,12 +172,12 @@ namespace Prilafen.Tests
 
             // The search shows it in the row that showed the other chat.
             var found = AppStartTests.After(output, "type SearchView 2222");
-            Assert.Contains("TextView #conversationDate\n", found.Substring(0, found.IndexOf("> back", StringComparison.Ordinal)));
+            Assert.Contains("TextView #conversationDate\n", AppStartTests.Before(found, "back"));
             // The first chat held is the primary one until another is tapped.
             Assert.Contains("TextView #MergeRowID \"+15550002222 (Primary)\"", AppStartTests.After(output, "tap conversationMerge"));
             // While merged, the picker lists the merged chat once, not its own chats.
             var merged = AppStartTests.After(output, "share text/plain Hi");
-            Assert.Equal(1, merged.Substring(0, merged.IndexOf("> back", StringComparison.Ordinal)).Split("#MergeRowName").Length - 1);
+            Assert.Equal(1, AppStartTests.Before(merged, "back").Split("#MergeRowName").Length - 1);
             var picker = AppStartTests.After(output, "share text/plain Hello");
             Assert.Contains("TextView #MergeRowName \"+15550001111\"", picker);
             Assert.Contains("TextView #MergeRowName \"+15550002222\"", picker);
@@ -239,7 +239,7 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #messageText \"Hello there\"", existing);
             Assert.Contains("EmojiEditText #conversation_message \"Reply text\"", existing);
             var created = AppStartTests.After(output, "view smsto:");
-            Assert.DoesNotContain("TextView #messageText \"Hello there\"", created.Substring(0, created.IndexOf("> wait", StringComparison.Ordinal)));
+            Assert.DoesNotContain("TextView #messageText \"Hello there\"", AppStartTests.Before(created, "wait"));
             Assert.Contains("EmojiEditText #conversation_message \"New one\"", created);
             Assert.Contains("TextView #conversationName \"+15550006666\"", AppStartTests.After(output, "back"));
             Assert.Contains("TextView #messageText \"Hello there\"", AppStartTests.After(output, "view content:"));

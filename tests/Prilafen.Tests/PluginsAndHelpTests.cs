@@ -43,7 +43,7 @@ namespace Prilafen.Tests
             // Leaving the edit screen keeps the access point as it was.
             Assert.Contains("Spinner #TextSettingsSelectedAPN\n          TextView \"Carrier X\"", AppStartTests.After(output, "back"));
             var edited = AppStartTests.After(AppStartTests.After(output, "type EditText Carrier Y"), "menu TextSettingsNewApnActivityMenuFinish");
-            Assert.Contains("TextView \"Carrier Y\"", edited.Substring(0, edited.IndexOf("> tap TextSettingsRemoveCustomApn", StringComparison.Ordinal)));
+            Assert.Contains("TextView \"Carrier Y\"", AppStartTests.Before(edited, "tap TextSettingsRemoveCustomApn"));
             var removed = AppStartTests.After(AppStartTests.After(output, "tap TextSettingsRemoveCustomApn"), "dialog ok");
             Assert.DoesNotContain("Carrier Y", removed);
             Assert.DoesNotContain("#TextSettingsCustomApnControls", removed);
@@ -118,7 +118,7 @@ namespace Prilafen.Tests
             Assert.Contains("[action bar] Privacy list title - Text", list);
             Assert.Contains("TextView #PrivacyNoBans \"Privacy list no one banned\"", list);
             // Its tip shows until it is closed once.
-            Assert.Contains("TextView #TipMessageTitleTextView \"Tips privacy list title\"", list.Substring(0, list.IndexOf("> tap TipMessageHideImageView", StringComparison.Ordinal)));
+            Assert.Contains("TextView #TipMessageTitleTextView \"Tips privacy list title\"", AppStartTests.Before(list, "tap TipMessageHideImageView"));
             Assert.Contains("ListView #PrivacyList\n        TextView #Text1 \"+1 555 000 9999\"", AppStartTests.After(output, "dialog ok"));
             // The same number written another way is blocked already.
             Assert.Contains("toast: This number is blocked already", AppStartTests.After(output, "records"));
@@ -135,7 +135,7 @@ namespace Prilafen.Tests
                 + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\ntap TextSettingsMmsInbox\n");
 
             var online = AppStartTests.After(output, "tap TextSettingsMmsInbox");
-            online = online.Substring(0, online.IndexOf("> back", StringComparison.Ordinal));
+            online = AppStartTests.Before(online, "back");
             Assert.DoesNotContain("\n! ", online);
             Assert.Contains("LinearLayout #TextMmsInboxEmpty", online);
             Assert.DoesNotContain("#TextMmsInboxNoInternet", online);
@@ -179,7 +179,7 @@ namespace Prilafen.Tests
 
             var waiting = AppStartTests.After(output, "mms");
             Assert.Contains("TextView #WarningToastMmsInboxTitle", waiting);
-            Assert.DoesNotContain("Conversation image", waiting.Substring(0, waiting.IndexOf("> tap ImageView", StringComparison.Ordinal)));
+            Assert.DoesNotContain("Conversation image", AppStartTests.Before(waiting, "tap ImageView"));
             Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550003333\"", AppStartTests.After(output, "tap ImageView"));
             Assert.Contains("LinearLayout #TextMmsInboxEmpty", AppStartTests.After(output, "wait 2000"));
             var back = output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal));
@@ -196,12 +196,12 @@ namespace Prilafen.Tests
                 + "menu TextMmsInboxActivityMenuDeleteAll\ndialog ok\n");
 
             var waiting = AppStartTests.After(output, "mms +15550004444");
-            Assert.Contains("TextView #WarningToastMmsInboxTitle \"Warning toast mms inbox singular plural\"", waiting.Substring(0, waiting.IndexOf("> tap ImageView", StringComparison.Ordinal)));
+            Assert.Contains("TextView #WarningToastMmsInboxTitle \"Warning toast mms inbox singular plural\"", AppStartTests.Before(waiting, "tap ImageView"));
             var inbox = AppStartTests.After(output, "tap ImageView");
             Assert.Contains("TextView #TextMmsInboxRowFrom \"Ann\"\n", inbox);
             Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550004444\"", inbox);
             var deleted = AppStartTests.After(AppStartTests.After(output, "tap TextMmsInboxRowDelete"), "dialog ok");
-            deleted = deleted.Substring(0, deleted.IndexOf("> menu", StringComparison.Ordinal));
+            deleted = AppStartTests.Before(deleted, "menu");
             Assert.DoesNotContain("\"Ann\"", deleted);
             Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550004444\"", deleted);
             var none = AppStartTests.After(AppStartTests.After(output, "menu TextMmsInboxActivityMenuDeleteAll"), "dialog ok");
@@ -228,7 +228,7 @@ namespace Prilafen.Tests
                 + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\nmms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\n"
                 + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=false\nwait 2000\n");
 
-            Assert.DoesNotContain("Conversation image", AppStartTests.After(output, "mms").Substring(0, AppStartTests.After(output, "mms").IndexOf("> broadcast", StringComparison.Ordinal)));
+            Assert.DoesNotContain("Conversation image", AppStartTests.Before(AppStartTests.After(output, "mms"), "broadcast"));
             Assert.Contains("TextView #conversationMessage \"Conversation image\"", AppStartTests.After(output, "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=false"));
         }
 
@@ -313,12 +313,12 @@ namespace Prilafen.Tests
                 + "open WhatsNew\nback\nwait 1000\nitem conversation_items 0\nwait 1000\ntype conversation_message Reply\ntap bottombar_send\nwait 1500\nrecords\nback\n"
                 + "menu snooze\ndialog 1\nopen WhatsNew\nback\nwait 500\ntap Warning default SMS\nrecords\npick content://accept\nback\nwait 2000\n");
 
-            Assert.DoesNotContain("#prilafen_warning_toasts", output.Substring(0, output.IndexOf("> back", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#prilafen_warning_toasts", AppStartTests.Before(output, "back"));
             Assert.Contains("LinearLayout #prilafen_warning_toasts", AppStartTests.After(output, "wait 1000"));
             Assert.Contains("TextView \"Warning default SMS\"", AppStartTests.After(output, "wait 1000"));
             // Meanwhile the SMS service is stopped and a reply waits, and the banner stands above the less important snooze banner.
             var waiting = AppStartTests.After(output, "records");
-            Assert.DoesNotContain("SMS to +15550001111: Reply", waiting.Substring(0, waiting.IndexOf("> back", StringComparison.Ordinal)));
+            Assert.DoesNotContain("SMS to +15550001111: Reply", AppStartTests.Before(waiting, "back"));
             var both = AppStartTests.After(output, "dialog 1");
             Assert.True(both.IndexOf("Warning default SMS", StringComparison.Ordinal) < both.IndexOf("#snooze_time", StringComparison.Ordinal));
             Assert.Contains("[TextSettingsActivity]", AppStartTests.After(output, "tap Warning default SMS"));
@@ -337,7 +337,7 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.Start(data, Start + "sms +15550002222 Hi\nwait 1000\n"));
 
             var output = AppStartTests.Start(data, Start + "tap TipMessageActionLayout\nrecords\ntap TipMessageHideImageView\n");
-            Assert.Contains("TextView #TipMessageTitleTextView \"Tips merging conversations title\"", output.Substring(0, output.IndexOf("> tap", StringComparison.Ordinal)));
+            Assert.Contains("TextView #TipMessageTitleTextView \"Tips merging conversations title\"", AppStartTests.Before(output, "tap"));
             Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=https://www.youtube.com/", AppStartTests.After(output, "records"));
             Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.After(output, "tap TipMessageHideImageView"));
             Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.Start(data, Start));
@@ -350,7 +350,7 @@ namespace Prilafen.Tests
             File.WriteAllText(Path.Combine(data, "app", "files", "settings", "Text.xml"), "<broken");
 
             var output = AppStartTests.Start(data, Start + "tap ImageView\nwait 500\nback\nwait 2000\n");
-            Assert.Contains("TextView #warning_settings_needed_title \"Text Prilafen warning settings needed\"", output.Substring(0, output.IndexOf("> tap", StringComparison.Ordinal)));
+            Assert.Contains("TextView #warning_settings_needed_title \"Text Prilafen warning settings needed\"", AppStartTests.Before(output, "tap"));
             Assert.Contains("[TextSettingsActivity]", AppStartTests.After(output, "tap ImageView"));
             Assert.DoesNotContain("#warning_settings_needed_title", AppStartTests.After(output, "wait 2000"));
         }
@@ -368,7 +368,7 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("  notification", AppStartTests.After(output, "records"));
             // The banner's cancel button lifts it, and so does the dialog's first item.
             var cancelled = AppStartTests.After(output, "tap ImageView");
-            Assert.DoesNotContain("#snooze_time", cancelled.Substring(0, cancelled.IndexOf("> menu", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#snooze_time", AppStartTests.Before(cancelled, "menu"));
             Assert.Contains("#snooze_time", AppStartTests.After(output, "dialog 2"));
             Assert.DoesNotContain("#snooze_time", AppStartTests.After(output, "dialog 0"));
         }
@@ -382,7 +382,7 @@ namespace Prilafen.Tests
                 "<map><long name=\"SnoozeNotificationsUntil\" value=\"" + (DateTimeOffset.UtcNow.ToUnixTimeSeconds() + 15) + "\" /></map>");
             var output = AppStartTests.Start(data, "wait 18000\n");
 
-            Assert.Contains("#snooze_time", output.Substring(0, output.IndexOf("> wait", StringComparison.Ordinal)));
+            Assert.Contains("#snooze_time", AppStartTests.Before(output, "wait"));
             Assert.DoesNotContain("#snooze_time", AppStartTests.After(output, "wait 18000"));
         }
 
@@ -401,7 +401,7 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("\n! ", AppStartTests.After(output, "broadcast"));
             // The SMS service needs no internet, so a lost connection shows no banner.
             var offline = AppStartTests.After(output, "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true");
-            Assert.DoesNotContain("#warning_no_internet_title", offline.Substring(0, offline.IndexOf("> broadcast android.net.conn.CONNECTIVITY_CHANGE\n", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#warning_no_internet_title", AppStartTests.Before(offline, "broadcast android.net.conn.CONNECTIVITY_CHANGE\n"));
             Assert.Contains("TextView #conversationMessage \"Still here\"", AppStartTests.After(output, "sms"));
         }
 

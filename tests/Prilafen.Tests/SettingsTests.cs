@@ -97,7 +97,7 @@ namespace Prilafen.Tests
             // The removal is kept at the next start.
             var next = AppStartTests.Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\nopen AddService\nwait 1000\nadd Text\nwait 1000\nsms +15550001111 Hello two\nwait 1000\n");
             var removed = AppStartTests.After(next, "item conversation_items");
-            Assert.DoesNotContain("#bottom_bar", removed.Substring(0, removed.IndexOf("> open", StringComparison.Ordinal)));
+            Assert.DoesNotContain("#bottom_bar", AppStartTests.Before(removed, "open"));
             // Added again from the store, it runs at once; its kept settings are not asked for.
             Assert.DoesNotContain("[TextSettingsActivity]", Screen(next, "add Text"));
             Assert.Contains("TextView #messageText \"Hello two\"", AppStartTests.After(next, "sms"));

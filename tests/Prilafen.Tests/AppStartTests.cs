@@ -560,7 +560,8 @@ namespace Prilafen.Tests
         public void AMessageIntoAChatNotOnScreenIsNotifiedUnlessMutedAndItsNotificationOpensTheChat()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1000\nhold conversation_items 0\ntap conversationMute\ntap conversationCancel\n"
-                + "sms +15550001111 Muted one\nsms +15550002222 Hey\nwait 1000\nrecords\nmenu settings\nwait 500\nnotification\nwait 1000\nback\n"
+                + "sms +15550001111 Muted one\nwait 1000\nhold conversation_items 0\ntap conversationMute\ntap conversationCancel\nsms +15550001111 Heard\n"
+                + "sms +15550002222 Hey\nwait 1000\nrecords\nmenu settings\nwait 500\nnotification\nwait 1000\nback\n"
                 + "sms +15550003333 Third\nwait 1500\nitem conversation_items 0\nwait 1000\nmenu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuMuteNotifications\nback\nback\nwait 500\n"
                 + "sms +15550003333 Quiet\nwait 1000\nrecords\n");
 
@@ -568,6 +569,9 @@ namespace Prilafen.Tests
             Assert.Matches("notification -?[0-9]+: \\+15550001111 - Hello\n", records);
             Assert.Matches("notification -?[0-9]+: \\+15550002222 - Hey\n", records);
             Assert.DoesNotContain("- Muted one", records);
+            // Held and tapped again, it is unmuted.
+            Assert.Contains("  toast: Unmuted", records);
+            Assert.Matches("notification -?[0-9]+: \\+15550001111 - Heard\n", records);
             // From another screen too, and Back then shows the chat list.
             Assert.Contains("TextView #messageText \"Hey\"", After(output, "notification"));
             Assert.StartsWith("> back\n[Prilafen]", After(output, "back"));

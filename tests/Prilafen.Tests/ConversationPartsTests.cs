@@ -21,7 +21,7 @@ namespace Prilafen.Tests
 
             var sheet = After(After(output, "tap bottombar_attach"), "wait 500");
             Assert.Equal(new[] { "Close", "Camera", "Video", "Image", "Contact", "Audio" },
-                AppStartTests.Before(sheet, "item").Split('\n').Where(l => l.Contains("TextView #Text ")).Select(l => l.Split('"')[1]).ToArray());
+                Before(sheet, "item").Split('\n').Where(l => l.Contains("TextView #Text ")).Select(l => l.Split('"')[1]).ToArray());
             Assert.Contains("no activity for Intent { act=android.intent.action.PICK dat=content://com.android.contacts/contacts }", After(output, "records"));
             Assert.Contains("StackedImagePreview #conversation_preview_attach", After(output, "pick"));
             Assert.Contains("TextView #contactName \"Ann\"", After(output, "tap bottombar_send"));
@@ -29,18 +29,35 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void APictureMessagesTextAndContactCardShowInItsChat()
+        public void APictureMessagesTextContactCardGifSoundAndVideoShowInItsChatAndAGifGoesOutAsItIs()
         {
+            var data = ReturningUser();
             var text = Path.Combine(Path.GetTempPath(), "prilafen-text-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(text, "Grüße aus Köln");
             var card = Path.Combine(Path.GetTempPath(), "prilafen-card-" + Guid.NewGuid().ToString("N") + ".vcf");
             File.WriteAllText(card, "BEGIN:VCARD\nVERSION:3.0\nFN:Carol Jones\nTEL;TYPE=CELL:+15550005555\nEND:VCARD\n");
-            var output = Start(ReturningUser(), Mms + "mms +15550002222 " + text + " " + card + "\nwait 2000\nitem conversation_items 0\nwait 1000\n");
+            var media = Path.Combine(Path.GetTempPath(), "prilafen-media-" + Guid.NewGuid().ToString("N"));
+            File.WriteAllBytes(media + ".gif", Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAIBRAA7"));
+            File.WriteAllBytes(media + ".mp3", new byte[2048]);
+            File.WriteAllBytes(media + ".mp4", new byte[2048]);
+            var output = Start(data, Mms + "mms +15550002222 " + text + " " + card + " " + media + ".gif " + media + ".mp3 " + media + ".mp4\nwait 2000\nitem conversation_items 0\nwait 1000\n"
+                + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + media + ".gif\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
 
             // A text part without a charset is read as UTF-8; a card shows the name it carries.
-            var chat = After(output, "item conversation_items 0");
+            var chat = Before(After(output, "item conversation_items 0"), "tap");
             Assert.Contains("TextView #messageText \"Grüße aus Köln\"", chat);
             Assert.Contains("TextView #contactName \"Carol Jones\"", chat);
+            // A GIF shows animated, a sound with its player, a video with its own row; each is kept
+            // in its own folder.
+            Assert.Contains("SimpleDraweeView #messagePhotoAnimated", chat);
+            Assert.Contains("ImageButton #messageControl", chat);
+            Assert.Contains("ImageView #messageVideoImage", chat);
+            // (The pictures' folder holds the GIF that came and the copy sent.)
+            Assert.Equal(2, Directory.GetFiles(Path.Combine(data, "storage", "Pictures", "Prilafen Images"), "*.gif").Length);
+            Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "Music", "Prilafen Audio"), "*.mp3"));
+            Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "Movies", "Prilafen Videos"), "*.mp4"));
+            // A GIF goes out as it is, not made a JPEG.
+            Assert.Contains("MMS to +15550002222 through the phone's MMS service: image/gif", After(output, "records"));
         }
 
         [Fact]
@@ -75,11 +92,11 @@ namespace Prilafen.Tests
                 + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 5\npick " + audio + ".mp3\nwait 1000\n" + refuse.Replace("wait 1000", "wait 1001") + "tap bottombar_send\nwait 2000\nrecords\n");
 
             var refused = After(output, "pick");
-            refused = AppStartTests.Before(refused, "tap");
+            refused = Before(refused, "tap");
             Assert.DoesNotContain("#conversation_preview_attach", refused);
             // A refusal after an accepted file leaves that file's preview as it was.
             var kept = After(output, "wait 1001");
-            Assert.Contains("#StackedImage_Cancel", AppStartTests.Before(kept, "tap"));
+            Assert.Contains("#StackedImage_Cancel", Before(kept, "tap"));
             Assert.Contains("  toast: Unable to make new file", After(output, "records"));
             Assert.Empty(Directory.GetFiles(data, "*.opus", SearchOption.AllDirectories));
             Assert.Contains("MMS to +15550001111 through the phone's MMS service: audio/mpeg", After(output, "records"));
@@ -137,9 +154,9 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("  media scan: ", records);
             // The recording panel shows only while the finger is down.
             var recording = After(output, "wait 2500");
-            Assert.Contains("PushToTalk #conversation_push_to_talk", AppStartTests.Before(recording, "touch"));
+            Assert.Contains("PushToTalk #conversation_push_to_talk", Before(recording, "touch"));
             var typed = After(output, "type conversation_message Hi");
-            Assert.DoesNotContain("PushToTalk", AppStartTests.Before(typed, "touch"));
+            Assert.DoesNotContain("PushToTalk", Before(typed, "touch"));
             var sent = After(output, "wait 3000");
             Assert.Contains("ImageButton #messageControl", sent);
             Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", sent);
@@ -157,7 +174,7 @@ namespace Prilafen.Tests
             Assert.Contains("EmojiEditText #conversation_message \"😀\"", After(output, "tap 😀"));
             var back = After(output, "back");
             Assert.Contains("EmojiEditText #conversation_message", back);
-            Assert.DoesNotContain("EmojiView", AppStartTests.Before(back, "tap"));
+            Assert.DoesNotContain("EmojiView", Before(back, "tap"));
             Assert.Contains("EmojiView", After(output, "open Prilafen").Split("> wait 300").Last());
         }
 
@@ -174,7 +191,7 @@ namespace Prilafen.Tests
             Assert.Contains("  Forward", menu);
             Assert.Contains("  Share", menu);
             // The SMS service sends no quotes.
-            Assert.DoesNotContain("Conversation quote", AppStartTests.Before(menu, "menu"));
+            Assert.DoesNotContain("Conversation quote", Before(menu, "menu"));
             Assert.Contains("  clipboard: Hello there", After(output, "records"));
         }
 
@@ -241,13 +258,13 @@ namespace Prilafen.Tests
                 + "back\nback\nitem conversation_items 1\nwait 1000\nmenu ConversationOverflow\nwait 1000\nitem conversationGallery_gridView 0\nwait 1000\n");
 
             var empty = After(output, "menu ConversationOverflow");
-            empty = AppStartTests.Before(empty, "back");
+            empty = Before(empty, "back");
             Assert.Contains("[ConversationGallery]", empty);
             Assert.Contains("TextView #conversationGallery_noItemsLabel \"Conversation gallery no items\"", empty);
             var pictures = After(output, "item conversation_items 1");
-            pictures = AppStartTests.After(pictures, "menu ConversationOverflow");
+            pictures = After(pictures, "menu ConversationOverflow");
             Assert.Contains("SquareImageView", pictures);
-            Assert.DoesNotContain("#conversationGallery_noItemsLabel", AppStartTests.Before(pictures, "item"));
+            Assert.DoesNotContain("#conversationGallery_noItemsLabel", Before(pictures, "item"));
             Assert.Contains("[MediaFlipper]", After(output, "item conversationGallery_gridView 0"));
         }
 
@@ -258,7 +275,7 @@ namespace Prilafen.Tests
                 + "back\nback\nitem conversation_items 1\nwait 1000\nmenu ConversationOverflow\nwait 1000\ntap SoloOptionsGallery\nwait 1000\n");
 
             var none = After(output, "menu ConversationOverflow");
-            none = AppStartTests.Before(none, "back");
+            none = Before(none, "back");
             Assert.Contains("[SoloOptions]", none);
             Assert.DoesNotContain("#SoloOptionsGallery", none);
             Assert.Contains("ConversationGalleryPreview #SoloOptionsGallery\n        FlowLayout\n          ImageView\n", After(output, "item conversation_items 1"));
@@ -274,7 +291,7 @@ namespace Prilafen.Tests
                 + "item conversation_list 2\nwait 1000\nmenu MediaFlipperMenuForward\nwait 500\n");
 
             var flipper = After(output, "item conversation_list 2");
-            flipper = AppStartTests.Before(flipper, "menu");
+            flipper = Before(flipper, "menu");
             Assert.Contains("[MediaFlipper]", flipper);
             Assert.Contains("ImageView #MediaFlipperImage", flipper);
             Assert.Contains("TextView #MergeRowName \"+15550002222\"", After(output, "menu MediaFlipperMenuForward"));

@@ -188,6 +188,21 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TwoPictureMessagesLeftForManualDownloadAreBothFetchedByTheInboxsDownloadAll()
+        {
+            var picture = AppStartTests.PictureFile();
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + ManualDownload
+                + "mms +15550003333 " + picture + "\nmms +15550004444 " + picture + "\nwait 1000\ntap ImageView\nmenu TextMmsInboxActivityMenuDownloadAll\nwait 3000\nback\n");
+
+            var fetched = AppStartTests.After(output, "wait 3000");
+            Assert.Contains("LinearLayout #TextMmsInboxEmpty", AppStartTests.Before(fetched, "back"));
+            var back = AppStartTests.After(fetched, "back");
+            Assert.Contains("TextView #conversationName \"+15550003333\"", back);
+            Assert.Contains("TextView #conversationName \"+15550004444\"", back);
+            Assert.DoesNotContain("#WarningToastMmsInboxTitle", back);
+        }
+
+        [Fact]
         public void TwoPictureMessagesLeftForManualDownloadShowThePluralBannerAndTheInboxNamesThemAndDeletesOneThenAll()
         {
             var picture = AppStartTests.PictureFile();

@@ -29,7 +29,7 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void APictureMessagesTextContactCardGifSoundAndVideoShowInItsChatAndAGifGoesOutAsItIs()
+        public void APictureMessagesPartsShowAndOpenEachAsItsKindAndAGifGoesOutAsItIs()
         {
             var data = ReturningUser();
             var text = Path.Combine(Path.GetTempPath(), "prilafen-text-" + Guid.NewGuid().ToString("N") + ".txt");
@@ -41,7 +41,7 @@ namespace Prilafen.Tests
             File.WriteAllBytes(media + ".mp3", new byte[2048]);
             File.WriteAllBytes(media + ".mp4", new byte[2048]);
             var output = Start(data, Mms + "mms +15550002222 " + text + " " + card + " " + media + ".gif " + media + ".mp3 " + media + ".mp4\nwait 2000\nitem conversation_items 0\nwait 1000\n"
-                + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + media + ".gif\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
+                + "item conversation_list 3\nitem conversation_list 6\ntap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + media + ".gif\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
 
             // A text part without a charset is read as UTF-8; a card shows the name it carries.
             var chat = Before(After(output, "item conversation_items 0"), "tap");
@@ -58,6 +58,11 @@ namespace Prilafen.Tests
             Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "Movies", "Prilafen Videos"), "*.mp4"));
             // A GIF goes out as it is, not made a JPEG.
             Assert.Contains("MMS to +15550002222 through the phone's MMS service: image/gif", After(output, "records"));
+            // A tapped card opens in the phone's contacts app from a file of its own, a tapped video
+            // in its player.
+            Assert.Contains("no activity for Intent { act=android.intent.action.VIEW dat=file://", After(output, "records"));
+            Assert.Contains("/Prilafen%20Contacts%20Share/Carol%20Jones.vcf }", After(output, "records"));
+            Assert.Contains("/Prilafen%20Videos/", After(output, "records"));
         }
 
         [Fact]
@@ -181,7 +186,7 @@ namespace Prilafen.Tests
         [Fact]
         public void AHeldBubbleOffersItsActionsAndCopiesItsText()
         {
-            var output = Start(ReturningUser(), "wait 1000\n" + Chat + "hold conversation_list 2\nmenu Generic copy\nrecords\n");
+            var output = Start(ReturningUser(), "wait 1000\n" + Chat + "hold conversation_list 2\nmenu Generic copy\nhold conversation_list 2\nmenu Share\nrecords\n");
 
             var menu = After(output, "hold conversation_list 2");
             menu = menu.Substring(menu.IndexOf("[context menu]", StringComparison.Ordinal));
@@ -193,6 +198,7 @@ namespace Prilafen.Tests
             // The SMS service sends no quotes.
             Assert.DoesNotContain("Conversation quote", Before(menu, "menu"));
             Assert.Contains("  clipboard: Hello there", After(output, "records"));
+            Assert.Contains("no activity for Intent { act=android.intent.action.CHOOSER }", After(output, "records"));
         }
 
         [Fact]
@@ -285,15 +291,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void ATappedPictureOpensTheFlipperWhichForwardsIt()
+        public void ATappedPictureOpensTheFlipperWhichSharesAndForwardsIt()
         {
             var output = Start(ReturningUser(), Mms + "mms +15550002222 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\n"
-                + "item conversation_list 2\nwait 1000\nmenu MediaFlipperMenuForward\nwait 500\n");
+                + "item conversation_list 2\nwait 1000\nmenu MediaFlipperMenuShare\nrecords\nmenu MediaFlipperMenuForward\nwait 500\n");
 
             var flipper = After(output, "item conversation_list 2");
             flipper = Before(flipper, "menu");
             Assert.Contains("[MediaFlipper]", flipper);
             Assert.Contains("ImageView #MediaFlipperImage", flipper);
+            Assert.Contains("no activity for Intent { act=android.intent.action.CHOOSER }", After(output, "records"));
             Assert.Contains("TextView #MergeRowName \"+15550002222\"", After(output, "menu MediaFlipperMenuForward"));
         }
 

@@ -195,15 +195,19 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void SharedTextPictureAndContactCardGoToTheChatPickedForThem()
+        public void SharedTextPictureContactCardVideoAndSoundGoToTheChatPickedForThem()
         {
             var picture = AppStartTests.PictureFile();
             var card = Path.Combine(Path.GetTempPath(), "prilafen-card-" + Guid.NewGuid().ToString("N") + ".vcf");
             File.WriteAllText(card, "BEGIN:VCARD\nVERSION:3.0\nFN:Carol Jones\nTEL;TYPE=CELL:+15550005555\nEND:VCARD\n");
+            var media = Path.Combine(Path.GetTempPath(), "prilafen-media-" + Guid.NewGuid().ToString("N"));
+            File.WriteAllBytes(media + ".3gp", new byte[2048]);
+            File.WriteAllBytes(media + ".mp3", new byte[2048]);
             const string pick = "wait 1500\nitem FragmentNewMessageListView 0\nwait 1500\n";
             var data = AppStartTests.ReturningUser();
             var output = AppStartTests.Start(data, Contacts + "settings Text\nwait 500\nback\nwait 2000\nsms +15550003333 Hello there\nwait 1000\n"
                 + "share text/plain Look at this\n" + pick + "share image/png " + picture + "\n" + pick + "tap bottombar_send\nwait 2000\n"
+                + "share video/3gpp " + media + ".3gp\n" + pick + "tap bottombar_send\nwait 2000\nshare audio/mpeg " + media + ".mp3\n" + pick + "tap bottombar_send\nwait 2000\n"
                 + "share text/x-vcard " + card + "\n" + pick + "share image/png " + Path.Combine(data, "app", "files", "settings", "PrilafenState.txt") + "\nwait 500\n"
                 + "records\nshare image/png " + picture + "\n" + pick);
 
@@ -215,17 +219,19 @@ namespace Prilafen.Tests
             var records = AppStartTests.After(output, "records");
             Assert.Contains("  MMS to +15550003333 through the phone's MMS service: image/jpeg", records);
             Assert.Contains("  SMS to +15550003333: Look at this", records);
+            Assert.Contains("  MMS to +15550003333 through the phone's MMS service: video/3gpp", records);
+            Assert.Contains("  MMS to +15550003333 through the phone's MMS service: audio/mpeg", records);
             // A file of the app's own folder is not shared.
             Assert.Contains("  toast: Cannot find file", records);
 
-            // A picture is kept as the JPEG it is sent as, in a folder the phone's gallery keeps
-            // out of (.nomedia); the next start deletes the copy still only in a preview and keeps
-            // the sent one.
+            // A picture is kept as the JPEG it is sent as, a video and a sound as they are, in folders
+            // the phone's gallery keeps out of (.nomedia); the next start deletes the copy still only
+            // in a preview and keeps the sent ones.
             string[] Copies() => Directory.GetFiles(Path.Combine(data, "storage"), "*", SearchOption.AllDirectories)
                 .Select(Path.GetExtension).OrderBy(x => x).ToArray();
-            Assert.Equal(new[] { ".jpg", ".jpg", ".nomedia", ".text" }, Copies());
+            Assert.Equal(new[] { ".3gp", ".jpg", ".jpg", ".mp3", ".nomedia", ".nomedia", ".nomedia", ".text" }, Copies());
             AppStartTests.Start(data, "wait 1500\n");
-            Assert.Equal(new[] { ".jpg", ".nomedia", ".text" }, Copies());
+            Assert.Equal(new[] { ".3gp", ".jpg", ".mp3", ".nomedia", ".nomedia", ".nomedia", ".text" }, Copies());
         }
 
         [Fact]

@@ -184,6 +184,19 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AMergedChatPickedForASharedTextAsksWhichOfItsNumbersTakesIt()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1100\nsms +15550002222 Hi\nwait 1000\n"
+                + "hold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\ntap MergeActionBarBottom\nwait 1000\n"
+                + "share text/plain Look\nwait 1500\nitem FragmentNewMessageListView 0\nwait 1000\nitem DialogListViewList 1\nwait 1500\ntap bottombar_send\nwait 1500\nrecords\n");
+
+            var members = AppStartTests.Before(AppStartTests.After(output, "item FragmentNewMessageListView 0"), "wait");
+            Assert.Contains("TextView #MergeRowID \"+15550002222\"", members);
+            Assert.Contains("TextView #MergeRowID \"+15550001111\"", members);
+            Assert.Contains("  SMS to +15550001111: Look", AppStartTests.After(output, "records"));
+        }
+
+        [Fact]
         public void APickerWithNoServiceRunningSaysSoAndHidesItsSearch()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "sms +15550004444 Hi from Bob\nwait 1000\npause Text\nwait 500\n"

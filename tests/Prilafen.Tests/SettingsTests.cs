@@ -322,18 +322,23 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void ALocalBackupIsWrittenAndItsRestoreBringsBackTheSettings()
+        public void ALocalBackupIsWrittenAndItsRestoreBringsBackTheSettingsAndTheMedia()
         {
             var data = AppStartTests.ReturningUser();
-            var first = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello there\n" + Open + "page stMainPager 2\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap backupButton\nwait 2000\n"
-                + "tap doneButton\nback\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalRestore\ntap restoreButton\nwait 2500\ntap doneButton\nback\nwait 8000\n");
+            var picture = Path.Combine(Directory.CreateDirectory(Path.Combine(data, "storage", "Pictures", "Prilafen Images")).FullName, "kept.png");
+            File.Copy(AppStartTests.PictureFile(), picture);
+            AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello there\n" + Open + "page stMainPager 2\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap mediaSwitch\ntap backupButton\nwait 2000\n");
+            File.Delete(picture);
+            var restoring = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalRestore\ntap restoreButton\nwait 2500\ntap doneButton\nback\nwait 8000\n");
             Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip"));
-            Assert.Contains("RadioButton #restoreItemCheck [x]", Screen(first, "tap SettingsBackupLocalRestore"));
+            // A picture lost since the backup comes back from it.
+            Assert.True(File.Exists(picture));
+            Assert.Contains("RadioButton #restoreItemCheck [x]", Screen(restoring, "tap SettingsBackupLocalRestore"));
             // The local list loads at once: the spinner is the Drive list's.
-            Assert.DoesNotContain("#driveRefresh", Screen(first, "tap SettingsBackupLocalRestore"));
+            Assert.DoesNotContain("#driveRefresh", Screen(restoring, "tap SettingsBackupLocalRestore"));
             // The restore restarts the app, also when its screen was left during the countdown:
             // its process ends.
-            Assert.EndsWith("[process ended]\n", first);
+            Assert.EndsWith("[process ended]\n", restoring);
 
             var restored = AppStartTests.Start(data, Open + "page stMainPager 2\n");
             Assert.Equal("SwitchCompat [x]", Row(Screen(restored, "page stMainPager 2"), "SettingsPortrait"));

@@ -156,7 +156,7 @@ namespace Prilafen.Tests
             var general = Path.Combine(data, "app", "files", "settings", "General.xml");
             File.WriteAllText(general, "<PrilafenGeneralSettings><AdvancedMode>true</AdvancedMode></PrilafenGeneralSettings>");
             var first = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsPortrait\ntap SettingsAutoDownload\ntap SettingsSIMCardLocale\ndialog cancel\ntap SettingsForeground\n"
-                + "tap SettingsLowReceptionBackoff\ntap SettingsSaveToPublicStorage\ndialog cancel\n");
+                + "tap SettingsLowReceptionBackoff\ntap SettingsDisableLogging\ntap SettingsSaveToPublicStorage\ndialog cancel\n");
             Assert.Contains("[dialog] Restart required dialog title", Screen(first, "tap SettingsSIMCardLocale"));
             Assert.Equal("SwitchCompat [ ]", Row(Screen(first, "dialog cancel"), "SettingsSIMCardLocale"));
             Assert.Equal("SwitchCompat [ ]", Row(Screen(AppStartTests.After(first, "tap SettingsSaveToPublicStorage"), "dialog cancel"), "SettingsSaveToPublicStorage"));
@@ -168,9 +168,12 @@ namespace Prilafen.Tests
             Assert.Equal("SwitchCompat [ ]", Row(second, "SettingsAutoDownload"));
             Assert.Equal("SwitchCompat [ ]", Row(second, "SettingsSIMCardLocale"));
             Assert.Equal("SwitchCompat [x]", Row(second, "SettingsLowReceptionBackoff"));
-            Assert.Equal("SwitchCompat [ ]", Row(second, "SettingsDisableLogging"));
-            // Turning off the .nomedia files is saved once the restart is accepted.
+            Assert.Equal("SwitchCompat [x]", Row(second, "SettingsDisableLogging"));
+            // Turning off the .nomedia files is saved once the restart is accepted, and so is
+            // turning them on again.
             Assert.Contains("<DisableNoMedias>true</DisableNoMedias>", File.ReadAllText(general));
+            AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsDisableNoMedias\ndialog ok\n");
+            Assert.Contains("<DisableNoMedias>false</DisableNoMedias>", File.ReadAllText(general));
         }
 
         [Fact]
@@ -197,7 +200,7 @@ namespace Prilafen.Tests
         {
             var data = AppStartTests.ReturningUser();
             AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsFastServiceSwitch\ntap SettingsAbsoluteTime\n"
-                + "tap SettingsBubbleColors\nitem grid1 6\ntap sentBubbleButton\nitem grid1 3\ntap yesColors\ntap SettingsBackgroundPicker\nitem gridBackgrounds 8\ntap partySaveButton\ntap SettingsHideEmojiKeyboard\n");
+                + "tap SettingsBubbleColors\nitem grid1 6\ntap sentBubbleButton\nitem grid1 3\ntap yesColors\ntap SettingsBackgroundPicker\nitem gridBackgrounds 8\ntap partySaveButton\ntap SettingsHideEmojiKeyboard\ntap AutoKeyboard\n");
 
             var second = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nback\n"
                 + Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap sentBubbleButton\ntap noColors\ntap SettingsBackgroundPicker\n");
@@ -205,7 +208,7 @@ namespace Prilafen.Tests
             Assert.Equal("SwitchCompat [x]", Row(tab, "SettingsFastServiceSwitch"));
             Assert.Equal("SwitchCompat [x]", Row(tab, "SettingsAbsoluteTime"));
             Assert.Equal("SwitchCompat [x]", Row(tab, "SettingsHideEmojiKeyboard"));
-            Assert.Equal("SwitchCompat [ ]", Row(tab, "AutoKeyboard"));
+            Assert.Equal("SwitchCompat [x]", Row(tab, "AutoKeyboard"));
             // With the emoji keyboard hidden, a chat's bar shows the button that hides it.
             Assert.Contains("#bottombar_emoji_hide", Screen(second, "item conversation_items 0"));
             Assert.Equal(6, Marked(Screen(second, "tap SettingsBubbleColors"), "ImageView #color\n", "ImageView #checkmark"));

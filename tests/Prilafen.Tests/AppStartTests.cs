@@ -467,13 +467,15 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void AConversationsNotificationSwitchIsKeptAfterARestart()
+        public void AConversationsOptionsNameItsContactWhoseCardTheNameOpensAndKeepTheNotificationSwitchAfterARestart()
         {
             var data = ReturningUser();
             const string options = "wait 1000\nitem conversation_items 0\nwait 1000\nmenu ConversationOverflow\nwait 500\n";
-            var first = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\n" + options + "tap convoOptionsItemSwitch\n");
+            var first = Start(data, "contact Ann +15550001111\nwait 1000\nsms +15550001111 Hello there\nwait 1000\n" + options + "tap convoOptionsItemSwitch\ntap SoloOptionsName\n");
             Assert.Contains("[SoloOptions]", first);
             Assert.Contains("SwitchCompat #convoOptionsItemSwitch [x]", first);
+            Assert.Contains("TextView #SoloOptionsName \"Ann\"\n      TextView #SoloOptionsAddress \"+15550001111\"", first);
+            Assert.Contains("TextView #PrimaryActionTitle \"Ann\"", After(first, "tap SoloOptionsName"));
 
             Assert.Contains("SwitchCompat #convoOptionsItemSwitch [x]", Start(data, options));
         }

@@ -467,7 +467,7 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void AConversationsOptionsNameItsContactWhoseCardTheNameOpensAndKeepTheNotificationSwitchAfterARestart()
+        public void AConversationsOptionsNameItsContactWhoseCardTheNameOpensWithATabForEachMergedNumberAndKeepTheNotificationSwitchAfterARestart()
         {
             var data = ReturningUser();
             const string options = "wait 1000\nitem conversation_items 0\nwait 1000\nmenu ConversationOverflow\nwait 500\n";
@@ -478,6 +478,10 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #PrimaryActionTitle \"Ann\"", After(first, "tap SoloOptionsName"));
 
             Assert.Contains("SwitchCompat #convoOptionsItemSwitch [x]", Start(data, options));
+
+            // A merged chat's name opens a card with a tab for each of its numbers.
+            var merged = Start(data, "sms +15550002222 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\ntap MergeActionBarBottom\n" + options + "tap SoloOptionsName\n");
+            Assert.Contains("TextView \"Text\"\n        TextView \"Text\"\n", After(merged, "tap SoloOptionsName"));
         }
 
         [Fact]

@@ -275,10 +275,11 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void AChatsOptionsShowItsPicturesWhichOpenItsGalleryAndNoneWithoutPictures()
+        public void AChatsOptionsShowItsPicturesWhichOpenItsGalleryWhoseFlipperForwardsThemAndNoneWithoutPictures()
         {
             var output = Start(ReturningUser(), Mms + "mms +15550002222 " + PictureFile() + "\nwait 2000\n" + Chat + "menu ConversationOverflow\nwait 1000\n"
-                + "back\nback\nitem conversation_items 1\nwait 1000\nmenu ConversationOverflow\nwait 1000\ntap SoloOptionsGallery\nwait 1000\n");
+                + "back\nback\nitem conversation_items 1\nwait 1000\nmenu ConversationOverflow\nwait 1000\ntap SoloOptionsGallery\nwait 1000\n"
+                + "item conversationGallery_gridView 0\nwait 1000\nmenu MediaFlipperMenuForward\nwait 500\nitem FragmentNewMessageListView 0\nwait 2000\n");
 
             var none = After(output, "menu ConversationOverflow");
             none = Before(none, "back");
@@ -288,6 +289,8 @@ namespace Prilafen.Tests
             var gallery = After(output, "tap SoloOptionsGallery");
             Assert.Contains("[ConversationGallery]", gallery);
             Assert.Contains("SquareImageView", gallery);
+            // The picture waits to go in the chat picked for it.
+            Assert.Contains("StackedImagePreview #conversation_preview_attach", After(output, "item FragmentNewMessageListView 0"));
         }
 
         [Fact]

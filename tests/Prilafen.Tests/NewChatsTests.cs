@@ -248,11 +248,12 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void SmsLinksOpenTheChatOrStartANewOneWithTheBodyFilledInAndThePhonesThreadOpensItsChat()
+        public void SmsLinksOpenTheChatOrStartANewOneWithTheBodyFilledInAndThePhonesThreadOpensItsChatOrOffersItsTextToOne()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550003333 Hello there\nwait 1000\n"
                 + "view sms:+15550003333 Reply text\nwait 1500\nview smsto:+15550006666 New one\nwait 1500\nback\n"
-                + "view content://mms-sms/conversations/1\nwait 1500\nview sms:611 STOP\nwait 1500\nview sms:\nwait 500\nrecords\n");
+                + "view content://mms-sms/conversations/1\nwait 1500\nview sms:611 STOP\nwait 1500\nview sms:\nwait 500\nrecords\n"
+                + "view content://mms-sms/conversations/99 Draft text\nwait 1500\nitem FragmentNewMessageListView 0\nwait 1500\n");
 
             var existing = AppStartTests.After(output, "view sms:");
             Assert.Contains("TextView #messageText \"Hello there\"", existing);
@@ -267,6 +268,9 @@ namespace Prilafen.Tests
             Assert.Contains("EmojiEditText #conversation_message \"STOP\"", AppStartTests.After(output, "view sms:611"));
             // A link without a number says so.
             Assert.Contains("  toast: Error invalid recipient", AppStartTests.After(output, "records"));
+            // A thread the phone's store doesn't know offers its text to a chat picked for it.
+            Assert.Contains("Fragment new message label send title", AppStartTests.After(output, "view content://mms-sms/conversations/99"));
+            Assert.Contains("EmojiEditText #conversation_message \"Draft text\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
         }
     }
 }

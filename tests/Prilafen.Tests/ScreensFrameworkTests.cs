@@ -12,7 +12,7 @@ using Xunit;
 namespace Prilafen.Tests
 {
     // The rules of what the app's screens call: stickers kept as 007's StickerManager keeps
-    // them, vibrate patterns.
+    // them, vibrate patterns, a message's time.
     [Collection("Framework")]
     public class ScreensFrameworkTests
     {
@@ -42,6 +42,21 @@ namespace Prilafen.Tests
             Assert.Equal(normal, VibratePattern.GetVibrate("Custom", "500, soon"));
             Assert.Equal(normal, VibratePattern.GetVibrate("Custom", "0, 100"));
             Assert.Equal(normal, VibratePattern.GetVibrate("Custom", null));
+        }
+
+        [Fact]
+        public void AMessagesTimeShowsItsMinutesWithinTheHourThenItsWeekdayItsDateAndItsYear()
+        {
+            var time = new TimeFormatter(global::Android.App.Application.Context);
+            var now = DateTimeOffset.UtcNow.ToUnixTimeSeconds();
+            Func<long, DateTime> local = seconds => DateTimeOffset.FromUnixTimeSeconds(seconds).LocalDateTime;
+
+            Assert.Equal("5m", time.GetBubbleDisplayTime(now - 300));
+            // With absolute times the clock shows instead.
+            Assert.Contains(":", time.GetBubbleDisplayTime(now - 300, absoluteTime: true));
+            Assert.StartsWith(local(now - 3 * 86400).ToString("ddd") + " ", time.GetBubbleDisplayTime(now - 3 * 86400));
+            Assert.StartsWith(local(now - 30 * 86400).ToString("MMM dd") + ", ", time.GetBubbleDisplayTime(now - 30 * 86400));
+            Assert.StartsWith(local(now - 400 * 86400).ToString("MM/dd/yy") + ", ", time.GetBubbleDisplayTime(now - 400 * 86400));
         }
 
         private static Sticker NewSticker(string pack, string id)

@@ -350,6 +350,22 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void ADamagedLocalBackupsRestoreSaysItFailedAndTheAppGoesOnWithItsChats()
+        {
+            var data = AppStartTests.ReturningUser();
+            File.WriteAllBytes(Path.Combine(Directory.CreateDirectory(Path.Combine(data, "storage", "PrilafenBackup")).FullName, "PrilafenBackup_2026-12-01_10-00-00.zip"), new byte[3000]);
+            var output = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello there\n" + Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalRestore\ntap restoreButton\nwait 2500\n"
+                + "tap doneButton\nback\nback\nsms +15550002222 Hi\nwait 1000\n");
+
+            Assert.Contains("TextView #progressStatus \"Restore error into default\"", Screen(output, "wait 2500"));
+            Assert.DoesNotContain("[process ended]", output);
+            // The SMS service stopped for the restore runs again.
+            var list = Screen(output, "sms +15550002222 Hi");
+            Assert.Contains("#conversationName \"+15550002222\"", list);
+            Assert.Contains("#conversationName \"+15550001111\"", list);
+        }
+
+        [Fact]
         public void ALocalBackupHoldsTheMediaFoldersOnlyWithItsMediaSwitchOn()
         {
             var data = AppStartTests.ReturningUser();

@@ -347,16 +347,22 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void AnExportWithImagesSwitchedOffLeavesThePictureOut()
+        public void AnExportWithImagesSwitchedOffLeavesThePictureOutButKeepsAVideoAndNamesAContactCard()
         {
             var data = ReturningUser();
-            Start(data, Mms + "mms +15550001111 " + PictureFile() + "\nwait 2000\n" + Chat + "menu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuExportConvo\nwait 1000\n"
+            var card = Path.Combine(Path.GetTempPath(), "prilafen-card-" + Guid.NewGuid().ToString("N") + ".vcf");
+            File.WriteAllText(card, "BEGIN:VCARD\nVERSION:3.0\nFN:Carol Jones\nEND:VCARD\n");
+            var video = Path.Combine(Path.GetTempPath(), "prilafen-media-" + Guid.NewGuid().ToString("N") + ".mp4");
+            File.WriteAllBytes(video, new byte[2048]);
+            Start(data, Mms + "mms +15550001111 " + PictureFile() + " " + card + " " + video + "\nwait 2000\n" + Chat + "menu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuExportConvo\nwait 1000\n"
                 + "tap Select export length\ntap Switch\ntap Export\nwait 2000\n");
 
             using (var archive = System.IO.Compression.ZipFile.OpenRead(Directory.GetFiles(data, "*.zip", SearchOption.AllDirectories).Single()))
             {
-                Assert.DoesNotContain(archive.Entries, x => x.FullName.StartsWith("media/"));
-                Assert.Contains("ImageBubble", new StreamReader(archive.GetEntry("messages.json").Open()).ReadToEnd());
+                Assert.EndsWith(".mp4", Assert.Single(archive.Entries, x => x.FullName.StartsWith("media/")).FullName);
+                var json = new StreamReader(archive.GetEntry("messages.json").Open()).ReadToEnd();
+                Assert.Contains("ImageBubble", json);
+                Assert.Contains("\"Text\": \"Carol Jones\"", json);
             }
         }
     }

@@ -57,6 +57,14 @@ namespace Prilafen.Tests
             return picture;
         }
 
+        /// <summary>A contact card of Carol Jones, in a file of its own.</summary>
+        internal static string CardFile()
+        {
+            var card = Path.Combine(Path.GetTempPath(), "prilafen-card-" + Guid.NewGuid().ToString("N") + ".vcf");
+            File.WriteAllText(card, "BEGIN:VCARD\nVERSION:3.0\nFN:Carol Jones\nTEL;TYPE=CELL:+15550005555\nEND:VCARD\n");
+            return card;
+        }
+
         [Fact]
         public void SmsFromOneNumberMakesOneConversationInTheChatList()
         {

@@ -34,8 +34,7 @@ namespace Prilafen.Tests
             var data = ReturningUser();
             var text = Path.Combine(Path.GetTempPath(), "prilafen-text-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(text, "Grüße aus Köln");
-            var card = Path.Combine(Path.GetTempPath(), "prilafen-card-" + Guid.NewGuid().ToString("N") + ".vcf");
-            File.WriteAllText(card, "BEGIN:VCARD\nVERSION:3.0\nFN:Carol Jones\nTEL;TYPE=CELL:+15550005555\nEND:VCARD\n");
+            var card = CardFile();
             var media = Path.Combine(Path.GetTempPath(), "prilafen-media-" + Guid.NewGuid().ToString("N"));
             File.WriteAllBytes(media + ".gif", Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAIBRAA7"));
             File.WriteAllBytes(media + ".mp3", new byte[2048]);
@@ -350,8 +349,7 @@ namespace Prilafen.Tests
         public void AnExportWithImagesSwitchedOffLeavesThePictureOutButKeepsAVideoAndNamesAContactCard()
         {
             var data = ReturningUser();
-            var card = Path.Combine(Path.GetTempPath(), "prilafen-card-" + Guid.NewGuid().ToString("N") + ".vcf");
-            File.WriteAllText(card, "BEGIN:VCARD\nVERSION:3.0\nFN:Carol Jones\nEND:VCARD\n");
+            var card = CardFile();
             var video = Path.Combine(Path.GetTempPath(), "prilafen-media-" + Guid.NewGuid().ToString("N") + ".mp4");
             File.WriteAllBytes(video, new byte[2048]);
             Start(data, Mms + "mms +15550001111 " + PictureFile() + " " + card + " " + video + "\nwait 2000\n" + Chat + "menu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuExportConvo\nwait 1000\n"

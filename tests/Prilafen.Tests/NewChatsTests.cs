@@ -211,8 +211,7 @@ namespace Prilafen.Tests
         public void SharedTextPictureContactCardVideoAndSoundGoToTheChatPickedForThem()
         {
             var picture = AppStartTests.PictureFile();
-            var card = Path.Combine(Path.GetTempPath(), "prilafen-card-" + Guid.NewGuid().ToString("N") + ".vcf");
-            File.WriteAllText(card, "BEGIN:VCARD\nVERSION:3.0\nFN:Carol Jones\nTEL;TYPE=CELL:+15550005555\nEND:VCARD\n");
+            var card = AppStartTests.CardFile();
             var media = Path.Combine(Path.GetTempPath(), "prilafen-media-" + Guid.NewGuid().ToString("N"));
             File.WriteAllBytes(media + ".3gp", new byte[2048]);
             File.WriteAllBytes(media + ".mp3", new byte[2048]);

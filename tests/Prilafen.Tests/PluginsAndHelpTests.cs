@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Prilafen.Android.Common;
 using Xunit;
 
@@ -222,6 +223,23 @@ namespace Prilafen.Tests
             var none = AppStartTests.After(AppStartTests.After(output, "menu TextMmsInboxActivityMenuDeleteAll"), "dialog ok");
             Assert.Contains("LinearLayout #TextMmsInboxEmpty", none);
             Assert.DoesNotContain("#TextMmsInboxRowFrom", none);
+        }
+
+        [Fact]
+        public void APictureMessageTheCarrierNoLongerHoldsIsTriedTenTimesThenLeftInTheMmsInboxWhereAFailedDownloadKeepsIt()
+        {
+            var data = AppStartTests.ReturningUser();
+            AppStartTests.Start(data, Start + "mms +15550002222 " + AppStartTests.PictureFile() + "\nwait 1000\n");
+            // The carrier's MMSC drops it before picture messages are set up.
+            Directory.Delete(Path.Combine(data, "mmsc"), true);
+            var output = AppStartTests.Start(data, Start + "settings Text\nwait 500\nback\nwait 3000\ntap ImageView\ntap TextMmsInboxRowDownload\nwait 1000\nrecords\n");
+
+            Assert.Contains("TextView #WarningToastMmsInboxTitle", AppStartTests.After(output, "wait 3000"));
+            var downloaded = AppStartTests.Before(AppStartTests.After(output, "tap TextMmsInboxRowDownload"), "records");
+            Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550002222\"", AppStartTests.After(downloaded, "wait 1000"));
+            // Ten tries of its own, then the one asked for in the inbox.
+            var records = AppStartTests.After(output, "records");
+            Assert.Equal(11, records.Split('\n').Count(x => x.StartsWith("  MMS download ", StringComparison.Ordinal)));
         }
 
         [Fact]

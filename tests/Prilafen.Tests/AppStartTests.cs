@@ -278,18 +278,22 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void WifiTurnedOffForPictureMessagesComesBackOnAfterTwoInARow()
+        public void WifiTurnedOffForPictureMessagesComesBackOnAfterTwoInARowAndAfterOneSent()
         {
             var picture = PictureFile();
-            var output = Start(ReturningUser(), "wait 1000\nsettings Text\ntap TextSettingsDisableWifi\nback\nwait 1000\nmms +15550002222 " + picture + "\nmms +15550003333 " + picture + "\nwait 14000\nrecords\n");
+            var output = Start(ReturningUser(), "wait 1000\nsettings Text\ntap TextSettingsDisableWifi\nback\nwait 1000\nmms +15550002222 " + picture + "\nmms +15550003333 " + picture + "\nwait 14000\nrecords\n"
+                + "item conversation_items 0\ntap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + picture + "\nwait 1000\ntap bottombar_send\nwait 6000\nrecords\n");
 
             // Off for the first, and on once the second is in too (a first pass done before the second
             // notice is routed, as a slow machine may have it, turns Wi-Fi on and off once more).
-            var records = After(output, "records");
+            var records = Before(After(output, "records"), "item conversation_items 0");
             var wifi = records.Split('\n').Where(x => x.StartsWith("  wifi", StringComparison.Ordinal)).ToList();
             Assert.Equal("  wifi off", wifi.First());
             Assert.Equal("  wifi on", wifi.Last());
             Assert.True(records.IndexOf("MMS from +15550003333", StringComparison.Ordinal) < records.LastIndexOf("  wifi on", StringComparison.Ordinal));
+            var sent = output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal));
+            Assert.Contains("  wifi off\n  MMS to +1555000", sent.Replace("  wake lock acquired: OutgoingMMS\n", ""));
+            Assert.Equal("  wifi on", sent.Split('\n').Last(x => x.StartsWith("  wifi", StringComparison.Ordinal)));
         }
 
         [Fact]

@@ -37,13 +37,14 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void TwoPickedContactsMakeAGroupChatThatGoesOutAsOneMmsOnceMmsIsSetUp()
+        public void TwoPickedContactsMakeAGroupChatThatGoesOutAsOneMmsOnceMmsIsSetUpAndMergesWithNoOther()
         {
             const string PickBoth = "item FabMenu 0\nitem FabMenu 2\nwait 1500\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 1\n";
             var data = AppStartTests.ReturningUser();
             var withPhotos = Contacts.Replace("3333\n", "3333 " + AppStartTests.PictureFile() + "\n").Replace("4444\n", "4444 " + AppStartTests.PictureFile() + "\n");
             var output = AppStartTests.Start(data, withPhotos + PickBoth + "records\nback\nsettings Text\nwait 500\nback\nwait 2000\n"
-                + PickBoth + "menu MenuNewSend\nwait 1500\ntype conversation_message Hi both\ntap bottombar_send\nwait 2000\nrecords\nback\n");
+                + PickBoth + "menu MenuNewSend\nwait 1500\ntype conversation_message Hi both\ntap bottombar_send\nwait 2000\nrecords\nback\n"
+                + "sms +15550001111 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\nrecords\n");
 
             // A group needs MMS: before it is set up, the SMS service takes one contact.
             var smsOnly = AppStartTests.After(output, "item FragmentNewMessageListView 1");
@@ -53,6 +54,8 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #actionbar_title_conversation_title \"Alice, Bob\"", AppStartTests.After(output, "menu MenuNewSend"));
             Assert.Contains("  MMS to +15550003333;+15550004444 through the phone's MMS service: text/plain", AppStartTests.After(output, "tap bottombar_send"));
             Assert.Contains("TextView #conversationName \"Alice, Bob\"", output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal)));
+            // A group chat is merged with no other chat.
+            Assert.Contains("  toast: Merge cannot be party", output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal)));
             // Its picture is drawn from its members' photos.
             using (var groups = new SQLite.SQLiteConnection(Path.Combine(data, "app", "files", "database", "BubbleGroups.db")))
                 Assert.NotEmpty(groups.ExecuteScalar<string>("SELECT PhotoLocation FROM Groups WHERE Address LIKE '%@party'") ?? "");

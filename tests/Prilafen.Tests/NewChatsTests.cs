@@ -200,11 +200,12 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void APickerWithNoServiceRunningSaysSoAndHidesItsSearch()
+        public void WithNoServiceRunningTheNewChatButtonAndThePickerSaySoAndThePickerHidesItsSearch()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "sms +15550004444 Hi from Bob\nwait 1000\npause Text\nwait 500\n"
-                + "item conversation_items 0\nwait 1000\nhold conversation_list 2\nmenu Forward\nwait 1500\nmenu MenuNewSearch\n");
+                + "item FabMenu 0\nitem FabMenu 2\ndialog ok\nitem conversation_items 0\nwait 1000\nhold conversation_list 2\nmenu Forward\nwait 1500\nmenu MenuNewSearch\n");
 
+            Assert.Contains("[dialog]  Not running Text", AppStartTests.After(output, "item FabMenu 2"));
             Assert.Contains("TextView #ActivityNewMessageNoItems \"Activity message group no enabled\"", AppStartTests.After(output, "menu Forward"));
             // Its menu is built with the search hidden, so the host finds no search to tap.
             Assert.Contains("! ArgumentException: no menu item MenuNewSearch", AppStartTests.After(output, "menu MenuNewSearch"));

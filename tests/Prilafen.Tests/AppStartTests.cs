@@ -425,14 +425,24 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void TheNotificationOfAMessageToAMergedChatGoesWhenTheChatIsSplit()
+        public void TheNotificationOfAMessageToAMergedChatGoesWhenTheChatIsSplitOrMergedAgain()
         {
-            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\n"
-                + "tap conversationMerge\ntap MergeActionBarBottom\nwait 1000\nsms +15550001111 Later\nwait 1000\nhold conversation_items 0\ntap conversationDisband\nwait 1000\nrecords\n");
+            const string Later = "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\n"
+                + "tap conversationMerge\ntap MergeActionBarBottom\nwait 1000\nsms +15550001111 Later\nwait 1000\n";
+            var split = Start(ReturningUser(), Later + "hold conversation_items 0\ntap conversationDisband\nwait 1000\nrecords\n");
+            // Merged again with a third chat, it gives the new merged chat its own numbers.
+            var again = Start(ReturningUser(), Later + "sms +15550003333 Three\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\n"
+                + "tap MergeActionBarBottom\nwait 1000\nrecords\n");
+            var merging = again.Substring(again.LastIndexOf("> tap conversationMerge", StringComparison.Ordinal));
+            Assert.Equal(3, Before(merging, "tap MergeActionBarBottom").Split("#MergeRowID").Length - 1);
+            Assert.Equal(1, Rows(Before(After(merging, "wait 1000"), "records")));
 
-            var records = After(output, "records");
-            var later = records.Split('\n').Last(x => x.StartsWith("  notification") && x.Contains("Later"));
-            Assert.True(records.LastIndexOf(later.Split(':')[0] + " cancelled", StringComparison.Ordinal) > records.IndexOf(later, StringComparison.Ordinal));
+            foreach (var output in new[] { split, again })
+            {
+                var records = After(output, "records");
+                var later = records.Split('\n').Last(x => x.StartsWith("  notification") && x.Contains("Later"));
+                Assert.True(records.LastIndexOf(later.Split(':')[0] + " cancelled", StringComparison.Ordinal) > records.IndexOf(later, StringComparison.Ordinal));
+            }
         }
 
         [Fact]

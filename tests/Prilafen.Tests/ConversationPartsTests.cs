@@ -293,10 +293,11 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void ATappedPictureOpensTheFlipperWhichSharesAndForwardsIt()
+        public void ATappedPictureOpensTheFlipperWhichSharesAndForwardsItAndAHeldOneIsSavedToTheDownloads()
         {
-            var output = Start(ReturningUser(), Mms + "mms +15550002222 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\n"
-                + "item conversation_list 2\nwait 1000\nmenu MediaFlipperMenuShare\nrecords\nmenu MediaFlipperMenuForward\nwait 500\n");
+            var data = ReturningUser();
+            var output = Start(data, Mms + "mms +15550002222 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\n"
+                + "hold conversation_list 2\nmenu Conversation save file\nwait 500\nitem conversation_list 2\nwait 1000\nmenu MediaFlipperMenuShare\nrecords\nmenu MediaFlipperMenuForward\nwait 500\n");
 
             var flipper = After(output, "item conversation_list 2");
             flipper = Before(flipper, "menu");
@@ -304,6 +305,8 @@ namespace Prilafen.Tests
             Assert.Contains("ImageView #MediaFlipperImage", flipper);
             Assert.Contains("no activity for Intent { act=android.intent.action.CHOOSER }", After(output, "records"));
             Assert.Contains("TextView #MergeRowName \"+15550002222\"", After(output, "menu MediaFlipperMenuForward"));
+            var saved = Path.GetFileName(Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "Download"))));
+            Assert.Contains("  toast: Convo saved media success " + saved, After(output, "records"));
         }
 
         [Fact]

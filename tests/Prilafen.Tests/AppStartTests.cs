@@ -412,13 +412,15 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void AChatOpenBehindTheListIsClosedWhenItIsMerged()
+        public void AChatOpenBehindTheListIsClosedWhenItIsMergedAndTheMergedOneOpensFromANotificationOrAThread()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nitem conversation_items 0\nback\n"
                 + "hold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\ntap MergeActionBarBottom\nwait 1000\npage prilafen_pager 1\nback\n"
-                + "view content://mms-sms/conversations/2\nwait 1500\n");
+                + "sms +15550002222 Later\nwait 1000\nnotification\nwait 500\nback\nview content://mms-sms/conversations/2\nwait 1500\n");
 
             Assert.DoesNotContain("#messageText", Before(After(output, "page prilafen_pager 1"), "back"));
+            // The notification of a message to one of its numbers opens the merged chat.
+            Assert.Contains("TextView #messageText \"Hello there\"", Before(After(output, "notification"), "back"));
             // The phone's thread of one of its numbers opens the merged chat.
             Assert.Contains("TextView #messageText \"Hello there\"", After(output, "view"));
             Assert.Contains("TextView #messageText \"Hi\"", After(output, "view"));

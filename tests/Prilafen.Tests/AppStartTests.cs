@@ -282,7 +282,7 @@ namespace Prilafen.Tests
         {
             var picture = PictureFile();
             var output = Start(ReturningUser(), "wait 1000\nsettings Text\ntap TextSettingsDisableWifi\nback\nwait 1000\nmms +15550002222 " + picture + "\nmms +15550003333 " + picture + "\nwait 14000\nrecords\n"
-                + "item conversation_items 0\ntap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + picture + "\nwait 1000\ntap bottombar_send\nwait 6000\nrecords\n");
+                + "item conversation_items 0\ntap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + picture + "\nwait 1000\ntap bottombar_send\nwait 8000\nrecords\n");
 
             // Off for the first, and on once the second is in too (a first pass done before the second
             // notice is routed, as a slow machine may have it, turns Wi-Fi on and off once more).

@@ -427,6 +427,19 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AMergedChatsSendingButtonSwitchesTheNumberItsRepliesGoTo()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550002222 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\n"
+                + "tap conversationMerge\ntap MergeActionBarBottom\nwait 1000\nitem conversation_items 0\nwait 1000\ntap bottombar_message_service\n"
+                + "type conversation_message Switched\ntap bottombar_send\nwait 1000\nrecords\n");
+
+            // The title bar names the number it writes through: its primary, then the other one.
+            Assert.Contains("TextView #actionbar_title_conversation_online \"+15550002222\"", Before(After(output, "item conversation_items 0"), "tap"));
+            Assert.Contains("TextView #actionbar_title_conversation_online \"+15550001111\"", After(output, "tap bottombar_message_service"));
+            Assert.Contains("  SMS to +15550001111: Switched", After(output, "records"));
+        }
+
+        [Fact]
         public void TheNotificationOfAMessageToAMergedChatGoesWhenTheChatIsSplitOrMergedAgain()
         {
             const string Later = "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\n"

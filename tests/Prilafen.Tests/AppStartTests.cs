@@ -57,6 +57,14 @@ namespace Prilafen.Tests
             return picture;
         }
 
+        /// <summary>Two kilobytes of zeros in a file of its own with that extension, as a video or a sound.</summary>
+        internal static string MediaFile(string extension)
+        {
+            var media = Path.Combine(Path.GetTempPath(), "prilafen-media-" + Guid.NewGuid().ToString("N") + extension);
+            File.WriteAllBytes(media, new byte[2048]);
+            return media;
+        }
+
         /// <summary>A contact card of Carol Jones, in a file of its own.</summary>
         internal static string CardFile()
         {
@@ -144,6 +152,9 @@ namespace Prilafen.Tests
         {
             return output.Substring(0, output.IndexOf("> " + command, StringComparison.Ordinal));
         }
+
+        // The chat list's first two rows merged, the first one its primary.
+        internal const string MergeFirstTwo = "hold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\ntap MergeActionBarBottom\n";
 
         const string Reply = "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\n"
             + "type conversation_message Hi back\ntap bottombar_send\nwait 1000\n";
@@ -415,7 +426,7 @@ namespace Prilafen.Tests
         public void AChatOpenBehindTheListIsClosedWhenItIsMergedAndTheMergedOneOpensFromANotificationOrAThread()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nitem conversation_items 0\nback\n"
-                + "hold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\ntap MergeActionBarBottom\nwait 1000\npage prilafen_pager 1\nback\n"
+                + MergeFirstTwo + "wait 1000\npage prilafen_pager 1\nback\n"
                 + "sms +15550002222 Later\nwait 1000\nnotification\nwait 500\nback\nview content://mms-sms/conversations/2\nwait 1500\n");
 
             Assert.DoesNotContain("#messageText", Before(After(output, "page prilafen_pager 1"), "back"));
@@ -429,8 +440,8 @@ namespace Prilafen.Tests
         [Fact]
         public void AMergedChatsSendingButtonSwitchesTheNumberItsRepliesGoTo()
         {
-            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550002222 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\n"
-                + "tap conversationMerge\ntap MergeActionBarBottom\nwait 1000\nitem conversation_items 0\nwait 1000\ntap bottombar_message_service\n"
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo
+                + "wait 1000\nitem conversation_items 0\nwait 1000\ntap bottombar_message_service\n"
                 + "type conversation_message Switched\ntap bottombar_send\nwait 1000\nrecords\n");
 
             // The title bar names the number it writes through: its primary, then the other one.
@@ -442,12 +453,11 @@ namespace Prilafen.Tests
         [Fact]
         public void TheNotificationOfAMessageToAMergedChatGoesWhenTheChatIsSplitOrMergedAgain()
         {
-            const string Later = "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\n"
-                + "tap conversationMerge\ntap MergeActionBarBottom\nwait 1000\nsms +15550001111 Later\nwait 1000\n";
+            const string Later = "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo
+                + "wait 1000\nsms +15550001111 Later\nwait 1000\n";
             var split = Start(ReturningUser(), Later + "hold conversation_items 0\ntap conversationDisband\nwait 1000\nrecords\n");
             // Merged again with a third chat, it gives the new merged chat its own numbers.
-            var again = Start(ReturningUser(), Later + "sms +15550003333 Three\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\n"
-                + "tap MergeActionBarBottom\nwait 1000\nrecords\n");
+            var again = Start(ReturningUser(), Later + "sms +15550003333 Three\nwait 1000\n" + MergeFirstTwo + "wait 1000\nrecords\n");
             var merging = again.Substring(again.LastIndexOf("> tap conversationMerge", StringComparison.Ordinal));
             Assert.Equal(3, Before(merging, "tap MergeActionBarBottom").Split("#MergeRowID").Length - 1);
             Assert.Equal(1, Rows(Before(After(merging, "wait 1000"), "records")));
@@ -517,7 +527,7 @@ namespace Prilafen.Tests
             Assert.Contains("SwitchCompat #convoOptionsItemSwitch [x]", Start(data, options));
 
             // A merged chat's name opens a card with a tab for each of its numbers.
-            var merged = Start(data, "sms +15550002222 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\ntap MergeActionBarBottom\n" + options + "tap SoloOptionsName\n");
+            var merged = Start(data, "sms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo + options + "tap SoloOptionsName\n");
             Assert.Contains("TextView \"Text\"\n        TextView \"Text\"\n", After(merged, "tap SoloOptionsName"));
         }
 

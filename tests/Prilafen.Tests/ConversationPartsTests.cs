@@ -35,12 +35,10 @@ namespace Prilafen.Tests
             var text = Path.Combine(Path.GetTempPath(), "prilafen-text-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(text, "Grüße aus Köln");
             var card = CardFile();
-            var media = Path.Combine(Path.GetTempPath(), "prilafen-media-" + Guid.NewGuid().ToString("N"));
-            File.WriteAllBytes(media + ".gif", Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAIBRAA7"));
-            File.WriteAllBytes(media + ".mp3", new byte[2048]);
-            File.WriteAllBytes(media + ".mp4", new byte[2048]);
-            var output = Start(data, Mms + "mms +15550002222 " + text + " " + card + " " + media + ".gif " + media + ".mp3 " + media + ".mp4\nwait 2000\nitem conversation_items 0\nwait 1000\n"
-                + "item conversation_list 3\nitem conversation_list 6\ntap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + media + ".gif\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
+            var gif = Path.Combine(Path.GetTempPath(), "prilafen-media-" + Guid.NewGuid().ToString("N") + ".gif");
+            File.WriteAllBytes(gif, Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAIBRAA7"));
+            var output = Start(data, Mms + "mms +15550002222 " + text + " " + card + " " + gif + " " + MediaFile(".mp3") + " " + MediaFile(".mp4") + "\nwait 2000\nitem conversation_items 0\nwait 1000\n"
+                + "item conversation_list 3\nitem conversation_list 6\ntap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + gif + "\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
 
             // A text part without a charset is read as UTF-8; a card shows the name it carries.
             var chat = Before(After(output, "item conversation_items 0"), "tap");
@@ -353,9 +351,7 @@ namespace Prilafen.Tests
         {
             var data = ReturningUser();
             var card = CardFile();
-            var video = Path.Combine(Path.GetTempPath(), "prilafen-media-" + Guid.NewGuid().ToString("N") + ".mp4");
-            File.WriteAllBytes(video, new byte[2048]);
-            Start(data, Mms + "mms +15550001111 " + PictureFile() + " " + card + " " + video + "\nwait 2000\n" + Chat + "menu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuExportConvo\nwait 1000\n"
+            Start(data, Mms + "mms +15550001111 " + PictureFile() + " " + card + " " + MediaFile(".mp4") + "\nwait 2000\n" + Chat + "menu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuExportConvo\nwait 1000\n"
                 + "tap Select export length\ntap Switch\ntap Export\nwait 2000\n");
 
             using (var archive = System.IO.Compression.ZipFile.OpenRead(Directory.GetFiles(data, "*.zip", SearchOption.AllDirectories).Single()))

@@ -169,7 +169,7 @@ namespace Prilafen.Tests
         {
             // The merged chat's message from +15550002222, its row 3, is deleted before the split.
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1100\nsms +15550002222 Hi\nwait 1000\n"
-                + "hold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\ntap MergeActionBarBottom\nwait 1000\nitem conversation_items 0\nwait 1000\n"
+                + AppStartTests.MergeFirstTwo + "wait 1000\nitem conversation_items 0\nwait 1000\n"
                 + "hold conversation_list 3\nmenu Conversation delete\ndialog ok\nback\nshare text/plain Hi\nback\nhold conversation_items 0\ntap conversationDisband\nwait 1000\n"
                 + "menu menu_search\ntype SearchView 2222\nback\nshare text/plain Hello\n");
 
@@ -190,7 +190,7 @@ namespace Prilafen.Tests
         public void AMergedChatPickedForASharedTextAsksWhichOfItsNumbersTakesIt()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1100\nsms +15550002222 Hi\nwait 1000\n"
-                + "hold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\ntap MergeActionBarBottom\nwait 1000\n"
+                + AppStartTests.MergeFirstTwo + "wait 1000\n"
                 + "share text/plain Look\nwait 1500\nitem FragmentNewMessageListView 0\nwait 1000\nitem DialogListViewList 1\nwait 1500\ntap bottombar_send\nwait 1500\nrecords\n");
 
             var members = AppStartTests.Before(AppStartTests.After(output, "item FragmentNewMessageListView 0"), "wait");
@@ -216,14 +216,13 @@ namespace Prilafen.Tests
         {
             var picture = AppStartTests.PictureFile();
             var card = AppStartTests.CardFile();
-            var media = Path.Combine(Path.GetTempPath(), "prilafen-media-" + Guid.NewGuid().ToString("N"));
-            File.WriteAllBytes(media + ".3gp", new byte[2048]);
-            File.WriteAllBytes(media + ".mp3", new byte[2048]);
+            var video = AppStartTests.MediaFile(".3gp");
+            var sound = AppStartTests.MediaFile(".mp3");
             const string pick = "wait 1500\nitem FragmentNewMessageListView 0\nwait 1500\n";
             var data = AppStartTests.ReturningUser();
             var output = AppStartTests.Start(data, Contacts + "settings Text\nwait 500\nback\nwait 2000\nsms +15550003333 Hello there\nwait 1000\n"
                 + "share text/plain Look at this\n" + pick + "share image/png " + picture + "\n" + pick + "tap bottombar_send\nwait 2000\n"
-                + "share video/3gpp " + media + ".3gp\n" + pick + "tap bottombar_send\nwait 2000\nshare audio/mpeg " + media + ".mp3\n" + pick + "tap bottombar_send\nwait 2000\n"
+                + "share video/3gpp " + video + "\n" + pick + "tap bottombar_send\nwait 2000\nshare audio/mpeg " + sound + "\n" + pick + "tap bottombar_send\nwait 2000\n"
                 + "share text/x-vcard " + card + "\n" + pick + "share image/png " + Path.Combine(data, "app", "files", "settings", "PrilafenState.txt") + "\nwait 500\n"
                 + "records\nshare image/png " + picture + "\n" + pick);
 

@@ -224,10 +224,11 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void AnEmptyFieldSendsNothingAndAFailedReplyIsResentByATap()
+        public void AnEmptyFieldSendsNothingAndAFailedReplyIsResentFromItsMenuAndByATap()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\ntap bottombar_send\n"
-                + "type conversation_message Hi back\ntap bottombar_send\nwait 1000\nhold conversation_list 3\nback\nsent fail\nwait 2000\nhold conversation_list 3\nback\nitem conversation_list 3\nwait 1000\nrecords\n");
+                + "type conversation_message Hi back\ntap bottombar_send\nwait 1000\nhold conversation_list 3\nback\nsent fail\nwait 2000\nhold conversation_list 3\n"
+                + "menu Conversation resend\nwait 1000\nsent fail\nwait 2000\nitem conversation_list 3\nwait 1000\nrecords\n");
 
             Assert.Contains("TextView #messageStatus \"Prilafen message status failed\"", After(output, "sent fail"));
             // Its menu offers a resend only once it failed.
@@ -235,7 +236,7 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("Conversation resend", Before(sending, "back"));
             Assert.Contains("  Conversation resend", After(After(output, "sent fail"), "hold conversation_list 3"));
             var records = After(output, "records");
-            Assert.Equal(2, records.Split("SMS to +15550001111: Hi back").Length - 1);
+            Assert.Equal(3, records.Split("SMS to +15550001111: Hi back").Length - 1);
             Assert.DoesNotContain("SMS to +15550001111: \n", records);
         }
 

@@ -11,11 +11,14 @@ namespace Prilafen.Tests
     {
         const string Contacts = "contact Alice +15550003333\ncontact Bob +15550004444\nwait 1000\n";
 
+        // The chat list's floating menu opens the contact picker for a new chat.
+        const string Picker = "item FabMenu 0\nitem FabMenu 2\nwait 1500\n";
+
         [Fact]
         public void ANewMessageListsThePhoneBookAndOpensAChatWithThePickedContact()
         {
             // The menu's own button, then the SMS service's (after the one that adds a service).
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\n"
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + Picker
                 + "item FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Alice\ntap bottombar_send\nwait 1000\nrecords\nback\n");
 
             var picker = AppStartTests.After(output, "item FabMenu 2");
@@ -39,12 +42,12 @@ namespace Prilafen.Tests
         [Fact]
         public void TwoPickedContactsMakeAGroupChatThatGoesOutAsOneMmsOnceMmsIsSetUpAndMergesWithNoOther()
         {
-            const string PickBoth = "item FabMenu 0\nitem FabMenu 2\nwait 1500\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 1\n";
+            const string PickBoth = Picker + "item FragmentNewMessageListView 0\nitem FragmentNewMessageListView 1\n";
             var data = AppStartTests.ReturningUser();
             var withPhotos = Contacts.Replace("3333\n", "3333 " + AppStartTests.PictureFile() + "\n").Replace("4444\n", "4444 " + AppStartTests.PictureFile() + "\n");
             var output = AppStartTests.Start(data, withPhotos + PickBoth + "records\nback\nsettings Text\nwait 500\nback\nwait 2000\n"
                 + PickBoth + "menu MenuNewSend\nwait 1500\ntype conversation_message Hi both\ntap bottombar_send\nwait 2000\nrecords\nback\n"
-                + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nitem FragmentNewMessageListView 1\nitem FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\nback\n"
+                + Picker + "item FragmentNewMessageListView 1\nitem FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\nback\n"
                 + "sms +15550001111 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\nrecords\n");
 
             // A group needs MMS: before it is set up, the SMS service takes one contact.
@@ -68,7 +71,7 @@ namespace Prilafen.Tests
         [Fact]
         public void TheFirstMessageInAChatStartedFromNewMessageShowsItsSendersPhoto()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\n"
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + Picker
                 + "item FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\nback\nitem conversation_items 0\nwait 1000\nsms +15550003333 First reply\nwait 1000\n");
 
             // Before any message, the chat list's row says a new message is being written.
@@ -79,7 +82,6 @@ namespace Prilafen.Tests
         [Fact]
         public void AContactAddedWhileTheAppRunsIsListedAndNamesItsChatAndGivesItsPhotoOnceTheAppWasInTheBackground()
         {
-            const string Picker = "item FabMenu 0\nitem FabMenu 2\nwait 1500\n";
             var data = AppStartTests.ReturningUser();
             var output = AppStartTests.Start(data, "wait 1000\nsms +15550003333 Hi\n" + Picker + "back\ncontact Alice +15550003333 " + AppStartTests.PictureFile() + "\n" + Picker
                 + "back\nback\nwait 2000\nopen Prilafen\nwait 1000\n" + Picker + "back\nsms +15550003333 Again\nwait 1000\nrecords\n");
@@ -111,7 +113,7 @@ namespace Prilafen.Tests
         public void ThePickersSearchListsTheMatchingContacts()
         {
             // A name's accents count in the search, as typed.
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Chloé +442079460958\ncontact Νίκος +15550005555\ncontact सुरेश +15550006666\n" + Contacts + "item FabMenu 0\nitem FabMenu 2\nwait 1500\nmenu MenuNewSearch\ntype SearchView Chloé\n"
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Chloé +442079460958\ncontact Νίκος +15550005555\ncontact सुरेश +15550006666\n" + Contacts + Picker + "menu MenuNewSearch\ntype SearchView Chloé\n"
                 + "item FragmentNewMessageListView 0\ntap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactRemove\ntype SearchView Nobody5\n"
                 + "type SearchView 02079460958\ntype SearchView ΝΙΚΟΣ\ntype SearchView सुरेश\n");
 

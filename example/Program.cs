@@ -308,10 +308,16 @@ static class Program
                 Application.Context.ContentResolver.NotifyChange(Android.Provider.ContactsContract.Contacts.ContentUri, null);
                 break;
             case "share":
-                // Another app's share sheet, with this app picked: a file goes as a stream, else text.
-                var share = new Intent(Intent.ActionSend).SetType(c[1]);
-                if (File.Exists(c[2]))
+                // Another app's share sheet, with this app picked: a file or a content uri goes as a
+                // stream, several files as a list of streams, else text.
+                var files = c[2].Split(' ');
+                var share = new Intent(files.Length > 1 && files.All(File.Exists) ? Intent.ActionSendMultiple : Intent.ActionSend).SetType(c[1]);
+                if (share.Action == Intent.ActionSendMultiple)
+                    share.PutParcelableArrayListExtra(Intent.ExtraStream, files.Select(f => (Android.OS.IParcelable)Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(f)))).ToList());
+                else if (File.Exists(c[2]))
                     share.PutExtra(Intent.ExtraStream, Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(c[2]))));
+                else if (c[2].StartsWith("content://", StringComparison.Ordinal))
+                    share.PutExtra(Intent.ExtraStream, Android.Net.Uri.Parse(c[2]));
                 else
                     share.PutExtra(Intent.ExtraText, c[2]);
                 Application.Context.StartActivity(share.AddFlags(ActivityFlags.NewTask));

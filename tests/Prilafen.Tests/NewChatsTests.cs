@@ -218,7 +218,7 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void SharedTextPictureContactCardVideoAndSoundGoToTheChatPickedForThem()
+        public void SharedTextPicturesContactCardVideoAndSoundGoToTheChatPickedForThem()
         {
             var picture = AppStartTests.PictureFile();
             var card = AppStartTests.CardFile();
@@ -227,10 +227,11 @@ namespace Prilafen.Tests
             const string pick = "wait 1500\nitem FragmentNewMessageListView 0\nwait 1500\n";
             var data = AppStartTests.ReturningUser();
             var output = AppStartTests.Start(data, Contacts + "settings Text\nwait 500\nback\nwait 2000\nsms +15550003333 Hello there\nwait 1000\n"
-                + "share text/plain Look at this\n" + pick + "share image/png " + picture + "\n" + pick + "tap bottombar_send\nwait 2000\n"
+                + "share text/plain Look at this\n" + pick + "contact Carol +15550005555 " + picture + "\n"
+                + "share image/png content://com.android.contacts/contacts/3/photo\n" + pick + "tap bottombar_send\nwait 2000\n"
                 + "share video/3gpp " + video + "\n" + pick + "tap bottombar_send\nwait 2000\nshare audio/mpeg " + sound + "\n" + pick + "tap bottombar_send\nwait 2000\n"
                 + "share text/x-vcard " + card + "\n" + pick + "share image/png " + Path.Combine(data, "app", "files", "settings", "PrilafenState.txt") + "\nwait 500\n"
-                + "records\nshare image/png " + picture + "\n" + pick);
+                + "records\nshare image/png " + picture + " " + AppStartTests.PictureFile() + "\n" + pick);
 
             var picker = AppStartTests.After(output, "share text/plain");
             Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
@@ -244,13 +245,15 @@ namespace Prilafen.Tests
             Assert.Contains("  MMS to +15550003333 through the phone's MMS service: audio/mpeg", records);
             // A file of the app's own folder is not shared.
             Assert.Contains("  toast: Cannot find file", records);
+            // Two pictures shared at once wait together in the chat's preview.
+            Assert.Contains("TextView #StackedImage_Counter \"2\"", records);
 
             // A picture is kept as the JPEG it is sent as, a video and a sound as they are, in folders
-            // the phone's gallery keeps out of (.nomedia); the next start deletes the copy still only
+            // the phone's gallery keeps out of (.nomedia); the next start deletes the copies still only
             // in a preview and keeps the sent ones.
             string[] Copies() => Directory.GetFiles(Path.Combine(data, "storage"), "*", SearchOption.AllDirectories)
                 .Select(Path.GetExtension).OrderBy(x => x).ToArray();
-            Assert.Equal(new[] { ".3gp", ".jpg", ".jpg", ".mp3", ".nomedia", ".nomedia", ".nomedia", ".text" }, Copies());
+            Assert.Equal(new[] { ".3gp", ".jpg", ".jpg", ".jpg", ".mp3", ".nomedia", ".nomedia", ".nomedia", ".text" }, Copies());
             AppStartTests.Start(data, "wait 1500\n");
             Assert.Equal(new[] { ".3gp", ".jpg", ".mp3", ".nomedia", ".nomedia", ".nomedia", ".text" }, Copies());
         }

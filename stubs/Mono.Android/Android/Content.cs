@@ -126,6 +126,7 @@ namespace Android.Content
 		public Intent PutExtra (string name, string[] value) { Put ().Put (name, value); return this; }
 		public Intent PutExtra (string name, Android.OS.IParcelable value) { Put ().Put (name, value); return this; }
 		public Intent PutExtra (string name, Android.OS.Bundle value) { Put ().Put (name, value); return this; }
+		public Intent PutParcelableArrayListExtra (string name, IList<Android.OS.IParcelable> value) { Put ().Put (name, value); return this; }
 		public Intent PutExtras (Android.OS.Bundle extras) { Put ().PutAll (extras); return this; }
 		public void RemoveExtra (string name) { if (Extras != null) Extras.Remove (name); }
 		public bool HasExtra (string name) { return Extras != null && Extras.ContainsKey (name); }

@@ -264,7 +264,8 @@ namespace Prilafen.Tests
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550003333 Hello there\nwait 1000\n"
                 + "view sms:+15550003333 Reply text\nwait 1500\nview smsto:+15550006666 New one\nwait 1500\nback\n"
                 + "view content://mms-sms/conversations/1\nwait 1500\nview sms:611 STOP\nwait 1500\nview sms:\nwait 500\nrecords\n"
-                + "view content://mms-sms/conversations/99 Draft text\nwait 1500\nitem FragmentNewMessageListView 0\nwait 1500\n");
+                + "view content://mms-sms/conversations/99 Draft text\nwait 1500\nitem FragmentNewMessageListView 0\nwait 1500\n"
+                + "pause Text\nview sms:+15550003333\nwait 500\nrecords\n");
 
             var existing = AppStartTests.After(output, "view sms:");
             Assert.Contains("TextView #messageText \"Hello there\"", existing);
@@ -282,6 +283,8 @@ namespace Prilafen.Tests
             // A thread the phone's store doesn't know offers its text to a chat picked for it.
             Assert.Contains("Fragment new message label send title", AppStartTests.After(output, "view content://mms-sms/conversations/99"));
             Assert.Contains("EmojiEditText #conversation_message \"Draft text\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
+            // With the SMS service paused no service takes the link.
+            Assert.Contains("  toast: Error opening new text short", AppStartTests.After(output, "pause Text"));
         }
     }
 }

@@ -290,8 +290,16 @@ static class Program
                 }
                 // The phone's picker, which the app asked for a file, answers with this one.
                 // A content: URI (a contact the contacts app picked) is given as is.
-                Activity.AnswerOutside(Result.Ok, new Intent().SetData(c[1].StartsWith("content:") ? Android.Net.Uri.Parse(c[1])
-                    : Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(c[1])))));
+                var answer = new Intent().SetData(c[1].StartsWith("content:") ? Android.Net.Uri.Parse(c[1])
+                    : Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(c[1]))));
+                // Several files picked at once come as the answer's clip, one item each.
+                if (c.Length > 2)
+                {
+                    answer.ClipData = new ClipData("picked", new string[0], new ClipData.Item(answer.Data));
+                    foreach (var file in c[2].Split(' '))
+                        answer.ClipData.AddItem(new ClipData.Item(Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(file)))));
+                }
+                Activity.AnswerOutside(Result.Ok, answer);
                 break;
             case "sent":
                 reported = Android.Telephony.SmsManager.Outbox.First();

@@ -256,25 +256,26 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void APictureMessageArrivesAsAnImageAndAPictureGoesOutAsMms()
+        public void APictureMessageArrivesAsAnImageAndPicturesPickedTogetherGoOutAsMms()
         {
             var picture = PictureFile();
             // The SMS service's settings screen sets up picture messages (the phone's own APN) when it closes.
             var output = Start(ReturningUser(), "wait 1000\nsettings Text\nwait 500\nback\nwait 2000\nmms +15550002222 " + picture + "\nwait 2000\nitem conversation_items 0\nwait 1000\n"
-                + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + picture + "\nwait 500\ntap bottombar_send\nwait 2000\nmms +15550002222 " + picture + "\nwait 2000\nrecords\n");
+                + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + picture + " " + PictureFile() + "\nwait 500\ntap bottombar_send\nwait 2000\nmms +15550002222 " + picture + "\nwait 2000\nrecords\n");
 
             Assert.Contains("TextView #conversationMessage \"Conversation image\"", After(output, "mms"));
             Assert.Contains(": +15550002222 - Conversation image", After(output, "records"));
             // The picture shows from its thumbnail, with no spinner left over it.
             Assert.Contains("ImageView #messagePhoto", After(output, "item conversation_items 0"));
             Assert.DoesNotContain("#messageThumbnailProgress", After(output, "item conversation_items 0"));
-            Assert.Contains("StackedImagePreview #conversation_preview_attach", After(output, "pick"));
-            Assert.Contains("  MMS to +15550002222 through the phone's MMS service: image/jpeg", After(output, "records"));
-            // Once the phone has reported the sent one, the next picture message comes in.
+            // The two pictures picked at once wait together and go out each as a picture message.
+            Assert.Contains("TextView #StackedImage_Counter \"2\"", After(output, "pick"));
+            Assert.Equal(2, After(output, "records").Split("  MMS to +15550002222 through the phone's MMS service: image/jpeg").Length - 1);
+            // Once the phone has reported the sent ones, the next picture message comes in.
             Assert.Contains("  wake lock released: OutgoingMMS", After(output, "records"));
             var chat = After(output, "records");
-            Assert.Equal(3, chat.Split("ImageView #messagePhoto").Length - 1);
-            // The sent picture still shows its status once sent.
+            Assert.Equal(4, chat.Split("ImageView #messagePhoto").Length - 1);
+            // The sent pictures still show their status once sent.
             Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", chat);
         }
 

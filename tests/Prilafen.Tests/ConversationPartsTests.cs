@@ -131,9 +131,12 @@ namespace Prilafen.Tests
             var picture = Path.Combine(Path.GetTempPath(), "prilafen-unreadable-" + Guid.NewGuid().ToString("N") + ".png");
             File.WriteAllBytes(picture, new byte[] { 1, 2, 3 });
             var image = "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick ";
-            var output = Start(data, Mms + Chat + image + picture + "\nwait 1000\nrecords\n" + image + PictureFile() + "\nwait 1000\ntap StackedImage_Cancel\nwait 500\n");
+            var output = Start(data, Mms + Chat + image + picture + "\nwait 1000\nrecords\n" + image + picture + " " + PictureFile() + "\nwait 1000\ntap StackedImage_Cancel\nwait 500\n");
 
             Assert.Contains("  toast: Unable to make new file", After(output, "records"));
+            // Picked with a readable one, it is left out and the other waits alone.
+            Assert.DoesNotContain("#StackedImage_Counter", Before(After(output, "records"), "tap StackedImage_Cancel"));
+            Assert.Contains("#conversation_preview_attach", Before(After(output, "records"), "tap StackedImage_Cancel"));
             Assert.DoesNotContain("#conversation_preview_attach", After(output, "tap StackedImage_Cancel"));
             Assert.Equal(new[] { ".nomedia" }, Directory.GetFiles(Path.Combine(data, "storage"), "*", SearchOption.AllDirectories).Select(Path.GetFileName));
         }

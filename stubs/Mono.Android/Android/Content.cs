@@ -406,12 +406,14 @@ namespace Android.Content
 		public string Text { get { return items [0].Text; } }
 		public int ItemCount { get { return items.Count; } }
 		public Item GetItemAt (int index) { return items [index]; }
+		public void AddItem (Item item) { items.Add (item); }
 		public static ClipData NewPlainText (string label, string text) { return new ClipData (label, new[] { ClipDescription.MimetypeTextPlain }, new Item (text)); }
 
 		[Register ("android/content/ClipData$Item", DoNotGenerateAcw = true)]
 		public class Item : Java.Lang.Object
 		{
 			public Item (string text) { Text = text; }
+			public Item (Android.Net.Uri uri) { Uri = uri; }
 			public string Text { get; }
 			public Java.Lang.ICharSequence TextFormatted { get { return Text == null ? null : new Java.Lang.String (Text); } }
 			public Android.Net.Uri Uri { get; }

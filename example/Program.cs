@@ -309,7 +309,7 @@ static class Program
                 reported.ReportDelivered();
                 break;
             case "contact":
-                // "contact <name> <number> [picture file]"
+                // "contact <name> <number>[,<number>...] [picture file]"
                 var number = c[2].Split(' ', 2);
                 Host.AddContact(c[1], number[0], number.Length > 1 ? Path.GetFullPath(number[1]) : null);
                 // The phone's contacts provider tells the observers of its contacts that they changed.

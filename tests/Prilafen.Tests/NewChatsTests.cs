@@ -15,11 +15,12 @@ namespace Prilafen.Tests
         const string Picker = "item FabMenu 0\nitem FabMenu 2\nwait 1500\n";
 
         [Fact]
-        public void ANewMessageListsThePhoneBookAndOpensAChatWithThePickedContact()
+        public void ANewMessageListsThePhoneBookAndOpensAChatWithThePickedContactAndNumber()
         {
             // The menu's own button, then the SMS service's (after the one that adds a service).
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + Picker
-                + "item FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Alice\ntap bottombar_send\nwait 1000\nrecords\nback\n");
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Carol +15550005555,+15550006666\n" + Contacts + Picker
+                + "item FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Alice\ntap bottombar_send\nwait 1000\nrecords\nback\n"
+                + Picker + "item FragmentNewMessageListView 2\nitem DialogListViewList 1\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Carol\ntap bottombar_send\nwait 1000\nrecords\n");
 
             var picker = AppStartTests.After(output, "item FabMenu 2");
             Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
@@ -37,6 +38,9 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #actionbar_title_conversation_title \"Alice\"", AppStartTests.After(output, "tap bottombar_send"));
             Assert.Contains("  SMS to +15550003333: Hi Alice", AppStartTests.After(output, "records"));
             Assert.Contains("TextView #conversationName \"Alice\"", AppStartTests.After(output, "back"));
+            // A contact with two numbers asks which one, and the chat is with the one picked.
+            Assert.Contains("TextView #DialogListViewRowItemLegibleId \"+15550006666\"", AppStartTests.After(output, "item FragmentNewMessageListView 2"));
+            Assert.Contains("  SMS to +15550006666: Hi Carol", AppStartTests.After(output, "type conversation_message Hi Carol"));
         }
 
         [Fact]

@@ -52,7 +52,7 @@ namespace Android.Content
 			if (!lookup.StartsWith ("contact", StringComparison.Ordinal) || !int.TryParse (lookup.Substring (7), out n) || n < 1 || n > contacts.Count)
 				throw new Java.IO.FileNotFoundException ("No contact for " + text);
 			var c = contacts [n - 1];
-			var card = "BEGIN:VCARD\r\nVERSION:3.0\r\nFN:" + c.Name + "\r\nN:" + c.Name + ";;;;\r\nTEL;TYPE=CELL:" + c.Number + "\r\nEND:VCARD\r\n";
+			var card = "BEGIN:VCARD\r\nVERSION:3.0\r\nFN:" + c.Name + "\r\nN:" + c.Name + ";;;;\r\n" + string.Concat (c.Number.Split (',').Select (number => "TEL;TYPE=CELL:" + number + "\r\n")) + "END:VCARD\r\n";
 			return new Android.Content.Res.AssetFileDescriptor (() => new MemoryStream (System.Text.Encoding.UTF8.GetBytes (card)));
 		}
 	}

@@ -152,12 +152,15 @@ namespace Android.Content
 			var result = new MatrixCursor (projection ?? new[] { "contact_id", "display_name", "data1", "data2", "data3", "lookup" });
 			for (int i = 0; i < contacts.Count; i++) {
 				var c = contacts [i];
-				var number = new string (c.Number.Where (char.IsDigit).ToArray ());
-				if (digits != null && !(number.EndsWith (digits, StringComparison.Ordinal) || digits.EndsWith (number, StringComparison.Ordinal)))
-					continue;
-				result.AddRow (Values (result, new Dictionary<string, object> {
-					{ "raw_contact_id", i + 1 }, { "contact_id", i + 1 }, { "photo_thumb_uri", c.Photo == null ? null : contactsUri + (i + 1) + "/photo" }, { "display_name", c.Name },
-					{ "data1", c.Number }, { "data2", (int) Android.Provider.PhoneDataKind.Mobile }, { "data3", null }, { "lookup", "contact" + (i + 1) } }));
+				// Each of a contact's numbers is a row.
+				foreach (var each in c.Number.Split (',')) {
+					var number = new string (each.Where (char.IsDigit).ToArray ());
+					if (digits != null && !(number.EndsWith (digits, StringComparison.Ordinal) || digits.EndsWith (number, StringComparison.Ordinal)))
+						continue;
+					result.AddRow (Values (result, new Dictionary<string, object> {
+						{ "raw_contact_id", i + 1 }, { "contact_id", i + 1 }, { "photo_thumb_uri", c.Photo == null ? null : contactsUri + (i + 1) + "/photo" }, { "display_name", c.Name },
+						{ "data1", each }, { "data2", (int) Android.Provider.PhoneDataKind.Mobile }, { "data3", null }, { "lookup", "contact" + (i + 1) } }));
+				}
 			}
 			return result;
 		}
@@ -201,6 +204,7 @@ namespace Android.Runtime
 		{
 			public Contact (string name, string number, string photo) { Name = name; Number = number; Photo = photo; }
 			public string Name { get; }
+			/// <summary>Its numbers, comma-separated.</summary>
 			public string Number { get; }
 			/// <summary>A picture file, or null.</summary>
 			public string Photo { get; }

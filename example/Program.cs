@@ -290,14 +290,13 @@ static class Program
                 }
                 // The phone's picker, which the app asked for a file, answers with this one.
                 // A content: URI (a contact the contacts app picked) is given as is.
-                var answer = new Intent().SetData(c[1].StartsWith("content:") ? Android.Net.Uri.Parse(c[1])
-                    : Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(c[1]))));
+                var answer = new Intent().SetData(c[1].StartsWith("content:") ? Android.Net.Uri.Parse(c[1]) : FileUri(c[1]));
                 // Several files picked at once come as the answer's clip, one item each.
                 if (c.Length > 2)
                 {
                     answer.ClipData = new ClipData("picked", new string[0], new ClipData.Item(answer.Data));
                     foreach (var file in c[2].Split(' '))
-                        answer.ClipData.AddItem(new ClipData.Item(Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(file)))));
+                        answer.ClipData.AddItem(new ClipData.Item(FileUri(file)));
                 }
                 Activity.AnswerOutside(Result.Ok, answer);
                 break;
@@ -321,9 +320,9 @@ static class Program
                 var files = c[2].Split(' ');
                 var share = new Intent(files.Length > 1 && files.All(File.Exists) ? Intent.ActionSendMultiple : Intent.ActionSend).SetType(c[1]);
                 if (share.Action == Intent.ActionSendMultiple)
-                    share.PutParcelableArrayListExtra(Intent.ExtraStream, files.Select(f => (Android.OS.IParcelable)Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(f)))).ToList());
+                    share.PutParcelableArrayListExtra(Intent.ExtraStream, files.Select(f => (Android.OS.IParcelable)FileUri(f)).ToList());
                 else if (File.Exists(c[2]))
-                    share.PutExtra(Intent.ExtraStream, Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(c[2]))));
+                    share.PutExtra(Intent.ExtraStream, FileUri(c[2]));
                 else if (c[2].StartsWith("content://", StringComparison.Ordinal))
                     share.PutExtra(Intent.ExtraStream, Android.Net.Uri.Parse(c[2]));
                 else
@@ -362,6 +361,9 @@ static class Program
                 throw new ArgumentException("unknown command " + c[0]);
         }
     }
+
+    // A file as a phone's apps hand it on: a file: uri of its full path.
+    static Android.Net.Uri FileUri(string file) => Android.Net.Uri.FromFile(new Java.IO.File(Path.GetFullPath(file)));
 
     // A phone gives the default SMS app the first broadcast, and every app the second.
     static void ToSmsApps(string deliver, string received, Action<Intent> fill)

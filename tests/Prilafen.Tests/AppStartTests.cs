@@ -77,15 +77,18 @@ namespace Prilafen.Tests
         public void SmsFromOneNumberMakesOneConversationInTheChatList()
         {
             var data = ReturningUser();
-            // A number given with its last seven digits alone is the same number.
+            // A number given with its last seven digits alone is the same number; a sender's name
+            // (with no digits) is a chat of its own.
             var output = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550001111 Second one\nwait 1000\n"
-                + "sms +12125550100 Hi\nsms 5550100 Again\nwait 1000\n");
+                + "sms +12125550100 Hi\nsms 5550100 Again\nsms MYBANK Code 1234\nsms VODAFONE Your bill\nwait 1000\n");
             var last = output.Substring(output.LastIndexOf("[Prilafen]", StringComparison.Ordinal));
 
             Assert.Contains("TextView #conversationName \"+15550001111\"", last);
             Assert.Contains("TextView #conversationMessage \"Second one\"", last);
             Assert.Contains("TextView #conversationMessage \"Again\"", last);
-            Assert.Equal(2, Rows(last));
+            Assert.Contains("TextView #conversationName \"MYBANK\"", last);
+            Assert.Contains("TextView #conversationName \"VODAFONE\"", last);
+            Assert.Equal(4, Rows(last));
 
             // The next start finds it in the database once the SMS service is up, and the chat
             // takes that number's next SMS, a long one in several parts.

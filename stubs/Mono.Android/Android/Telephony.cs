@@ -38,12 +38,17 @@ namespace Android.Telephony
 			int digits = pdu [p++];
 			int toa = pdu [p++];
 			var address = new StringBuilder (toa == 0x91 ? "+" : "");
-			for (int i = 0; i < (digits + 1) / 2; i++) {
-				int b = pdu [p++];
-				address.Append ((char) ('0' + (b & 0x0f)));
-				if ((b >> 4) != 0x0f)
-					address.Append ((char) ('0' + (b >> 4)));
-			}
+			if ((toa & 0x70) == 0x50) {
+				// A sender's name (alphanumeric), in GSM 7-bit over its semi-octets.
+				address.Append (Unpack (pdu, p, digits * 4 / 7));
+				p += (digits + 1) / 2;
+			} else
+				for (int i = 0; i < (digits + 1) / 2; i++) {
+					int b = pdu [p++];
+					address.Append ((char) ('0' + (b & 0x0f)));
+					if ((b >> 4) != 0x0f)
+						address.Append ((char) ('0' + (b >> 4)));
+				}
 			p++;
 			int dcs = pdu [p++];
 			var ts = new int [7];
@@ -59,30 +64,56 @@ namespace Android.Telephony
 				body = Encoding.BigEndianUnicode.GetString (pdu, p + skip, udl - skip);
 			} else {
 				int skipSeptets = header ? ((pdu [p] + 1) * 8 + 6) / 7 : 0;
-				var sb = new StringBuilder ();
-				for (int i = skipSeptets; i < udl; i++) {
-					int bit = i * 7;
-					int v = (pdu [p + bit / 8] >> (bit % 8)) & 0x7f;
-					if (bit % 8 > 1)
-						v = ((pdu [p + bit / 8] >> (bit % 8)) | (pdu [p + bit / 8 + 1] << (8 - bit % 8))) & 0x7f;
-					sb.Append (Gsm7 [v]);
-				}
-				body = sb.ToString ();
+				body = Unpack (pdu, p, udl).Substring (skipSeptets);
 			}
 			var offset = TimeSpan.FromMinutes (((ts [6] & 0x70) >> 4) * 10 * 15 + (ts [6] & 0x0f) * 15);
 			var time = new DateTimeOffset (2000 + ts [0], Math.Max (1, ts [1]), Math.Max (1, ts [2]), ts [3], ts [4], ts [5], TimeSpan.Zero) - offset;
 			return new SmsMessage { OriginatingAddress = address.ToString (), MessageBody = body, TimestampMillis = time.ToUnixTimeMilliseconds () };
 		}
 
-		/// <summary>Builds the SMS-DELIVER PDU a network would hand the phone for this text.</summary>
+		/// <summary>Septets of GSM 7-bit text packed from the byte at p on.</summary>
+		static string Unpack (byte[] pdu, int p, int septets)
+		{
+			var sb = new StringBuilder ();
+			for (int i = 0; i < septets; i++) {
+				int bit = i * 7;
+				int v = (pdu [p + bit / 8] >> (bit % 8)) & 0x7f;
+				if (bit % 8 > 1)
+					v = ((pdu [p + bit / 8] >> (bit % 8)) | (pdu [p + bit / 8 + 1] << (8 - bit % 8))) & 0x7f;
+				sb.Append (Gsm7 [v]);
+			}
+			return sb.ToString ();
+		}
+
+		static byte[] Pack (string text)
+		{
+			var packed = new byte [(text.Length * 7 + 7) / 8];
+			for (int i = 0; i < text.Length; i++) {
+				int v = Gsm7.IndexOf (text [i]), bit = i * 7;
+				packed [bit / 8] |= (byte) (v << (bit % 8));
+				if (bit % 8 > 1)
+					packed [bit / 8 + 1] |= (byte) (v >> (8 - bit % 8));
+			}
+			return packed;
+		}
+
+		/// <summary>Builds the SMS-DELIVER PDU a network would hand the phone for this text, from a
+		/// number or a sender's name (up to 11 letters and digits, as networks send them).</summary>
 		public static byte[] CreateDeliverPdu (string from, string text, DateTimeOffset time)
 		{
 			var pdu = new List<byte> { 0x00, 0x04 };
 			var number = from.TrimStart ('+');
-			pdu.Add ((byte) number.Length);
-			pdu.Add ((byte) (from.StartsWith ("+", StringComparison.Ordinal) ? 0x91 : 0x81));
-			for (int i = 0; i < number.Length; i += 2)
-				pdu.Add ((byte) ((number [i] - '0') | (i + 1 < number.Length ? number [i + 1] - '0' : 0x0f) << 4));
+			if (!number.All (char.IsDigit)) {
+				var name = Pack (from);
+				pdu.Add ((byte) ((from.Length * 7 + 3) / 4));
+				pdu.Add (0xd0);
+				pdu.AddRange (name);
+			} else {
+				pdu.Add ((byte) number.Length);
+				pdu.Add ((byte) (from.StartsWith ("+", StringComparison.Ordinal) ? 0x91 : 0x81));
+				for (int i = 0; i < number.Length; i += 2)
+					pdu.Add ((byte) ((number [i] - '0') | (i + 1 < number.Length ? number [i + 1] - '0' : 0x0f) << 4));
+			}
 			pdu.Add (0x00);
 			bool gsm = IsGsm (text);
 			pdu.Add ((byte) (gsm ? 0x00 : 0x08));
@@ -91,14 +122,7 @@ namespace Android.Telephony
 				pdu.Add ((byte) (v % 10 << 4 | v / 10));
 			if (gsm) {
 				pdu.Add ((byte) text.Length);
-				var packed = new byte [(text.Length * 7 + 7) / 8];
-				for (int i = 0; i < text.Length; i++) {
-					int v = Gsm7.IndexOf (text [i]), bit = i * 7;
-					packed [bit / 8] |= (byte) (v << (bit % 8));
-					if (bit % 8 > 1)
-						packed [bit / 8 + 1] |= (byte) (v >> (8 - bit % 8));
-				}
-				pdu.AddRange (packed);
+				pdu.AddRange (Pack (text));
 			} else {
 				var ucs2 = Encoding.BigEndianUnicode.GetBytes (text);
 				pdu.Add ((byte) ucs2.Length);

@@ -92,12 +92,16 @@ static class Program
         switch (c[0])
         {
             case "open":
-                // From the screen on top or, with no screen left, from the phone's launcher.
-                var open = new Intent(Application.Context, Application_FindType(c[1])).AddFlags(top == null ? ActivityFlags.NewTask : 0);
+                // From the screen on top or, with no screen left or behind the home screen, from the
+                // phone's launcher.
+                var open = new Intent(Application.Context, Application_FindType(c[1])).AddFlags(top == null || Activity.AtHome ? ActivityFlags.NewTask : 0);
                 // Extras given as name=value.
                 foreach (var extra in c.Length > 2 ? c[2].Split(' ') : new string[0])
                     open.PutExtra(extra.Split('=', 2)[0], extra.Split('=', 2)[1]);
                 (top ?? Application.Context).StartActivity(open);
+                break;
+            case "home":
+                Activity.Home();
                 break;
             case "settings":
                 // What a tap on the service's row in the services list (drawn by Java) runs.
@@ -496,7 +500,10 @@ static class Program
     static void Print()
     {
         var top = Activity.Stack.LastOrDefault();
-        Console.WriteLine("[" + (top == null ? "no activity" : top.GetType().Name) + "]");
+        // Behind the phone's home screen the app shows nothing.
+        Console.WriteLine("[" + (Activity.AtHome ? "home screen" : top == null ? "no activity" : top.GetType().Name) + "]");
+        if (Activity.AtHome)
+            return;
         if (top != null)
             Print(top.Window.DecorView, 1);
         var bar = Bar();

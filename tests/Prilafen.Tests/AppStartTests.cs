@@ -603,13 +603,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void TheLastOpenedChatIsNotifiedOnceTheListShowsOrTheAppIsClosed()
+        public void TheLastOpenedChatIsNotifiedOnceTheAppIsBehindTheHomeScreenTheListShowsOrTheAppIsClosed()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nsms +15550001111 While open\nwait 1000\n"
+                + "home\nwait 1500\nsms +15550001111 Away\nwait 1000\nopen Prilafen\nwait 1000\n"
                 + "back\nwait 500\nsms +15550001111 Second\nwait 1000\nback\nwait 1500\nsms +15550001111 Third\nwait 1000\nrecords\n");
 
             var records = After(output, "records");
             Assert.DoesNotContain("- While open", records);
+            // The chat still open behind the home screen is notified.
+            Assert.Contains("+15550001111 - Away\n", records);
             Assert.Contains("+15550001111 - Second\n", records);
             Assert.Contains("+15550001111 - Third\n", records);
         }

@@ -382,6 +382,21 @@ namespace Android.App
 				call (c);
 		}
 
+		/// <summary>Whether the app's screens are behind the phone's home screen, until a start brings them back.</summary>
+		public static bool AtHome { get; private set; }
+
+		/// <summary>The phone's Home button: the top screen leaves the front and is no longer seen; it
+		/// stays as it is, with those under it.</summary>
+		public static void Home ()
+		{
+			var top = Stack.LastOrDefault ();
+			if (top == null || AtHome)
+				return;
+			AtHome = true;
+			top.Pause ();
+			top.Stop ();
+		}
+
 		static Tuple<Activity, int, Intent> outside;
 
 		/// <summary>What the app last asked another app's screen for, until that answers.</summary>
@@ -422,6 +437,15 @@ namespace Android.App
 				}
 				return null;
 			}
+			// A start while the app is behind the home screen brings its screens back: the launcher's
+			// (a new task of the first screen's kind) shows the top one as it was, another opens on it.
+			bool stopped = AtHome;
+			AtHome = false;
+			if (stopped && (intent.Flags & ActivityFlags.NewTask) != 0 && Stack.FirstOrDefault ()?.GetType () == type) {
+				var back = Stack.Last ();
+				back.ComeBack ();
+				return back;
+			}
 			// CLEAR_TOP to a single-top activity already running: it hears the intent in OnNewIntent
 			// and those above it close, the top one last, which resumes it.
 			Activity running;
@@ -430,15 +454,18 @@ namespace Android.App
 			if (running != null && (intent.Flags & ActivityFlags.ClearTop) != 0 && ((intent.Flags & ActivityFlags.SingleTop) != 0
 				|| type.GetCustomAttribute<ActivityAttribute> ()?.LaunchMode == Android.Content.PM.LaunchMode.SingleTop)) {
 				var above = Stack.SkipWhile (a => a != running).Skip (1).ToList ();
-				if (above.Count == 0) {
+				if (above.Count == 0 && !stopped) {
 					running.Pause ();
 					running.OnNewIntent (intent);
 				} else
-					// Stopped under them: the results of those closed reach it first, then the intent, as it comes back.
+					// Stopped under them (or behind the home screen): the results of those closed reach
+					// it first, then the intent, as it comes back.
 					running.pendingNewIntent = intent;
 				foreach (var a in above)
 					a.Finish ();
-				if (above.Count == 0) {
+				if (above.Count == 0 && stopped)
+					running.ComeBack ();
+				else if (above.Count == 0) {
 					running.IsResumedStandIn = true;
 					running.OnResume ();
 					Each (c => c.OnActivityResumed (running));
@@ -452,7 +479,7 @@ namespace Android.App
 			Activity top;
 			lock (stack)
 				top = stack.LastOrDefault ();
-			if (top != null) {
+			if (top != null && !stopped) {
 				top.Pause ();
 			}
 			lock (stack)
@@ -467,7 +494,7 @@ namespace Android.App
 			activity.OnResume ();
 			activity.OnPostResume ();
 			Each (c => c.OnActivityResumed (activity));
-			if (top != null) {
+			if (top != null && !stopped) {
 				top.Stop ();
 			}
 			return activity;

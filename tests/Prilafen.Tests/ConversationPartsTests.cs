@@ -135,8 +135,9 @@ namespace Prilafen.Tests
 
             Assert.Contains("  toast: Unable to make new file", After(output, "records"));
             // Picked with a readable one, it is left out and the other waits alone.
-            Assert.DoesNotContain("#StackedImage_Counter", Before(After(output, "records"), "tap StackedImage_Cancel"));
-            Assert.Contains("#conversation_preview_attach", Before(After(output, "records"), "tap StackedImage_Cancel"));
+            var withReadable = Before(After(output, "records"), "tap StackedImage_Cancel");
+            Assert.DoesNotContain("#StackedImage_Counter", withReadable);
+            Assert.Contains("#conversation_preview_attach", withReadable);
             Assert.DoesNotContain("#conversation_preview_attach", After(output, "tap StackedImage_Cancel"));
             Assert.Equal(new[] { ".nomedia" }, Directory.GetFiles(Path.Combine(data, "storage"), "*", SearchOption.AllDirectories).Select(Path.GetFileName));
         }

@@ -10,8 +10,8 @@ using Android.Views;
 using Android.Widget;
 
 // The host's part: what the phone does for the app. It creates the application, starts the
-// launcher activity, then runs the commands given as arguments (or one per line on standard
-// input) and prints the screen after each.
+// launcher activity (or, given first, a share or a link), then runs the commands given as
+// arguments (or one per line on standard input) and prints the screen after each.
 static class Program
 {
     static int Main(string[] args)
@@ -29,10 +29,14 @@ static class Program
         // The launcher activity starts as the application's OnCreate returns, as on a phone,
         // whatever that left running.
         app.OnCreate();
-        app.StartActivity(new Intent(Intent.ActionMain).AddCategory(Intent.CategoryLauncher));
+        var commands = args.Length > 0 ? args : ReadLines();
+        // A share or a tapped link as the first command is what starts the app, as when it isn't
+        // running: the phone opens that screen alone.
+        var first = commands.FirstOrDefault() ?? "";
+        if (!first.StartsWith("share ") && !first.StartsWith("view "))
+            app.StartActivity(new Intent(Intent.ActionMain).AddCategory(Intent.CategoryLauncher));
         Settle();
         Print();
-        var commands = args.Length > 0 ? args : ReadLines();
         foreach (var command in commands)
         {
             Console.WriteLine("> " + command);

@@ -258,14 +258,16 @@ namespace Prilafen.Tests
             string[] Copies() => Directory.GetFiles(Path.Combine(data, "storage"), "*", SearchOption.AllDirectories)
                 .Select(Path.GetExtension).OrderBy(x => x).ToArray();
             Assert.Equal(new[] { ".3gp", ".jpg", ".jpg", ".jpg", ".mp3", ".nomedia", ".nomedia", ".nomedia", ".text" }, Copies());
-            AppStartTests.Start(data, "wait 1500\n");
+            // A share while the app isn't running waits for its services to start, then reaches the picker.
+            Assert.Contains("[NewMessage]", AppStartTests.After(AppStartTests.Start(data, "share text/plain Later\nwait 1500\n"), "wait"));
             Assert.Equal(new[] { ".3gp", ".jpg", ".mp3", ".nomedia", ".nomedia", ".nomedia", ".text" }, Copies());
         }
 
         [Fact]
         public void SmsLinksOpenTheChatOrStartANewOneWithTheBodyFilledInAndThePhonesThreadOpensItsChatOrOffersItsTextToOne()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550003333 Hello there\nwait 1000\n"
+            var data = AppStartTests.ReturningUser();
+            var output = AppStartTests.Start(data, "wait 1000\nsms +15550003333 Hello there\nwait 1000\n"
                 + "view sms:+15550003333 Reply text\nwait 1500\nview smsto:+15550006666 New one\nwait 1500\nback\n"
                 + "view content://mms-sms/conversations/1\nwait 1500\nview sms:611 STOP\nwait 1500\nview sms:\nwait 500\nrecords\n"
                 + "view content://mms-sms/conversations/99 Draft text\nwait 1500\nitem FragmentNewMessageListView 0\nwait 1500\n"
@@ -289,6 +291,9 @@ namespace Prilafen.Tests
             Assert.Contains("EmojiEditText #conversation_message \"Draft text\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
             // With the SMS service paused no service takes the link.
             Assert.Contains("  toast: Error opening new text short", AppStartTests.After(output, "pause Text"));
+            // A link tapped while the app isn't running waits for its services to start, then opens the chat.
+            output = AppStartTests.Start(data, "view sms:+15550003333 Later\nwait 1500\n");
+            Assert.Contains("EmojiEditText #conversation_message \"Later\"", AppStartTests.After(output, "wait"));
         }
     }
 }

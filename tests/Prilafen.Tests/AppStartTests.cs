@@ -283,14 +283,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void APictureMessageThatCameBeforePictureMessagesWereSetUpArrivesOnceTheyAre()
+        public void APictureMessageThatCameBeforePictureMessagesWereSetUpArrivesOnceTheyAreAndOneThatStartsTheAppArrives()
         {
             var data = ReturningUser();
             var first = Start(data, "wait 1000\nmms +15550002222 " + PictureFile() + "\nwait 2000\n");
             var second = Start(data, "wait 1000\nsettings Text\nwait 500\nback\nwait 3000\n");
+            var third = Start(data, "mms +15550003333 " + PictureFile() + "\nwait 3000\nrecords\n");
 
             Assert.DoesNotContain("#conversationName", After(first, "mms"));
             Assert.Contains("TextView #conversationMessage \"Conversation image\"", After(second, "back"));
+            Assert.Contains(": +15550003333 - Conversation image", After(third, "records"));
         }
 
         [Fact]
@@ -532,7 +534,7 @@ namespace Prilafen.Tests
             Assert.Contains("SwitchCompat #convoOptionsItemSwitch [x]", Start(data, options));
 
             // A merged chat's name opens a card with a tab for each of its numbers.
-            var merged = Start(data, "sms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo + options + "tap SoloOptionsName\n");
+            var merged = Start(data, "wait 1000\nsms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo + options + "tap SoloOptionsName\n");
             Assert.Contains("TextView \"Text\"\n        TextView \"Text\"\n", After(merged, "tap SoloOptionsName"));
         }
 
@@ -574,7 +576,7 @@ namespace Prilafen.Tests
         public void ASharesDuringTheTourAndTheOnboardingKeepThemAndReachThePickerAfterTheOnboarding()
         {
             var data = NewUser();
-            var output = Start(data, "share text/plain Look at this\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarCheck\ntap TutorialIntroductionBottomBarNext\n"
+            var output = Start(data, "wait 500\nshare text/plain Look at this\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarCheck\ntap TutorialIntroductionBottomBarNext\n"
                 + "wait 500\nshare text/plain And this\nwait 1000\nadd Text\ntap TextSettingsCompleteSetup\nwait 1000\n");
 
             Assert.Contains("[TutorialIntroduction]", After(output, "share text/plain"));
@@ -603,9 +605,10 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void TheLastOpenedChatIsNotifiedOnceTheAppIsBehindTheHomeScreenTheListShowsOrTheAppIsClosed()
+        public void TheLastOpenedChatIsNotifiedOnceTheAppIsBehindTheHomeScreenTheListShowsTheAppIsClosedOrNotRunning()
         {
-            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nsms +15550001111 While open\nwait 1000\n"
+            var data = ReturningUser();
+            var output = Start(data, "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nsms +15550001111 While open\nwait 1000\n"
                 + "home\nwait 1500\nsms +15550001111 Away\nwait 1000\nopen Prilafen\nwait 1000\n"
                 + "back\nwait 500\nsms +15550001111 Second\nwait 1000\nback\nwait 1500\nsms +15550001111 Third\nwait 1000\nrecords\n");
 
@@ -615,6 +618,8 @@ namespace Prilafen.Tests
             Assert.Contains("+15550001111 - Away\n", records);
             Assert.Contains("+15550001111 - Second\n", records);
             Assert.Contains("+15550001111 - Third\n", records);
+            // An SMS that starts the app, its services start and it is notified.
+            Assert.Contains("+15550001111 - Not running\n", After(Start(data, "sms +15550001111 Not running\nwait 1500\nrecords\n"), "records"));
         }
 
         [Fact]

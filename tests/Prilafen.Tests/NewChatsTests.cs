@@ -212,7 +212,7 @@ namespace Prilafen.Tests
         [Fact]
         public void WithNoServiceRunningTheNewChatButtonAndThePickerSaySoAndThePickerHidesItsSearch()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "sms +15550004444 Hi from Bob\nwait 1000\npause Text\nwait 500\n"
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550004444 Hi from Bob\nwait 1000\npause Text\nwait 500\n"
                 + "item FabMenu 0\nitem FabMenu 2\ndialog ok\nitem conversation_items 0\nwait 1000\nhold conversation_list 2\nmenu Forward\nwait 1500\nmenu MenuNewSearch\n");
 
             Assert.Contains("[dialog]  Not running Text", AppStartTests.After(output, "item FabMenu 2"));

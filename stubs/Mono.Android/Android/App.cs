@@ -130,6 +130,10 @@ namespace Android.App
 
 		internal static IEnumerable<Type> AppTypes ()
 		{
+			// The phone knows every class the app's package holds (the host's references), loaded
+			// yet or not.
+			foreach (var name in System.Reflection.Assembly.GetEntryAssembly ()?.GetReferencedAssemblies () ?? new System.Reflection.AssemblyName [0])
+				System.Reflection.Assembly.Load (name);
 			foreach (var a in AppDomain.CurrentDomain.GetAssemblies ()) {
 				if (a.IsDynamic || a.GetName ().Name.StartsWith ("System", StringComparison.Ordinal) || a.GetName ().Name.StartsWith ("Microsoft", StringComparison.Ordinal))
 					continue;

@@ -605,7 +605,7 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void TheLastOpenedChatIsNotifiedOnceTheAppIsBehindTheHomeScreenTheListShowsTheAppIsClosedOrNotRunning()
+        public void TheLastOpenedChatIsNotifiedOnceTheAppIsBehindTheHomeScreenTheListShowsTheAppIsClosedOrNotRunningAndItsNotificationStillOpensIt()
         {
             var data = ReturningUser();
             var output = Start(data, "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nsms +15550001111 While open\nwait 1000\n"
@@ -618,8 +618,10 @@ namespace Prilafen.Tests
             Assert.Contains("+15550001111 - Away\n", records);
             Assert.Contains("+15550001111 - Second\n", records);
             Assert.Contains("+15550001111 - Third\n", records);
-            // An SMS that starts the app, its services start and it is notified.
+            // An SMS that starts the app, its services start and it is notified; the phone keeps the
+            // notification, and tapped once the app has ended it opens the chat.
             Assert.Contains("+15550001111 - Not running\n", After(Start(data, "sms +15550001111 Not running\nwait 1500\nrecords\n"), "records"));
+            Assert.Contains("TextView #messageText \"Not running\"", After(Start(data, "notification\nwait 1500\n"), "wait"));
         }
 
         [Fact]

@@ -68,19 +68,57 @@ namespace Android.App
 		public NotificationChannel GetNotificationChannel (string channelId) { lock (typeof (NotificationManager)) { NotificationChannel c; return Channels.TryGetValue (channelId, out c) ? c : null; } }
 		public void CreateNotificationChannel (NotificationChannel channel) { lock (typeof (NotificationManager)) { Channels [channel.Id] = channel; SaveChannels (); } }
 		public void DeleteNotificationChannel (string channelId) { lock (typeof (NotificationManager)) { Channels.Remove (channelId); SaveChannels (); } }
-		// What the phone shows, the newest last.
-		static readonly List<Tuple<int, Notification>> shown = new List<Tuple<int, Notification>> ();
-		public void Notify (int id, Notification notification) { lock (shown) { shown.RemoveAll (n => n.Item1 == id); shown.Add (Tuple.Create (id, notification)); } Host.Record ("notification " + id + ": " + notification.Title + " - " + notification.Text); }
-		public void Cancel (int id) { lock (shown) shown.RemoveAll (n => n.Item1 == id); Host.Record ("notification " + id + " cancelled"); }
+		// What the phone shows, the newest last. It keeps them when the app's process ends: here in
+		// a file in its data folder, each with its title, text and the activity a tap opens.
+		static List<Tuple<int, Notification>> shown;
+		static string ShownFile { get { return System.IO.Path.Combine (Host.DataDirectory, "notifications"); } }
+		static List<Tuple<int, Notification>> Shown {
+			get {
+				if (shown == null) {
+					shown = new List<Tuple<int, Notification>> ();
+					if (System.IO.File.Exists (ShownFile))
+						foreach (var line in System.IO.File.ReadAllLines (ShownFile)) {
+							var f = line.Split ('\t').Select (Uri.UnescapeDataString).ToArray ();
+							var notification = new Notification { Title = f [1], Text = f [2] };
+							if (f [4].Length > 0) {
+								var intent = new Intent (f [5].Length > 0 ? f [5] : null).SetClassName (f [3], f [4]);
+								intent.Flags = (ActivityFlags) int.Parse (f [6], System.Globalization.CultureInfo.InvariantCulture);
+								foreach (var category in f [7].Split (',').Where (c => c.Length > 0))
+									intent.AddCategory (category);
+								for (var k = 8; k + 1 < f.Length; k += 2)
+									intent.PutExtra (f [k], f [k + 1]);
+								notification.ContentIntent = PendingIntent.GetActivity (Application.Context, 0, intent, PendingIntentFlags.UpdateCurrent);
+							}
+							shown.Add (Tuple.Create (int.Parse (f [0], System.Globalization.CultureInfo.InvariantCulture), notification));
+						}
+				}
+				return shown;
+			}
+		}
+		static void SaveShown ()
+		{
+			System.IO.File.WriteAllLines (ShownFile, Shown.Select (n => {
+				var intent = n.Item2.ContentIntent?.Intent;
+				var f = new List<string> { n.Item1.ToString (System.Globalization.CultureInfo.InvariantCulture), n.Item2.Title, n.Item2.Text, intent?.Component?.PackageName, intent?.Component?.ClassName,
+					intent?.Action, ((int) (intent?.Flags ?? 0)).ToString (System.Globalization.CultureInfo.InvariantCulture), intent == null ? null : string.Join (",", intent.Categories) };
+				foreach (var key in intent?.Extras?.KeySet () ?? new string [0]) {
+					f.Add (key);
+					f.Add (intent.Extras.GetString (key));
+				}
+				return string.Join ("\t", f.Select (x => Uri.EscapeDataString (x ?? "")));
+			}));
+		}
+		public void Notify (int id, Notification notification) { lock (typeof (NotificationManager)) { Shown.RemoveAll (n => n.Item1 == id); Shown.Add (Tuple.Create (id, notification)); SaveShown (); } Host.Record ("notification " + id + ": " + notification.Title + " - " + notification.Text); }
+		public void Cancel (int id) { lock (typeof (NotificationManager)) { Shown.RemoveAll (n => n.Item1 == id); SaveShown (); } Host.Record ("notification " + id + " cancelled"); }
 
 		/// <summary>The user taps the newest notification shown: its intent is sent.</summary>
 		public static void TapNewest ()
 		{
 			Notification newest;
-			lock (shown) {
-				if (shown.Count == 0)
+			lock (typeof (NotificationManager)) {
+				if (Shown.Count == 0)
 					throw new InvalidOperationException ("no notification shown");
-				newest = shown [shown.Count - 1].Item2;
+				newest = Shown [Shown.Count - 1].Item2;
 			}
 			if (newest.ContentIntent != null)
 				newest.ContentIntent.Send (Result.Ok);

@@ -42,6 +42,7 @@ namespace Android.OS
 		public bool ContainsKey (string key) { lock (values) return values.ContainsKey (key); }
 		public void Remove (string key) { lock (values) values.Remove (key); }
 		public bool IsEmpty { get { lock (values) return values.Count == 0; } }
+		public ICollection<string> KeySet () { lock (values) return values.Keys.ToList (); }
 
 		public void PutString (string key, string value) { Put (key, value); }
 		public void PutBoolean (string key, bool value) { Put (key, value); }

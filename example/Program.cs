@@ -10,9 +10,9 @@ using Android.Views;
 using Android.Widget;
 
 // The host's part: what the phone does for the app. It creates the application, starts the
-// launcher activity (unless a share, a link, a message or a notification's tap comes first),
-// then runs the commands given as arguments (or one per line on standard input) and prints the
-// screen after each.
+// launcher activity (unless a share, a link, a message, a notification's tap or a report comes
+// first), then runs the commands given as arguments (or one per line on standard input) and
+// prints the screen after each.
 static class Program
 {
     static int Main(string[] args)
@@ -31,11 +31,11 @@ static class Program
         // whatever that left running.
         app.OnCreate();
         var commands = args.Length > 0 ? args : ReadLines();
-        // A share, a tapped link, a message or a tapped notification as the first command is what
-        // starts the app, as when it isn't running: the phone opens that screen, or hands the
-        // message to the receivers, alone.
+        // A share, a tapped link, a message, a tapped notification or the radio's report as the
+        // first command is what starts the app, as when it isn't running: the phone opens that
+        // screen, or hands the message or report to the receivers, alone.
         var first = (commands.FirstOrDefault() ?? "").Split(' ')[0];
-        if (!new[] { "share", "view", "sms", "mms", "notification" }.Contains(first))
+        if (!new[] { "share", "view", "sms", "mms", "notification", "sent" }.Contains(first))
             app.StartActivity(new Intent(Intent.ActionMain).AddCategory(Intent.CategoryLauncher));
         Settle();
         Print();

@@ -138,10 +138,13 @@ namespace Prilafen.Tests
             const string crawl = "TextCrawler.makePreview";
             Assert.DoesNotContain(crawl, Before(After(output, "jni"), "sms"));
             Assert.Contains(crawl, output.Substring(output.LastIndexOf("> jni", StringComparison.Ordinal)));
-            // The reply is kept; the radio never reported it before the app ended, so it shows failed.
-            var kept = After(Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\n"), "item conversation_items 0");
+            // The reply is kept; the radio reported it only after the app ended, so the next start
+            // shows it failed, and its resend is decided by its own report, not by the earlier send's.
+            var kept = After(Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\nitem conversation_list 3\nwait 1500\nsent fail\nwait 1500\nsent\nwait 1500\n"), "item conversation_items 0");
             Assert.Contains("TextView #messageText \"Hi back\"", kept);
-            Assert.Contains("TextView #messageStatus \"Prilafen message status failed\"", kept);
+            Assert.Contains("TextView #messageStatus \"Prilafen message status failed\"", Before(kept, "item conversation_list"));
+            Assert.Contains("TextView #messageStatus \"Conversation message status sending\"", Before(After(kept, "sent fail"), "wait"));
+            Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", After(kept, "sent\n"));
         }
 
         /// <summary>What the host printed from the first time that command was given.</summary>

@@ -100,8 +100,17 @@ namespace Android.App
 		// The phone's runtime knows the code pages (Latin-2, Shift_JIS, Big5) a text may come in.
 		static Application () { System.Text.Encoding.RegisterProvider (System.Text.CodePagesEncodingProvider.Instance); }
 
-		public Application () { current = this; }
-		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { current = this; }
+		public Application () { current = this; Kept (); }
+		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { current = this; Kept (); }
+
+		// The phone still holds what it kept for the app's earlier processes, with their pending
+		// intents, before the app asks for one again: the notifications it shows and the sends the
+		// radio has yet to report on.
+		static void Kept ()
+		{
+			NotificationManager.LoadShown ();
+			Android.Telephony.SmsManager.LoadOutbox ();
+		}
 
 		/// <summary>The running application: the one the host created last.</summary>
 		public static Context Context { get { return current; } }

@@ -69,44 +69,28 @@ namespace Android.App
 		public void CreateNotificationChannel (NotificationChannel channel) { lock (typeof (NotificationManager)) { Channels [channel.Id] = channel; SaveChannels (); } }
 		public void DeleteNotificationChannel (string channelId) { lock (typeof (NotificationManager)) { Channels.Remove (channelId); SaveChannels (); } }
 		// What the phone shows, the newest last. It keeps them when the app's process ends: here in
-		// a file in its data folder, each with its title, text and the activity a tap opens.
+		// a file in its data folder, each with its title, text and the intent a tap sends.
 		static List<Tuple<int, Notification>> shown;
 		static string ShownFile { get { return System.IO.Path.Combine (Host.DataDirectory, "notifications"); } }
-		static List<Tuple<int, Notification>> Shown {
-			get {
-				if (shown == null) {
-					shown = new List<Tuple<int, Notification>> ();
-					if (System.IO.File.Exists (ShownFile))
-						foreach (var line in System.IO.File.ReadAllLines (ShownFile)) {
-							var f = line.Split ('\t').Select (Uri.UnescapeDataString).ToArray ();
-							var notification = new Notification { Title = f [1], Text = f [2] };
-							if (f [4].Length > 0) {
-								var intent = new Intent (f [5].Length > 0 ? f [5] : null).SetClassName (f [3], f [4]);
-								intent.Flags = (ActivityFlags) int.Parse (f [6], System.Globalization.CultureInfo.InvariantCulture);
-								foreach (var category in f [7].Split (',').Where (c => c.Length > 0))
-									intent.AddCategory (category);
-								for (var k = 8; k + 1 < f.Length; k += 2)
-									intent.PutExtra (f [k], f [k + 1]);
-								notification.ContentIntent = PendingIntent.GetActivity (Application.Context, 0, intent, PendingIntentFlags.UpdateCurrent);
-							}
-							shown.Add (Tuple.Create (int.Parse (f [0], System.Globalization.CultureInfo.InvariantCulture), notification));
-						}
-				}
-				return shown;
+		static List<Tuple<int, Notification>> Shown { get { LoadShown (); return shown; } }
+		internal static void LoadShown ()
+		{
+			lock (typeof (NotificationManager)) {
+				if (shown != null)
+					return;
+				shown = new List<Tuple<int, Notification>> ();
+				if (System.IO.File.Exists (ShownFile))
+					foreach (var line in System.IO.File.ReadAllLines (ShownFile)) {
+						var f = line.Split ('\t');
+						var notification = new Notification { Title = Uri.UnescapeDataString (f [1]), Text = Uri.UnescapeDataString (f [2]), ContentIntent = PendingIntent.Restore (f [3]) };
+						shown.Add (Tuple.Create (int.Parse (f [0], System.Globalization.CultureInfo.InvariantCulture), notification));
+					}
 			}
 		}
 		static void SaveShown ()
 		{
-			System.IO.File.WriteAllLines (ShownFile, Shown.Select (n => {
-				var intent = n.Item2.ContentIntent?.Intent;
-				var f = new List<string> { n.Item1.ToString (System.Globalization.CultureInfo.InvariantCulture), n.Item2.Title, n.Item2.Text, intent?.Component?.PackageName, intent?.Component?.ClassName,
-					intent?.Action, ((int) (intent?.Flags ?? 0)).ToString (System.Globalization.CultureInfo.InvariantCulture), intent == null ? null : string.Join (",", intent.Categories) };
-				foreach (var key in intent?.Extras?.KeySet () ?? new string [0]) {
-					f.Add (key);
-					f.Add (intent.Extras.GetString (key));
-				}
-				return string.Join ("\t", f.Select (x => Uri.EscapeDataString (x ?? "")));
-			}));
+			System.IO.File.WriteAllLines (ShownFile, Shown.Select (n => n.Item1.ToString (System.Globalization.CultureInfo.InvariantCulture) + "\t"
+				+ Uri.EscapeDataString (n.Item2.Title ?? "") + "\t" + Uri.EscapeDataString (n.Item2.Text ?? "") + "\t" + PendingIntent.Save (n.Item2.ContentIntent)));
 		}
 		public void Notify (int id, Notification notification) { lock (typeof (NotificationManager)) { Shown.RemoveAll (n => n.Item1 == id); Shown.Add (Tuple.Create (id, notification)); SaveShown (); } Host.Record ("notification " + id + ": " + notification.Title + " - " + notification.Text); }
 		public void Cancel (int id) { lock (typeof (NotificationManager)) { Shown.RemoveAll (n => n.Item1 == id); SaveShown (); } Host.Record ("notification " + id + " cancelled"); }
@@ -134,7 +118,7 @@ namespace Android.App
 		// As on a phone, asking again for the pending intent of an intent that matches a live one
 		// (same kind, request code, action, data, type, component and categories; extras don't
 		// count) gives that one back, with the new extras only when UpdateCurrent asks for them.
-		// A one-shot one is gone once sent, and sending it again does nothing.
+		// A one-shot one is gone once sent, and one cancelled or gone sends nothing.
 		static readonly List<PendingIntent> live = new List<PendingIntent> ();
 		readonly Context context;
 		readonly bool broadcast;
@@ -168,13 +152,47 @@ namespace Android.App
 				&& a.Component?.ClassName == b.Component?.ClassName && a.Categories.Count == b.Categories.Count && !a.Categories.Except (b.Categories).Any ();
 		}
 
+		// The phone keeps a pending intent when the app's process ends (a notification's, a send's
+		// report): as a line of text, its kind, request code, intent and string extras, from which
+		// a later process gets it back.
+		internal static string Save (PendingIntent p)
+		{
+			if (p == null)
+				return "";
+			var i = p.Intent;
+			var f = new List<string> { (p.broadcast ? "broadcast" : "activity") + (p.oneShot ? "-oneshot" : ""), p.requestCode.ToString (System.Globalization.CultureInfo.InvariantCulture), i.Component?.PackageName, i.Component?.ClassName,
+				i.Action, i.Data?.ToString (), ((int) i.Flags).ToString (System.Globalization.CultureInfo.InvariantCulture), string.Join (",", i.Categories) };
+			foreach (var key in i.Extras?.KeySet () ?? new string [0]) {
+				f.Add (key);
+				f.Add (i.Extras.GetString (key));
+			}
+			return string.Join (" ", f.Select (x => Uri.EscapeDataString (x ?? "")));
+		}
+
+		internal static PendingIntent Restore (string saved)
+		{
+			if (saved.Length == 0)
+				return null;
+			var f = saved.Split (' ').Select (Uri.UnescapeDataString).ToArray ();
+			var intent = f [5].Length > 0 ? new Intent (f [4].Length > 0 ? f [4] : null, Android.Net.Uri.Parse (f [5])) : new Intent (f [4].Length > 0 ? f [4] : null);
+			if (f [3].Length > 0)
+				intent.SetClassName (f [2], f [3]);
+			intent.Flags = (ActivityFlags) int.Parse (f [6], System.Globalization.CultureInfo.InvariantCulture);
+			foreach (var category in f [7].Split (',').Where (c => c.Length > 0))
+				intent.AddCategory (category);
+			for (var k = 8; k + 1 < f.Length; k += 2)
+				intent.PutExtra (f [k], f [k + 1]);
+			return Get (Application.Context, int.Parse (f [1], System.Globalization.CultureInfo.InvariantCulture), intent,
+				f [0].EndsWith ("-oneshot", StringComparison.Ordinal) ? PendingIntentFlags.OneShot : PendingIntentFlags.UpdateCurrent, f [0].StartsWith ("broadcast", StringComparison.Ordinal));
+		}
+
 		/// <summary>Sends the intent as the phone would when the event it waits for happens.</summary>
 		public void Send (Result resultCode)
 		{
-			if (oneShot)
-				lock (live)
-					if (!live.Remove (this))
-						return;
+			// One cancelled (or a one-shot one already sent) sends nothing.
+			lock (live)
+				if (!(oneShot ? live.Remove (this) : live.Contains (this)))
+					return;
 			if (broadcast)
 				BroadcastReceiver.Deliver (context, Intent, resultCode);
 			else

@@ -135,12 +135,36 @@ namespace Android.Telephony
 	[Register ("android/telephony/SmsManager", DoNotGenerateAcw = true)]
 	public sealed class SmsManager : Java.Lang.Object
 	{
-		static readonly List<Sent> outbox = new List<Sent> ();
+		// The radio reports on what it was given whether the app's process lives on or not: it
+		// keeps its sends in a file in the app's data folder, each with its report intents.
+		static List<Sent> outbox;
+		static string OutboxFile { get { return System.IO.Path.Combine (Host.DataDirectory, "radio_outbox"); } }
+		static List<Sent> Kept { get { LoadOutbox (); return outbox; } }
+		internal static void LoadOutbox ()
+		{
+			lock (typeof (SmsManager)) {
+				if (outbox != null)
+					return;
+				outbox = new List<Sent> ();
+				if (System.IO.File.Exists (OutboxFile))
+					foreach (var line in System.IO.File.ReadAllLines (OutboxFile)) {
+						var f = line.Split ('\t');
+						var sent = int.Parse (f [1], System.Globalization.CultureInfo.InvariantCulture);
+						outbox.Add (new Sent (Uri.UnescapeDataString (f [0]), f.Skip (2).Take (sent).Select (PendingIntent.Restore).ToList (), f.Skip (2 + sent).Select (PendingIntent.Restore).ToList ()));
+					}
+			}
+		}
+		static void Keep ()
+		{
+			var none = new PendingIntent [0];
+			System.IO.File.WriteAllLines (OutboxFile, Kept.Select (s => Uri.EscapeDataString (s.What) + "\t" + (s.sentIntents ?? none).Count.ToString (System.Globalization.CultureInfo.InvariantCulture)
+				+ string.Concat ((s.sentIntents ?? none).Concat (s.deliveryIntents ?? none).Select (p => "\t" + PendingIntent.Save (p)))));
+		}
 
 		public static SmsManager Default { get; } = new SmsManager ();
 
 		/// <summary>What the app has sent and the radio has not yet reported on.</summary>
-		public static IList<Sent> Outbox { get { lock (outbox) return outbox.ToArray (); } }
+		public static IList<Sent> Outbox { get { lock (typeof (SmsManager)) return Kept.ToArray (); } }
 
 		/// <summary>A text of GSM characters goes in one SMS up to 160 of them, else in parts of 153; any
 		/// other text (UCS-2) up to 70, else in parts of up to 67.</summary>
@@ -203,22 +227,26 @@ namespace Android.Telephony
 
 		static void Queue (Sent sent)
 		{
-			lock (outbox)
-				outbox.Add (sent);
+			lock (typeof (SmsManager)) {
+				Kept.Add (sent);
+				Keep ();
+			}
 			Host.Record (sent.What);
 		}
 
 		public sealed class Sent
 		{
-			readonly IList<PendingIntent> sentIntents, deliveryIntents;
+			internal readonly IList<PendingIntent> sentIntents, deliveryIntents;
 			internal Sent (string what, IList<PendingIntent> sentIntents, IList<PendingIntent> deliveryIntents) { What = what; this.sentIntents = sentIntents; this.deliveryIntents = deliveryIntents; }
 			public string What { get; }
 
 			/// <summary>The radio's report: sent (Result.Ok) or failed (a generic failure, 1).</summary>
 			public void ReportSent (bool ok)
 			{
-				lock (outbox)
-					outbox.Remove (this);
+				lock (typeof (SmsManager)) {
+					Kept.Remove (this);
+					Keep ();
+				}
 				foreach (var p in sentIntents ?? new PendingIntent[0])
 					if (p != null)
 						p.Send (ok ? Result.Ok : Result.FirstUser);

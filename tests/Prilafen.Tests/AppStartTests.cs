@@ -138,8 +138,9 @@ namespace Prilafen.Tests
             const string crawl = "TextCrawler.makePreview";
             Assert.DoesNotContain(crawl, Before(After(output, "jni"), "sms"));
             Assert.Contains(crawl, output.Substring(output.LastIndexOf("> jni", StringComparison.Ordinal)));
-            // The reply is kept; the radio reported it only after the app ended, so the next start
-            // shows it failed, and its resend is decided by its own report, not by the earlier send's.
+            // The reply is kept; the app ended before the radio reported it, so the next start shows
+            // it failed, and once resent its own report decides it, not the radio's late one of the
+            // first send.
             var kept = After(Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\nitem conversation_list 3\nwait 1500\nsent fail\nwait 1500\nsent\nwait 1500\n"), "item conversation_items 0");
             Assert.Contains("TextView #messageText \"Hi back\"", kept);
             Assert.Contains("TextView #messageStatus \"Prilafen message status failed\"", Before(kept, "item conversation_list"));
@@ -621,8 +622,8 @@ namespace Prilafen.Tests
             Assert.Contains("+15550001111 - Away\n", records);
             Assert.Contains("+15550001111 - Second\n", records);
             Assert.Contains("+15550001111 - Third\n", records);
-            // An SMS that starts the app, its services start and it is notified; the phone keeps the
-            // notification, and tapped once the app has ended it opens the chat.
+            // An SMS that starts the app is notified once its services have started; the phone keeps
+            // the notification, and tapped after the app has ended it opens the chat.
             Assert.Contains("+15550001111 - Not running\n", After(Start(data, "sms +15550001111 Not running\nwait 1500\nrecords\n"), "records"));
             Assert.Contains("TextView #messageText \"Not running\"", After(Start(data, "notification\nwait 1500\n"), "wait"));
         }

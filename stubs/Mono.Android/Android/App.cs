@@ -97,8 +97,14 @@ namespace Android.App
 	{
 		static Application current;
 
-		// The phone's runtime knows the code pages (Latin-2, Shift_JIS, Big5) a text may come in.
-		static Application () { System.Text.Encoding.RegisterProvider (System.Text.CodePagesEncodingProvider.Instance); }
+		// The phone's runtime knows the code pages (Latin-2, Shift_JIS, Big5) a text may come in,
+		// and every class the app's package holds (the host's references), loaded yet or not.
+		static Application ()
+		{
+			System.Text.Encoding.RegisterProvider (System.Text.CodePagesEncodingProvider.Instance);
+			foreach (var name in System.Reflection.Assembly.GetEntryAssembly ()?.GetReferencedAssemblies () ?? new System.Reflection.AssemblyName [0])
+				System.Reflection.Assembly.Load (name);
+		}
 
 		public Application () { current = this; Kept (); }
 		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { current = this; Kept (); }
@@ -139,10 +145,6 @@ namespace Android.App
 
 		internal static IEnumerable<Type> AppTypes ()
 		{
-			// The phone knows every class the app's package holds (the host's references), loaded
-			// yet or not.
-			foreach (var name in System.Reflection.Assembly.GetEntryAssembly ()?.GetReferencedAssemblies () ?? new System.Reflection.AssemblyName [0])
-				System.Reflection.Assembly.Load (name);
 			foreach (var a in AppDomain.CurrentDomain.GetAssemblies ()) {
 				if (a.IsDynamic || a.GetName ().Name.StartsWith ("System", StringComparison.Ordinal) || a.GetName ().Name.StartsWith ("Microsoft", StringComparison.Ordinal))
 					continue;

@@ -253,15 +253,21 @@ static class Program
                 });
                 break;
             case "mms":
-                // The carrier's MMSC takes a message of one or more pictures for the phone, and the
-                // network pushes its notification.
-                var push = Com.Prilafen.Googlemmswrapper.MmsCarrier.Offer(c[1], new[] { "+15550100" }, c[2].Split(' ').Select(file =>
+                // The carrier's MMSC takes a message of one or more pictures for the phone (and, with
+                // group MMS, for the other numbers after the sender's), and the network pushes its
+                // notification.
+                var between = c[1].Split(',');
+                var push = Com.Prilafen.Googlemmswrapper.MmsCarrier.Offer(between[0], new[] { Host.SimNumber ?? "+15550100" }.Concat(between.Skip(1)), c[2].Split(' ').Select(file =>
                     new Com.Prilafen.Googlemmswrapper.MmsPart(Path.GetExtension(file), Android.Webkit.MimeTypeMap.Singleton.GetMimeTypeFromExtension(Path.GetExtension(file).TrimStart('.')), File.ReadAllBytes(file), 0, 0)).ToArray());
                 ToSmsApps("android.provider.Telephony.WAP_PUSH_DELIVER", "android.provider.Telephony.WAP_PUSH_RECEIVED", intent =>
                 {
                     intent.SetType("application/vnd.wap.mms-message");
                     intent.PutExtra("data", push);
                 });
+                break;
+            case "sim":
+                // The SIM reports the phone's own number.
+                Host.SimNumber = c[1];
                 break;
             case "broadcast":
                 // The phone's state changes as the broadcast tells (airplane mode, network, default

@@ -300,6 +300,21 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void APictureMessageToAGroupLandsInTheGroupsChatUnderItsSenderOnceTheSimGivesThePhonesNumberAndTheReplyGoesToAll()
+        {
+            // The SIM's number tells the phone apart from the group's other members.
+            var output = Start(ReturningUser(), "wait 1000\nsettings Text\nwait 500\nback\nwait 2000\nsim +15550100\ncontact Alice +15550003333\ncontact Bob +15550004444\nwait 1000\n"
+                + "mms +15550003333,+15550004444 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\ntype conversation_message Hi both\ntap bottombar_send\nwait 2000\nrecords\nback\n"
+                + "item FabMenu 0\nitem FabMenu 2\nwait 1500\n");
+
+            Assert.Contains("TextView #conversationName \"Alice, Bob\"", After(output, "mms"));
+            Assert.Contains("TextView #messageName \"Alice\"", After(output, "item conversation_items 0"));
+            Assert.Contains("  MMS to +15550003333;+15550004444 through the phone's MMS service: text/plain", After(output, "records"));
+            // The phone's own number is offered among the contacts.
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"You\"", After(output, "item FabMenu 2"));
+        }
+
+        [Fact]
         public void WifiTurnedOffForPictureMessagesComesBackOnAfterTwoInARowAndAfterOneSent()
         {
             var picture = PictureFile();

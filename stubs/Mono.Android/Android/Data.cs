@@ -111,12 +111,22 @@ namespace Android.Telephony
 	[Register ("android/telephony/TelephonyManager", DoNotGenerateAcw = true)]
 	public partial class TelephonyManager : Java.Lang.Object
 	{
-		/// <summary>The stand-in SIM reports no number, as many SIMs do; the phone is registered on
-		/// the test network (MCC 001, MNC 01), which no carrier list names.</summary>
-		public string Line1Number { get { return ""; } }
+		/// <summary>The stand-in SIM reports no number, as many SIMs do, until a run gives it one
+		/// (Host.SimNumber); the phone is registered on the test network (MCC 001, MNC 01), which no
+		/// carrier list names.</summary>
+		public string Line1Number { get { return Android.Runtime.Host.SimNumber ?? ""; } }
 		public string NetworkOperator { get { return "00101"; } }
 		public string SimSerialNumber { get { return ""; } }
 		public string DeviceId { get { return ""; } }
+	}
+}
+
+namespace Android.Runtime
+{
+	public static partial class Host
+	{
+		/// <summary>The number the SIM reports as the phone's own, or null.</summary>
+		public static string SimNumber { get; set; }
 	}
 }
 

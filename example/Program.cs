@@ -288,6 +288,7 @@ static class Program
                 else if (c[1] == Android.Net.ConnectivityManager.ConnectivityAction)
                 {
                     Android.Net.ConnectivityManager.SetConnected(!broadcast.GetBooleanExtra("noConnectivity", false));
+                    Android.Net.ConnectivityManager.SetRoaming(broadcast.GetBooleanExtra("roaming", false));
                     // The broadcast tells of the phone's mobile network.
                     var network = ((Android.Net.ConnectivityManager)Application.Context.GetSystemService(Context.ConnectivityService)).GetNetworkInfo(Android.Net.ConnectivityType.Mobile);
                     broadcast.PutExtra(Android.Net.ConnectivityManager.ExtraNetworkInfo, network);

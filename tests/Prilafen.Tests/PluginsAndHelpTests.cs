@@ -253,6 +253,17 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void APictureMessageWaitsWhileThePhoneRoamsUntilPictureMessagesAreAllowedWhileRoaming()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\nback\nwait 2000\n"
+                + "broadcast android.net.conn.CONNECTIVITY_CHANGE roaming=true\nmms +15550003333 " + AppStartTests.PictureFile() + "\nwait 2000\n"
+                + "settings Text\nwait 500\ntap TextSettingsRoaming\nback\nwait 3000\n");
+
+            Assert.DoesNotContain("Conversation image", AppStartTests.Before(AppStartTests.After(output, "mms"), "settings"));
+            Assert.Contains("TextView #conversationMessage \"Conversation image\"", AppStartTests.After(output, "tap TextSettingsRoaming"));
+        }
+
+        [Fact]
         public void APictureMessageThatCameWhileThePhoneWasOfflineIsFetchedWhenItIsBackOnline()
         {
             // The SMS service's own MMS stack (a custom access point) needs the phone online.

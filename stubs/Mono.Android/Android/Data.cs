@@ -100,6 +100,16 @@ namespace Android.Net
 			cm.wifi.IsConnected = cm.mobile.IsConnected = connected;
 		}
 
+		/// <summary>Takes the device abroad, on its mobile network alone (no Wi-Fi there), or back
+		/// home (Wi-Fi comes back with SetConnected).</summary>
+		public static void SetRoaming (bool roaming)
+		{
+			var cm = (ConnectivityManager) Android.App.Application.Context.GetSystemService (Context.ConnectivityService);
+			cm.mobile.IsRoaming = roaming;
+			if (roaming)
+				cm.wifi.IsConnected = false;
+		}
+
 		public NetworkInfo ActiveNetworkInfo { get { return wifi.IsConnected ? wifi : mobile.IsConnected ? mobile : null; } }
 		public NetworkInfo GetNetworkInfo (ConnectivityType networkType) { return networkType == ConnectivityType.Wifi ? wifi : networkType == ConnectivityType.MobileMms ? mms : mobile; }
 		public bool GetMobileDataEnabled () { return mobile.IsConnected; }

@@ -53,8 +53,8 @@ namespace Android.Net
 {
 	public partial class NetworkInfo
 	{
-		/// <summary>The stand-in device is at home.</summary>
-		public bool IsRoaming { get { return false; } }
+		/// <summary>The stand-in device is at home unless the host's network broadcast says it roams.</summary>
+		public bool IsRoaming { get; internal set; }
 	}
 }
 

@@ -267,7 +267,7 @@ namespace Prilafen.Tests
         {
             var picture = PictureFile();
             // The SMS service's settings screen sets up picture messages (the phone's own APN) when it closes.
-            var output = Start(ReturningUser(), "wait 1000\nsettings Text\nwait 500\nback\nwait 2000\nmms +15550002222 " + picture + "\nwait 2000\nitem conversation_items 0\nwait 1000\n"
+            var output = Start(ReturningUser(), ConversationPartsTests.Mms + "mms +15550002222 " + picture + "\nwait 2000\nitem conversation_items 0\nwait 1000\n"
                 + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + picture + " " + PictureFile() + "\nwait 500\ntap bottombar_send\nwait 2000\nmms +15550002222 " + picture + "\nwait 2000\nrecords\n");
 
             Assert.Contains("TextView #conversationMessage \"Conversation image\"", After(output, "mms"));
@@ -303,7 +303,7 @@ namespace Prilafen.Tests
         public void APictureMessageToAGroupLandsInTheGroupsChatUnderItsSenderOnceTheSimGivesThePhonesNumberAndTheReplyGoesToAll()
         {
             // The SIM's number tells the phone apart from the group's other members.
-            var output = Start(ReturningUser(), "wait 1000\nsettings Text\nwait 500\nback\nwait 2000\nsim +15550100\ncontact Alice +15550003333\ncontact Bob +15550004444\nwait 1000\n"
+            var output = Start(ReturningUser(), ConversationPartsTests.Mms + "sim +15550100\ncontact Alice +15550003333\ncontact Bob +15550004444\nwait 1000\n"
                 + "mms +15550003333,+15550004444 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\ntype conversation_message Hi both\ntap bottombar_send\nwait 2000\nrecords\nback\n"
                 + "item FabMenu 0\nitem FabMenu 2\nwait 1500\n");
 

@@ -10,7 +10,7 @@ namespace Prilafen.Tests
     public class ConversationPartsTests
     {
         // Picture messages set up (the SMS service's settings screen), and a chat opened.
-        const string Mms = "wait 1000\nsettings Text\nwait 500\nback\nwait 2000\n";
+        internal const string Mms = "wait 1000\nsettings Text\nwait 500\nback\nwait 2000\n";
         const string Chat = "sms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\n";
 
         [Fact]

@@ -255,7 +255,7 @@ namespace Prilafen.Tests
         [Fact]
         public void APictureMessageWaitsWhileThePhoneRoamsUntilPictureMessagesAreAllowedWhileRoaming()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\nback\nwait 2000\n"
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), ConversationPartsTests.Mms
                 + "broadcast android.net.conn.CONNECTIVITY_CHANGE roaming=true\nmms +15550003333 " + AppStartTests.PictureFile() + "\nwait 2000\n"
                 + "settings Text\nwait 500\ntap TextSettingsRoaming\nback\nwait 3000\n");
 

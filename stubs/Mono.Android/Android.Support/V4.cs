@@ -62,6 +62,7 @@ namespace Android.Support.V4.App
 		{
 			Activity = activity;
 			IsRemoving = false;
+			viewDestroyed = false;
 			OnAttach (activity);
 			OnCreate (null);
 			View = OnCreateView (LayoutInflater.From (activity), container, null);
@@ -84,6 +85,20 @@ namespace Android.Support.V4.App
 		internal void Detach ()
 		{
 			IsRemoving = true;
+			DestroyView ();
+			OnDestroy ();
+			OnDetach ();
+			Activity = null;
+		}
+
+		bool viewDestroyed;
+
+		/// <summary>Down to a fragment without its view, which keeps its activity (a page a pager dropped).</summary>
+		internal void DestroyView ()
+		{
+			if (viewDestroyed)
+				return;
+			viewDestroyed = true;
 			OnPause ();
 			IsResumed = false;
 			OnStop ();
@@ -91,9 +106,6 @@ namespace Android.Support.V4.App
 			if (View != null && View.Parent is ViewGroup p)
 				p.RemoveView (View);
 			View = null;
-			OnDestroy ();
-			OnDetach ();
-			Activity = null;
 		}
 
 		internal void Pause () { if (IsResumed) { OnPause (); IsResumed = false; } }
@@ -142,7 +154,7 @@ namespace Android.Support.V4.App
 		protected override void OnPause () { foreach (var f in SupportFragmentManager.Fragments) f.Pause (); }
 		protected override void OnResume () { foreach (var f in SupportFragmentManager.Fragments) f.Resume (); }
 		// Its fragments end with it, and no longer have an activity.
-		protected override void OnDestroy () { foreach (var f in SupportFragmentManager.Fragments) SupportFragmentManager.Remove (f); }
+		protected override void OnDestroy () { SupportFragmentManager.RemoveAll (); }
 
 		public override bool OnCreateOptionsMenu (IMenu menu)
 		{
@@ -173,7 +185,12 @@ namespace Android.Support.V4.App
 		public FragmentTransaction BeginTransaction () { return new FragmentTransaction (this); }
 
 		internal void Add (Fragment f, ViewGroup container, bool resume = true) { added.Add (f); f.Attach (Activity, container, resume && Activity.IsResumedStandIn); }
-		internal void Remove (Fragment f) { if (added.Remove (f)) f.Detach (); }
+		internal void Remove (Fragment f) { if (added.Remove (f) | detached.Remove (f)) f.Detach (); }
+		internal void RemoveAll () { foreach (var f in added.Concat (detached).ToList ()) Remove (f); }
+
+		// A page a pager dropped loses its view and keeps its activity until it is removed or the activity ends.
+		readonly List<Fragment> detached = new List<Fragment> ();
+		internal void Detach (Fragment f) { if (added.Remove (f)) { f.DestroyView (); detached.Add (f); } }
 	}
 
 	[Register ("android/support/v4/app/FragmentTransaction", DoNotGenerateAcw = true)]
@@ -213,7 +230,7 @@ namespace Android.Support.V4.App
 			return fragment;
 		}
 
-		public override void DestroyItem (ViewGroup container, int position, Java.Lang.Object @object) { held.Remove (position); manager.Remove ((Fragment) @object); }
+		public override void DestroyItem (ViewGroup container, int position, Java.Lang.Object @object) { held.Remove (position); manager.Detach ((Fragment) @object); }
 		public override bool IsViewFromObject (Android.Views.View view, Java.Lang.Object @object) { return ((Fragment) @object).View == view; }
 	}
 
@@ -296,6 +313,17 @@ namespace Android.Support.V4.View
 
 		void Reload (object sender, EventArgs e)
 		{
+			// A page the adapter no longer places (PositionNone) is destroyed, and made again
+			// where its position is still counted.
+			for (int i = pages.Count - 1; i >= 0; i--) {
+				if (adapter.GetItemPosition (pages [i]) != PagerAdapter.PositionNone)
+					continue;
+				adapter.DestroyItem (this, i, pages [i]);
+				if (i < adapter.Count)
+					pages [i] = adapter.InstantiateItem (this, i);
+				else
+					pages.RemoveAt (i);
+			}
 			for (int i = pages.Count; i < adapter.Count; i++)
 				pages.Add (adapter.InstantiateItem (this, i));
 			ShowCurrent ();

@@ -477,6 +477,20 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AChatMergedFromThreeNumbersOffersThemInAListAndItsRepliesGoToThePickedOne()
+        {
+            // Seconds apart, the chats list the numbers newest first, and so does the merged chat.
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo
+                + "wait 1000\nsms +15550003333 Three\nwait 1000\n" + MergeFirstTwo + "wait 1000\nitem conversation_items 0\nwait 1000\ntap bottombar_message_service\nitem ListView 2\n"
+                + "type conversation_message Picked\ntap bottombar_send\nwait 1000\nrecords\n");
+
+            var numbers = Before(After(output, "tap bottombar_message_service"), "item ListView 2");
+            Assert.Equal(3, numbers.Split("#ServiceSwitcherTitle").Length - 1);
+            Assert.Contains("+15550001111", numbers.Substring(numbers.LastIndexOf("#ServiceSwitcherTitle", StringComparison.Ordinal)));
+            Assert.Contains("  SMS to +15550001111: Picked", After(output, "records"));
+        }
+
+        [Fact]
         public void TheNotificationOfAMessageToAMergedChatGoesWhenTheChatIsSplitOrMergedAgain()
         {
             const string Later = "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo

@@ -167,16 +167,22 @@ namespace Android.Support.V7.Widget
 		public void SetAdapter (Android.Widget.IListAdapter adapter) { this.adapter = adapter; if (ListView != null) ListView.Adapter = adapter; }
 		public void SetOnItemClickListener (Android.Widget.AdapterView.IOnItemClickListener clickListener) { itemClickListener = clickListener; }
 		public void SetBackgroundDrawable (Android.Graphics.Drawables.Drawable d) { }
+		// The list shows over the screen as a dialog does, and goes with a tap outside it (back).
+		Android.App.Dialog shown;
 		public void Show ()
 		{
 			if (ListView == null) {
 				ListView = new Android.Widget.ListView (context);
 				ListView.ItemClick += (s, e) => { if (itemClickListener != null) itemClickListener.OnItemClick (e.Parent, e.View, e.Position, e.Id); };
+				shown = new Android.App.Dialog (context);
+				shown.SetContentView (ListView);
+				shown.DismissEvent += (s, e) => Dismiss ();
 			}
 			ListView.Adapter = adapter;
 			IsShowing = true;
+			shown.Show ();
 		}
-		public void Dismiss () { if (!IsShowing) return; IsShowing = false; var h = DismissEvent; if (h != null) h (this, EventArgs.Empty); }
+		public void Dismiss () { if (!IsShowing) return; IsShowing = false; shown.Dismiss (); var h = DismissEvent; if (h != null) h (this, EventArgs.Empty); }
 	}
 }
 

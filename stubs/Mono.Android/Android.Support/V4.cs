@@ -230,7 +230,9 @@ namespace Android.Support.V4.App
 			return fragment;
 		}
 
-		public override void DestroyItem (ViewGroup container, int position, Java.Lang.Object @object) { held.Remove (position); manager.Detach ((Fragment) @object); }
+		public override void DestroyItem (ViewGroup container, int position, Java.Lang.Object @object) { held.Remove (position); Drop (manager, (Fragment) @object); }
+		// A page the pager drops is detached: it keeps its activity.
+		internal virtual void Drop (FragmentManager fm, Fragment fragment) { fm.Detach (fragment); }
 		public override bool IsViewFromObject (Android.Views.View view, Java.Lang.Object @object) { return ((Fragment) @object).View == view; }
 	}
 
@@ -239,6 +241,8 @@ namespace Android.Support.V4.App
 	{
 		protected FragmentStatePagerAdapter (FragmentManager fm) : base (fm) { }
 		protected FragmentStatePagerAdapter (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		// Its dropped pages are removed.
+		internal override void Drop (FragmentManager fm, Fragment fragment) { fm.Remove (fragment); }
 	}
 
 	public static class ActivityCompat

@@ -164,6 +164,11 @@ static class Program
                 // A finger goes down on the view, or is lifted.
                 View(c[1]).DispatchTouchEvent(MotionEvent.Obtain(0, 0, c[2] == "down" ? MotionEventActions.Down : MotionEventActions.Up, 0, 0, 0));
                 break;
+            case "pull":
+                // A finger drawn down over the view.
+                View(c[1]).DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 0, 0, 0));
+                View(c[1]).DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 0, 500, 0));
+                break;
             case "type":
                 var typed = View(c[1]);
                 if (typed is Android.Support.V7.Widget.SearchView search)

@@ -88,6 +88,15 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void PullingThePickersListReadsThePhoneBookAgain()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + Picker + "contact Carol +15550007777\nwait 500\npull FragmentNewMessageSwipeRefresh\nwait 1000\n");
+
+            Assert.DoesNotContain("\"Carol\"", AppStartTests.Before(AppStartTests.After(output, "contact Carol"), "pull"));
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Carol\"", AppStartTests.After(output, "pull"));
+        }
+
+        [Fact]
         public void TheFirstMessageInAChatStartedFromNewMessageShowsItsSendersPhoto()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + Picker

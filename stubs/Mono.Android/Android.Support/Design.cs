@@ -194,6 +194,20 @@ namespace Android.Support.V4.Widget
 		public bool Refreshing { get; set; }
 		public event EventHandler Refresh;
 		public void SetColorScheme (params int[] colors) { }
+
+		// A finger drawn down over it asks for a refresh, which shows until the app sets Refreshing off.
+		float downY;
+		public override bool OnTouchEvent (Android.Views.MotionEvent e)
+		{
+			if (e.Action == Android.Views.MotionEventActions.Down)
+				downY = e.GetY ();
+			else if (e.Action == Android.Views.MotionEventActions.Up && e.GetY () > downY && !Refreshing) {
+				Refreshing = true;
+				var h = Refresh;
+				if (h != null) h (this, EventArgs.Empty);
+			}
+			return true;
+		}
 	}
 }
 

@@ -164,6 +164,10 @@ static class Program
                 // A finger goes down on the view, or is lifted.
                 View(c[1]).DispatchTouchEvent(MotionEvent.Obtain(0, 0, c[2] == "down" ? MotionEventActions.Down : MotionEventActions.Up, 0, 0, 0));
                 break;
+            case "scroll":
+                // A finger scrolls the list to row n, the first of a screen of ten.
+                ((AbsListView)View(c[1])).SetSelection(int.Parse(c[2]));
+                break;
             case "pull":
                 // A finger drawn down over the view.
                 View(c[1]).DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 0, 0, 0));

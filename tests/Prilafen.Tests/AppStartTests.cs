@@ -334,6 +334,17 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AChatScrolledUpOffersATabBackToItsNewestMessage()
+        {
+            var messages = string.Concat(Enumerable.Range(1, 12).Select(i => "sms +15550001111 Message " + i + "\n"));
+            var output = Start(ReturningUser(), "wait 1000\n" + messages + "wait 1000\nitem conversation_items 0\nwait 1000\nscroll conversation_list 0\ntap conversation_unread_tab\nwait 500\n");
+
+            Assert.DoesNotContain("#conversation_unread_tab", Before(After(output, "item conversation_items 0"), "scroll"));
+            Assert.Contains("#conversation_unread_tab", Before(After(output, "scroll"), "tap"));
+            Assert.DoesNotContain("#conversation_unread_tab", After(output, "wait 500"));
+        }
+
+        [Fact]
         public void AChatSwipedBackToShowsWhatCameAndWasSentWhileTheListWasOnScreenAndReadsIt()
         {
             var output = Start(ReturningUser(), Reply + "back\nsms +15550001111 Later\nsent\nwait 1000\npage prilafen_pager 1\nwait 1000\nrecords\n");

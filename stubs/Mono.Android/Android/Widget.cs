@@ -461,8 +461,19 @@ namespace Android.Widget
 		public Drawable Divider { get; set; }
 		public int DividerHeight { get; set; }
 		public void InvalidateViews () { Refresh (this, EventArgs.Empty); }
-		public void SetSelection (int position) { }
 		public event EventHandler<ScrollEventArgs> Scroll;
+
+		// A screen shows this many rows, from the one scrolled to (the last screen's first at most);
+		// every row stays a child, the first child row 0.
+		const int ScreenRows = 10;
+
+		/// <summary>Scrolls to the row, and the list tells its scroll.</summary>
+		public void SetSelection (int position)
+		{
+			var first = Math.Max (0, Math.Min (position, Count - ScreenRows));
+			var h = Scroll;
+			if (h != null) h (this, new ScrollEventArgs (this, first, Math.Min (ScreenRows, Count - first), Count));
+		}
 		public event EventHandler<ScrollStateChangedEventArgs> ScrollStateChanged;
 		public void SetOnScrollListener (IOnScrollListener l) { }
 
@@ -494,6 +505,7 @@ namespace Android.Widget
 
 		public class ScrollEventArgs : EventArgs
 		{
+			public ScrollEventArgs (AbsListView view, int firstVisibleItem, int visibleItemCount, int totalItemCount) { View = view; FirstVisibleItem = firstVisibleItem; VisibleItemCount = visibleItemCount; TotalItemCount = totalItemCount; }
 			public AbsListView View { get; }
 			public int FirstVisibleItem { get; }
 			public int VisibleItemCount { get; }

@@ -168,6 +168,10 @@ static class Program
                 // A finger scrolls the list to row n, the first of a screen of ten.
                 ((AbsListView)View(c[1])).SetSelection(int.Parse(c[2]));
                 break;
+            case "paste":
+                // The text field's Paste, from a long press on it.
+                ((TextView)View(c[1])).OnTextContextMenuItem(Android.Resource.Id.Paste);
+                break;
             case "pull":
                 // A finger drawn down over the view.
                 View(c[1]).DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 0, 0, 0));
@@ -179,6 +183,9 @@ static class Program
                     search.SetQuery(c.Length > 2 ? c[2] : "", false);
                 else
                     ((TextView)typed).Text = c.Length > 2 ? c[2] : "";
+                // The cursor stays after what was typed.
+                if (typed is EditText edit)
+                    edit.SetSelection(edit.Length());
                 break;
             case "item":
                 int position = int.Parse(c[2]);

@@ -185,9 +185,9 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void AHeldBubbleOffersItsActionsAndCopiesItsText()
+        public void AHeldBubbleOffersItsActionsAndCopiesItsTextWhichPastesAfterWhatWasTyped()
         {
-            var output = Start(ReturningUser(), "wait 1000\n" + Chat + "hold conversation_list 2\nmenu Generic copy\nhold conversation_list 2\nmenu Share\nrecords\n");
+            var output = Start(ReturningUser(), "wait 1000\n" + Chat + "hold conversation_list 2\nmenu Generic copy\ntype conversation_message Copied:\npaste conversation_message\nhold conversation_list 2\nmenu Share\nrecords\n");
 
             var menu = After(output, "hold conversation_list 2");
             menu = menu.Substring(menu.IndexOf("[context menu]", StringComparison.Ordinal));
@@ -199,6 +199,7 @@ namespace Prilafen.Tests
             // The SMS service sends no quotes.
             Assert.DoesNotContain("Conversation quote", Before(menu, "menu"));
             Assert.Contains("  clipboard: Hello there", After(output, "records"));
+            Assert.Contains("EmojiEditText #conversation_message \"Copied:Hello there\"", After(output, "paste"));
             Assert.Contains("no activity for Intent { act=android.intent.action.CHOOSER }", After(output, "records"));
         }
 

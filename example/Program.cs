@@ -174,8 +174,9 @@ static class Program
                 break;
             case "pull":
                 // A finger drawn down over the view.
-                View(c[1]).DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 0, 0, 0));
-                View(c[1]).DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 0, 500, 0));
+                var pulled = View(c[1]);
+                pulled.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 0, 0, 0));
+                pulled.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Up, 0, 500, 0));
                 break;
             case "type":
                 var typed = View(c[1]);

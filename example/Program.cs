@@ -577,6 +577,8 @@ static class Program
             line.Append(" \"").Append(t.Text).Append('"');
         if (v is CompoundButton b)
             line.Append(b.Checked ? " [x]" : " [ ]");
+        if (v is Android.Webkit.WebView w && w.Url != null)
+            line.Append(' ').Append(w.Url);
         Console.WriteLine(line);
         if (v is ViewGroup g)
             for (int i = 0; i < g.ChildCount; i++)

@@ -208,7 +208,7 @@ namespace Prilafen.Tests
         {
             var picture = AppStartTests.PictureFile();
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "contact Ann +15550003333\n" + ManualDownload
-                + "mms +15550003333 " + picture + "\nmms +15550004444 " + picture + "\nwait 1000\ntap ImageView\ntap TextMmsInboxRowDelete\ndialog ok\n"
+                + "mms +15550003333 " + picture + "\nmms +15550004444 " + picture + "\nmms +15550005555 " + picture + "\nwait 1000\ntap ImageView\ntap TextMmsInboxRowDelete\ndialog ok\n"
                 + "menu TextMmsInboxActivityMenuDeleteAll\ndialog ok\n");
 
             var waiting = AppStartTests.After(output, "mms +15550004444");
@@ -345,7 +345,7 @@ namespace Prilafen.Tests
             Assert.Contains("[Prilafen]", AppStartTests.After(output, "open WebBrowser\n"));
             var opened = AppStartTests.After(output, "open WebBrowser URL");
             Assert.Contains("[WebBrowser]", opened);
-            Assert.Contains("WebView #WebBrowser_WebView", opened);
+            Assert.Contains("WebView #WebBrowser_WebView http://www.messenger.example/help.html", opened);
             Assert.Contains("[action bar] Help", opened);
             Assert.DoesNotContain("#WebBrowser_Progress", opened);
         }

@@ -150,6 +150,8 @@ namespace Android.Content
 			var contacts = Host.Contacts;
 			var digits = text == phones ? null : new string (System.Uri.UnescapeDataString (text.Substring (lookup.Length + 1)).Where (char.IsDigit).ToArray ());
 			var result = new MatrixCursor (projection ?? new[] { "contact_id", "display_name", "data1", "data2", "data3", "lookup" });
+			// A selection of one column's value, as "has_phone_number = '1'", keeps the rows that hold it.
+			var where = System.Text.RegularExpressions.Regex.Match (selection ?? "", @"^\s*(\w+)\s*=\s*'([^']*)'\s*$");
 			for (int i = 0; i < contacts.Count; i++) {
 				var c = contacts [i];
 				// Each of a contact's numbers is a row.
@@ -157,9 +159,12 @@ namespace Android.Content
 					var number = new string (each.Where (char.IsDigit).ToArray ());
 					if (digits != null && !(number.EndsWith (digits, StringComparison.Ordinal) || digits.EndsWith (number, StringComparison.Ordinal)))
 						continue;
-					result.AddRow (Values (result, new Dictionary<string, object> {
+					var row = new Dictionary<string, object> {
 						{ "raw_contact_id", i + 1 }, { "contact_id", i + 1 }, { "photo_thumb_uri", c.Photo == null ? null : contactsUri + (i + 1) + "/photo" }, { "display_name", c.Name },
-						{ "data1", each }, { "data2", (int) Android.Provider.PhoneDataKind.Mobile }, { "data3", null }, { "lookup", "contact" + (i + 1) } }));
+						{ "data1", each }, { "data2", (int) Android.Provider.PhoneDataKind.Mobile }, { "data3", null }, { "lookup", "contact" + (i + 1) }, { "has_phone_number", 1 } };
+					if (where.Success && !(row.TryGetValue (where.Groups [1].Value, out var value) && Convert.ToString (value) == where.Groups [2].Value))
+						continue;
+					result.AddRow (Values (result, row));
 				}
 			}
 			return result;

@@ -204,7 +204,7 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void TwoPictureMessagesLeftForManualDownloadShowThePluralBannerAndTheInboxNamesThemAndDeletesOneThenAll()
+        public void ThreePictureMessagesLeftForManualDownloadShowThePluralBannerAndTheInboxNamesThemAndDeletesOneThenAll()
         {
             var picture = AppStartTests.PictureFile();
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "contact Ann +15550003333\n" + ManualDownload

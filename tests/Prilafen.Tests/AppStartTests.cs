@@ -477,7 +477,8 @@ namespace Prilafen.Tests
         [Fact]
         public void AMergedChatsSendingButtonSwitchesTheNumberItsRepliesGoTo()
         {
-            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo
+            var data = ReturningUser();
+            var output = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo
                 + "wait 1000\nitem conversation_items 0\nwait 1000\ntap bottombar_message_service\n"
                 + "type conversation_message Switched\ntap bottombar_send\nwait 1000\nrecords\n");
 
@@ -485,6 +486,8 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #actionbar_title_conversation_online \"+15550002222\"", Before(After(output, "item conversation_items 0"), "tap"));
             Assert.Contains("TextView #actionbar_title_conversation_online \"+15550001111\"", After(output, "tap bottombar_message_service"));
             Assert.Contains("  SMS to +15550001111: Switched", After(output, "records"));
+            // A later start keeps the number picked.
+            Assert.Contains("TextView #actionbar_title_conversation_online \"+15550001111\"", Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\n"));
         }
 
         [Fact]

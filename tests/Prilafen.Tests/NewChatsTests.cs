@@ -141,11 +141,11 @@ namespace Prilafen.Tests
         public void ThePickersSearchListsTheMatchingContacts()
         {
             // A name's accents count in the search, as typed.
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Chloé +442079460958\ncontact Νίκος +15550005555\ncontact सुरेश +15550006666\n" + Contacts + Picker + "menu MenuNewSearch\ntype SearchView Chloé\n"
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Chloé +442079460958\ncontact Νίκος +15550005555\ncontact सुरेश +15550006666\n" + Contacts + Picker + "menu MenuNewSearch\ntype SearchView chloé\n"
                 + "item FragmentNewMessageListView 0\ntap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactRemove\ntype SearchView Nobody5\n"
                 + "type SearchView 02079460958\ntype SearchView ΝΙΚΟΣ\ntype SearchView सुरेश\n");
 
-            var found = AppStartTests.After(output, "type SearchView Chloé");
+            var found = AppStartTests.After(output, "type SearchView chloé");
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Chloé\"", found);
             Assert.DoesNotContain("\"Alice\"", AppStartTests.Before(found, "item"));
             // A pick clears the search, and the whole phone book shows again.

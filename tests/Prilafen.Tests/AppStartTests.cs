@@ -305,11 +305,15 @@ namespace Prilafen.Tests
             // The SIM's number tells the phone apart from the group's other members.
             var output = Start(ReturningUser(), ConversationPartsTests.Mms + "sim +15550100\ncontact Alice +15550003333\ncontact Bob +15550004444\nwait 1000\n"
                 + "mms +15550003333,+15550004444 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\ntype conversation_message Hi both\ntap bottombar_send\nwait 2000\nrecords\nback\n"
-                + "item FabMenu 0\nitem FabMenu 2\nwait 1500\n");
+                + "mms +15550004444 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\nback\nitem FabMenu 0\nitem FabMenu 2\nwait 1500\n");
 
             Assert.Contains("TextView #conversationName \"Alice, Bob\"", After(output, "mms"));
             Assert.Contains("TextView #messageName \"Alice\"", After(output, "item conversation_items 0"));
             Assert.Contains("  MMS to +15550003333;+15550004444 through the phone's MMS service: text/plain", After(output, "records"));
+            // One sent to the phone alone lands in its sender's own chat.
+            var solo = After(output, "mms +15550004444");
+            Assert.Contains("TextView #conversationName \"Bob\"", Before(solo, "item"));
+            Assert.DoesNotContain("#messageName", Before(After(solo, "item conversation_items 0"), "back"));
             // The phone's own number is offered among the contacts.
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"You\"", After(output, "item FabMenu 2"));
         }

@@ -172,16 +172,20 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void APictureMessageLeftForManualDownloadShowsItsBannerWhoseInboxDownloadsItIntoTheChatList()
+        public void APictureMessageLeftForManualDownloadShowsItsBannerWhoseInboxDownloadsItIntoTheChatListOutsideAirplaneModeAndRoaming()
         {
             var picture = AppStartTests.PictureFile();
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + ManualDownload
-                + "mms +15550003333 " + picture + "\nwait 1000\ntap ImageView\ntap TextMmsInboxRowDownload\nwait 2000\nback\n");
+                + "mms +15550003333 " + picture + "\nwait 1000\ntap ImageView\nbroadcast android.intent.action.AIRPLANE_MODE state=true\ntap TextMmsInboxRowDownload\n"
+                + "broadcast android.intent.action.AIRPLANE_MODE state=false\nbroadcast android.net.conn.CONNECTIVITY_CHANGE roaming=true\ntap TextMmsInboxRowDownload\nrecords\n"
+                + "broadcast android.net.conn.CONNECTIVITY_CHANGE roaming=false\ntap TextMmsInboxRowDownload\nwait 2000\nback\n");
 
             var waiting = AppStartTests.After(output, "mms");
             Assert.Contains("TextView #WarningToastMmsInboxTitle", waiting);
             Assert.DoesNotContain("Conversation image", AppStartTests.Before(waiting, "tap ImageView"));
             Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550003333\"", AppStartTests.After(output, "tap ImageView"));
+            // In airplane mode, or roaming while picture messages aren't allowed then, it stays.
+            Assert.Contains("  toast: Text mms inbox cant download\n  toast: Text mms inbox cant download roaming\n", AppStartTests.After(output, "records"));
             Assert.Contains("LinearLayout #TextMmsInboxEmpty", AppStartTests.After(output, "wait 2000"));
             var back = output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal));
             Assert.Contains("TextView #conversationMessage \"Conversation image\"", back);

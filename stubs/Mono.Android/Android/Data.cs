@@ -123,9 +123,9 @@ namespace Android.Telephony
 	{
 		/// <summary>The stand-in SIM reports no number, as many SIMs do, until a run gives it one
 		/// (Host.SimNumber); the phone is registered on the test network (MCC 001, MNC 01), which no
-		/// carrier list names.</summary>
+		/// carrier list names, and on none in airplane mode.</summary>
 		public string Line1Number { get { return Android.Runtime.Host.SimNumber ?? ""; } }
-		public string NetworkOperator { get { return "00101"; } }
+		public string NetworkOperator { get { return Android.Provider.Settings.System.GetInt (null, Android.Provider.Settings.System.AirplaneModeOn, 0) == 1 ? "" : "00101"; } }
 		public string SimSerialNumber { get { return ""; } }
 		public string DeviceId { get { return ""; } }
 	}

@@ -303,9 +303,10 @@ namespace Prilafen.Tests
         public void APictureMessageToAGroupLandsInTheGroupsChatUnderItsSenderOnceTheSimGivesThePhonesNumberAndTheReplyGoesToAll()
         {
             // The SIM's number tells the phone apart from the group's other members.
-            var output = Start(ReturningUser(), ConversationPartsTests.Mms + "sim +15550100\ncontact Alice +15550003333\ncontact Bob +15550004444\nwait 1000\n"
+            var output = Start(ReturningUser(), ConversationPartsTests.Mms + "sim +15550100\ncontact Alice +15550003333\ncontact Bob +15550004444\ncontact Carol +15550005555\nwait 1000\n"
                 + "mms +15550003333,+15550004444 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\ntype conversation_message Hi both\ntap bottombar_send\nwait 2000\nrecords\nback\n"
-                + "mms +15550004444 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\nback\nitem FabMenu 0\nitem FabMenu 2\nwait 1500\n");
+                + "mms +15550004444 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\nback\n"
+                + "mms +15550003333,+15550004444,+15550005555 " + PictureFile() + "\nwait 2000\nitem FabMenu 0\nitem FabMenu 2\nwait 1500\n");
 
             Assert.Contains("TextView #conversationName \"Alice, Bob\"", After(output, "mms"));
             Assert.Contains("TextView #messageName \"Alice\"", After(output, "item conversation_items 0"));
@@ -314,8 +315,10 @@ namespace Prilafen.Tests
             var solo = After(output, "mms +15550004444");
             Assert.Contains("TextView #conversationName \"Bob\"", Before(solo, "item"));
             Assert.DoesNotContain("#messageName", Before(After(solo, "item conversation_items 0"), "back"));
-            // The phone's own number is offered among the contacts.
-            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"You\"", After(output, "item FabMenu 2"));
+            // One to a group of other members has a chat of its own.
+            Assert.Contains("TextView #conversationName \"Alice, Bob, Carol\"", After(output, "mms +15550003333,+15550004444,"));
+            // The phone's own number is offered once among the contacts.
+            Assert.Single(After(After(output, "item FabMenu 2"), "wait 1500").Split("TextView #FragmentNewMessageABHSContactItemName \"You\"").Skip(1));
         }
 
         [Fact]

@@ -18,7 +18,7 @@ namespace Prilafen.Tests
         public void ANewMessageListsThePhoneBookAndOpensAChatWithThePickedContactAndNumber()
         {
             // The menu's own button, then the SMS service's (after the one that adds a service).
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Carol +15550005555,+15550006666\n" + Contacts + Picker
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Carol +15550005555,+15550006666,15550006666\n" + Contacts + Picker
                 + "item FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Alice\ntap bottombar_send\nwait 1000\nrecords\nback\n"
                 + Picker + "item FragmentNewMessageListView 2\nitem DialogListViewList 1\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Carol\ntap bottombar_send\nwait 1000\nrecords\n");
 
@@ -38,8 +38,11 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #actionbar_title_conversation_title \"Alice\"", AppStartTests.After(output, "tap bottombar_send"));
             Assert.Contains("  SMS to +15550003333: Hi Alice", AppStartTests.After(output, "records"));
             Assert.Contains("TextView #conversationName \"Alice\"", AppStartTests.After(output, "back"));
-            // A contact with two numbers asks which one, and the chat is with the one picked.
-            Assert.Contains("TextView #DialogListViewRowItemLegibleId \"+15550006666\"", AppStartTests.After(output, "item FragmentNewMessageListView 2"));
+            // A contact with two numbers (one written twice) asks which one, and the chat is with the
+            // one picked.
+            var numbers = AppStartTests.Before(AppStartTests.After(output, "item FragmentNewMessageListView 2"), "item DialogListViewList");
+            Assert.Contains("TextView #DialogListViewRowItemLegibleId \"+15550006666\"", numbers);
+            Assert.Equal(2, numbers.Split("#DialogListViewRowItemLegibleId").Length - 1);
             Assert.Contains("  SMS to +15550006666: Hi Carol", AppStartTests.After(output, "type conversation_message Hi Carol"));
         }
 

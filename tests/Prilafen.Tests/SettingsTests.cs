@@ -366,11 +366,11 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void ALocalBackupHoldsTheMediaFoldersOnlyWithItsMediaSwitchOn()
+        public void ALocalBackupHoldsTheMediaFoldersOnlyWithItsMediaSwitchOnAndTheServicesRunAgainAfterIt()
         {
             var data = AppStartTests.ReturningUser();
-            AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap mediaSwitch\ntap backupButton\nwait 2000\ntap doneButton\n"
-                + "tap SettingsBackupLocalBackup\ntap backupButton\nwait 2000\n");
+            var output = AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap mediaSwitch\ntap backupButton\nwait 2000\ntap doneButton\n"
+                + "tap SettingsBackupLocalBackup\ntap backupButton\nwait 2000\ntap doneButton\nback\nback\nsms +15550002222 Hi\nwait 1000\n");
 
             // The first was made with the switch on, the second with it off.
             var withMedia = Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip").OrderBy(x => x).Select(x =>
@@ -379,6 +379,8 @@ namespace Prilafen.Tests
                     return zip.Entries.Any(e => e.FullName.StartsWith("Media/Prilafen Images/", StringComparison.Ordinal));
             });
             Assert.Equal(new[] { true, false }, withMedia);
+            // The SMS service stopped for the backup runs again.
+            Assert.Contains("#conversationName \"+15550002222\"", Screen(output, "sms +15550002222 Hi"));
         }
 
         [Fact]

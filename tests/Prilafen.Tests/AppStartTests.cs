@@ -78,9 +78,9 @@ namespace Prilafen.Tests
         {
             var data = ReturningUser();
             // A number given with its last seven digits alone is the same number; a sender's name
-            // (with no digits) is a chat of its own.
+            // (with no digits) is a chat of its own; an SMS with no text is left to the phone.
             var output = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550001111 Second one\nwait 1000\n"
-                + "sms +12125550100 Hi\nsms 5550100 Again\nsms MYBANK Code 1234\nsms VODAFONE Your bill\nwait 1000\n");
+                + "sms +12125550100 Hi\nsms 5550100 Again\nsms MYBANK Code 1234\nsms VODAFONE Your bill\nsms +15550007777\nwait 1000\n");
             var last = output.Substring(output.LastIndexOf("[Prilafen]", StringComparison.Ordinal));
 
             Assert.Contains("TextView #conversationName \"+15550001111\"", last);

@@ -185,7 +185,9 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("Conversation image", AppStartTests.Before(waiting, "tap ImageView"));
             Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550003333\"", AppStartTests.After(output, "tap ImageView"));
             // In airplane mode, or roaming while picture messages aren't allowed then, it stays.
-            Assert.Contains("  toast: Text mms inbox cant download\n  toast: Text mms inbox cant download roaming\n", AppStartTests.After(output, "records"));
+            var refused = AppStartTests.After(output, "records");
+            Assert.Contains("  toast: Text mms inbox cant download\n", refused);
+            Assert.Contains("  toast: Text mms inbox cant download roaming\n", refused);
             Assert.Contains("LinearLayout #TextMmsInboxEmpty", AppStartTests.After(output, "wait 2000"));
             var back = output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal));
             Assert.Contains("TextView #conversationMessage \"Conversation image\"", back);

@@ -144,7 +144,7 @@ static class Program
                 top.GetType().GetMethod("OnClick", hidden).Invoke(top, new[] { entry });
                 break;
             case "tap":
-                // "tap <id> <n>": the n-th view with that id on screen, such as a row's part in a list;
+                // "tap <id> <n>": the n-th view with that id (or kind) on screen, such as a row's part in a list;
                 // otherwise the words name one view. A view that takes no tap passes it to its parent.
                 var tapped = c.Length > 2 && int.TryParse(c[2], out var nth) ? All(c[1]).ElementAt(nth) : View(string.Join(" ", c.Skip(1)));
                 while (!tapped.PerformClick() && tapped.Parent is View parent)
@@ -461,10 +461,11 @@ static class Program
         return view;
     }
 
-    /// <summary>The visible views with that id name on screen, in the order they are printed.</summary>
+    /// <summary>The visible views with that id name, or of that kind when they have no id, on screen,
+    /// in the order they are printed.</summary>
     static System.Collections.Generic.IEnumerable<View> All(string idName)
     {
-        return Tree(Root()).Where(v => v.IdName == idName);
+        return Tree(Root()).Where(v => v.IdName == idName || (v.IdName == null && v.GetType().Name == idName));
     }
 
     static System.Collections.Generic.IEnumerable<View> Tree(View v)

@@ -130,6 +130,8 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #messageDate \"NOW\"", opened);
             // A message without a link shows no link preview.
             Assert.DoesNotContain("#linkPreviewTitle", opened);
+            // A chat of one number offers no choice of the number its replies go to.
+            Assert.DoesNotContain("#bottombar_message_service\n", opened);
             Assert.Contains("TextView #messageText \"Hi back\"", After(opened, "tap bottombar_send"));
             // The field is emptied once its text went out.
             Assert.Contains("EmojiEditText #conversation_message\n", After(output, "tap bottombar_send"));
@@ -492,6 +494,8 @@ namespace Prilafen.Tests
             // The title bar names the number it writes through: its primary, then the other one.
             Assert.Contains("TextView #actionbar_title_conversation_online \"+15550002222\"", Before(After(output, "item conversation_items 0"), "tap"));
             Assert.Contains("TextView #actionbar_title_conversation_online \"+15550001111\"", After(output, "tap bottombar_message_service"));
+            // Its title stays the primary's.
+            Assert.Contains("TextView #actionbar_title_conversation_title \"+15550002222\"", After(output, "tap bottombar_message_service"));
             Assert.Contains("  SMS to +15550001111: Switched", After(output, "records"));
             // A later start keeps the number picked.
             Assert.Contains("TextView #actionbar_title_conversation_online \"+15550001111\"", Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\n"));

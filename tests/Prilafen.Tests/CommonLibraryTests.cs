@@ -54,6 +54,11 @@ namespace Prilafen.Tests
 
             PrilafenState.LegalTimestamp.WriteTime(App).Wait();
             Assert.Equal(PrilafenState.State.OnboardingFinished, PrilafenState.Fetch(App).Result);
+
+            // A state kept under its earlier file's name is taken over.
+            var settings = AndroidPlatform.GetSettingsPath(App);
+            File.Move(Path.Combine(settings, "PrilafenState.txt"), Path.Combine(settings, "TutorialIntroduction.txt"));
+            Assert.Equal(PrilafenState.State.OnboardingFinished, PrilafenState.Fetch(App).Result);
         }
 
         [Fact]

@@ -352,18 +352,19 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void AnExportWithImagesSwitchedOffLeavesThePictureOutButKeepsAVideoAndNamesAContactCard()
+        public void AnExportWithImagesAndAudioSwitchedOffLeavesThePictureAndTheSoundOutButKeepsAVideoAndNamesAContactCard()
         {
             var data = ReturningUser();
             var card = CardFile();
-            Start(data, Mms + "mms +15550001111 " + PictureFile() + " " + card + " " + MediaFile(".mp4") + "\nwait 2000\n" + Chat + "menu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuExportConvo\nwait 1000\n"
-                + "tap Select export length\ntap Switch\ntap Export\nwait 2000\n");
+            Start(data, Mms + "mms +15550001111 " + PictureFile() + " " + card + " " + MediaFile(".mp4") + " " + MediaFile(".mp3") + "\nwait 2000\n" + Chat + "menu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuExportConvo\nwait 1000\n"
+                + "tap Select export length\ntap Switch 0\ntap Switch 1\ntap Export\nwait 2000\n");
 
             using (var archive = System.IO.Compression.ZipFile.OpenRead(Directory.GetFiles(data, "*.zip", SearchOption.AllDirectories).Single()))
             {
                 Assert.EndsWith(".mp4", Assert.Single(archive.Entries, x => x.FullName.StartsWith("media/")).FullName);
                 var json = new StreamReader(archive.GetEntry("messages.json").Open()).ReadToEnd();
                 Assert.Contains("ImageBubble", json);
+                Assert.Contains("AudioBubble", json);
                 Assert.Contains("\"Text\": \"Carol Jones\"", json);
             }
         }

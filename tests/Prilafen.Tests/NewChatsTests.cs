@@ -20,7 +20,7 @@ namespace Prilafen.Tests
             // The menu's own button, then the SMS service's (after the one that adds a service).
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Carol +15550005555,+15550006666,15550006666\n" + Contacts + Picker
                 + "item FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Alice\ntap bottombar_send\nwait 1000\nrecords\nback\n"
-                + Picker + "item FragmentNewMessageListView 2\nitem DialogListViewList 1\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Carol\ntap bottombar_send\nwait 1000\nrecords\n");
+                + Picker + "tap FragmentNewMessageABHSContactItemPicture 2\nback\nitem FragmentNewMessageListView 2\nitem DialogListViewList 1\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Carol\ntap bottombar_send\nwait 1000\nrecords\n");
 
             var picker = AppStartTests.After(output, "item FabMenu 2");
             Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
@@ -38,6 +38,8 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #actionbar_title_conversation_title \"Alice\"", AppStartTests.After(output, "tap bottombar_send"));
             Assert.Contains("  SMS to +15550003333: Hi Alice", AppStartTests.After(output, "records"));
             Assert.Contains("TextView #conversationName \"Alice\"", AppStartTests.After(output, "back"));
+            // A contact's picture opens its card, with a tab for each of its numbers named by its type.
+            Assert.Contains("TextView \"Mobile\"\n        TextView \"Mobile\"\n", AppStartTests.After(output, "tap FragmentNewMessageABHSContactItemPicture"));
             // A contact with two numbers (one written twice) asks which one, and the chat is with the
             // one picked.
             var numbers = AppStartTests.Before(AppStartTests.After(output, "item FragmentNewMessageListView 2"), "item DialogListViewList");
@@ -68,6 +70,8 @@ namespace Prilafen.Tests
             // The same two picked the other way round open that chat.
             var again = output.Substring(output.LastIndexOf("> menu MenuNewSend", StringComparison.Ordinal));
             Assert.Contains("TextView #messageText \"Hi both\"", AppStartTests.Before(again, "back"));
+            // Its title bar names no number under the group's name.
+            Assert.DoesNotContain("#actionbar_title_conversation_online", AppStartTests.Before(again, "back"));
             // A group chat is merged with no other chat.
             Assert.Contains("  toast: Merge cannot be party", output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal)));
             // Its picture is drawn from its members' photos.

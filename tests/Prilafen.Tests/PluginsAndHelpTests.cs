@@ -391,6 +391,11 @@ namespace Prilafen.Tests
             Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=https://www.youtube.com/", AppStartTests.After(output, "records"));
             Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.After(output, "tap TipMessageHideImageView"));
             Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.Start(data, Start));
+
+            // Nor at one whose chats were merged already.
+            var merged = AppStartTests.ReturningUser();
+            AppStartTests.Start(merged, Start + "sms +15550001111 Hello\nwait 1000\nsms +15550002222 Hi\nwait 1000\n" + AppStartTests.MergeFirstTwo);
+            Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.Start(merged, Start));
         }
 
         [Fact]

@@ -20,7 +20,8 @@ namespace Prilafen.Tests
             // The menu's own button, then the SMS service's (after the one that adds a service).
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Carol +15550005555,+15550006666,15550006666\n" + Contacts + Picker
                 + "item FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Alice\ntap bottombar_send\nwait 1000\nrecords\nback\n"
-                + Picker + "tap FragmentNewMessageABHSContactItemPicture 2\nback\nitem FragmentNewMessageListView 2\nitem DialogListViewList 1\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Carol\ntap bottombar_send\nwait 1000\nrecords\n");
+                + Picker + "tap FragmentNewMessageABHSContactItemPicture 2\nback\nitem FragmentNewMessageListView 2\nitem DialogListViewList 1\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Carol\ntap bottombar_send\nwait 1000\nrecords\n"
+                + "back\n" + Picker + "item FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\nback\n");
 
             var picker = AppStartTests.After(output, "item FabMenu 2");
             Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
@@ -46,6 +47,8 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #DialogListViewRowItemLegibleId \"+15550006666\"", numbers);
             Assert.Equal(2, numbers.Split("#DialogListViewRowItemLegibleId").Length - 1);
             Assert.Contains("  SMS to +15550006666: Hi Carol", AppStartTests.After(output, "type conversation_message Hi Carol"));
+            // A chat opened again from the picker goes above a chat with a later message.
+            Assert.Matches("#conversationName \"Alice\"[^>]*#conversationName \"Carol\"", output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal)));
         }
 
         [Fact]
@@ -266,7 +269,7 @@ namespace Prilafen.Tests
                 + "share image/png content://com.android.contacts/contacts/3/photo\n" + pick + "tap bottombar_send\nwait 2000\n"
                 + "share video/3gpp " + video + "\n" + pick + "tap bottombar_send\nwait 2000\nshare audio/mpeg " + sound + "\n" + pick + "tap bottombar_send\nwait 2000\n"
                 + "share text/x-vcard " + card + "\n" + pick + "share image/png " + Path.Combine(data, "app", "files", "settings", "PrilafenState.txt") + "\nwait 500\n"
-                + "records\nshare image/png " + picture + " " + AppStartTests.PictureFile() + "\n" + pick);
+                + "records\nshare image/png " + picture + " " + AppStartTests.PictureFile() + " " + Path.Combine(data, "app", "files", "settings", "PrilafenState.txt") + " " + video + "\n" + pick + "records\n");
 
             var picker = AppStartTests.After(output, "share text/plain");
             Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
@@ -280,8 +283,12 @@ namespace Prilafen.Tests
             Assert.Contains("  MMS to +15550003333 through the phone's MMS service: audio/mpeg", records);
             // A file of the app's own folder is not shared.
             Assert.Contains("  toast: Cannot find file", records);
-            // Two pictures shared at once wait together in the chat's preview.
+            // Of several files shared at once, the app's own is not shared, and only the pictures wait
+            // together in the chat's preview.
             Assert.Contains("TextView #StackedImage_Counter \"2\"", records);
+            var several = output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal));
+            Assert.Contains("  toast: Cannot find some files", several);
+            Assert.Contains("  toast: Conversation some files not selected", several);
 
             // A picture is kept as the JPEG it is sent as, a video and a sound as they are, in folders
             // the phone's gallery keeps out of (.nomedia); the next start deletes the copies still only

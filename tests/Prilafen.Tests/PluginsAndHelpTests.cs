@@ -214,7 +214,7 @@ namespace Prilafen.Tests
         {
             var picture = AppStartTests.PictureFile();
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "contact Ann +15550003333\n" + ManualDownload
-                + "mms +15550003333 " + picture + "\nmms +15550004444 " + picture + "\nmms +15550005555 " + picture + "\nwait 1000\ntap ImageView\ntap TextMmsInboxRowDelete\ndialog ok\n"
+                + "mms +15550003333 " + picture + "\nmms +15550004444 " + picture + "\nmms +15550005555 " + picture + "\nwait 1000\ntap ImageView\nback\ntap ImageView\ntap TextMmsInboxRowDelete\ndialog ok\n"
                 + "menu TextMmsInboxActivityMenuDeleteAll\ndialog ok\n");
 
             var waiting = AppStartTests.After(output, "mms +15550004444");
@@ -222,6 +222,8 @@ namespace Prilafen.Tests
             var inbox = AppStartTests.After(output, "tap ImageView");
             Assert.Contains("TextView #TextMmsInboxRowFrom \"Ann\"\n", inbox);
             Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550004444\"", inbox);
+            // Opened again, it lists each once.
+            Assert.Equal(3, AppStartTests.Before(AppStartTests.After(AppStartTests.After(inbox, "back"), "tap ImageView"), "tap TextMmsInboxRowDelete").Split("#TextMmsInboxRowFrom").Length - 1);
             var deleted = AppStartTests.After(AppStartTests.After(output, "tap TextMmsInboxRowDelete"), "dialog ok");
             deleted = AppStartTests.Before(deleted, "menu");
             Assert.DoesNotContain("\"Ann\"", deleted);
@@ -339,6 +341,7 @@ namespace Prilafen.Tests
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "open WhatsNew\ntap bottomBarRight\ntap bottomBarRight\ntap bottomBarRight\ntap bottomBarRight\nwait 10\ntap bottomBarRight\n");
 
             Assert.Contains("ImageView #whatsNewProgress5", AppStartTests.After(output, "wait 10"));
+            Assert.DoesNotContain("#whatsNewProgress6", output);
             Assert.Contains("[WhatsNew]", AppStartTests.After(output, "wait 10"));
             Assert.Contains("[Prilafen]", AppStartTests.After(AppStartTests.After(output, "wait 10"), "tap bottomBarRight"));
         }

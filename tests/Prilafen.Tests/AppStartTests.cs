@@ -507,12 +507,16 @@ namespace Prilafen.Tests
             // Seconds apart, the chats list the numbers newest first, and so does the merged chat.
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo
                 + "wait 1000\nsms +15550003333 Three\nwait 1000\n" + MergeFirstTwo + "wait 1000\nitem conversation_items 0\nwait 1000\ntap bottombar_message_service\nitem ListView 2\n"
-                + "type conversation_message Picked\ntap bottombar_send\nwait 1000\nrecords\n");
+                + "type conversation_message Picked\ntap bottombar_send\nwait 1000\nrecords\nback\nview sms:+15550002222 Linked\nwait 1500\n");
 
             var numbers = Before(After(output, "tap bottombar_message_service"), "item ListView 2");
             Assert.Equal(3, numbers.Split("#ServiceSwitcherTitle").Length - 1);
             Assert.Contains("+15550001111", numbers.Substring(numbers.LastIndexOf("#ServiceSwitcherTitle", StringComparison.Ordinal)));
             Assert.Contains("  SMS to +15550001111: Picked", After(output, "records"));
+            // An sms: link to one of its numbers opens the merged chat, writing through that number.
+            var linked = After(output, "view sms:");
+            Assert.Contains("TextView #messageText \"Three\"", linked);
+            Assert.Contains("TextView #actionbar_title_conversation_online \"+15550002222\"", linked);
         }
 
         [Fact]

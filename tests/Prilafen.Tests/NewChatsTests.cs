@@ -264,12 +264,13 @@ namespace Prilafen.Tests
             var sound = AppStartTests.MediaFile(".mp3");
             const string pick = "wait 1500\nitem FragmentNewMessageListView 0\nwait 1500\n";
             var data = AppStartTests.ReturningUser();
+            var own = Path.Combine(data, "app", "files", "settings", "PrilafenState.txt");
             var output = AppStartTests.Start(data, Contacts + "settings Text\nwait 500\nback\nwait 2000\nsms +15550003333 Hello there\nwait 1000\n"
                 + "share text/plain Look at this\n" + pick + "contact Carol +15550005555 " + picture + "\n"
                 + "share image/png content://com.android.contacts/contacts/3/photo\n" + pick + "tap bottombar_send\nwait 2000\n"
                 + "share video/3gpp " + video + "\n" + pick + "tap bottombar_send\nwait 2000\nshare audio/mpeg " + sound + "\n" + pick + "tap bottombar_send\nwait 2000\n"
-                + "share text/x-vcard " + card + "\n" + pick + "share image/png " + Path.Combine(data, "app", "files", "settings", "PrilafenState.txt") + "\nwait 500\n"
-                + "records\nshare image/png " + picture + " " + AppStartTests.PictureFile() + " " + Path.Combine(data, "app", "files", "settings", "PrilafenState.txt") + " " + video + "\n" + pick + "records\n");
+                + "share text/x-vcard " + card + "\n" + pick + "share image/png " + own + "\nwait 500\n"
+                + "records\nshare image/png " + picture + " " + AppStartTests.PictureFile() + " " + own + " " + video + "\n" + pick + "records\n");
 
             var picker = AppStartTests.After(output, "share text/plain");
             Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));

@@ -262,8 +262,10 @@ namespace Prilafen.Tests
         [Fact]
         public void TheGalleryOfAChatWithoutAUserCardShowsItsPicturesOrSaysThereAreNone()
         {
-            var output = Start(ReturningUser(), "wait 1000\nmms +15550002222 " + PictureFile() + "\n" + Mms + Chat + "pause Text\nmenu ConversationOverflow\nwait 1000\n"
-                + "back\nback\nitem conversation_items 1\nwait 1000\nmenu ConversationOverflow\nwait 1000\nitem conversationGallery_gridView 0\nwait 1000\n");
+            // More pictures than a page of twenty.
+            var twentyOnePictures = string.Concat(Enumerable.Repeat("mms +15550002222 " + PictureFile() + "\n", 21));
+            var output = Start(ReturningUser(), "wait 1000\n" + twentyOnePictures + Mms + Chat + "pause Text\nmenu ConversationOverflow\nwait 1000\n"
+                + "back\nback\nitem conversation_items 1\nwait 1000\nmenu ConversationOverflow\nwait 1000\nscroll conversationGallery_gridView 11\nitem conversationGallery_gridView 0\nwait 1000\n");
 
             var empty = After(output, "menu ConversationOverflow");
             empty = Before(empty, "back");
@@ -273,6 +275,9 @@ namespace Prilafen.Tests
             pictures = After(pictures, "menu ConversationOverflow");
             Assert.Contains("SquareImageView", pictures);
             Assert.DoesNotContain("#conversationGallery_noItemsLabel", Before(pictures, "item"));
+            // The first page shows, and the next one once the grid is scrolled to its end.
+            Assert.Equal(20, Before(After(pictures, "wait"), "scroll").Split("SquareImageView").Length - 1);
+            Assert.Equal(21, Before(After(pictures, "scroll"), "item").Split("SquareImageView").Length - 1);
             Assert.Contains("[MediaFlipper]", After(output, "item conversationGallery_gridView 0"));
         }
 

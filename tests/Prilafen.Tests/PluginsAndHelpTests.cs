@@ -73,6 +73,9 @@ namespace Prilafen.Tests
                 + "item TextSettingsSelectedAPN 3\n" + string.Format(add, "second") + "back\nwait 1000\n");
 
             Assert.Contains("<Mmsc>http://second.example/mms</Mmsc>", File.ReadAllText(Path.Combine(data, "app", "files", "settings", "Text.xml")));
+            // The other one is kept, listed after it at the next opening.
+            var output = AppStartTests.Start(data, Start + "settings Text\nwait 500\nitem TextSettingsSelectedAPN 1\ntap TextSettingsEditCustomApn\n");
+            Assert.Contains("TextView #NewAPNMMSCSetting \"http://first.example/mms\"", AppStartTests.After(output, "tap TextSettingsEditCustomApn"));
         }
 
         [Fact]

@@ -473,9 +473,11 @@ namespace Android.Widget
 			var first = Math.Max (0, Math.Min (position, Count - ScreenRows));
 			var h = Scroll;
 			if (h != null) h (this, new ScrollEventArgs (this, first, Math.Min (ScreenRows, Count - first), Count));
+			if (scrollListener != null) scrollListener.OnScroll (this, first, Math.Min (ScreenRows, Count - first), Count);
 		}
 		public event EventHandler<ScrollStateChangedEventArgs> ScrollStateChanged;
-		public void SetOnScrollListener (IOnScrollListener l) { }
+		IOnScrollListener scrollListener;
+		public void SetOnScrollListener (IOnScrollListener l) { scrollListener = l; }
 
 		List<int> types = new List<int> ();
 

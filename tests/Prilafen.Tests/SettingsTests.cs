@@ -156,10 +156,11 @@ namespace Prilafen.Tests
             var general = Path.Combine(data, "app", "files", "settings", "General.xml");
             File.WriteAllText(general, "<PrilafenGeneralSettings><AdvancedMode>true</AdvancedMode></PrilafenGeneralSettings>");
             var first = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsPortrait\ntap SettingsAutoDownload\ntap SettingsSIMCardLocale\ndialog cancel\ntap SettingsForeground\n"
-                + "tap SettingsLowReceptionBackoff\ntap SettingsDisableLogging\ntap SettingsSaveToPublicStorage\ndialog cancel\n");
+                + "tap SettingsLowReceptionBackoff\ntap SettingsDisableLogging\ntap SettingsSaveToPublicStorage\ndialog cancel\ntap SettingsDisableNoMedias\ndialog cancel\n");
             Assert.Contains("[dialog] Restart required dialog title", Screen(first, "tap SettingsSIMCardLocale"));
             Assert.Equal("SwitchCompat [ ]", Row(Screen(first, "dialog cancel"), "SettingsSIMCardLocale"));
             Assert.Equal("SwitchCompat [ ]", Row(Screen(AppStartTests.After(first, "tap SettingsSaveToPublicStorage"), "dialog cancel"), "SettingsSaveToPublicStorage"));
+            Assert.Equal("SwitchCompat [ ]", Row(Screen(AppStartTests.After(first, "tap SettingsDisableNoMedias"), "dialog cancel"), "SettingsDisableNoMedias"));
             // From API 26 the foreground service switch can't be changed.
             Assert.DoesNotContain("[dialog]", Screen(first, "tap SettingsForeground"));
 

@@ -153,7 +153,7 @@ namespace Prilafen.Tests
             // A name's accents count in the search, as typed.
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Chloé +442079460958\ncontact Νίκος +15550005555\ncontact सुरेश +15550006666\n" + Contacts + Picker + "menu MenuNewSearch\ntype SearchView chloé\n"
                 + "item FragmentNewMessageListView 0\ntap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactRemove\ntype SearchView Nobody5\n"
-                + "type SearchView 02079460958\ntype SearchView ΝΙΚΟΣ\ntype SearchView सुरेश\n");
+                + "type SearchView 02079460958\ntype SearchView 0005555\ntype SearchView ΝΙΚΟΣ\ntype SearchView सुरेश\n");
 
             var found = AppStartTests.After(output, "type SearchView chloé");
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Chloé\"", found);
@@ -170,6 +170,8 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #FragmentNewMessageNoItems \"New message service fragment no contacts\"", AppStartTests.After(output, "type SearchView Nobody5"));
             // A whole number finds its contact written in the other form (national for international).
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Chloé\"", AppStartTests.After(output, "type SearchView 0207"));
+            // So does a part of a number, wherever it stands in it.
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Νίκος\"", AppStartTests.Before(AppStartTests.After(output, "type SearchView 0005555"), "type SearchView ΝΙΚΟΣ"));
             // Case is ignored, also where a small letter has two forms (a word's last sigma).
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Νίκος\"", AppStartTests.After(output, "type SearchView ΝΙΚΟΣ"));
             // The picker hands the query on without its marks; in Hindi they are vowels.

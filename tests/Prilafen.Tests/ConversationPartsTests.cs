@@ -284,7 +284,8 @@ namespace Prilafen.Tests
         [Fact]
         public void AChatsOptionsShowItsPicturesWhichOpenItsGalleryWhoseFlipperForwardsThemAndNoneWithoutPictures()
         {
-            var output = Start(ReturningUser(), Mms + "mms +15550002222 " + PictureFile() + "\nwait 2000\n" + Chat + "menu ConversationOverflow\nwait 1000\n"
+            var fifteenPictures = string.Concat(Enumerable.Repeat("mms +15550002222 " + PictureFile() + "\n", 15));
+            var output = Start(ReturningUser(), Mms + fifteenPictures + "wait 2000\n" + Chat + "menu ConversationOverflow\nwait 1000\n"
                 + "back\nback\nitem conversation_items 1\nwait 1000\nmenu ConversationOverflow\nwait 1000\ntap SoloOptionsGallery\nwait 1000\n"
                 + "item conversationGallery_gridView 0\nwait 1000\nmenu MediaFlipperMenuForward\nwait 500\nitem FragmentNewMessageListView 0\nwait 2000\n");
 
@@ -293,6 +294,8 @@ namespace Prilafen.Tests
             Assert.Contains("[SoloOptions]", none);
             Assert.DoesNotContain("#SoloOptionsGallery", none);
             Assert.Contains("ConversationGalleryPreview #SoloOptionsGallery\n        FlowLayout\n          ImageView\n", After(output, "item conversation_items 1"));
+            // Two rows of seven at most.
+            Assert.Equal(14, Before(After(After(output, "item conversation_items 1"), "menu"), "wait").Split("          ImageView\n").Length - 1);
             var gallery = After(output, "tap SoloOptionsGallery");
             Assert.Contains("[ConversationGallery]", gallery);
             Assert.Contains("SquareImageView", gallery);

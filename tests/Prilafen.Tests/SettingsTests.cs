@@ -235,8 +235,11 @@ namespace Prilafen.Tests
         public void APictureBackgroundStaysWhenThePickerIsSavedAgainAfterARestartUntilAColourIsPicked()
         {
             var data = AppStartTests.ReturningUser();
-            AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBackgroundPicker\ntap partyPictureButton\npick " + AppStartTests.PictureFile()
+            var picked = AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBackgroundPicker\ntap partyPictureButton\npick " + AppStartTests.PictureFile()
                 + "\ntap BackgroundCropperSet\ntap partySaveButton\n");
+            // The picture takes the mark off the colour marked before.
+            Assert.Contains("#circleCheck", Screen(picked, "tap SettingsBackgroundPicker"));
+            Assert.DoesNotContain("#circleCheck", Screen(picked, "tap BackgroundCropperSet"));
             AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBackgroundPicker\ntap partySaveButton\n");
 
             var picture = Path.Combine(data, "app", "files", "settings", "backgrounds", "global.png");

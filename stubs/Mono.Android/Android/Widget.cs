@@ -467,13 +467,14 @@ namespace Android.Widget
 		// every row stays a child, the first child row 0.
 		const int ScreenRows = 10;
 
-		/// <summary>Scrolls to the row, and the list tells its scroll.</summary>
+		/// <summary>Scrolls to the row, and the list tells its scroll to its event and its listener.</summary>
 		public void SetSelection (int position)
 		{
 			var first = Math.Max (0, Math.Min (position, Count - ScreenRows));
+			var visible = Math.Min (ScreenRows, Count - first);
 			var h = Scroll;
-			if (h != null) h (this, new ScrollEventArgs (this, first, Math.Min (ScreenRows, Count - first), Count));
-			if (scrollListener != null) scrollListener.OnScroll (this, first, Math.Min (ScreenRows, Count - first), Count);
+			if (h != null) h (this, new ScrollEventArgs (this, first, visible, Count));
+			if (scrollListener != null) scrollListener.OnScroll (this, first, visible, Count);
 		}
 		public event EventHandler<ScrollStateChangedEventArgs> ScrollStateChanged;
 		IOnScrollListener scrollListener;

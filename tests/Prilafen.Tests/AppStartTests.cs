@@ -451,7 +451,8 @@ namespace Prilafen.Tests
             // The merged chats' own rows stay in the list, hidden; the merged row shows the
             // messages of both.
             var output = Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\ntype conversation_message Two\ntap bottombar_send\nwait 1000\nrecords\n"
-                + "back\nmenu menu_search\ntype SearchView 1111\nhold conversation_items 0\ntap conversationDisband\nwait 1000\n");
+                + "back\nmenu menu_search\ntype SearchView 1111\nhold conversation_items 0\ntap conversationDelete\ndialog cancel\ntap conversationDisband\nwait 1000\n"
+                + "hold conversation_items 0\nitem conversation_items 1\ntap conversationDelete\ndialog ok\nwait 1000\n");
             var list = After(output, "wait 1000");
             Assert.Equal(1, Rows(Before(list, "item")));
             var chat = After(output, "item conversation_items 0");
@@ -462,10 +463,14 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#conversationID", Before(read, "menu"));
             // A reply goes to the number of the chat it writes through, its primary, after a restart too.
             Assert.Contains("  SMS to +15550001111: Two", After(output, "records"));
-            Assert.Equal(2, Rows(output.Substring(output.LastIndexOf("> wait", StringComparison.Ordinal))));
-            // Split under a search, both chats show at once.
+            Assert.Equal(2, Rows(Before(After(After(output, "tap conversationDisband"), "wait"), "hold")));
+            // Its delete asks about a merged chat.
+            Assert.Contains("[dialog] Conversation delete confirm title Conversation delete confirm Conversation delete merged confirm", After(output, "tap conversationDelete"));
+            // Split under a search, both chats show at once, and are deleted together.
             var split = After(output, "tap conversationDisband");
             Assert.Contains("TextView #conversationName \"+15550002222\"", Before(split, "wait"));
+            Assert.Contains("[dialog] Conversation delete confirm title Conversations delete confirm\n", After(split, "tap conversationDelete"));
+            Assert.Equal(0, Rows(output.Substring(output.LastIndexOf("> wait", StringComparison.Ordinal))));
         }
 
         [Fact]

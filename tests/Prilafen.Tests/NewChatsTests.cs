@@ -59,7 +59,8 @@ namespace Prilafen.Tests
             var withPhotos = Contacts.Replace("3333\n", "3333 " + AppStartTests.PictureFile() + "\n").Replace("4444\n", "4444 " + AppStartTests.PictureFile() + "\n");
             var output = AppStartTests.Start(data, withPhotos + PickBoth + "records\nback\nsettings Text\nwait 500\nback\nwait 2000\n"
                 + PickBoth + "menu MenuNewSend\nwait 1500\ntype conversation_message Hi both\ntap bottombar_send\nwait 2000\nrecords\nback\n"
-                + Picker + "item FragmentNewMessageListView 1\nitem FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\nback\n"
+                + Picker + "item FragmentNewMessageListView 1\nitem FragmentNewMessageListView 0\ntap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactRemove\n"
+                + "item FragmentNewMessageListView 1\nmenu MenuNewSend\nwait 1500\nback\n"
                 + "sms +15550001111 Hi\nwait 1000\nhold conversation_items 0\nitem conversation_items 1\ntap conversationMerge\nrecords\n");
 
             // A group needs MMS: before it is set up, the SMS service takes one contact.
@@ -70,6 +71,10 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #actionbar_title_conversation_title \"Alice, Bob\"", AppStartTests.After(output, "menu MenuNewSend"));
             Assert.Contains("  MMS to +15550003333;+15550004444 through the phone's MMS service: text/plain", AppStartTests.After(output, "tap bottombar_send"));
             Assert.Contains("TextView #conversationName \"Alice, Bob\"", output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal)));
+            // Of two picked, the one whose chip is removed goes, and the other stays.
+            var removed = AppStartTests.Before(AppStartTests.After(output, "tap FragmentNewMessageSelectedContactRemove"), "item");
+            Assert.Contains("TextView #FragmentNewMessageSelectedContactName \"Alice (Mobile)\"", removed);
+            Assert.DoesNotContain("\"Bob (Mobile)\"", removed);
             // The same two picked the other way round open that chat.
             var again = output.Substring(output.LastIndexOf("> menu MenuNewSend", StringComparison.Ordinal));
             Assert.Contains("TextView #messageText \"Hi both\"", AppStartTests.Before(again, "back"));

@@ -305,9 +305,10 @@ namespace Prilafen.Tests
         public void APictureMessageToAGroupLandsInTheGroupsChatUnderItsSenderOnceTheSimGivesThePhonesNumberAndTheReplyGoesToAll()
         {
             // The SIM's number tells the phone apart from the group's other members.
-            var output = Start(ReturningUser(), ConversationPartsTests.Mms + "sim +15550100\ncontact Alice +15550003333\ncontact Bob +15550004444\ncontact Carol +15550005555\nwait 1000\n"
+            var output = Start(ReturningUser(), ConversationPartsTests.Mms + "sim +15550100\ncontact Alice +15550003333\ncontact Bob +15550004444\nwait 1000\n"
                 + "mms +15550003333,+15550004444 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\ntype conversation_message Hi both\ntap bottombar_send\nwait 2000\nrecords\nback\n"
                 + "mms +15550004444 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\nback\n"
+                + "mms +15550004444,+15550003333 " + PictureFile() + "\nwait 2000\n"
                 + "mms +15550003333,+15550004444,+15550005555 " + PictureFile() + "\nwait 2000\nitem FabMenu 0\nitem FabMenu 2\nwait 1500\n");
 
             Assert.Contains("TextView #conversationName \"Alice, Bob\"", After(output, "mms"));
@@ -317,8 +318,12 @@ namespace Prilafen.Tests
             var solo = After(output, "mms +15550004444");
             Assert.Contains("TextView #conversationName \"Bob\"", Before(solo, "item"));
             Assert.DoesNotContain("#messageName", Before(After(solo, "item conversation_items 0"), "back"));
-            // One to a group of other members has a chat of its own.
-            Assert.Contains("TextView #conversationName \"Alice, Bob, Carol\"", After(output, "mms +15550003333,+15550004444,"));
+            // Bob's, to the same members listed in another order, lands in the same group chat.
+            var reply = After(Before(After(output, "mms +15550004444,"), "mms +15550003333,+15550004444,"), "wait 2000");
+            Assert.Single(reply.Split("#conversationName \"Alice, Bob\"").Skip(1));
+            Assert.DoesNotContain("#conversationName \"Bob, Alice\"", reply);
+            // One to a group of other members has a chat of its own; a member not in the phone book is named by number.
+            Assert.Contains("TextView #conversationName \"Alice, Bob, +15550005555\"", After(output, "mms +15550003333,+15550004444,"));
             // The phone's own number is offered once among the contacts.
             Assert.Single(After(After(output, "item FabMenu 2"), "wait 1500").Split("TextView #FragmentNewMessageABHSContactItemName \"You\"").Skip(1));
         }

@@ -135,7 +135,7 @@ namespace Prilafen.Tests
         [Fact]
         public void TheMmsInboxOpensBeforeAnySettingsWereSavedAndTellsWhenThePhoneIsOffline()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsMmsInbox\nback\n"
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\ntap TextSettingsMmsInbox\nmenu TextMmsInboxActivityMenuDownloadAll\nmenu TextMmsInboxActivityMenuDeleteAll\nrecords\nback\n"
                 + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\ntap TextSettingsMmsInbox\n");
 
             var online = AppStartTests.After(output, "tap TextSettingsMmsInbox");
@@ -143,6 +143,8 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("\n! ", online);
             Assert.Contains("LinearLayout #TextMmsInboxEmpty", online);
             Assert.DoesNotContain("#TextMmsInboxNoInternet", online);
+            // With nothing kept, its menu's download and delete tell so.
+            Assert.Equal(2, AppStartTests.After(online, "records").Split("  toast: Text mms inbox no failed\n").Length - 1);
             Assert.Contains("LinearLayout #TextMmsInboxNoInternet\n        TextView \"Text mms inbox no inet title\"", AppStartTests.After(AppStartTests.After(output, "broadcast"), "tap TextSettingsMmsInbox"));
         }
 
@@ -330,11 +332,13 @@ namespace Prilafen.Tests
         [Fact]
         public void HelpAndFeedbackOpensItsLinksInTheBrowserAndItsMenuTheTour()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu PrilafenMenuHelpAndFeedback\ntap help_and_feedback_entry\ntap Twitter\nrecords\nmenu whats_new\n");
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu PrilafenMenuHelpAndFeedback\ntap help_and_feedback_entry\ntap help_and_feedback_entry 6\ntap Twitter\nrecords\nmenu whats_new\n");
 
             Assert.Contains("TextView #title \"Help and feedback item support faq\"", AppStartTests.After(output, "menu PrilafenMenuHelpAndFeedback"));
             Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=http://www.messenger.example/faq.html }", AppStartTests.After(output, "records"));
             Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=https://twitter.com/examplemessenger }", AppStartTests.After(output, "records"));
+            // Rating the app opens the store's page for it.
+            Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=market://details?id=prilafen.android }", AppStartTests.After(output, "records"));
             Assert.Contains("[TutorialIntroduction]", AppStartTests.After(output, "menu whats_new"));
         }
 

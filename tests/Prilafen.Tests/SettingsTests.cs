@@ -363,6 +363,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void ALocalBackupWithoutItsMediaIsRestoredAndTheAppRestarts()
+        {
+            var data = AppStartTests.ReturningUser();
+            AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap backupButton\nwait 2000\n");
+            var output = AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalRestore\ntap restoreButton\nwait 2500\n");
+
+            Assert.Contains("TextView #progressStatus \"After restore countdown", Screen(output, "wait 2500"));
+        }
+
+        [Fact]
         public void ADamagedLocalBackupsRestoreSaysItFailedAndTheAppGoesOnWithItsChats()
         {
             var data = AppStartTests.ReturningUser();

@@ -175,6 +175,9 @@ namespace Prilafen.Tests
             Assert.Contains("<DisableNoMedias>true</DisableNoMedias>", File.ReadAllText(general));
             AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsDisableNoMedias\ndialog ok\n");
             Assert.Contains("<DisableNoMedias>false</DisableNoMedias>", File.ReadAllText(general));
+            // The SIM's locale switch is kept once its restart is accepted.
+            AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsSIMCardLocale\ndialog ok\n");
+            Assert.Equal("SwitchCompat [x]", Row(Screen(AppStartTests.Start(data, Open + "page stMainPager 2\n"), "page stMainPager 2"), "SettingsSIMCardLocale"));
         }
 
         [Fact]

@@ -19,9 +19,9 @@ namespace Prilafen.Tests
         {
             // The menu's own button, then the SMS service's (after the one that adds a service).
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Carol +15550005555,+15550006666,15550006666\n" + Contacts + Picker
-                + "item FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Alice\ntap bottombar_send\nwait 1000\nrecords\nback\n"
+                + "menu MenuNewAddContact\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Alice\ntap bottombar_send\nwait 1000\nrecords\nback\n"
                 + Picker + "tap FragmentNewMessageABHSContactItemPicture 2\nback\nitem FragmentNewMessageListView 2\nitem DialogListViewList 1\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Carol\ntap bottombar_send\nwait 1000\nrecords\n"
-                + "back\n" + Picker + "item FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\nback\n");
+                + "back\n" + Picker + "item FragmentNewMessageListView 1\nmenu MenuNewClearSelectedContacts\nitem FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\nback\n");
 
             var picker = AppStartTests.After(output, "item FabMenu 2");
             Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
@@ -38,6 +38,8 @@ namespace Prilafen.Tests
             Assert.Contains("EmojiEditText #conversation_message", AppStartTests.After(output, "menu MenuNewSend"));
             Assert.Contains("TextView #actionbar_title_conversation_title \"Alice\"", AppStartTests.After(output, "tap bottombar_send"));
             Assert.Contains("  SMS to +15550003333: Hi Alice", AppStartTests.After(output, "records"));
+            // Its menu's add button opens the phone's new contact screen.
+            Assert.Contains("  no activity for Intent { act=android.intent.action.INSERT }", AppStartTests.After(output, "records"));
             Assert.Contains("TextView #conversationName \"Alice\"", AppStartTests.After(output, "back"));
             // A contact's picture opens its card, with a tab for each of its numbers named by its type.
             Assert.Contains("TextView \"Mobile\"\n        TextView \"Mobile\"\n", AppStartTests.After(output, "tap FragmentNewMessageABHSContactItemPicture"));
@@ -47,6 +49,10 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #DialogListViewRowItemLegibleId \"+15550006666\"", numbers);
             Assert.Equal(2, numbers.Split("#DialogListViewRowItemLegibleId").Length - 1);
             Assert.Contains("  SMS to +15550006666: Hi Carol", AppStartTests.After(output, "type conversation_message Hi Carol"));
+            // Its menu's clear button unpicks every contact, and another can then be picked alone.
+            var cleared = AppStartTests.Before(AppStartTests.After(output, "menu MenuNewClearSelectedContacts"), "item");
+            Assert.DoesNotContain("#ActivityNewMessageSelectedContactsContainer", cleared);
+            Assert.Contains("PagerSlidingTabStrip #ActivityNewMessageTabStrip", cleared);
             // A chat opened again from the picker goes above a chat with a later message.
             Assert.Matches("#conversationName \"Alice\"[^>]*#conversationName \"Carol\"", output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal)));
         }

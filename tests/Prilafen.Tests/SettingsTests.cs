@@ -395,7 +395,7 @@ namespace Prilafen.Tests
         public void ALocalBackupHoldsTheMediaFoldersOnlyWithItsMediaSwitchOnAndTheServicesRunAgainAfterIt()
         {
             var data = AppStartTests.ReturningUser();
-            var output = AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap mediaSwitch\ntap backupButton\nwait 2000\ntap doneButton\n"
+            var output = AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap mediaRow\ndialog ok\ntap mediaSwitch\ntap backupButton\nwait 2000\ntap doneButton\n"
                 + "tap SettingsBackupLocalBackup\ntap backupButton\nwait 2000\ntap doneButton\nback\nback\nsms +15550002222 Hi\nwait 1000\n");
 
             // The first was made with the switch on, the second with it off.
@@ -405,6 +405,8 @@ namespace Prilafen.Tests
                     return zip.Entries.Any(e => e.FullName.StartsWith("Media/Prilafen Images/", StringComparison.Ordinal));
             });
             Assert.Equal(new[] { true, false }, withMedia);
+            // The media row tells what the switch keeps.
+            Assert.Contains("[dialog]  Backup media help", Screen(output, "tap mediaRow"));
             // The SMS service stopped for the backup runs again.
             Assert.Contains("#conversationName \"+15550002222\"", Screen(output, "sms +15550002222 Hi"));
         }

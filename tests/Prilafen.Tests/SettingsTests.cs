@@ -243,7 +243,8 @@ namespace Prilafen.Tests
             // The picture takes the mark off the colour marked before.
             Assert.Contains("#circleCheck", Screen(picked, "tap SettingsBackgroundPicker"));
             Assert.DoesNotContain("#circleCheck", Screen(picked, "tap BackgroundCropperSet"));
-            AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBackgroundPicker\ntap partySaveButton\n");
+            // A colour picked and cancelled leaves it, and so does the picker saved again after a restart.
+            AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBackgroundPicker\nitem gridBackgrounds 5\ntap partyCancelButton\ntap SettingsBackgroundPicker\ntap partySaveButton\n");
 
             var picture = Path.Combine(data, "app", "files", "settings", "backgrounds", "global.png");
             Assert.Contains("<BackgroundImagePath>" + picture + "</BackgroundImagePath>", File.ReadAllText(Path.Combine(data, "app", "files", "settings", "General.xml")));

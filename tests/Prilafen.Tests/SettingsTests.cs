@@ -207,7 +207,7 @@ namespace Prilafen.Tests
                 + "tap SettingsBubbleColors\nitem grid1 6\ntap sentBubbleButton\nitem grid1 3\ntap yesColors\ntap SettingsBackgroundPicker\nitem gridBackgrounds 8\ntap partySaveButton\ntap SettingsHideEmojiKeyboard\ntap AutoKeyboard\n");
 
             var second = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nback\n"
-                + Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap sentBubbleButton\ntap noColors\ntap SettingsBackgroundPicker\n");
+                + Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap sentBubbleButton\ntap receivedBubbleButton\ntap noColors\ntap SettingsBackgroundPicker\n");
             var tab = Screen(second, "page stMainPager 3");
             Assert.Equal("SwitchCompat [x]", Row(tab, "SettingsFastServiceSwitch"));
             Assert.Equal("SwitchCompat [x]", Row(tab, "SettingsAbsoluteTime"));
@@ -218,6 +218,8 @@ namespace Prilafen.Tests
             Assert.Equal(6, Marked(Screen(second, "tap SettingsBubbleColors"), "ImageView #color\n", "ImageView #checkmark"));
             // The sent bubble's tab marks its own colour.
             Assert.Equal(3, Marked(Screen(second, "tap sentBubbleButton"), "ImageView #color\n", "ImageView #checkmark"));
+            // And the received bubble's tab its own again.
+            Assert.Equal(6, Marked(Screen(second, "tap receivedBubbleButton"), "ImageView #color\n", "ImageView #checkmark"));
             Assert.Equal(8, Marked(Screen(second, "tap SettingsBackgroundPicker"), "ImageView #circleColor\n", "ImageView #circleCheck"));
         }
 

@@ -178,6 +178,11 @@ namespace Prilafen.Tests
             // The SIM's locale switch is kept once its restart is accepted.
             AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsSIMCardLocale\ndialog ok\n");
             Assert.Equal("SwitchCompat [x]", Row(Screen(AppStartTests.Start(data, Open + "page stMainPager 2\n"), "page stMainPager 2"), "SettingsSIMCardLocale"));
+            // Public storage, once its restart is accepted, is a data folder of its own, empty at
+            // first: the next start is a first start there.
+            AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsSaveToPublicStorage\ndialog ok\n");
+            Assert.Contains("[TutorialIntroduction]", AppStartTests.Start(data, "wait 500\n"));
+            Assert.True(Directory.Exists(Path.Combine(data, "storage", "prilafen", "settings")));
         }
 
         [Fact]

@@ -618,7 +618,7 @@ namespace Prilafen.Tests
             // The tour's three pages, the last one done only once the terms are agreed to, then the
             // onboarding asks for a first service and its setup.
             var first = Start(data, "tap TutorialIntroductionBottomBarNext\nback\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nrecords\n"
-                + "tap TutorialIntroductionBottomBarCheck\ntap TutorialIntroductionBottomBarNext\nwait 1000\nadd Text\ntap TextSettingsCancelSetup\ndialog ok\nwait 1000\n"
+                + "tap TutorialIntroductionBottomBarCheck\ntap TutorialIntroductionBottomBarNext\nwait 1000\nback\ndialog ok\nadd Text\ntap TextSettingsCancelSetup\ndialog ok\nwait 1000\n"
                 + "add Text\ntap TextSettingsCompleteSetup\nwait 1000\n");
             Assert.Contains("[TutorialIntroduction]", first);
             // Back on a later page steps back a page.
@@ -626,11 +626,14 @@ namespace Prilafen.Tests
             Assert.Contains("toast: Tutorial introduction legal read agree needed", After(first, "records"));
             Assert.Contains("[TutorialIntroduction]", After(first, "records"));
             Assert.Contains("[AddService]", After(first, "wait 1000"));
+            // Back can't leave the store before a service is added: it says a service is needed.
+            Assert.Contains("[dialog] Tutorial cancel add service dialog title", Before(After(first, "wait 1000"), "dialog ok"));
+            Assert.Contains("[AddService]", Before(After(first, "dialog ok"), "add Text"));
             Assert.Contains("[TextSettingsActivity]", After(first, "add Text"));
             Assert.Contains("Button #TextSettingsCompleteSetup \"Text settings complete setup\"", After(first, "add Text"));
             // Its setup cancelled, the service is taken off and the store offers the services again.
             Assert.Contains("[dialog] Tutorial cancel service dialog title", After(first, "tap TextSettingsCancelSetup"));
-            Assert.Contains("[AddService]", Before(After(first, "dialog ok"), "add Text"));
+            Assert.Contains("[AddService]", Before(After(After(first, "tap TextSettingsCancelSetup"), "dialog ok"), "add Text"));
             Assert.Contains("ListView #conversation_items", After(first, "tap TextSettingsCompleteSetup"));
             Assert.Contains("[dialog] Onboarding finished title", After(first, "tap TextSettingsCompleteSetup"));
 

@@ -202,6 +202,12 @@ namespace Prilafen.Tests
             // The built-in colours, left unchanged, follow to their dark values.
             Assert.Equal(1, Marked(Screen(second, "tap SettingsBubbleColors"), "ImageView #color\n", "ImageView #checkmark"));
             Assert.Equal(1, Marked(Screen(second, "tap SettingsBackgroundPicker"), "ImageView #circleColor\n", "ImageView #circleCheck"));
+
+            // Turned off again, they follow back to their light values.
+            var third = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsDarkMode\nwait 900\npage stMainPager 3\ntap SettingsBubbleColors\ntap noColors\ntap SettingsBackgroundPicker\n");
+            Assert.Equal("SwitchCompat [ ]", Row(Screen(third, "wait 900"), "SettingsDarkMode"));
+            Assert.Equal(0, Marked(Screen(third, "tap SettingsBubbleColors"), "ImageView #color\n", "ImageView #checkmark"));
+            Assert.Equal(0, Marked(Screen(third, "tap SettingsBackgroundPicker"), "ImageView #circleColor\n", "ImageView #circleCheck"));
         }
 
         [Fact]

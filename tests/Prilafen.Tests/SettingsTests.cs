@@ -295,6 +295,12 @@ namespace Prilafen.Tests
             Assert.Equal(0, Marked(Screen(AppStartTests.After(second, "menu ServiceUserSettingsRevert"), "item ServiceUserSettingsList 1"), "ImageView #color\n", "ImageView #checkmark"));
             // The service's own colour has no default, so Revert keeps it.
             Assert.Equal(5, Marked(Screen(second, "item ServiceUserSettingsList 0"), "ImageView #ColorDialogItemColor\n", "ImageView #ColorDialogItemCheckmark"));
+
+            // Picked back to the built-in white, they are the service's own no more, and follow
+            // the colours the settings choose for every chat.
+            var third = AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 1\nitem grid1 6\ntap yesColors\nitem ServiceUserSettingsList 1\nitem grid1 0\ntap yesColors\nback\n"
+                + "menu settings\nwait 500\npage stMainPager 3\ntap SettingsBubbleColors\nitem grid1 3\ntap yesColors\nback\npersonalize Text\nitem ServiceUserSettingsList 1\n");
+            Assert.Equal(3, Marked(third.Substring(third.LastIndexOf("> item ServiceUserSettingsList 1", StringComparison.Ordinal)), "ImageView #color\n", "ImageView #checkmark"));
         }
 
         [Fact]

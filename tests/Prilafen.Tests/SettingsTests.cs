@@ -238,8 +238,10 @@ namespace Prilafen.Tests
         public void ResetTakesEveryBubbleColourBackAndASentTextColourAloneIsKept()
         {
             var data = AppStartTests.ReturningUser();
-            AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap receivedFontButton\nitem grid1 6\ntap reset\n"
+            var first = AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap receivedFontButton\nitem grid1 6\ntap reset\n"
                 + "tap sentFontButton\nitem grid1 9\ntap yesColors\n");
+            // The mark moves back to the open tab's default at once.
+            Assert.Equal(2, Marked(Screen(first, "tap reset"), "ImageView #color\n", "ImageView #checkmark"));
 
             var second = AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap receivedFontButton\ntap sentFontButton\n");
             // The received text is black again, the sent text keeps its colour.

@@ -180,18 +180,20 @@ namespace Prilafen.Tests
         public void APictureMessageLeftForManualDownloadShowsItsBannerWhoseInboxDownloadsItIntoTheChatListOutsideAirplaneModeAndRoaming()
         {
             var picture = AppStartTests.PictureFile();
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + ManualDownload
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + Apn + ManualDownload
                 + "mms +15550003333 " + picture + "\nwait 1000\ntap ImageView\nbroadcast android.intent.action.AIRPLANE_MODE state=true\ntap TextMmsInboxRowDownload\n"
-                + "broadcast android.intent.action.AIRPLANE_MODE state=false\nbroadcast android.net.conn.CONNECTIVITY_CHANGE roaming=true\ntap TextMmsInboxRowDownload\nrecords\n"
+                + "broadcast android.intent.action.AIRPLANE_MODE state=false\nbroadcast android.net.conn.CONNECTIVITY_CHANGE roaming=true\ntap TextMmsInboxRowDownload\n"
+                + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\ntap TextMmsInboxRowDownload\nrecords\n"
                 + "broadcast android.net.conn.CONNECTIVITY_CHANGE roaming=false\ntap TextMmsInboxRowDownload\nwait 2000\nback\n");
 
             var waiting = AppStartTests.After(output, "mms");
             Assert.Contains("TextView #WarningToastMmsInboxTitle", waiting);
             Assert.DoesNotContain("Conversation image", AppStartTests.Before(waiting, "tap ImageView"));
             Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550003333\"", AppStartTests.After(output, "tap ImageView"));
-            // In airplane mode, or roaming while picture messages aren't allowed then, it stays.
+            // In airplane mode, roaming while picture messages aren't allowed then, or with mobile
+            // data off while the carrier's APN is used, it stays.
             var refused = AppStartTests.After(output, "records");
-            Assert.Contains("  toast: Text mms inbox cant download\n", refused);
+            Assert.Equal(2, refused.Split("  toast: Text mms inbox cant download\n").Length - 1);
             Assert.Contains("  toast: Text mms inbox cant download roaming\n", refused);
             Assert.Contains("LinearLayout #TextMmsInboxEmpty", AppStartTests.After(output, "wait 2000"));
             var back = output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal));

@@ -147,6 +147,10 @@ namespace Prilafen.Tests
             Assert.Equal("SwitchCompat [x]", Row(second, "SettingsRepeatNotifications"));
             // A message's notification then turns the screen on.
             Assert.Contains("  wake lock acquired: NotificationWakeScreen", Screen(output, "records"));
+
+            // A service's personal settings open its own channel's settings.
+            var service = AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 3\nrecords\n");
+            Assert.Contains("  no activity for Intent { act=android.settings.CHANNEL_NOTIFICATION_SETTINGS", Screen(service, "records"));
         }
 
         [Fact]

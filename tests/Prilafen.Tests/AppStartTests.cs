@@ -614,6 +614,8 @@ namespace Prilafen.Tests
         public void FirstStartGoesThroughTheTourAndOnboardingToTheChatListAndALaterStartFindsIt()
         {
             var data = NewUser();
+            // Back on the tour's first page leaves the app, and the next start shows the tour again.
+            Assert.Contains("[no activity]", After(Start(data, "back\n"), "back"));
 
             // The tour's three pages, the last one done only once the terms are agreed to, then the
             // onboarding asks for a first service and its setup.

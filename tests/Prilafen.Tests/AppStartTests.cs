@@ -512,6 +512,18 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void WithTheFastServiceSwitchOnATapOnAMergedChatsMessageWritesThroughItsNumber()
+        {
+            // The first tap, with the switch off, changes nothing; the list then has an unread row.
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo
+                + "wait 1000\nitem conversation_items 0\nwait 1000\nitem conversation_list 2\nback\nmenu settings\nwait 500\npage stMainPager 3\ntap SettingsFastServiceSwitch\nback\n"
+                + "item conversation_items 0\nwait 1000\nitem conversation_list 1\n");
+
+            Assert.Contains("TextView #actionbar_title_conversation_online \"+15550002222\"", Before(After(output, "item conversation_list 2"), "back"));
+            Assert.Contains("TextView #actionbar_title_conversation_online \"+15550001111\"", After(output, "item conversation_list 1"));
+        }
+
+        [Fact]
         public void AChatMergedFromThreeNumbersOffersThemInAListAndItsRepliesGoToThePickedOne()
         {
             // Seconds apart, the chats list the numbers newest first, and so does the merged chat.

@@ -321,6 +321,18 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AHeldVideoOrVoiceMessageOffersItsSaveWhichPutsItInTheDownloads()
+        {
+            var data = ReturningUser();
+            var output = Start(data, Mms + "mms +15550003333 " + MediaFile(".3gp") + "\nwait 2000\nmms +15550003333 " + MediaFile(".mp3") + "\nwait 2000\n"
+                + "item conversation_items 0\nwait 1000\nhold conversation_list 2\nback\nhold conversation_list 3\nmenu Conversation save file\nwait 500\n");
+
+            Assert.Contains("  Conversation save file\n  Forward\n  Share\n", Before(After(output, "hold conversation_list 2"), "back"));
+            Assert.Contains("  Conversation save file\n  Forward\n  Share\n", After(output, "hold conversation_list 3"));
+            Assert.EndsWith(".mp3", Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "Download"))));
+        }
+
+        [Fact]
         public void TheStickerPackScreensOpenEmptyWithoutAStickerService()
         {
             var output = Start(ReturningUser(), "wait 1000\nopen StickerPacksAvailablePage\nwait 1000\nback\nopen StickerPacksUserPage\nwait 1000\n");

@@ -599,6 +599,17 @@ namespace Prilafen.Tests
             Assert.Contains("EmojiEditText #conversation_message\n", next);
         }
 
+        [Fact]
+        public void AChatsDraftWaitsInItWhileAnotherChatIsOpen()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550002222 Hi\nwait 1000\n"
+                + "item conversation_items 1\ntype conversation_message Unsent\nback\nitem conversation_items 0\nback\nitem conversation_items 1\n");
+
+            Assert.Contains("EmojiEditText #conversation_message\n", Before(After(output, "item conversation_items 0"), "back"));
+            var back = output.Substring(output.LastIndexOf("> item conversation_items 1", StringComparison.Ordinal));
+            Assert.Contains("EmojiEditText #conversation_message \"Unsent\"", back);
+        }
+
         static int Rows(string screen)
         {
             return screen.Split(new[] { "#conversationName" }, StringSplitOptions.None).Length - 1;

@@ -242,13 +242,17 @@ namespace Prilafen.Tests
         public void ResetTakesEveryBubbleColourBackAndASentTextColourAloneIsKept()
         {
             var data = AppStartTests.ReturningUser();
-            var first = AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap receivedFontButton\nitem grid1 6\ntap reset\n"
-                + "tap sentFontButton\nitem grid1 9\ntap yesColors\n");
-            // The mark moves back to the open tab's default at once.
+            var first = AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBubbleColors\nitem grid1 6\ntap sentBubbleButton\nitem grid1 3\ntap sentFontButton\nitem grid1 5\n"
+                + "tap receivedFontButton\nitem grid1 6\ntap reset\ntap sentBubbleButton\ntap sentFontButton\nitem grid1 9\ntap yesColors\n");
+            // The mark moves back to the open tab's default at once, and to each other tab's.
             Assert.Equal(2, Marked(Screen(first, "tap reset"), "ImageView #color\n", "ImageView #checkmark"));
+            Assert.Equal(0, Marked(Screen(AppStartTests.After(first, "tap reset"), "tap sentBubbleButton"), "ImageView #color\n", "ImageView #checkmark"));
+            Assert.Equal(2, Marked(Screen(AppStartTests.After(first, "tap reset"), "tap sentFontButton"), "ImageView #color\n", "ImageView #checkmark"));
 
-            var second = AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap receivedFontButton\ntap sentFontButton\n");
-            // The received text is black again, the sent text keeps its colour.
+            var second = AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap sentBubbleButton\ntap receivedFontButton\ntap sentFontButton\n");
+            // The bubbles are white and the received text is black again, the sent text keeps its colour.
+            Assert.Equal(0, Marked(Screen(second, "tap SettingsBubbleColors"), "ImageView #color\n", "ImageView #checkmark"));
+            Assert.Equal(0, Marked(Screen(second, "tap sentBubbleButton"), "ImageView #color\n", "ImageView #checkmark"));
             Assert.Equal(2, Marked(Screen(second, "tap receivedFontButton"), "ImageView #color\n", "ImageView #checkmark"));
             Assert.Equal(9, Marked(Screen(second, "tap sentFontButton"), "ImageView #color\n", "ImageView #checkmark"));
         }
@@ -287,6 +291,9 @@ namespace Prilafen.Tests
             var hidden = Screen(AppStartTests.After(output, "tap SettingsDisableServiceColor"), "item conversation_items 0");
             Assert.Contains("TextView #messageText \"Hello\"", hidden);
             Assert.DoesNotContain("#messageService", hidden);
+            // And they stay off after a restart.
+            var again = AppStartTests.Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\n");
+            Assert.DoesNotContain("#messageService", Screen(again, "item conversation_items 0"));
         }
 
         [Fact]
@@ -338,8 +345,9 @@ namespace Prilafen.Tests
         public void InformationEntriesOpenWhatsNewTheTermsAndTheDebugLogEmail()
         {
             var data = AppStartTests.ReturningUser();
-            var output = AppStartTests.Start(data, Open + "page stMainPager 4\ntap informationEntryContainer 0\nback\ntap informationEntryContainer 1\n"
-                + "tap informationEntryContainer 2\nwait 900\ndialog ok\ntap informationEntryContainer 2\nwait 1500\nrecords\nsms +15550001111 Hello\nwait 1000\n");
+            File.WriteAllText(Path.Combine(data, "app", "files", "settings", "General.xml"), "<PrilafenGeneralSettings><AdvancedMode>true</AdvancedMode></PrilafenGeneralSettings>");
+            var output = AppStartTests.Start(data, Open + "page stMainPager 2\npage stMainPager 4\ntap informationEntryContainer 0\nback\ntap informationEntryContainer 1\n"
+                + "tap informationEntryContainer 2\nwait 900\ndialog ok\ntap informationEntryContainer 2\nwait 1500\nrecords\nsms +15550001111 Hello\nwait 1000\npage stMainPager 2\n");
 
             // Only the entries that open a web page show the external-link icon.
             var page = Screen(output, "page stMainPager 4");
@@ -349,6 +357,9 @@ namespace Prilafen.Tests
             Assert.Contains("[WhatsNew]", Screen(output, "tap informationEntryContainer 0"));
             // Logging is off at first: the entry offers to turn it on, then sends the log.
             Assert.Contains("[dialog]  Settings information share log unable", Screen(output, "wait 900"));
+            // The general tab, made before, shows logging on.
+            Assert.Equal("SwitchCompat [ ]", Row(Screen(output, "page stMainPager 2"), "SettingsDisableLogging"));
+            Assert.Equal("SwitchCompat [x]", Row(Screen(AppStartTests.After(output, "dialog ok"), "page stMainPager 2"), "SettingsDisableLogging"));
             var records = Screen(output, "records");
             Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=http://www.vendor.example/tosandprivacy.html", records);
             Assert.Contains("  no activity for Intent { act=android.intent.action.CHOOSER", records);

@@ -481,9 +481,9 @@ namespace Prilafen.Tests
         [Fact]
         public void AChatOpenBehindTheListIsClosedWhenItIsMergedAndTheMergedOneOpensFromANotificationOrAThread()
         {
-            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\nitem conversation_items 0\nback\n"
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550002222 Hi\nwait 1000\nitem conversation_items 0\nback\n"
                 + MergeFirstTwo + "wait 1000\npage prilafen_pager 1\nback\n"
-                + "sms +15550002222 Later\nwait 1000\nnotification\nwait 500\nback\nview content://mms-sms/conversations/2\nwait 1500\n");
+                + "sms +15550002222 Later\nwait 1000\nnotification\nwait 500\nback\nview content://mms-sms/conversations/1\nwait 1500\n");
 
             Assert.DoesNotContain("#messageText", Before(After(output, "page prilafen_pager 1"), "back"));
             // The notification of a message to one of its numbers opens the merged chat.
@@ -491,6 +491,8 @@ namespace Prilafen.Tests
             // The phone's thread of one of its numbers opens the merged chat.
             Assert.Contains("TextView #messageText \"Hello there\"", After(output, "view"));
             Assert.Contains("TextView #messageText \"Hi\"", After(output, "view"));
+            // And writes through that number, not the primary's (the latest, the first row).
+            Assert.Contains("TextView #actionbar_title_conversation_online \"+15550001111\"", After(output, "view"));
         }
 
         [Fact]

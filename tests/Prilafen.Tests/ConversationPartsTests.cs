@@ -233,6 +233,7 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#PrimaryActionUserHandle", card);
             var records = After(output, "records");
             Assert.Contains("  clipboard: +15550001111\n", records);
+            Assert.Contains("toast: Copied to clipboard", records);
             Assert.Contains("no activity for Intent { act=android.intent.action.DIAL dat=tel:+15550001111 }", records);
             // Starting a party opens the contact picker with the contact already picked.
             Assert.Contains("TextView #FragmentNewMessageSelectedContactName \"Ann (Mobile)\"", After(output, "tap TertiaryAction"));

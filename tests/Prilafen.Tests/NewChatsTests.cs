@@ -233,6 +233,8 @@ namespace Prilafen.Tests
             // The search shows it in the row that showed the other chat.
             var found = AppStartTests.After(output, "type SearchView 2222");
             Assert.Contains("TextView #conversationDate\n", AppStartTests.Before(found, "back"));
+            // With no message left to preview, the row says so in its general words.
+            Assert.Contains("TextView #conversationMessage \"Conversation extended\"", AppStartTests.Before(found, "back"));
             // The first chat held is the primary one until another is tapped.
             Assert.Contains("TextView #MergeRowID \"+15550002222 (Primary)\"", AppStartTests.After(output, "tap conversationMerge"));
             // While merged, the picker lists the merged chat once, not its own chats.

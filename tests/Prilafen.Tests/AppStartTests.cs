@@ -536,6 +536,8 @@ namespace Prilafen.Tests
             var numbers = Before(After(output, "tap bottombar_message_service"), "item ListView 2");
             Assert.Equal(3, numbers.Split("#ServiceSwitcherTitle").Length - 1);
             Assert.Contains("+15550001111", numbers.Substring(numbers.LastIndexOf("#ServiceSwitcherTitle", StringComparison.Ordinal)));
+            // The title bar names the number picked at once.
+            Assert.Contains("TextView #actionbar_title_conversation_online \"+15550001111\"", Before(After(output, "item ListView 2"), "type"));
             Assert.Contains("  SMS to +15550001111: Picked", After(output, "records"));
             // An sms: link to one of its numbers opens the merged chat, writing through that number.
             var linked = After(output, "view sms:");

@@ -59,6 +59,7 @@ namespace Prilafen.Tests
             // in its player.
             Assert.Contains("no activity for Intent { act=android.intent.action.VIEW dat=file://", After(output, "records"));
             Assert.Contains("/Prilafen%20Contacts%20Share/Carol%20Jones.vcf }", After(output, "records"));
+            Assert.Equal(File.ReadAllBytes(card), File.ReadAllBytes(Path.Combine(data, "storage", "prilafen", "Prilafen Contacts Share", "Carol Jones.vcf")));
             Assert.Contains("/Prilafen%20Videos/", After(output, "records"));
         }
 

@@ -340,13 +340,15 @@ namespace Prilafen.Tests
             // A short code is a number too.
             Assert.Contains("TextView #actionbar_title_conversation_title \"611\"", AppStartTests.After(output, "view sms:611"));
             Assert.Contains("EmojiEditText #conversation_message \"STOP\"", AppStartTests.After(output, "view sms:611"));
-            // A link without a number says so.
+            // A link without a number says so, and leaves nothing open.
             Assert.Contains("  toast: Error invalid recipient", AppStartTests.After(output, "records"));
+            Assert.DoesNotContain("[MessageIntentManager]", AppStartTests.Before(AppStartTests.After(output, "view sms:\n"), "records"));
             // A thread the phone's store doesn't know offers its text to a chat picked for it.
             Assert.Contains("Fragment new message label send title", AppStartTests.After(output, "view content://mms-sms/conversations/99"));
             Assert.Contains("EmojiEditText #conversation_message \"Draft text\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
             // With the SMS service paused no service takes the link.
             Assert.Contains("  toast: Error opening new text short", AppStartTests.After(output, "pause Text"));
+            Assert.DoesNotContain("[MessageIntentManager]", AppStartTests.After(output, "pause Text"));
             // A link tapped while the app isn't running waits for its services to start, then opens the chat.
             output = AppStartTests.Start(data, "view sms:+15550003333 Later\nwait 1500\n");
             Assert.Contains("EmojiEditText #conversation_message \"Later\"", AppStartTests.After(output, "wait"));

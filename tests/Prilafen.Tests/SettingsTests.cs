@@ -168,7 +168,10 @@ namespace Prilafen.Tests
             // From API 26 the foreground service switch can't be changed.
             Assert.DoesNotContain("[dialog]", Screen(first, "tap SettingsForeground"));
 
-            var second = Screen(AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsDisableNoMedias\ndialog ok\n"), "page stMainPager 2");
+            var restarted = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsDisableNoMedias\ndialog ok\n");
+            // An accepted restart ends the process.
+            Assert.EndsWith("[process ended]\n", restarted);
+            var second = Screen(restarted, "page stMainPager 2");
             Assert.Equal("SwitchCompat [x]", Row(second, "SettingsPortrait"));
             Assert.Equal("SwitchCompat [ ]", Row(second, "SettingsAutoDownload"));
             Assert.Equal("SwitchCompat [ ]", Row(second, "SettingsSIMCardLocale"));
@@ -177,14 +180,14 @@ namespace Prilafen.Tests
             // Turning off the .nomedia files is saved once the restart is accepted, and so is
             // turning them on again.
             Assert.Contains("<DisableNoMedias>true</DisableNoMedias>", File.ReadAllText(general));
-            AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsDisableNoMedias\ndialog ok\n");
+            Assert.EndsWith("[process ended]\n", AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsDisableNoMedias\ndialog ok\n"));
             Assert.Contains("<DisableNoMedias>false</DisableNoMedias>", File.ReadAllText(general));
             // The SIM's locale switch is kept once its restart is accepted.
             AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsSIMCardLocale\ndialog ok\n");
             Assert.Equal("SwitchCompat [x]", Row(Screen(AppStartTests.Start(data, Open + "page stMainPager 2\n"), "page stMainPager 2"), "SettingsSIMCardLocale"));
             // Public storage, once its restart is accepted, is a data folder of its own, empty at
             // first: the next start is a first start there.
-            AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsSaveToPublicStorage\ndialog ok\n");
+            Assert.EndsWith("[process ended]\n", AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsSaveToPublicStorage\ndialog ok\n"));
             Assert.Contains("[TutorialIntroduction]", AppStartTests.Start(data, "wait 500\n"));
             Assert.True(Directory.Exists(Path.Combine(data, "storage", "prilafen", "settings")));
         }

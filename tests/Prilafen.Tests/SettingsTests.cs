@@ -379,18 +379,30 @@ namespace Prilafen.Tests
             File.Copy(AppStartTests.PictureFile(), picture);
             var sound = Path.Combine(Directory.CreateDirectory(Path.Combine(data, "storage", "Music", "Prilafen Audio")).FullName, "kept.mp3");
             File.Copy(AppStartTests.MediaFile(".mp3"), sound);
+            var video = Path.Combine(Directory.CreateDirectory(Path.Combine(data, "storage", "Movies", "Prilafen Videos")).FullName, "kept.mp4");
+            File.Copy(AppStartTests.MediaFile(".mp4"), video);
+            var file = Path.Combine(Directory.CreateDirectory(Path.Combine(data, "storage", "Files", "Prilafen Files")).FullName, "kept.txt");
+            File.WriteAllText(file, "kept");
             AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello there\n" + Open + "page stMainPager 2\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap mediaSwitch\ntap backupButton\nwait 2000\n");
             File.Delete(picture);
             File.Delete(sound);
+            File.Delete(video);
+            File.Delete(file);
+            var later = Path.ChangeExtension(picture, ".later.png");
+            File.Copy(AppStartTests.PictureFile(), later);
             // An entry that would land outside the restore's folder is passed over.
             using (var zip = ZipFile.Open(Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip").Single(), ZipArchiveMode.Update))
             using (var entry = new StreamWriter(zip.CreateEntry("../escaped.txt").Open()))
                 entry.Write("outside");
             var restoring = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalRestore\ntap restoreButton\nwait 2500\ntap doneButton\nback\nwait 8000\n");
             Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip"));
-            // A picture and a sound lost since the backup come back from it, each to its folder.
+            // A picture, a sound, a video and a file lost since the backup come back from it, each
+            // to its folder, and a picture added since is gone.
             Assert.True(File.Exists(picture));
             Assert.True(File.Exists(sound));
+            Assert.True(File.Exists(video));
+            Assert.True(File.Exists(file));
+            Assert.False(File.Exists(later));
             Assert.False(File.Exists(Path.Combine(data, "storage", "escaped.txt")));
             Assert.Contains("RadioButton #restoreItemCheck [x]", Screen(restoring, "tap SettingsBackupLocalRestore"));
             // The local list loads at once: the spinner is the Drive list's.

@@ -360,7 +360,7 @@ namespace Prilafen.Tests
             Assert.Contains("[WhatsNew]", Screen(output, "tap informationEntryContainer 0"));
             // Logging is off at first: the entry offers to turn it on, then sends the log.
             Assert.Contains("[dialog]  Settings information share log unable", Screen(output, "wait 900"));
-            // The general tab, made before, shows logging on.
+            // The general tab, made before with logging off, shows it on after the dialog's OK.
             Assert.Equal("SwitchCompat [ ]", Row(Screen(output, "page stMainPager 2"), "SettingsDisableLogging"));
             Assert.Equal("SwitchCompat [x]", Row(Screen(AppStartTests.After(output, "dialog ok"), "page stMainPager 2"), "SettingsDisableLogging"));
             var records = Screen(output, "records");

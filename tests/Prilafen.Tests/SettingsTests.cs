@@ -270,7 +270,9 @@ namespace Prilafen.Tests
             Assert.Contains("#circleCheck", Screen(picked, "tap SettingsBackgroundPicker"));
             Assert.DoesNotContain("#circleCheck", Screen(picked, "tap BackgroundCropperSet"));
             // A colour picked and cancelled leaves it, and so does the picker saved again after a restart.
-            AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBackgroundPicker\nitem gridBackgrounds 5\ntap partyCancelButton\ntap SettingsBackgroundPicker\ntap partySaveButton\n");
+            var reopened = AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsBackgroundPicker\nitem gridBackgrounds 5\ntap partyCancelButton\ntap SettingsBackgroundPicker\ntap partySaveButton\n");
+            // After the restart the picker opens on the picture, with no colour marked.
+            Assert.DoesNotContain("#circleCheck", Screen(reopened, "tap SettingsBackgroundPicker"));
 
             var picture = Path.Combine(data, "app", "files", "settings", "backgrounds", "global.png");
             Assert.Contains("<BackgroundImagePath>" + picture + "</BackgroundImagePath>", File.ReadAllText(Path.Combine(data, "app", "files", "settings", "General.xml")));

@@ -20,6 +20,14 @@ namespace Prilafen.Tests
             return next < 0 ? after : after.Substring(0, next);
         }
 
+        /// <summary>A returning user with advanced mode on, which only its General.xml can turn on.</summary>
+        static string AdvancedUser()
+        {
+            var data = AppStartTests.ReturningUser();
+            File.WriteAllText(Path.Combine(data, "app", "files", "settings", "General.xml"), "<PrilafenGeneralSettings><AdvancedMode>true</AdvancedMode></PrilafenGeneralSettings>");
+            return data;
+        }
+
         /// <summary>The switch of the preference row with that key, as the screen shows it.</summary>
         static string Row(string screen, string key)
         {
@@ -120,8 +128,7 @@ namespace Prilafen.Tests
         [Fact]
         public void TheAdvancedSwitchHidesTheAdvancedSectionsAndStaysOffAfterARestart()
         {
-            var data = AppStartTests.ReturningUser();
-            File.WriteAllText(Path.Combine(data, "app", "files", "settings", "General.xml"), "<PrilafenGeneralSettings><AdvancedMode>true</AdvancedMode></PrilafenGeneralSettings>");
+            var data = AdvancedUser();
             var first = AppStartTests.Start(data, Open + "page stMainPager 3\ntap advancedSettingsSwitch\n");
             Assert.Contains("#AdvancedHeaderConversations", Screen(first, "page stMainPager 3"));
             Assert.DoesNotContain("#AdvancedHeaderConversations", Screen(first, "tap advancedSettingsSwitch"));
@@ -156,9 +163,8 @@ namespace Prilafen.Tests
         [Fact]
         public void GeneralSwitchesAreKeptAfterARestartAndADeclinedRestartTurnsTheSwitchBack()
         {
-            var data = AppStartTests.ReturningUser();
+            var data = AdvancedUser();
             var general = Path.Combine(data, "app", "files", "settings", "General.xml");
-            File.WriteAllText(general, "<PrilafenGeneralSettings><AdvancedMode>true</AdvancedMode></PrilafenGeneralSettings>");
             var first = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsPortrait\ntap SettingsAutoDownload\ntap SettingsSIMCardLocale\ndialog cancel\ntap SettingsForeground\n"
                 + "tap SettingsLowReceptionBackoff\ntap SettingsDisableLogging\ntap SettingsSaveToPublicStorage\ndialog cancel\ntap SettingsDisableNoMedias\ndialog cancel\n");
             Assert.Contains("[dialog] Restart required dialog title", Screen(first, "tap SettingsSIMCardLocale"));
@@ -287,8 +293,7 @@ namespace Prilafen.Tests
         [Fact]
         public void TheAdvancedSwitchesTakeTheServiceNameAndColourOffTheMessages()
         {
-            var data = AppStartTests.ReturningUser();
-            File.WriteAllText(Path.Combine(data, "app", "files", "settings", "General.xml"), "<PrilafenGeneralSettings><AdvancedMode>true</AdvancedMode></PrilafenGeneralSettings>");
+            var data = AdvancedUser();
             var output = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nback\nmenu settings\nwait 500\n"
                 + "page stMainPager 3\ntap SettingsDisableServiceName\ntap SettingsDisableServiceColor\nback\nwait 500\nitem conversation_items 0\nwait 1000\n");
 
@@ -349,8 +354,7 @@ namespace Prilafen.Tests
         [Fact]
         public void InformationEntriesOpenWhatsNewTheTermsAndTheDebugLogEmail()
         {
-            var data = AppStartTests.ReturningUser();
-            File.WriteAllText(Path.Combine(data, "app", "files", "settings", "General.xml"), "<PrilafenGeneralSettings><AdvancedMode>true</AdvancedMode></PrilafenGeneralSettings>");
+            var data = AdvancedUser();
             var output = AppStartTests.Start(data, Open + "page stMainPager 2\npage stMainPager 4\ntap informationEntryContainer 0\nback\ntap informationEntryContainer 1\n"
                 + "tap informationEntryContainer 2\nwait 900\ndialog ok\ntap informationEntryContainer 2\nwait 1500\nrecords\nsms +15550001111 Hello\nwait 1000\npage stMainPager 2\n");
 

@@ -99,11 +99,15 @@ namespace Prilafen.Tests
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), ConversationPartsTests.Mms + Contacts
                 + Picker + "item FragmentNewMessageListView 0\nitem FragmentNewMessageListView 1\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi both\ntap bottombar_send\nwait 2000\nback\n"
                 + Picker + "item FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\nback\n"
-                + Picker + "item FragmentNewMessageFloatingActionMenu 0\nitem FragmentNewMessageFloatingActionMenu 1\nwait 1500\nitem FragmentNewMessageListView 0\nwait 1500\n");
+                + Picker + "menu MenuNewSearch\ntype SearchView zed\nitem FragmentNewMessageFloatingActionMenu 0\nitem FragmentNewMessageFloatingActionMenu 1\nwait 1500\ntype SearchView bob\nwait 500\nitem FragmentNewMessageListView 0\nwait 1500\n");
 
-            var parties = AppStartTests.Before(AppStartTests.After(output, "item FragmentNewMessageFloatingActionMenu 1"), "item FragmentNewMessageListView 0");
+            // The search under way is run again on the group chats.
+            var unmatched = AppStartTests.Before(AppStartTests.After(output, "item FragmentNewMessageFloatingActionMenu 1"), "type SearchView bob");
+            Assert.Contains("TextView #FragmentNewMessageNoItems", unmatched);
+            Assert.DoesNotContain("\"Alice, Bob\"", unmatched);
+            var parties = AppStartTests.Before(AppStartTests.After(output, "type SearchView bob"), "item FragmentNewMessageListView 0");
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Alice, Bob\"", parties);
-            Assert.DoesNotContain("TextView #FragmentNewMessageABHSContactItemName \"Alice\"", parties);
+            Assert.DoesNotContain("TextView #FragmentNewMessageABHSContactItemName \"Bob\"", parties);
             var chat = output.Substring(output.LastIndexOf("> item FragmentNewMessageListView 0", StringComparison.Ordinal));
             // The group picked, not the one contact picked before it.
             Assert.Contains("TextView #actionbar_title_conversation_title \"Alice, Bob\"", chat);

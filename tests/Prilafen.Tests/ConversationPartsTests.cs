@@ -365,6 +365,8 @@ namespace Prilafen.Tests
                 + "tap Select export length\ntap Export\nwait 2000\ntap Share\nwait 1500\n");
 
             Assert.Contains("[ExportConvoBootstrapper]", After(output, "menu SoloOptionsMenuExportConvo"));
+            // Videos go along unless switched off, as the switch shows.
+            Assert.Matches(@"Switch \[x\]\s+TextView ""Videos""", Before(After(output, "menu SoloOptionsMenuExportConvo"), "tap Export"));
             var zip = Directory.GetFiles(data, "*.zip", SearchOption.AllDirectories).Single();
             Assert.Contains("TextView \"Export saved to " + zip + "\"", After(output, "tap Export"));
             Assert.Contains("+15550001111", Path.GetFileName(zip));

@@ -162,10 +162,11 @@ namespace Prilafen.Tests
             // The recording panel shows only while the finger is down.
             var recording = After(output, "wait 2500");
             Assert.Contains("PushToTalk #conversation_push_to_talk", Before(recording, "touch"));
-            // In place of the text field and the emoji button, with the seconds counted.
+            // In place of the text field and the emoji button, with the seconds counted from the
+            // press (the short press before it counts no more).
             Assert.DoesNotContain("#conversation_message", Before(recording, "touch"));
             Assert.DoesNotContain("#bottombar_emoji_open", Before(recording, "touch"));
-            Assert.Matches(@"TextView ""00:0[1-9]""", Before(recording, "touch"));
+            Assert.Contains("TextView \"00:02\"", Before(recording, "touch"));
             var typed = After(output, "type conversation_message Hi");
             Assert.DoesNotContain("PushToTalk", Before(typed, "touch"));
             var sent = After(output, "wait 3000");

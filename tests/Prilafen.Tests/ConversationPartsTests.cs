@@ -284,6 +284,7 @@ namespace Prilafen.Tests
             pictures = After(pictures, "menu ConversationOverflow");
             Assert.Contains("SquareImageView", pictures);
             Assert.DoesNotContain("#conversationGallery_noItemsLabel", Before(pictures, "item"));
+            Assert.DoesNotContain("#conversationGallery_loading", Before(After(pictures, "wait"), "scroll"));
             // The first page shows, and the next one once the grid is scrolled to its end.
             Assert.Equal(20, Before(After(pictures, "wait"), "scroll").Split("SquareImageView").Length - 1);
             Assert.Equal(21, Before(After(pictures, "scroll"), "item").Split("SquareImageView").Length - 1);

@@ -433,7 +433,9 @@ namespace Prilafen.Tests
 
             Assert.Contains("  Snooze options one hour", AppStartTests.After(output, "menu snooze"));
             // An hour from now after 23:00 falls on the next day, which the time then names.
-            Assert.Matches("TextView #snooze_time \"Snooze until (\\w{3} \\d{2}, )?\\d{1,2}:\\d{2} (AM|PM)\"", AppStartTests.After(output, "dialog 1"));
+            var until = DateTime.Now.AddHours(1);
+            var day = until.Date == DateTime.Today ? "" : until.ToString("MMM dd") + ", ";
+            Assert.Matches("TextView #snooze_time \"Snooze until " + day + "\\d{1,2}:\\d{2} (AM|PM)\"", AppStartTests.After(output, "dialog 1"));
             // While it lasts, a message posts no notification.
             Assert.DoesNotContain("  notification", AppStartTests.After(output, "records"));
             // The banner's cancel button lifts it, and so does the dialog's first item.

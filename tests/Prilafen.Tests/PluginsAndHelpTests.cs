@@ -442,6 +442,9 @@ namespace Prilafen.Tests
             var cancelled = AppStartTests.After(output, "tap ImageView");
             Assert.DoesNotContain("#snooze_time", AppStartTests.Before(cancelled, "menu"));
             Assert.Contains("#snooze_time", AppStartTests.After(output, "dialog 2"));
+            // A later snooze tells its own end.
+            var first = System.Text.RegularExpressions.Regex.Match(AppStartTests.After(output, "dialog 1"), "#snooze_time \"[^\"]*\"").Value;
+            Assert.DoesNotContain(first, AppStartTests.Before(AppStartTests.After(output, "dialog 2"), "menu"));
             Assert.DoesNotContain("#snooze_time", AppStartTests.After(output, "dialog 0"));
         }
 

@@ -182,7 +182,11 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#FragmentNewMessageSelectedContactRemove", AppStartTests.Before(picked, "tap"));
             var chip = AppStartTests.After(output, "tap FragmentNewMessageSelectedContactContainer");
             Assert.Contains("RelativeLayout #FragmentNewMessageSelectedContactRemove", AppStartTests.Before(chip, "tap FragmentNewMessageSelectedContactRemove"));
+            Assert.DoesNotContain("#FragmentNewMessageSelectedContactPicture", AppStartTests.Before(chip, "tap FragmentNewMessageSelectedContactRemove"));
             Assert.DoesNotContain("#FragmentNewMessageSelectedContactName", AppStartTests.After(output, "tap FragmentNewMessageSelectedContactRemove"));
+            // The floating menu gives way to the selection while it lasts.
+            Assert.DoesNotContain("#FragmentNewMessageFloatingActionMenu", AppStartTests.Before(picked, "tap"));
+            Assert.Contains("FloatingActionMenu #FragmentNewMessageFloatingActionMenu", AppStartTests.Before(AppStartTests.After(output, "tap FragmentNewMessageSelectedContactRemove"), "type"));
             // A search that finds no one says so; a name with a digit is not taken for a number.
             Assert.Contains("TextView #FragmentNewMessageNoItems \"New message service fragment no contacts\"", AppStartTests.After(output, "type SearchView Nobody5"));
             // A whole number finds its contact written in the other form (national for international).

@@ -421,9 +421,13 @@ namespace Prilafen.Tests
             Assert.True(File.Exists(file));
             Assert.False(File.Exists(later));
             Assert.False(File.Exists(Path.Combine(data, "storage", "escaped.txt")));
-            Assert.Contains("RadioButton #restoreItemCheck [x]", Screen(restoring, "tap SettingsBackupLocalRestore"));
-            // The local list loads at once: the spinner is the Drive list's.
-            Assert.DoesNotContain("#driveRefresh", Screen(restoring, "tap SettingsBackupLocalRestore"));
+            var dialog = Screen(restoring, "tap SettingsBackupLocalRestore");
+            Assert.Contains("RadioButton #restoreItemCheck [x]", dialog);
+            // The local list loads at once: the spinner, the refresh and the notes are the Drive list's.
+            Assert.Contains("TextView #restoreFrom \"Dialog restore local from\"", dialog);
+            Assert.DoesNotContain("#driveRefresh", dialog);
+            Assert.DoesNotContain("#refreshButton", dialog);
+            Assert.DoesNotContain("#driveNote", dialog);
             // The restore restarts the app, also when its screen was left during the countdown:
             // its process ends.
             Assert.EndsWith("[process ended]\n", restoring);

@@ -422,7 +422,9 @@ namespace Prilafen.Tests
             Assert.False(File.Exists(later));
             Assert.False(File.Exists(Path.Combine(data, "storage", "escaped.txt")));
             var dialog = Screen(restoring, "tap SettingsBackupLocalRestore");
+            Assert.Contains("TextView #restoreItemText \"" + Path.GetFileNameWithoutExtension(Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip").Single()) + "\"", dialog);
             Assert.Contains("RadioButton #restoreItemCheck [x]", dialog);
+            Assert.DoesNotContain("#empty_restore_text", dialog);
             // The local list loads at once: the spinner, the refresh and the notes are the Drive list's.
             Assert.Contains("TextView #restoreFrom \"Dialog restore local from\"", dialog);
             Assert.DoesNotContain("#driveRefresh", dialog);
@@ -445,7 +447,12 @@ namespace Prilafen.Tests
             AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap backupButton\nwait 2000\n");
             var output = AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalRestore\ntap restoreButton\nwait 2500\n");
 
-            Assert.Contains("TextView #progressStatus \"After restore countdown", Screen(output, "wait 2500"));
+            var restored = Screen(output, "wait 2500");
+            Assert.Contains("TextView #progressStatus \"After restore countdown", restored);
+            // Its progress gives way to the restart's title and the done button.
+            Assert.Contains("TextView #progressStatusHero \"After restore title\"", restored);
+            Assert.Contains("Button #doneButton", restored);
+            Assert.DoesNotContain("#progressBar", restored);
         }
 
         [Fact]

@@ -487,6 +487,12 @@ namespace Prilafen.Tests
             Assert.Equal(new[] { true, false }, withMedia);
             // The media row tells what the switch keeps.
             Assert.Contains("[dialog]  Backup media help", Screen(output, "tap mediaRow"));
+            // A finished backup says so, its progress giving way to the done button.
+            var finished = Screen(output, "wait 2000");
+            Assert.Contains("TextView #progressStatus \"Finishing backup\"", finished);
+            Assert.Contains("TextView #progressStatusHero \"Finishing\"", finished);
+            Assert.Contains("Button #doneButton", finished);
+            Assert.DoesNotContain("#progressBar", finished);
             // The SMS service stopped for the backup runs again.
             Assert.Contains("#conversationName \"+15550002222\"", Screen(output, "sms +15550002222 Hi"));
         }

@@ -403,6 +403,8 @@ namespace Prilafen.Tests
 
             var output = AppStartTests.Start(data, Start + "tap TipMessageActionLayout\nrecords\ntap TipMessageHideImageView\n");
             Assert.Contains("TextView #TipMessageTitleTextView \"Tips merging conversations title\"", AppStartTests.Before(output, "tap"));
+            Assert.Contains("TextView #TipMessageTextView \"Tips merging conversations message\"", AppStartTests.Before(output, "tap"));
+            Assert.Contains("TextView #TipMessageActionTextView \"Tips merging conversations action title\"", AppStartTests.Before(output, "tap"));
             Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=https://www.youtube.com/", AppStartTests.After(output, "records"));
             Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.After(output, "tap TipMessageHideImageView"));
             Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.Start(data, Start));

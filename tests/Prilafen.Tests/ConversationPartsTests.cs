@@ -48,6 +48,7 @@ namespace Prilafen.Tests
             // in its own folder.
             Assert.Contains("SimpleDraweeView #messagePhotoAnimated", chat);
             Assert.Contains("ImageButton #messageControl", chat);
+            Assert.DoesNotContain("#messageDownloadLayout", chat);
             Assert.Contains("ImageView #messageVideoImage", chat);
             // (The pictures' folder holds the GIF that came and the copy sent.)
             Assert.Equal(2, Directory.GetFiles(Path.Combine(data, "storage", "Pictures", "Prilafen Images"), "*.gif").Length);
@@ -324,6 +325,7 @@ namespace Prilafen.Tests
             flipper = Before(flipper, "menu");
             Assert.Contains("[MediaFlipper]", flipper);
             Assert.Contains("ImageView #MediaFlipperImage", flipper);
+            Assert.DoesNotContain("#MediaFlipperProgress", After(flipper, "wait"));
             Assert.Contains("no activity for Intent { act=android.intent.action.CHOOSER }", After(output, "records"));
             Assert.Contains("TextView #MergeRowName \"+15550002222\"", After(output, "menu MediaFlipperMenuForward"));
             // Saved again, it takes a name of its own, which its toast tells.

@@ -231,8 +231,9 @@ namespace Prilafen.Tests
                 + "tap SettingsBubbleColors\nitem grid1 6\ntap sentBubbleButton\nitem grid1 3\ntap receivedFontButton\nitem grid1 5\ntap sentFontButton\nitem grid1 9\ntap yesColors\n"
                 + "tap SettingsBubbleColors\ntap sentBubbleButton\ntap receivedFontButton\ntap sentFontButton\ntap noColors\n"
                 + "tap SettingsBackgroundPicker\nitem gridBackgrounds 8\ntap partySaveButton\ntap SettingsHideEmojiKeyboard\ntap AutoKeyboard\n");
-            // A tap on the palette marks its colour at once.
+            // A tap on the palette marks its colour at once, and so does one on the backgrounds.
             Assert.Equal(6, Marked(Screen(first, "item grid1 6"), "ImageView #color\n", "ImageView #checkmark"));
+            Assert.Equal(8, Marked(Screen(first, "item gridBackgrounds 8"), "ImageView #circleColor\n", "ImageView #circleCheck"));
             // Opened again, the colours dialog starts from the colours just chosen.
             var again = AppStartTests.After(first, "tap yesColors");
             Assert.Equal(6, Marked(Screen(again, "tap SettingsBubbleColors"), "ImageView #color\n", "ImageView #checkmark"));

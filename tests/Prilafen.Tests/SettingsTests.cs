@@ -229,12 +229,13 @@ namespace Prilafen.Tests
             var data = AppStartTests.ReturningUser();
             var first = AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsFastServiceSwitch\ntap SettingsAbsoluteTime\n"
                 + "tap SettingsBubbleColors\nitem grid1 6\ntap sentBubbleButton\nitem grid1 3\ntap receivedFontButton\nitem grid1 5\ntap sentFontButton\nitem grid1 9\ntap yesColors\n"
-                + "tap SettingsBubbleColors\ntap sentBubbleButton\ntap receivedFontButton\ntap sentFontButton\ntap noColors\n"
+                + "tap SettingsBubbleColors\ntap sentBubbleButton\ntap receivedFontButton\ntap sentFontButton\ntap yesColors\n"
                 + "tap SettingsBackgroundPicker\nitem gridBackgrounds 8\ntap partySaveButton\ntap SettingsHideEmojiKeyboard\ntap AutoKeyboard\n");
             // A tap on the palette marks its colour at once, and so does one on the backgrounds.
             Assert.Equal(6, Marked(Screen(first, "item grid1 6"), "ImageView #color\n", "ImageView #checkmark"));
             Assert.Equal(8, Marked(Screen(first, "item gridBackgrounds 8"), "ImageView #circleColor\n", "ImageView #circleCheck"));
-            // Opened again, the colours dialog starts from the colours just chosen.
+            // Opened again, the colours dialog starts from the colours just chosen, and keeps them
+            // when saved untouched.
             var again = AppStartTests.After(first, "tap yesColors");
             Assert.Equal(6, Marked(Screen(again, "tap SettingsBubbleColors"), "ImageView #color\n", "ImageView #checkmark"));
             Assert.Equal(3, Marked(Screen(again, "tap sentBubbleButton"), "ImageView #color\n", "ImageView #checkmark"));
@@ -242,7 +243,7 @@ namespace Prilafen.Tests
             Assert.Equal(9, Marked(Screen(again, "tap sentFontButton"), "ImageView #color\n", "ImageView #checkmark"));
 
             var second = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nback\n"
-                + Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap sentBubbleButton\ntap receivedBubbleButton\ntap receivedFontButton\ntap noColors\ntap SettingsBackgroundPicker\n");
+                + Open + "page stMainPager 3\ntap SettingsBubbleColors\ntap sentBubbleButton\ntap receivedBubbleButton\ntap receivedFontButton\ntap sentFontButton\ntap noColors\ntap SettingsBackgroundPicker\n");
             var tab = Screen(second, "page stMainPager 3");
             Assert.Equal("SwitchCompat [x]", Row(tab, "SettingsFastServiceSwitch"));
             Assert.Equal("SwitchCompat [x]", Row(tab, "SettingsAbsoluteTime"));
@@ -256,6 +257,7 @@ namespace Prilafen.Tests
             // And the received bubble's tab its own again.
             Assert.Equal(6, Marked(Screen(second, "tap receivedBubbleButton"), "ImageView #color\n", "ImageView #checkmark"));
             Assert.Equal(5, Marked(Screen(second, "tap receivedFontButton"), "ImageView #color\n", "ImageView #checkmark"));
+            Assert.Equal(9, Marked(Screen(second, "tap sentFontButton"), "ImageView #color\n", "ImageView #checkmark"));
             Assert.Equal(8, Marked(Screen(second, "tap SettingsBackgroundPicker"), "ImageView #circleColor\n", "ImageView #circleCheck"));
         }
 

@@ -187,6 +187,7 @@ namespace Prilafen.Tests
             Assert.Matches("#TextSettingsSMSDelivery\n(?:[^\n]*\n){3} *SwitchCompat \\[x\\]", reopened);
             // The access point saved is named instead of the list.
             Assert.Contains("TextView #TextSettingsSavedAPN \"Text settings saved apn Text settings system default android\"", reopened);
+            Assert.DoesNotContain("#TextSettingsSelectedAPNContainer", reopened);
             Assert.Contains("TextView #messageStatus \"Conversation message status delivered\"", output.Substring(output.LastIndexOf("> delivered", StringComparison.Ordinal)));
         }
 

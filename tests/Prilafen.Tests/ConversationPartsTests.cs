@@ -236,6 +236,7 @@ namespace Prilafen.Tests
 
             var card = After(output, "tap messageImage");
             Assert.Contains("TextView #PrimaryActionTitle \"Ann\"", card);
+            Assert.Contains("TextView #PrimaryActionSubtitle \"+15550001111\u2005Mobile\"", card);
             Assert.Contains("FloatingActionButton #TertiaryAction", card);
             Assert.DoesNotContain("#SecondaryActionThumbnail", card);
             // A phone contact has no user handle to show.

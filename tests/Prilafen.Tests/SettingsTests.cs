@@ -428,8 +428,8 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #restoreItemText \"" + Path.GetFileNameWithoutExtension(Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip").Single()) + "\"", dialog);
             Assert.Contains("RadioButton #restoreItemCheck [x]", dialog);
             Assert.DoesNotContain("#empty_restore_text", dialog);
-            // The local list loads at once: the spinner, the refresh and the notes are the Drive list's.
             Assert.Contains("TextView #restoreFrom \"Dialog restore local from\"", dialog);
+            // The local list loads at once: the spinner, the refresh and the notes are the Drive list's.
             Assert.DoesNotContain("#driveRefresh", dialog);
             Assert.DoesNotContain("#refreshButton", dialog);
             Assert.DoesNotContain("#driveNote", dialog);

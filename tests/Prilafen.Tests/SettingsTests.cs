@@ -411,7 +411,8 @@ namespace Prilafen.Tests
             var later = Path.ChangeExtension(picture, ".later.png");
             File.Copy(AppStartTests.PictureFile(), later);
             // An entry that would land outside the restore's folder is passed over.
-            using (var zip = ZipFile.Open(Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip").Single(), ZipArchiveMode.Update))
+            var backup = Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip").Single();
+            using (var zip = ZipFile.Open(backup, ZipArchiveMode.Update))
             using (var entry = new StreamWriter(zip.CreateEntry("../escaped.txt").Open()))
                 entry.Write("outside");
             var restoring = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalRestore\ntap restoreButton\nwait 2500\ntap doneButton\nback\nwait 8000\n");
@@ -425,7 +426,7 @@ namespace Prilafen.Tests
             Assert.False(File.Exists(later));
             Assert.False(File.Exists(Path.Combine(data, "storage", "escaped.txt")));
             var dialog = Screen(restoring, "tap SettingsBackupLocalRestore");
-            Assert.Contains("TextView #restoreItemText \"" + Path.GetFileNameWithoutExtension(Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip").Single()) + "\"", dialog);
+            Assert.Contains("TextView #restoreItemText \"" + Path.GetFileNameWithoutExtension(backup) + "\"", dialog);
             Assert.Contains("RadioButton #restoreItemCheck [x]", dialog);
             Assert.DoesNotContain("#empty_restore_text", dialog);
             Assert.Contains("TextView #restoreFrom \"Dialog restore local from\"", dialog);

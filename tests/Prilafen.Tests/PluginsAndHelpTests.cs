@@ -251,7 +251,12 @@ namespace Prilafen.Tests
 
             Assert.Contains("TextView #WarningToastMmsInboxTitle", AppStartTests.After(output, "wait 3000"));
             var downloaded = AppStartTests.Before(AppStartTests.After(output, "tap TextMmsInboxRowDownload"), "records");
-            Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550002222\"", AppStartTests.After(downloaded, "wait 1000"));
+            var failed = AppStartTests.After(downloaded, "wait 1000");
+            Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550002222\"", failed);
+            Assert.Matches("TextView #TextMmsInboxRowDate \"[0-9]+/[0-9]+/[0-9]+ [0-9]+:[0-9]+ [AP]M\"", failed);
+            // Its row offers the download and the delete again, with no spinner.
+            Assert.Contains("ImageView #TextMmsInboxRowDownload\n          ImageView #TextMmsInboxRowDelete\n", failed);
+            Assert.DoesNotContain("#TextMmsInboxRowDownloadProgress", failed);
             // Ten tries of its own, then the one asked for in the inbox.
             var records = AppStartTests.After(output, "records");
             Assert.Equal(11, records.Split('\n').Count(x => x.StartsWith("  MMS download ", StringComparison.Ordinal)));

@@ -507,6 +507,8 @@ namespace Prilafen.Tests
             var data = AppStartTests.ReturningUser();
             var first = AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupDriveBackup\ntap backupButton\nwait 1000\nrecords\n"
                 + "open SettingsBackup\ntap SettingsBackupRestoreDefaults\ndialog ok\n");
+            // Outside the onboarding the backup screen has no public storage switch.
+            Assert.DoesNotContain("#SettingsBackupPublicStorage", Screen(first, "menu miBackup"));
             Assert.Contains("TextView #driveAccount \"Google none\"", Screen(first, "tap SettingsBackupDriveBackup"));
             Assert.Contains("  no activity for Intent { act=com.google.android.gms.common.account.CHOOSE_ACCOUNT", Screen(first, "records"));
             Assert.Contains("[dialog] P restore defaults warning", Screen(first, "tap SettingsBackupRestoreDefaults"));

@@ -190,7 +190,9 @@ namespace Prilafen.Tests
             // A search that finds no one says so; a name with a digit is not taken for a number.
             Assert.Contains("TextView #FragmentNewMessageNoItems \"New message service fragment no contacts\"", AppStartTests.After(output, "type SearchView Nobody5"));
             // A whole number finds its contact written in the other form (national for international).
-            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Chloé\"", AppStartTests.After(output, "type SearchView 0207"));
+            var number = AppStartTests.After(output, "type SearchView 0207");
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Chloé\"", number);
+            Assert.DoesNotContain("#FragmentNewMessageNoItems", AppStartTests.Before(number, "type SearchView 0005555"));
             // So does a part of a number, wherever it stands in it.
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Νίκος\"", AppStartTests.Before(AppStartTests.After(output, "type SearchView 0005555"), "type SearchView ΝΙΚΟΣ"));
             // Case is ignored, also where a small letter has two forms (a word's last sigma).
@@ -209,6 +211,7 @@ namespace Prilafen.Tests
             Assert.Contains("[context menu]", AppStartTests.After(output, "hold"));
             var picker = AppStartTests.After(output, "menu Forward");
             Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
+            Assert.Contains("Fragment new message label forward title", picker);
             Assert.Contains("TextView #MergeRowName \"Alice\"", picker);
             // The newest chat comes first.
             Assert.True(picker.IndexOf("#MergeRowName \"Bob\"", StringComparison.Ordinal) < picker.IndexOf("#MergeRowName \"Alice\"", StringComparison.Ordinal));

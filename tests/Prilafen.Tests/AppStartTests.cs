@@ -628,6 +628,13 @@ namespace Prilafen.Tests
             var first = Start(data, "contact Ann +15550001111\nwait 1000\nsms +15550001111 Hello there\nwait 1000\n" + options + "tap convoOptionsItemSwitch\ntap SoloOptionsName\n");
             Assert.Contains("[SoloOptions]", first);
             Assert.Contains("SwitchCompat #convoOptionsItemSwitch [x]", first);
+            // Only the notification row has a switch; the colour rows name their reset, and the bubble row shows its previews.
+            Assert.Contains("\"Convo options notifications\"\n          SwitchCompat #convoOptionsItemSwitch [ ]\n        RelativeLayout #convoOptionsItemView\n"
+                + "          TextView #convoOptionsItemTextView \"Convo options bubble color\"\n          TextView #convoOptionsItemSubTextView \"Custom colors reset button\"\n"
+                + "          RelativeLayout #convoOptionsItemSubTextColorContainerView\n            ImageView #convoOptionsItemSubTextColorView\n"
+                + "          TextView #convoOptionsItemSendColorPreview \"Solo options bubble hi\"\n          TextView #convoOptionsItemReceivedColorPreview \"Solo options bubble hola\"\n"
+                + "        RelativeLayout #convoOptionsItemView\n          TextView #convoOptionsItemTextView \"Convo options background\"\n"
+                + "          TextView #convoOptionsItemSubTextView \"Custom colors reset button\"\n[", first);
             Assert.Contains("TextView #SoloOptionsName \"Ann\"\n      TextView #SoloOptionsAddress \"+15550001111\"", first);
             Assert.Contains("TextView #PrimaryActionTitle \"Ann\"", After(first, "tap SoloOptionsName"));
 

@@ -303,12 +303,16 @@ namespace Prilafen.Tests
             var data = AppStartTests.ReturningUser();
             var output = AppStartTests.Start(data, Start + "contact Ann +15550003333\n" + ManualDownload + "sms +15550001111 hi\nwait 500\nitem conversation_items 0\n"
                 + "tap bottombar_attach\nitem attachmentsmenuGridView 3\nwait 1500\n"
-                + "mms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\nrecords\nmms +15550004444 " + AppStartTests.PictureFile() + "\nwait 1000\nrecords\n");
+                + "mms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\nrecords\nmms +15550004444 " + AppStartTests.PictureFile() + "\nwait 1000\nrecords\n"
+                + "open TextMmsInboxActivity\nrecords\n");
 
             // It names the sender as the phone book has her, and counts a second one.
             Assert.Contains("Warning toast download mms inbox notification singular Ann\n", AppStartTests.After(output, "records"));
-            Assert.Contains("Warning toast download mms inbox notification plural\n", output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal)));
-            Assert.DoesNotContain("notification 273829 cancelled", AppStartTests.After(output, "records"));
+            var second = AppStartTests.Before(AppStartTests.After(AppStartTests.After(output, "mms +15550004444"), "records"), "open");
+            Assert.Contains("Warning toast download mms inbox notification plural\n", second);
+            Assert.DoesNotContain("notification 273829 cancelled", second);
+            // The inbox takes it away once it opens.
+            Assert.Contains("notification 273829 cancelled", AppStartTests.After(output, "open TextMmsInboxActivity"));
             Assert.Contains("TextView #WarningToastMmsInboxTitle", AppStartTests.Start(data, Start));
         }
 

@@ -32,7 +32,11 @@ namespace Prilafen.Tests
             var opened = AppStartTests.Before(picker, "wait");
             Assert.DoesNotContain("#ActivityNewMessageProgressBar", opened);
             Assert.DoesNotContain("#ActivityNewMessageSelectedContactsContainer", opened);
-            Assert.Contains("TextView #FragmentNewMessageSelectedContactName \"Alice (Mobile)\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));
+            var picked = output.Split("> item FragmentNewMessageListView 0")[1];
+            Assert.Contains("TextView #FragmentNewMessageSelectedContactName \"Alice (Mobile)\"", picked);
+            // While a contact is picked, its strip and accent stand in place of the tabs.
+            Assert.Contains("LinearLayout #ActivityNewMessageSelectedContactsAccent", picked);
+            Assert.DoesNotContain("#ActivityNewMessageTabStrip", picked);
             // A second tap on a picked contact unpicks it.
             Assert.DoesNotContain("#FragmentNewMessageSelectedContactName", output.Split("> item FragmentNewMessageListView 0")[2]);
             Assert.Contains("EmojiEditText #conversation_message", AppStartTests.After(output, "menu MenuNewSend"));

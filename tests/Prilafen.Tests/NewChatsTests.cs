@@ -19,7 +19,7 @@ namespace Prilafen.Tests
         {
             // The menu's own button, then the SMS service's (after the one that adds a service).
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Carol +15550005555,+15550006666,15550006666\n" + Contacts + Picker
-                + "menu MenuNewAddContact\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Alice\ntap bottombar_send\nwait 1000\nrecords\nback\n"
+                + "menu MenuNewSend\nmenu MenuNewClearSelectedContacts\nmenu MenuNewAddContact\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nitem FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Alice\ntap bottombar_send\nwait 1000\nrecords\nback\n"
                 + Picker + "tap FragmentNewMessageABHSContactItemPicture 2\nback\nitem FragmentNewMessageListView 2\nitem DialogListViewList 1\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi Carol\ntap bottombar_send\nwait 1000\nrecords\n"
                 + "back\n" + Picker + "item FragmentNewMessageListView 1\nmenu MenuNewClearSelectedContacts\nitem FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\nback\n");
 
@@ -32,6 +32,10 @@ namespace Prilafen.Tests
             var opened = AppStartTests.Before(picker, "wait");
             Assert.DoesNotContain("#ActivityNewMessageProgressBar", opened);
             Assert.DoesNotContain("#ActivityNewMessageSelectedContactsContainer", opened);
+            // Its send and clear buttons show only once a contact is picked.
+            var unpicked = AppStartTests.Before(picker, "menu MenuNewAddContact");
+            Assert.Contains("! ArgumentException: no menu item MenuNewSend\n", unpicked);
+            Assert.Contains("! ArgumentException: no menu item MenuNewClearSelectedContacts\n", unpicked);
             var picked = output.Split("> item FragmentNewMessageListView 0")[1];
             Assert.Contains("TextView #FragmentNewMessageSelectedContactName \"Alice (Mobile)\"", picked);
             // While a contact is picked, its strip and accent stand in place of the tabs.

@@ -313,7 +313,10 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("notification 273829 cancelled", second);
             // The inbox takes it away once it opens.
             Assert.Contains("notification 273829 cancelled", AppStartTests.After(output, "open TextMmsInboxActivity"));
-            Assert.Contains("TextView #WarningToastMmsInboxTitle", AppStartTests.Start(data, Start));
+            // The banner shown at the next start takes the notification's place.
+            var restarted = AppStartTests.Start(data, Start + "records\n");
+            Assert.Contains("TextView #WarningToastMmsInboxTitle", restarted);
+            Assert.Contains("notification 273829 cancelled", AppStartTests.After(restarted, "records"));
         }
 
         [Fact]

@@ -77,7 +77,12 @@ namespace Prilafen.Tests
             var closed = Screen(output, "back");
             Assert.Contains("[Prilafen]", closed);
             Assert.Single(System.Text.RegularExpressions.Regex.Matches(closed, "FloatingActionButton"));
-            Assert.Contains("[AddService]", Screen(output, "item FabMenu 1"));
+            var store = Screen(output, "item FabMenu 1");
+            Assert.Contains("[AddService]", store);
+            // The store names itself in its bar and shows its list once loaded, with no spinner.
+            Assert.Contains("TextView #action_bar_title \"Add service title\"", store);
+            Assert.Contains("RecyclerView #list", store);
+            Assert.DoesNotContain("#pb_loading", store);
             Assert.Contains("[Prilafen]", output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal)));
         }
 

@@ -32,6 +32,7 @@ namespace Prilafen.Tests
             var opened = AppStartTests.Before(picker, "wait");
             Assert.DoesNotContain("#ActivityNewMessageProgressBar", opened);
             Assert.DoesNotContain("#ActivityNewMessageSelectedContactsContainer", opened);
+            Assert.Contains("[action bar] Fragment new message label new group name", opened);
             // Its send and clear buttons show only once a contact is picked.
             var unpicked = AppStartTests.Before(picker, "menu MenuNewAddContact");
             Assert.Contains("! ArgumentException: no menu item MenuNewSend\n", unpicked);

@@ -505,7 +505,10 @@ namespace Prilafen.Tests
                 + "type conversation_message Switched\ntap bottombar_send\nwait 1000\nrecords\n");
 
             // The title bar names the number it writes through: its primary, then the other one.
-            Assert.Contains("TextView #actionbar_title_conversation_online \"+15550002222\"", Before(After(output, "item conversation_items 0"), "tap"));
+            var opened = Before(After(output, "item conversation_items 0"), "tap");
+            Assert.Contains("TextView #actionbar_title_conversation_online \"+15550002222\"", opened);
+            // Its sending button shows the icon of the number it switches to beside its own.
+            Assert.Contains("ImageView #bottombar_message_service_icon_1\n              ImageView #bottombar_message_service_icon_2\n", opened);
             Assert.Contains("TextView #actionbar_title_conversation_online \"+15550001111\"", After(output, "tap bottombar_message_service"));
             // Its title stays the primary's.
             Assert.Contains("TextView #actionbar_title_conversation_title \"+15550002222\"", After(output, "tap bottombar_message_service"));

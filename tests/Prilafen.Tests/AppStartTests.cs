@@ -488,7 +488,11 @@ namespace Prilafen.Tests
 
             Assert.DoesNotContain("#messageText", Before(After(output, "page prilafen_pager 1"), "back"));
             // The notification of a message to one of its numbers opens the merged chat.
-            Assert.Contains("TextView #messageText \"Hello there\"", Before(After(output, "notification"), "back"));
+            var merged = Before(After(output, "notification"), "back");
+            Assert.Contains("TextView #messageText \"Hello there\"", merged);
+            // Its sending button, which the one-number chat opened before had not, shows.
+            Assert.DoesNotContain("#bottombar_message_service", Before(After(output, "item conversation_items 0"), "back"));
+            Assert.Contains("RelativeLayout #bottombar_message_service", merged);
             // The phone's thread of one of its numbers opens the merged chat.
             Assert.Contains("TextView #messageText \"Hello there\"", After(output, "view"));
             Assert.Contains("TextView #messageText \"Hi\"", After(output, "view"));

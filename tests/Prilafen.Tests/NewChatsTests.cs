@@ -215,7 +215,7 @@ namespace Prilafen.Tests
         {
             // Bob's chat is the newest, so it opens; its row 2 is his message.
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + "sms +15550003333 Hello there\nwait 1000\nsms +15550004444 Hi from Bob\nwait 1000\n"
-                + "item conversation_items 0\nwait 1000\nhold conversation_list 2\nmenu Forward\nwait 1500\nmenu MenuNewSearch\ntype SearchView ali\nwait 500\nitem FragmentNewMessageListView 0\nwait 1500\ntap bottombar_send\nwait 1000\nrecords\n");
+                + "item conversation_items 0\nwait 1000\nhold conversation_list 2\nmenu Forward\nwait 1500\nmenu MenuNewSearch\ntype SearchView zz\ntype SearchView ali\nwait 500\nitem FragmentNewMessageListView 0\nwait 1500\ntap bottombar_send\nwait 1000\nrecords\n");
 
             Assert.Contains("[context menu]", AppStartTests.After(output, "hold"));
             var picker = AppStartTests.After(output, "menu Forward");
@@ -224,7 +224,8 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #MergeRowName \"Alice\"", picker);
             // The newest chat comes first.
             Assert.True(picker.IndexOf("#MergeRowName \"Bob\"", StringComparison.Ordinal) < picker.IndexOf("#MergeRowName \"Alice\"", StringComparison.Ordinal));
-            // Its search finds the chat by part of its name.
+            // A search that finds no chat says so; it finds the chat by part of its name.
+            Assert.Contains("TextView #FragmentNewMessageNoItems \"Fragment new message favorites none\"", AppStartTests.Before(AppStartTests.After(output, "type SearchView zz"), "type SearchView ali"));
             var found = AppStartTests.After(output, "wait 500");
             Assert.Equal(1, AppStartTests.Before(found, "item").Split("#MergeRowName").Length - 1);
             Assert.Contains("EmojiEditText #conversation_message \"Hi from Bob\"", AppStartTests.After(output, "item FragmentNewMessageListView 0"));

@@ -37,13 +37,14 @@ namespace Prilafen.Tests
             var unpicked = AppStartTests.Before(picker, "menu MenuNewAddContact");
             Assert.Contains("! ArgumentException: no menu item MenuNewSend\n", unpicked);
             Assert.Contains("! ArgumentException: no menu item MenuNewClearSelectedContacts\n", unpicked);
-            var picked = output.Split("> item FragmentNewMessageListView 0")[1];
+            var picks = output.Split("> item FragmentNewMessageListView 0");
+            var picked = picks[1];
             Assert.Contains("TextView #FragmentNewMessageSelectedContactName \"Alice (Mobile)\"", picked);
             // While a contact is picked, its strip and accent stand in place of the tabs.
             Assert.Contains("LinearLayout #ActivityNewMessageSelectedContactsAccent", picked);
             Assert.DoesNotContain("#ActivityNewMessageTabStrip", picked);
             // A second tap on a picked contact unpicks it.
-            Assert.DoesNotContain("#FragmentNewMessageSelectedContactName", output.Split("> item FragmentNewMessageListView 0")[2]);
+            Assert.DoesNotContain("#FragmentNewMessageSelectedContactName", picks[2]);
             Assert.Contains("EmojiEditText #conversation_message", AppStartTests.After(output, "menu MenuNewSend"));
             Assert.Contains("TextView #actionbar_title_conversation_title \"Alice\"", AppStartTests.After(output, "tap bottombar_send"));
             Assert.Contains("  SMS to +15550003333: Hi Alice", AppStartTests.After(output, "records"));

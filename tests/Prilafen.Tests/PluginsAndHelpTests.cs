@@ -414,9 +414,10 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.Start(data, Start + "sms +15550002222 Hi\nwait 1000\n"));
 
             var output = AppStartTests.Start(data, Start + "tap TipMessageActionLayout\nrecords\ntap TipMessageHideImageView\n");
-            Assert.Contains("TextView #TipMessageTitleTextView \"Tips merging conversations title\"", AppStartTests.Before(output, "tap"));
-            Assert.Contains("TextView #TipMessageTextView \"Tips merging conversations message\"", AppStartTests.Before(output, "tap"));
-            Assert.Contains("TextView #TipMessageActionTextView \"Tips merging conversations action title\"", AppStartTests.Before(output, "tap"));
+            var tip = AppStartTests.Before(output, "tap");
+            Assert.Contains("TextView #TipMessageTitleTextView \"Tips merging conversations title\"", tip);
+            Assert.Contains("TextView #TipMessageTextView \"Tips merging conversations message\"", tip);
+            Assert.Contains("TextView #TipMessageActionTextView \"Tips merging conversations action title\"", tip);
             Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=https://www.youtube.com/", AppStartTests.After(output, "records"));
             Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.After(output, "tap TipMessageHideImageView"));
             Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.Start(data, Start));

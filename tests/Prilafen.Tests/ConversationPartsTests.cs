@@ -17,7 +17,7 @@ namespace Prilafen.Tests
         public void TheContactTileSendsTheContactThePhonesPickerGives()
         {
             var output = Start(ReturningUser(), "contact Ann +15550003333\n" + Mms + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 4\nrecords\n"
-                + "pick content://com.android.contacts/contacts/lookup/contact1/1\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
+                + "pick content://com.android.contacts/contacts/lookup/contact1/1\nwait 1000\ntap bottombar_send\nwait 2000\nhome\nopen Prilafen\nwait 1000\nrecords\n");
 
             var sheet = After(After(output, "tap bottombar_attach"), "wait 500");
             Assert.Equal(new[] { "Close", "Camera", "Video", "Image", "Contact", "Audio" },
@@ -25,6 +25,8 @@ namespace Prilafen.Tests
             Assert.Contains("no activity for Intent { act=android.intent.action.PICK dat=content://com.android.contacts/contacts }", After(output, "records"));
             Assert.Contains("StackedImagePreview #conversation_preview_attach", After(output, "pick"));
             Assert.Contains("TextView #contactName \"Ann\"", After(output, "tap bottombar_send"));
+            // Once sent, the card is attached no more, nor again when the chat shows once more.
+            Assert.DoesNotContain("#conversation_preview_attach", After(output, "tap bottombar_send"));
             Assert.Contains("MMS to +15550001111 through the phone's MMS service: text/x-vcard", output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal)));
         }
 

@@ -26,8 +26,11 @@ namespace Prilafen.Tests
             var picker = AppStartTests.After(output, "item FabMenu 2");
             Assert.StartsWith("[NewMessage]", picker.Substring(picker.IndexOf('[')));
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Bob\"", picker);
-            // A phone-book contact has no presence and no last-seen time to show.
+            // A phone-book contact has no presence and no last-seen time to show; its row gives each
+            // of its numbers once, with its type.
+            Assert.DoesNotContain("#FragmentNewMessageABHSContactItemPresence", picker);
             Assert.DoesNotContain("#FragmentNewMessageABHSContactItemLastSeen", picker);
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemStatus \"+15550005555 Mobile\n+15550006666 Mobile\"", picker);
             // Its loading bar is for a search and its strip for picked contacts: neither shows yet.
             var opened = AppStartTests.Before(picker, "wait");
             Assert.DoesNotContain("#ActivityNewMessageProgressBar", opened);
@@ -241,6 +244,8 @@ namespace Prilafen.Tests
                 + "item conversation_items 0\nwait 1000\nhold conversation_list 2\nmenu Forward\nwait 1500\npage ActivityNewMessagePager 1\nwait 1000\n"
                 + "item FragmentNewMessageListView 2\nwait 1500\ntap bottombar_send\nwait 1000\nrecords\n");
 
+            // Picking where to forward to offers no new chat or group.
+            Assert.DoesNotContain("#FragmentNewMessageFloatingActionMenu", AppStartTests.Before(AppStartTests.After(output, "menu Forward"), "item"));
             Assert.Contains("EmojiEditText #conversation_message \"Hi from Bob\"", AppStartTests.After(output, "item FragmentNewMessageListView 2"));
             Assert.Contains("  SMS to +15550005555: Hi from Bob", AppStartTests.After(output, "records"));
         }

@@ -142,6 +142,8 @@ namespace Prilafen.Tests
             var withReadable = Before(After(output, "records"), "tap StackedImage_Cancel");
             Assert.DoesNotContain("#StackedImage_Counter", withReadable);
             Assert.Contains("#conversation_preview_attach", withReadable);
+            // Once loaded, it waits with no spinner left over it.
+            Assert.DoesNotContain("#StackedImage_Loading", withReadable);
             Assert.DoesNotContain("#conversation_preview_attach", After(output, "tap StackedImage_Cancel"));
             Assert.Equal(new[] { ".nomedia" }, Directory.GetFiles(Path.Combine(data, "storage"), "*", SearchOption.AllDirectories).Select(Path.GetFileName));
         }

@@ -222,6 +222,9 @@ namespace Prilafen.Tests
             var output = Start(ReturningUser(), "wait 1000\nsms +15550006666 first\nsms +15550006666 second\nwait 1000\nitem conversation_items 0\nwait 1000\n"
                 + "hold conversation_list 2\nmenu Conversation delete\ndialog ok\nhold conversation_list 2\nmenu Conversation delete\ndialog ok\nrecords\n");
 
+            // Of two messages in a row from one sender, one shows the photo.
+            var opened = Before(After(After(output, "item conversation_items 0"), "wait"), "hold");
+            Assert.Single(opened.Split('\n'), line => line.Contains("ImageView #messageImage"));
             var chat = After(output, "dialog ok");
             Assert.DoesNotContain("\"first\"", chat);
             // The unread mark stays above the unread message left, counting it alone.

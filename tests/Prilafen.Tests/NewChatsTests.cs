@@ -114,6 +114,9 @@ namespace Prilafen.Tests
                 + Picker + "item FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\nback\n"
                 + Picker + "menu MenuNewSearch\ntype SearchView zed\nitem FragmentNewMessageFloatingActionMenu 0\nitem FragmentNewMessageFloatingActionMenu 1\nwait 1500\ntype SearchView bob\nwait 500\nitem FragmentNewMessageListView 0\nwait 1500\n");
 
+            // The opened menu hides the note of a search that found no one.
+            Assert.Contains("#FragmentNewMessageNoItems", AppStartTests.Before(AppStartTests.After(output, "type SearchView zed"), "item FragmentNewMessageFloatingActionMenu 0"));
+            Assert.DoesNotContain("#FragmentNewMessageNoItems", AppStartTests.Before(AppStartTests.After(output, "item FragmentNewMessageFloatingActionMenu 0"), "item FragmentNewMessageFloatingActionMenu 1"));
             // The search under way is run again on the group chats.
             var unmatched = AppStartTests.Before(AppStartTests.After(output, "item FragmentNewMessageFloatingActionMenu 1"), "type SearchView bob");
             Assert.Contains("TextView #FragmentNewMessageNoItems", unmatched);
@@ -128,12 +131,21 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void PullingThePickersListReadsThePhoneBookAgain()
+        public void ThePickersListReadsThePhoneBookAgainOnAPullAndWhenTheAppComesBack()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Contacts + Picker + "contact Carol +15550007777\nwait 500\npull FragmentNewMessageSwipeRefresh\nwait 1000\n");
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Picker + "contact Carol +15550007777\nwait 500\npull FragmentNewMessageSwipeRefresh\nwait 1000\n"
+                + "home\ncontact Dave +15550008888\nwait 1500\nopen Prilafen\nwait 1500\n");
 
-            Assert.DoesNotContain("\"Carol\"", AppStartTests.Before(AppStartTests.After(output, "contact Carol"), "pull"));
-            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Carol\"", AppStartTests.After(output, "pull"));
+            // The empty phone book's note stays until the pull finds a contact.
+            var before = AppStartTests.Before(AppStartTests.After(output, "contact Carol"), "pull");
+            Assert.Contains("TextView #FragmentNewMessageNoItems", before);
+            Assert.DoesNotContain("\"Carol\"", before);
+            var pulled = AppStartTests.After(output, "pull");
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Carol\"", pulled);
+            Assert.DoesNotContain("#FragmentNewMessageNoItems", pulled);
+            // A contact added while the app was away is listed once it is back.
+            Assert.DoesNotContain("\"Dave\"", AppStartTests.Before(pulled, "open Prilafen"));
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Dave\"", AppStartTests.After(output, "open Prilafen"));
         }
 
         [Fact]
@@ -183,7 +195,7 @@ namespace Prilafen.Tests
             // A name's accents count in the search, as typed.
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Chloé +442079460958\ncontact Νίκος +15550005555\ncontact सुरेश +15550006666\n" + Contacts + Picker + "menu MenuNewSearch\ntype SearchView chloé\n"
                 + "item FragmentNewMessageListView 0\ntap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactRemove\ntype SearchView Nobody5\n"
-                + "type SearchView 02079460958\ntype SearchView 0005555\ntype SearchView ΝΙΚΟΣ\ntype SearchView सुरेश\n");
+                + "type SearchView 02079460958\ntype SearchView 0005555\ntype SearchView ΝΙΚΟΣ\ntype SearchView सुरेश\ntype SearchView Nobody5\nmenu MenuNewSearch\n");
 
             var found = AppStartTests.After(output, "type SearchView chloé");
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Chloé\"", found);
@@ -212,6 +224,10 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Νίκος\"", AppStartTests.After(output, "type SearchView ΝΙΚΟΣ"));
             // The picker hands the query on without its marks; in Hindi they are vowels.
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"सुरेश\"", AppStartTests.After(output, "type SearchView सुरेश"));
+            // Ending a search that found no one shows the whole phone book again, with no note.
+            var ended = output.Substring(output.LastIndexOf("> menu MenuNewSearch", StringComparison.Ordinal));
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Alice\"", ended);
+            Assert.DoesNotContain("#FragmentNewMessageNoItems", ended);
         }
 
         [Fact]

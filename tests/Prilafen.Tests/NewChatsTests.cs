@@ -36,6 +36,8 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#ActivityNewMessageProgressBar", opened);
             Assert.DoesNotContain("#ActivityNewMessageSelectedContactsContainer", opened);
             Assert.Contains("[action bar] Fragment new message label new group name", opened);
+            // Its one tab is the SMS service's.
+            Assert.Contains("PagerSlidingTabStrip #ActivityNewMessageTabStrip\n        LinearLayout\n          TextView \"Text\"\n", opened);
             // Its send and clear buttons show only once a contact is picked.
             var unpicked = AppStartTests.Before(picker, "menu MenuNewAddContact");
             Assert.Contains("! ArgumentException: no menu item MenuNewSend\n", unpicked);

@@ -169,11 +169,11 @@ namespace Prilafen.Tests
             + "type conversation_message Hi back\ntap bottombar_send\nwait 1000\n";
 
         [Fact]
-        public void AReplyShowsSentThenDeliveredWhenTheServiceAsksForDeliveryReports()
+        public void AReplyShowsSentThenDeliveredWhenTheServiceAsksForDeliveryReportsAndStaysSentWhenTheServiceStartsAgain()
         {
             // Without them, the network's report changes nothing; the switch is shown on when
             // the settings open again.
-            var output = Start(ReturningUser(), Reply + "sent\nwait 1000\ndelivered\nwait 1500\nback\nsettings Text\nwait 500\ntap TextSettingsSMSDelivery\nback\nwait 1000\n"
+            var output = Start(ReturningUser(), Reply + "sent\nwait 1000\ndelivered\nwait 1500\npause Text\nstart Text\nwait 2000\nback\nsettings Text\nwait 500\ntap TextSettingsSMSDelivery\nback\nwait 1000\n"
                 + "settings Text\nwait 500\nback\nwait 2000\nitem conversation_items 0\nwait 1000\ntype conversation_message Second\ntap bottombar_send\nwait 1000\n"
                 + "sent\nwait 2000\ndelivered\nwait 2000\n");
 
@@ -182,6 +182,8 @@ namespace Prilafen.Tests
             unasked = Before(unasked, "back");
             Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", unasked);
             Assert.DoesNotContain("status delivered", unasked);
+            // The send its report settled is not failed as one cut off when the service starts again.
+            Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", Before(After(output, "start Text"), "back"));
             var reopened = output.Substring(output.LastIndexOf("> settings Text", StringComparison.Ordinal));
             reopened = Before(reopened, "back");
             Assert.Matches("#TextSettingsSMSDelivery\n(?:[^\n]*\n){3} *SwitchCompat \\[x\\]", reopened);
@@ -314,6 +316,9 @@ namespace Prilafen.Tests
 
             Assert.Contains("TextView #conversationName \"Alice, Bob\"", After(output, "mms"));
             Assert.Contains("TextView #messageName \"Alice\"", After(output, "item conversation_items 0"));
+            // The phone's own message, below hers, is not named.
+            var sent = Before(After(output, "tap bottombar_send"), "wait");
+            Assert.DoesNotContain("#messageName", sent.Substring(sent.IndexOf("#messageStatus", StringComparison.Ordinal)));
             Assert.Contains("  MMS to +15550003333;+15550004444 through the phone's MMS service: text/plain", After(output, "records"));
             // One sent to the phone alone lands in its sender's own chat.
             var solo = After(output, "mms +15550004444");
@@ -612,14 +617,19 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void AChatsDraftWaitsInItWhileAnotherChatIsOpen()
+        public void AChatsDraftWaitsInItWhileAnotherChatIsOpenAndGoesOnceSent()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550002222 Hi\nwait 1000\n"
-                + "item conversation_items 1\ntype conversation_message Unsent\nback\nitem conversation_items 0\nback\nitem conversation_items 1\n");
+                + "item conversation_items 1\ntype conversation_message Unsent\nback\nitem conversation_items 0\nback\nitem conversation_items 1\n"
+                + "tap bottombar_send\nwait 1000\nback\nback\nopen Prilafen\nwait 1000\nitem conversation_items 0\n");
 
             Assert.Contains("EmojiEditText #conversation_message\n", Before(After(output, "item conversation_items 0"), "back"));
             var back = output.Substring(output.LastIndexOf("> item conversation_items 1", StringComparison.Ordinal));
-            Assert.Contains("EmojiEditText #conversation_message \"Unsent\"", back);
+            Assert.Contains("EmojiEditText #conversation_message \"Unsent\"", Before(back, "tap bottombar_send"));
+            // The draft sent stays sent: the app opened again shows the chat's field empty.
+            var reopened = output.Substring(output.LastIndexOf("> item conversation_items 0", StringComparison.Ordinal));
+            Assert.Contains("TextView #actionbar_title_conversation_title \"+15550001111\"", reopened);
+            Assert.Contains("EmojiEditText #conversation_message\n", reopened);
         }
 
         static int Rows(string screen)

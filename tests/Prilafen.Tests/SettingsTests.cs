@@ -54,7 +54,13 @@ namespace Prilafen.Tests
             Assert.Single(general.Split("#SettingsPortrait").Skip(1));
             Assert.Contains("TextView #Title \"Settings portrait\"", general);
             Assert.DoesNotContain("#AdvancedHeaderGeneral", general);
-            Assert.Single(Screen(output, "page stMainPager 3").Split("#SettingsFastServiceSwitch").Skip(1));
+            var chats = Screen(output, "page stMainPager 3");
+            Assert.Single(chats.Split("#SettingsFastServiceSwitch").Skip(1));
+            // The bubble colours' row previews the received bubble and the sent one.
+            Assert.Contains("TextView \"Receive color text\"", chats);
+            Assert.Contains("TextView \"Sent color text\"", chats);
+            // The background's row, with no colour of its own, shows no swatch.
+            Assert.Contains("TextView #Summary \"Settings background summary\"\n          LinearLayout #SettingsBubbleColors", chats);
             Assert.Contains("TextView #informationAboutVersion \"v. ", Screen(output, "page stMainPager 4"));
         }
 

@@ -61,7 +61,16 @@ namespace Prilafen.Tests
             Assert.Contains("TextView \"Sent color text\"", chats);
             // The background's row, with no colour of its own, shows no swatch.
             Assert.Contains("TextView #Summary \"Settings background summary\"\n          LinearLayout #SettingsBubbleColors", chats);
-            Assert.Contains("TextView #informationAboutVersion \"v. ", Screen(output, "page stMainPager 4"));
+            var information = Screen(output, "page stMainPager 4");
+            Assert.Contains("TextView #informationAboutVersion \"v. ", information);
+            // An entry shows its subtitle where it has one and the mark of a link where it opens a
+            // page; a licence gives its library's maker, description, version and licence.
+            Assert.Contains("\"Settings information single entry view all whatsnew\"\n              View #informationEntryContainer\n              FrameLayout #informationEntryExternalLink\n", information);
+            Assert.Contains("\"Settings information share log title\"\n              TextView #informationEntrySubtitle \"Settings information share log subtitle\"\n"
+                + "              View #informationEntryContainer\n            LinearLayout\n", information);
+            Assert.Contains("TextView #informationLicenceName \"Json.NET\"\n              TextView #informationLicenceCreator \"James Newton-King\"\n"
+                + "              TextView #informationLicenceDescription \"Json.NET is a popular high-performance JSON framework for .NET.\"\n"
+                + "              TextView #informationLicenceVersionText \"6.0.5\"\n              TextView #informationLicenceLicenceText \"MIT\"", information);
         }
 
         [Fact]

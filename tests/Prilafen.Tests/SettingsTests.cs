@@ -56,9 +56,12 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#AdvancedHeaderGeneral", general);
             var chats = Screen(output, "page stMainPager 3");
             Assert.Single(chats.Split("#SettingsFastServiceSwitch").Skip(1));
-            // The bubble colours' row previews the received bubble and the sent one.
-            Assert.Contains("TextView \"Receive color text\"", chats);
-            Assert.Contains("TextView \"Sent color text\"", chats);
+            // The bubble colours' row previews the received bubble and the sent one, with no palette.
+            var bubbles = chats.Substring(chats.IndexOf("#SettingsBubbleColors", StringComparison.Ordinal));
+            bubbles = bubbles.Substring(0, bubbles.IndexOf("PagerSlidingTabStrip", StringComparison.Ordinal));
+            Assert.Contains("TextView \"Receive color text\"", bubbles);
+            Assert.Contains("TextView \"Sent color text\"", bubbles);
+            Assert.DoesNotContain("ImageView", bubbles);
             // The background's row, with no colour of its own, shows no swatch.
             Assert.Contains("TextView #Summary \"Settings background summary\"\n          LinearLayout #SettingsBubbleColors", chats);
             var information = Screen(output, "page stMainPager 4");

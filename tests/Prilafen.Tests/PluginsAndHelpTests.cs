@@ -55,13 +55,13 @@ namespace Prilafen.Tests
         [Fact]
         public void AnAccessPointWithoutANameIsRefusedAndLeavingItsScreenKeepsTheOnePickedBefore()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\nitem TextSettingsSelectedAPN 2\n"
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\nitem TextSettingsSelectedAPN 1\nitem TextSettingsSelectedAPN 2\n"
                 + "tap NewAPNMMSCClick\ntype EditText http://mmsc.example/mms\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\nrecords\nback\n");
 
             // It stays open and says a name is needed.
             Assert.Contains("  toast: Text settings new apn no empty name\n[TextSettingsNewApnActivity]", AppStartTests.After(output, "records"));
             // Left without one, the list shows the access point picked before, not the add entry.
-            Assert.Contains("Spinner #TextSettingsSelectedAPN\n          TextView \"Text settings system default android\"", AppStartTests.After(output, "back"));
+            Assert.Contains("Spinner #TextSettingsSelectedAPN\n          TextView \"Text settings no apn\"", AppStartTests.After(output, "back"));
         }
 
         [Fact]

@@ -11,9 +11,10 @@ namespace Prilafen.Tests
     public class PluginsAndHelpTests
     {
         const string Start = "wait 1000\n";
-        // The phone's own MMS service is not used once an APN is added.
+        // The phone's own MMS service is not used once an APN is added; its messages go through the APN's proxy.
         const string Apn = "settings Text\nwait 500\nitem TextSettingsSelectedAPN 2\ntap NewAPNNameClick\ntype EditText Carrier X\ndialog ok\n"
-            + "tap NewAPNMMSCClick\ntype EditText http://mmsc.example/mms\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\nback\nwait 1000\n";
+            + "tap NewAPNMMSCClick\ntype EditText http://mmsc.example/mms\ndialog ok\ntap NewAPNProxyClick\ntype EditText proxy.example\ndialog ok\n"
+            + "tap NewAPNPortClick\ntype EditText 8080\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\nback\nwait 1000\n";
         // Picture messages are left in the MMS inbox for a manual download.
         const string ManualDownload = "settings Text\nwait 500\ntap TextSettingsAutoDownloadMms\nback\nwait 1000\n";
 
@@ -172,7 +173,7 @@ namespace Prilafen.Tests
             output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + Apn.Replace("back\n", "tap TextSettingsDisableWifi\nback\n") + "broadcast android.net.wifi.WIFI_STATE_CHANGED wifi_state=1\n"
                 + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\nmms +15550003333 " + AppStartTests.PictureFile() + "\nwait 8000\n"
                 + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=false\nwait 8000\nrecords\n");
-            Assert.Contains("  MMS fetched", AppStartTests.After(output, "records"));
+            Assert.Contains(" through proxy.example:8080\n", AppStartTests.After(output, "records"));
             Assert.DoesNotContain("wifi on", AppStartTests.After(output, "records"));
         }
 

@@ -187,8 +187,11 @@ namespace Prilafen.Tests
             var reopened = output.Substring(output.LastIndexOf("> settings Text", StringComparison.Ordinal));
             reopened = Before(reopened, "back");
             Assert.Matches("#TextSettingsSMSDelivery\n(?:[^\n]*\n){3} *SwitchCompat \\[x\\]", reopened);
-            // The access point saved is named instead of the list.
+            // The access point saved is named instead of the list, and a new look-up is offered
+            // only then.
+            Assert.DoesNotContain("#TextSettingsReloadAPNs", Before(After(output, "settings Text"), "tap TextSettingsSMSDelivery"));
             Assert.Contains("TextView #TextSettingsSavedAPN \"Text settings saved apn Text settings system default android\"", reopened);
+            Assert.Contains("Button #TextSettingsReloadAPNs", reopened);
             Assert.DoesNotContain("#TextSettingsSelectedAPNContainer", reopened);
             Assert.Contains("TextView #messageStatus \"Conversation message status delivered\"", output.Substring(output.LastIndexOf("> delivered", StringComparison.Ordinal)));
         }
@@ -630,6 +633,17 @@ namespace Prilafen.Tests
             var reopened = output.Substring(output.LastIndexOf("> item conversation_items 0", StringComparison.Ordinal));
             Assert.Contains("TextView #actionbar_title_conversation_title \"+15550001111\"", reopened);
             Assert.Contains("EmojiEditText #conversation_message\n", reopened);
+        }
+
+        [Fact]
+        public void AChatsDraftComesBackWithItsCursorWhereItWasLeft()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550002222 Hi\nwait 1000\n"
+                + "item conversation_items 1\ntype conversation_message Later\nback\nitem conversation_items 0\ntype conversation_message Ok\nback\n"
+                + "item conversation_items 1\ntap bottombar_emoji_open\nwait 300\ntap 😀\n");
+
+            // The emoji goes in at the cursor, after the draft, not where the other chat's was.
+            Assert.Contains("EmojiEditText #conversation_message \"Later😀\"", After(output, "tap 😀"));
         }
 
         static int Rows(string screen)

@@ -87,9 +87,10 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void TheChatListsFloatingMenuOpensThePluginManagerThroughSettingsAndBackClosesIt()
+        public void TheChatListsFloatingMenuOpensThePluginManagerThroughSettingsAndBackOrAToolbarActionClosesIt()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nitem FabMenu 0\nback\nitem FabMenu 0\nitem FabMenu 1\nwait 1000\nback\n");
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nitem FabMenu 0\nback\nitem FabMenu 0\nitem FabMenu 1\nwait 1000\nback\n"
+                + "item FabMenu 0\nmenu settings\nwait 500\nback\n");
 
             // Back first closes the open menu, leaving the chat list and the menu's own button.
             var closed = Screen(output, "back");
@@ -101,7 +102,10 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #action_bar_title \"Add service title\"", store);
             Assert.Contains("RecyclerView #list", store);
             Assert.DoesNotContain("#pb_loading", store);
-            Assert.Contains("[Prilafen]", output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal)));
+            Assert.Contains("[Prilafen]", AppStartTests.Before(AppStartTests.After(AppStartTests.After(output, "item FabMenu 1"), "back"), "item FabMenu 0"));
+            // Settings opened from the bar leave the menu closed behind them.
+            var left = output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal));
+            Assert.Single(System.Text.RegularExpressions.Regex.Matches(left, "FloatingActionButton"));
         }
 
         [Fact]

@@ -102,7 +102,7 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #action_bar_title \"Add service title\"", store);
             Assert.Contains("RecyclerView #list", store);
             Assert.DoesNotContain("#pb_loading", store);
-            Assert.Contains("[Prilafen]", AppStartTests.Before(AppStartTests.After(AppStartTests.After(output, "item FabMenu 1"), "back"), "item FabMenu 0"));
+            Assert.Contains("[Prilafen]", Screen(AppStartTests.After(output, "item FabMenu 1"), "back"));
             // Settings opened from the bar leave the menu closed behind them.
             var left = output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal));
             Assert.Single(System.Text.RegularExpressions.Regex.Matches(left, "FloatingActionButton"));

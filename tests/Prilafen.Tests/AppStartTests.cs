@@ -391,7 +391,8 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #conversationMessage \"Side me: Reply\"", list);
             // A row shows its number under the name unless it shows unread: the replied one only.
             Assert.Contains("TextView #conversationID \"+15550001111\"", list);
-            Assert.DoesNotContain("#conversationID \"+15550002222\"", Before(list, "wait"));
+            var unread = Before(list, "wait");
+            Assert.DoesNotContain("#conversationID", unread.Substring(unread.IndexOf("#conversationName \"+15550002222", StringComparison.Ordinal)));
             Assert.Contains("TextView #messageText \"Reply\"", After(output, "item conversation_items 0"));
         }
 

@@ -497,6 +497,22 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void EachTimeTheScreenTurnsOffTheSendingCheckIsSetTenMinutesAheadInPlaceOfTheLast()
+        {
+            var before = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "broadcast android.intent.action.SCREEN_OFF\nwait 500\n"
+                + "broadcast android.intent.action.SCREEN_OFF\nwait 500\nrecords\n");
+            var after = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
+
+            var records = AppStartTests.After(output, "records");
+            var alarms = System.Text.RegularExpressions.Regex.Matches(records, "alarm at (\\d+): (Intent \\{ act=ScheduledAction:[^ ]+ \\})");
+            Assert.Equal(2, alarms.Count);
+            Assert.InRange(long.Parse(alarms[1].Groups[1].Value), before + 599000, after + 600000);
+            Assert.Contains("alarm cancelled: " + alarms[0].Groups[2].Value, records);
+            Assert.DoesNotContain("alarm cancelled: " + alarms[1].Groups[2].Value, records);
+        }
+
+        [Fact]
         public void ANetworkChangeLeavesAPausedSmsServicePaused()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "sms +15550001111 One\nwait 1000\npause Text\n"

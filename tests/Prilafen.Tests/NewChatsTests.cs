@@ -181,6 +181,15 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AContactAddedWhileTheAppIsInTheBackgroundNamesItsChatOnceTheAppIsBack()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550003333 Hi\nwait 1000\nhome\nwait 2000\n"
+                + "contact Alice +15550003333\nwait 500\nopen Prilafen\nwait 1000\n");
+
+            Assert.Contains("TextView #conversationName \"Alice\"", AppStartTests.After(output, "open Prilafen"));
+        }
+
+        [Fact]
         public void AContactAddedWhileItsServiceIsPausedGivesItsChatItsPhotoOnceTheServiceRuns()
         {
             var data = AppStartTests.ReturningUser();

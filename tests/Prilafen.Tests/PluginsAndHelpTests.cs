@@ -510,6 +510,8 @@ namespace Prilafen.Tests
             Assert.InRange(long.Parse(alarms[1].Groups[1].Value), before + 599000, after + 600000);
             Assert.Contains("alarm cancelled: " + alarms[0].Groups[2].Value, records);
             Assert.DoesNotContain("alarm cancelled: " + alarms[1].Groups[2].Value, records);
+            // The phone stays awake while the check is set.
+            Assert.Matches("wake lock acquired: WakeLockScreen\n  alarm at [^\n]*\n  wake lock released: WakeLockScreen", records);
         }
 
         [Fact]

@@ -452,6 +452,15 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AnOpenedChatDeletedFromTheListTakesItsOptionsOffTheConversationPage()
+        {
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\nback\n"
+                + "hold conversation_items 0\ntap conversationDelete\ndialog ok\nwait 1000\npage prilafen_pager 1\nmenu ConversationOverflow\n");
+
+            Assert.Contains("! ArgumentException: no menu item ConversationOverflow\n", After(output, "menu ConversationOverflow"));
+        }
+
+        [Fact]
         public void TwoHeldConversationsAreMergedIntoOneRowThatALaterStartKeepsAndDisbandSplits()
         {
             var data = ReturningUser();

@@ -572,6 +572,17 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TheAppBroughtBackOnItsChatListClearsTheNotificationsOfEveryChat()
+        {
+            var records = After(Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nhome\nsms +15550002222 Hi\nwait 1000\nopen Prilafen\nwait 1000\nrecords\n"), "records");
+
+            var shown = records.Split('\n').Where(x => x.StartsWith("  notification") && x.Contains(": +")).ToList();
+            Assert.Equal(2, shown.Count);
+            foreach (var notification in shown)
+                Assert.Contains(notification.Split(':')[0] + " cancelled", records);
+        }
+
+        [Fact]
         public void TheNotificationOfAMessageToAMergedChatGoesWhenTheChatIsSplitOrMergedAgain()
         {
             const string Later = "wait 1000\nsms +15550001111 Hello there\nsms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo

@@ -201,6 +201,8 @@ namespace Prilafen.Tests
                 + "tap bottombar_emoji_open\nwait 300\npage prilafen_pager 0\nback\nopen Prilafen\nwait 1000\nitem conversation_items 0\nwait 1000\n"
                 + "tap bottombar_emoji_open\nwait 300\n");
 
+            // By default the chat's bar offers the button that opens the panel, not the one that hides it.
+            Assert.DoesNotContain("#bottombar_emoji_hide", Before(After(output, "item conversation_items 0"), "tap"));
             Assert.Contains("EmojiEditText #conversation_message \"😀\"", After(output, "tap 😀"));
             var back = After(output, "back");
             Assert.Contains("EmojiEditText #conversation_message", back);

@@ -276,8 +276,10 @@ namespace Prilafen.Tests
             Assert.Equal("SwitchCompat [x]", Row(tab, "SettingsAbsoluteTime"));
             Assert.Equal("SwitchCompat [x]", Row(tab, "SettingsHideEmojiKeyboard"));
             Assert.Equal("SwitchCompat [x]", Row(tab, "AutoKeyboard"));
-            // With the emoji keyboard hidden, a chat's bar shows the button that hides it.
+            // With the emoji keyboard hidden, a chat's bar shows the button that hides it in place
+            // of the one that opens it.
             Assert.Contains("#bottombar_emoji_hide", Screen(second, "item conversation_items 0"));
+            Assert.DoesNotContain("#bottombar_emoji_open", Screen(second, "item conversation_items 0"));
             Assert.Equal(6, Marked(Screen(second, "tap SettingsBubbleColors"), "ImageView #color\n", "ImageView #checkmark"));
             // The sent bubble's tab marks its own colour.
             Assert.Equal(3, Marked(Screen(second, "tap sentBubbleButton"), "ImageView #color\n", "ImageView #checkmark"));

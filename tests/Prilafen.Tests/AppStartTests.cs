@@ -452,11 +452,12 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void AnOpenedChatDeletedFromTheListTakesItsOptionsOffTheConversationPage()
+        public void AnOpenedChatDeletedFromTheListTakesItsTitleAndOptionsOffTheConversationPage()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\nback\n"
                 + "hold conversation_items 0\ntap conversationDelete\ndialog ok\nwait 1000\npage prilafen_pager 1\nmenu ConversationOverflow\n");
 
+            Assert.DoesNotContain("#actionbar_title_conversation_info", Before(After(output, "page prilafen_pager 1"), "menu"));
             Assert.Contains("! ArgumentException: no menu item ConversationOverflow\n", After(output, "menu ConversationOverflow"));
         }
 

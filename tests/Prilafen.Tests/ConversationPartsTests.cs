@@ -169,6 +169,8 @@ namespace Prilafen.Tests
                 + "touch bottombar_send down\nwait 1200\ntouch bottombar_send up\ntouch bottombar_send down\nwait 2500\ntouch bottombar_send up\nwait 3000\ntap messageControl\nwait 500\nrecords\n");
 
             var records = After(output, "records");
+            // The held button reaches the recorder, and no touch fails on the way.
+            Assert.DoesNotContain("\n! ", output);
             Assert.Equal(2, records.Split("  audio record: ").Length - 1);
             Assert.Single(records.Split("MMS to +15550001111 through the phone's MMS service: video/3gpp").Skip(1));
             Assert.Contains("  audio play: ", records);

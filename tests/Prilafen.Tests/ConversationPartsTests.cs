@@ -36,8 +36,9 @@ namespace Prilafen.Tests
             var output = Start(ReturningUser(), "contact Ann +15550003333\n" + Mms + "sms +15550002222 Hi\nwait 1000\n" + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 4\n"
                 + "pick content://com.android.contacts/contacts/lookup/contact1/1\nwait 1000\nback\nitem conversation_items 1\nwait 1000\nback\nitem conversation_items 0\nwait 1000\n");
 
-            Assert.Contains("TextView #actionbar_title_conversation_title \"+15550002222\"", Before(After(output, "item conversation_items 1"), "back"));
-            Assert.DoesNotContain("#conversation_preview_attach", Before(After(output, "item conversation_items 1"), "back"));
+            var other = Before(After(output, "item conversation_items 1"), "back");
+            Assert.Contains("TextView #actionbar_title_conversation_title \"+15550002222\"", other);
+            Assert.DoesNotContain("#conversation_preview_attach", other);
             Assert.Contains("StackedImagePreview #conversation_preview_attach", output.Substring(output.LastIndexOf("> item conversation_items 0", StringComparison.Ordinal)));
         }
 

@@ -468,10 +468,12 @@ namespace Prilafen.Tests
             // Merged under a search, the merged chat matches it; it takes the name of the number
             // picked as its primary.
             var merged = After(Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550002222 Hi\nwait 1000\nmenu menu_search\ntype SearchView 555000\nhold conversation_items 0\nitem conversation_items 1\n"
-                + "tap conversationMerge\nitem MergeList 1\ntap MergeActionBarBottom\nwait 1000\n"), "tap MergeActionBarBottom");
-            Assert.Equal(1, Rows(After(merged, "wait")));
+                + "tap conversationMerge\nitem MergeList 1\ntap MergeActionBarBottom\nwait 1000\nhold conversation_items 0\nhome\nopen Prilafen\n"), "tap MergeActionBarBottom");
+            Assert.Equal(1, Rows(Before(After(merged, "wait"), "hold")));
             Assert.Contains("TextView #conversationName \"+15550001111\"", merged);
-            Assert.DoesNotContain("#conversationCancel", merged);
+            Assert.DoesNotContain("#conversationCancel", Before(merged, "hold"));
+            // The merge ends the selection once: a chat held after it stays held as the app comes back.
+            Assert.Contains("#conversationCancel", After(merged, "open Prilafen"));
 
             // The merged chats' own rows stay in the list, hidden; the merged row shows the
             // messages of both.

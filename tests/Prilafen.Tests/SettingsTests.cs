@@ -124,7 +124,9 @@ namespace Prilafen.Tests
         public void AChatOfARemovedServiceShowsItsMessagesButTakesNoInput()
         {
             var data = AppStartTests.ReturningUser();
-            var output = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello one\nwait 1000\nremove Text\nitem conversation_items 0\nwait 1000\n");
+            var output = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello one\nwait 1000\nitem FabMenu 0\nitem FabMenu 0\nremove Text\nitem FabMenu 0\nitem FabMenu 0\nitem conversation_items 0\nwait 1000\n");
+            // Its new-chat button leaves the floating menu, beside the menu's own and the settings one.
+            Assert.Equal(2, Screen(AppStartTests.After(output, "remove Text"), "item FabMenu 0").Split("FloatingActionButton").Length - 1);
 
             var chat = AppStartTests.After(output, "item conversation_items");
             Assert.Contains("TextView #messageText \"Hello one\"", chat);

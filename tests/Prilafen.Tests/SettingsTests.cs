@@ -132,12 +132,14 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #messageText \"Hello one\"", chat);
             Assert.DoesNotContain("#bottom_bar", chat);
             // The removal is kept at the next start.
-            var next = AppStartTests.Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\nopen AddService\nwait 1000\nadd Text\nwait 1000\nsms +15550001111 Hello two\nwait 1000\n");
+            var next = AppStartTests.Start(data, "wait 1000\nitem FabMenu 0\nitem FabMenu 0\nitem conversation_items 0\nwait 1000\nopen AddService\nwait 1000\nadd Text\nwait 1000\nsms +15550001111 Hello two\nwait 1000\nback\nitem FabMenu 0\n");
             var removed = AppStartTests.After(next, "item conversation_items");
             Assert.DoesNotContain("#bottom_bar", AppStartTests.Before(removed, "open"));
             // Added again from the store, it runs at once; its kept settings are not asked for.
             Assert.DoesNotContain("[TextSettingsActivity]", Screen(next, "add Text"));
             Assert.Contains("TextView #messageText \"Hello two\"", AppStartTests.After(next, "sms"));
+            // Its new-chat button is back in the floating menu.
+            Assert.Equal(3, Screen(AppStartTests.After(next, "add Text"), "item FabMenu 0").Split("FloatingActionButton").Length - 1);
         }
 
         [Fact]

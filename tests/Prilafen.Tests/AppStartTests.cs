@@ -89,6 +89,8 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #conversationName \"MYBANK\"", last);
             Assert.Contains("TextView #conversationName \"VODAFONE\"", last);
             Assert.Equal(4, Rows(last));
+            // Loaded, the list shows no loading circle.
+            Assert.DoesNotContain("#loadingConversation", last);
 
             // The next start finds it in the database once the SMS service is up, and the chat
             // takes that number's next SMS, a long one in several parts.

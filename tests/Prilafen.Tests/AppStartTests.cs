@@ -628,6 +628,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void TheChatListsFloatingMenuHidesAsTheListScrollsDownAndComesBackAsItScrollsUp()
+        {
+            var messages = string.Concat(Enumerable.Range(10, 12).Select(i => "sms +155500011" + i + " Hello\n"));
+            var output = Start(ReturningUser(), "wait 1000\n" + messages + "wait 1000\nscroll conversation_items 5\nscroll conversation_items 0\n");
+
+            Assert.DoesNotContain("#FabMenu", Before(After(output, "scroll conversation_items 5"), "scroll conversation_items 0"));
+            Assert.Contains("#FabMenu", After(output, "scroll conversation_items 0"));
+        }
+
+        [Fact]
         public void AChatLeftForAnotherTakesNeitherItsAttachmentMenuNorItsDraftAlong()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\ntap bottombar_attach\n"

@@ -692,7 +692,7 @@ namespace Prilafen.Tests
         {
             var data = ReturningUser();
             const string options = "wait 1000\nitem conversation_items 0\nwait 1000\nmenu ConversationOverflow\nwait 500\n";
-            var first = Start(data, "contact Ann +15550001111\nwait 1000\nsms +15550001111 Hello there\nwait 1000\n" + options + "tap convoOptionsItemSwitch\ntap SoloOptionsName\n");
+            var first = Start(data, "contact Ann +15550001111\nwait 1000\nsms +15550001111 Hello there\nwait 1000\n" + options + "tap convoOptionsItemSwitch\ntap convoOptionsItemView\nrecords\ntap SoloOptionsName\n");
             Assert.Contains("[SoloOptions]", first);
             Assert.Contains("SwitchCompat #convoOptionsItemSwitch [x]", first);
             // Only the notification row has a switch; the colour rows name their reset, and the bubble row shows its previews.
@@ -704,6 +704,8 @@ namespace Prilafen.Tests
                 + "          TextView #convoOptionsItemSubTextView \"Custom colors reset button\"\n[", first);
             Assert.Contains("TextView #SoloOptionsName \"Ann\"\n      TextView #SoloOptionsAddress \"+15550001111\"", first);
             Assert.Contains("TextView #PrimaryActionTitle \"Ann\"", After(first, "tap SoloOptionsName"));
+            // Switched on, the notification row opens the chat's channel settings.
+            Assert.Contains("  no activity for Intent { act=android.settings.CHANNEL_NOTIFICATION_SETTINGS }", After(first, "records"));
 
             Assert.Contains("SwitchCompat #convoOptionsItemSwitch [x]", Start(data, options));
 

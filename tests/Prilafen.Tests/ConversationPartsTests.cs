@@ -167,14 +167,15 @@ namespace Prilafen.Tests
             // seconds without text sends nothing and leaves no file.
             var data = ReturningUser();
             var output = Start(data, Mms + Chat + "type conversation_message Hi\ntouch bottombar_send down\ntouch bottombar_send up\ntype conversation_message\n"
-                + "touch bottombar_send down\nwait 1200\ntouch bottombar_send up\ntouch bottombar_send down\nwait 2500\ntouch bottombar_send up\nwait 3000\ntap messageControl\nwait 500\nrecords\n");
+                + "touch bottombar_send down\nwait 1200\ntouch bottombar_send up\ntouch bottombar_send down\nwait 2500\ntouch bottombar_send up\nwait 3000\ntap messageControl\nwait 500\ntap messageControl\nwait 500\nrecords\n");
 
             var records = After(output, "records");
             // The held button reaches the recorder, and no touch fails on the way.
             Assert.DoesNotContain("\n! ", output);
             Assert.Equal(2, records.Split("  audio record: ").Length - 1);
             Assert.Single(records.Split("MMS to +15550001111 through the phone's MMS service: video/3gpp").Skip(1));
-            Assert.Contains("  audio play: ", records);
+            // Played to its end, it plays again from a second tap.
+            Assert.Equal(2, records.Split("  audio play: ").Length - 1);
             Assert.Single(Directory.GetFiles(data, "*.3gp", SearchOption.AllDirectories));
             // With no-media files on, the recording is not scanned into the phone's gallery.
             Assert.DoesNotContain("  media scan: ", records);

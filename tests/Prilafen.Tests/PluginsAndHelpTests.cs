@@ -340,8 +340,10 @@ namespace Prilafen.Tests
                 + "<externalmanifest>http://localhost:1/old.xml</externalmanifest><minimumframeworkversion>5</minimumframeworkversion></manifest>");
 
             // Offline, so that the updater stops before it looks for the update.
-            var output = AppStartTests.Start(data, "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\nwait 2500\n");
+            var output = AppStartTests.Start(data, "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\nwait 2500\ntap activationRestart\n");
             Assert.Contains("TextView #activationHero \"Onboarding no internet\"", AppStartTests.After(output, "wait 2500"));
+            // Its restart button starts the app again.
+            Assert.Contains("[process ended]", AppStartTests.After(output, "tap activationRestart"));
         }
 
         [Fact]

@@ -530,6 +530,10 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #progressStatusHero \"Finishing\"", finished);
             Assert.Contains("Button #doneButton", finished);
             Assert.DoesNotContain("#progressBar", finished);
+            // The done button takes the overlay off and brings the action bar back.
+            var done = Screen(output, "tap doneButton");
+            Assert.DoesNotContain("#doneButton", done);
+            Assert.Contains("[action bar] Settings backup restore name", done);
             // The SMS service stopped for the backup runs again.
             Assert.Contains("#conversationName \"+15550002222\"", Screen(output, "sms +15550002222 Hi"));
         }

@@ -482,7 +482,11 @@ namespace Prilafen.Tests
         {
             var data = AppStartTests.ReturningUser();
             AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap backupButton\nwait 2000\n");
-            var output = AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalRestore\ntap restoreButton\nwait 2500\n");
+            // Of two backups the list shows the one last used first, and the one picked is restored.
+            var damaged = Path.Combine(data, "storage", "PrilafenBackup", "PrilafenBackup_2026-12-01_10-00-00.zip");
+            File.WriteAllBytes(damaged, new byte[3000]);
+            File.SetLastAccessTime(damaged, DateTime.Now.AddHours(1));
+            var output = AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalRestore\nitem searchList 1\ntap restoreButton\nwait 2500\n");
 
             var restored = Screen(output, "wait 2500");
             Assert.Contains("TextView #progressStatus \"After restore countdown", restored);

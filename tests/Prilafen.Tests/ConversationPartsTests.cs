@@ -52,7 +52,7 @@ namespace Prilafen.Tests
             var gif = Path.Combine(Path.GetTempPath(), "prilafen-media-" + Guid.NewGuid().ToString("N") + ".gif");
             File.WriteAllBytes(gif, Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAIBRAA7"));
             var output = Start(data, Mms + "mms +15550002222 " + text + " " + card + " " + gif + " " + MediaFile(".mp3") + " " + MediaFile(".mp4") + "\nwait 2000\nitem conversation_items 0\nwait 1000\n"
-                + "item conversation_list 3\nitem conversation_list 6\ntap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + gif + "\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
+                + "item conversation_list 3\nitem conversation_list 6\ntap messageControl\ntap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + gif + "\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
 
             // A text part without a charset is read as UTF-8; a card shows the name it carries.
             var chat = Before(After(output, "item conversation_items 0"), "tap");
@@ -76,6 +76,8 @@ namespace Prilafen.Tests
             Assert.Contains("/Prilafen%20Contacts%20Share/Carol%20Jones.vcf }", After(output, "records"));
             Assert.Equal(File.ReadAllBytes(card), File.ReadAllBytes(Path.Combine(data, "storage", "prilafen", "Prilafen Contacts Share", "Carol Jones.vcf")));
             Assert.Contains("/Prilafen%20Videos/", After(output, "records"));
+            // A sound plays from its own button.
+            Assert.Contains("  audio play: " + Path.Combine(data, "storage", "Music", "Prilafen Audio"), After(output, "records"));
         }
 
         [Fact]

@@ -233,8 +233,9 @@ namespace Prilafen.Tests
             // Opened again, it lists each once.
             Assert.Equal(3, AppStartTests.Before(AppStartTests.After(AppStartTests.After(inbox, "back"), "tap ImageView"), "tap TextMmsInboxRowDelete").Split("#TextMmsInboxRowFrom").Length - 1);
             // The delete asks first, naming the sender.
-            Assert.Contains(" Text mms inbox delete mms Ann\n", AppStartTests.After(output, "tap TextMmsInboxRowDelete"));
-            var deleted = AppStartTests.After(AppStartTests.After(output, "tap TextMmsInboxRowDelete"), "dialog ok");
+            var asking = AppStartTests.After(output, "tap TextMmsInboxRowDelete");
+            Assert.Contains(" Text mms inbox delete mms Ann\n", asking);
+            var deleted = AppStartTests.After(asking, "dialog ok");
             deleted = AppStartTests.Before(deleted, "menu");
             Assert.DoesNotContain("\"Ann\"", deleted);
             Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550004444\"", deleted);

@@ -199,13 +199,13 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void TheEmojiPanelPutsAnEmojiInTheMessageAndBackClosesItInTheChat()
+        public void TheEmojiPanelPutsAnEmojiInTheMessageAndBackOrATouchOnTheMessageClosesItInTheChat()
         {
             // Left open, the panel isn't shown by the screen made again when the app is reopened,
             // whose first tap opens it.
             var output = Start(ReturningUser(), "wait 1000\n" + Chat + "tap bottombar_emoji_open\nwait 300\ntap 😀\nback\n"
                 + "tap bottombar_emoji_open\nwait 300\npage prilafen_pager 0\nback\nopen Prilafen\nwait 1000\nitem conversation_items 0\nwait 1000\n"
-                + "tap bottombar_emoji_open\nwait 300\n");
+                + "tap bottombar_emoji_open\nwait 300\ntouch conversation_message down\n");
 
             // By default the chat's bar offers the button that opens the panel, not the one that hides it.
             Assert.DoesNotContain("#bottombar_emoji_hide", Before(After(output, "item conversation_items 0"), "tap"));
@@ -214,6 +214,7 @@ namespace Prilafen.Tests
             Assert.Contains("EmojiEditText #conversation_message", back);
             Assert.DoesNotContain("EmojiView", Before(back, "tap"));
             Assert.Contains("EmojiView", After(output, "open Prilafen").Split("> wait 300").Last());
+            Assert.DoesNotContain("EmojiView", After(output, "touch conversation_message"));
         }
 
         [Fact]

@@ -692,7 +692,7 @@ namespace Prilafen.Tests
         {
             var data = ReturningUser();
             const string options = "wait 1000\nitem conversation_items 0\nwait 1000\nmenu ConversationOverflow\nwait 500\n";
-            var first = Start(data, "contact Ann +15550001111\nwait 1000\nsms +15550001111 Hello there\nwait 1000\n" + options + "tap convoOptionsItemSwitch\ntap convoOptionsItemView\nrecords\ntap SoloOptionsName\n");
+            var first = Start(data, "contact Ann +15550001111\nwait 1000\nsms +15550001111 Hello there\nwait 1000\n" + options + "tap convoOptionsItemSwitch\ntap SoloOptionsName\n");
             Assert.Contains("[SoloOptions]", first);
             Assert.Contains("SwitchCompat #convoOptionsItemSwitch [x]", first);
             // Only the notification row has a switch; the colour rows name their reset, and the bubble row shows its previews.
@@ -704,10 +704,11 @@ namespace Prilafen.Tests
                 + "          TextView #convoOptionsItemSubTextView \"Custom colors reset button\"\n[", first);
             Assert.Contains("TextView #SoloOptionsName \"Ann\"\n      TextView #SoloOptionsAddress \"+15550001111\"", first);
             Assert.Contains("TextView #PrimaryActionTitle \"Ann\"", After(first, "tap SoloOptionsName"));
-            // Switched on, the notification row opens the chat's channel settings.
-            Assert.Contains("  no activity for Intent { act=android.settings.CHANNEL_NOTIFICATION_SETTINGS }", After(first, "records"));
 
-            Assert.Contains("SwitchCompat #convoOptionsItemSwitch [x]", Start(data, options));
+            // The switch turned on is kept, and the notification row then opens the chat's channel settings.
+            var second = Start(data, options + "tap convoOptionsItemView\nrecords\n");
+            Assert.Contains("SwitchCompat #convoOptionsItemSwitch [x]", Before(second, "tap convoOptionsItemView"));
+            Assert.Contains("  no activity for Intent { act=android.settings.CHANNEL_NOTIFICATION_SETTINGS }", After(second, "records"));
 
             // A merged chat's name opens a card with a tab for each of its numbers.
             var merged = Start(data, "wait 1000\nsms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo + options + "tap SoloOptionsName\n");

@@ -403,7 +403,8 @@ namespace Prilafen.Tests
         {
             var data = AdvancedUser();
             var output = AppStartTests.Start(data, Open + "page stMainPager 2\npage stMainPager 4\ntap informationEntryContainer 0\nback\ntap informationEntryContainer 1\n"
-                + "tap informationEntryContainer 2\nwait 900\ndialog ok\ntap informationEntryContainer 2\nwait 1500\nrecords\nsms +15550001111 Hello\nwait 1000\npage stMainPager 2\n");
+                + "tap informationEntryContainer 2\nwait 900\ndialog ok\ntap informationEntryContainer 2\nwait 1500\nrecords\nsms +15550001111 Hello\nwait 1000\npage stMainPager 2\n"
+                + "page stMainPager 4\ntap informationEntryContainer 2\nwait 1500\n");
 
             // Only the entries that open a web page show the external-link icon.
             var page = Screen(output, "page stMainPager 4");
@@ -419,7 +420,8 @@ namespace Prilafen.Tests
             var records = Screen(output, "records");
             Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=http://www.vendor.example/tosandprivacy.html", records);
             Assert.Contains("  no activity for Intent { act=android.intent.action.CHOOSER", records);
-            Assert.True(File.Exists(Path.Combine(data, "storage", "PrilafenDebug.txt")));
+            // Sent again, the log replaces the copy sent before.
+            Assert.Contains(" Incoming SMS", File.ReadAllText(Path.Combine(data, "storage", "PrilafenDebug.txt")));
             // What is logged afterwards is in the log as the process ends, with no write-out.
             Assert.Contains(" Incoming SMS", File.ReadAllText(Path.Combine(data, "app", "files", "logs", "debug.log")));
         }

@@ -192,10 +192,10 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("Conversation image", AppStartTests.Before(waiting, "tap ImageView"));
             Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550003333\"", AppStartTests.After(output, "tap ImageView"));
             // In airplane mode, roaming while picture messages aren't allowed then, or with mobile
-            // data off while the carrier's APN is used, it stays.
+            // data off while the carrier's APN is used, it stays, and the roaming refusal says why.
             var refused = AppStartTests.After(output, "records");
-            Assert.Equal(2, refused.Split("  toast: Text mms inbox cant download\n").Length - 1);
-            Assert.Contains("  toast: Text mms inbox cant download roaming\n", refused);
+            Assert.Equal(new[] { "cant download", "cant download roaming", "cant download" },
+                refused.Split('\n').Where(x => x.StartsWith("  toast: Text mms inbox ")).Select(x => x.Substring(24)));
             Assert.Contains("LinearLayout #TextMmsInboxEmpty", AppStartTests.After(output, "wait 2000"));
             var back = output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal));
             Assert.Contains("TextView #conversationMessage \"Conversation image\"", back);
@@ -370,10 +370,10 @@ namespace Prilafen.Tests
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "open WhatsNew\ntap bottomBarRight\ntap bottomBarRight\ntap bottomBarRight\ntap bottomBarRight\nwait 10\ntap bottomBarRight\n");
 
-            Assert.Contains("ImageView #whatsNewProgress5", AppStartTests.After(output, "wait 10"));
+            Assert.Contains("ImageView #whatsNewProgress5", AppStartTests.After(output, "wait 10\n"));
             Assert.DoesNotContain("#whatsNewProgress6", output);
-            Assert.Contains("[WhatsNew]", AppStartTests.After(output, "wait 10"));
-            Assert.Contains("[Prilafen]", AppStartTests.After(AppStartTests.After(output, "wait 10"), "tap bottomBarRight"));
+            Assert.Contains("[WhatsNew]", AppStartTests.After(output, "wait 10\n"));
+            Assert.Contains("[Prilafen]", AppStartTests.After(AppStartTests.After(output, "wait 10\n"), "tap bottomBarRight"));
         }
 
         [Fact]

@@ -66,7 +66,7 @@ namespace Prilafen.Tests
             });
             var picture = Convert.FromBase64String(Picture);
             var push = MmsCarrier.Offer("+15550146", new[] { "+15550100" },
-                new MmsPart(".txt", "text/plain", Encoding.UTF8.GetBytes("Look at this"), 106, 0),
+                new MmsPart(".txt", "text/plain", Encoding.UTF8.GetBytes("Look at this café"), 106, 0),
                 new MmsPart(".png", "image/png", picture, 0, 0),
                 new MmsPart(".png", "image/png", picture, 0, 0));
 
@@ -87,7 +87,7 @@ namespace Prilafen.Tests
                 return found != null && found.CountSafe() == 3 ? found : null;
             });
             var text = Assert.Single(group.OfType<TextBubble>());
-            Assert.Equal("Look at this", text.Message);
+            Assert.Equal("Look at this café", text.Message);
             Assert.All(group.OfType<ImageBubble>(), image => Assert.Equal(picture, File.ReadAllBytes(image.ImagePath)));
             Assert.All(group, x => Assert.Equal(Bubble.BubbleDirection.Incoming, x.Direction));
             Assert.Null(BubbleGroupManager.FindWithAddress(service, "+15550147"));

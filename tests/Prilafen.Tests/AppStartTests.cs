@@ -220,6 +220,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void ASentReplyStaysSentWhenTheSmsServiceStartsAgainWhileALaterOneIsStillWithTheRadio()
+        {
+            var output = Start(ReturningUser(), Reply + "sent\nwait 1500\ntype conversation_message Two\ntap bottombar_send\nwait 1000\npause Text\nstart Text\nwait 2000\n");
+
+            var started = After(output, "wait 2000");
+            Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", started);
+            Assert.DoesNotContain("Prilafen message status failed", started);
+        }
+
+        [Fact]
         public void AQueuedReplyWhoseReportComesWhileTheServiceIsPausedLeavesTheNextQueuedReplyGoingOut()
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\npause Text\n"

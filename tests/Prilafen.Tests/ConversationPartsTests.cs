@@ -195,6 +195,8 @@ namespace Prilafen.Tests
             Assert.Contains("ImageButton #messageControl", sent);
             Assert.Contains("EmojiEditText #conversation_message", sent);
             Assert.Contains("RelativeLayout #bottombar_emoji_open", sent);
+            // A chat with a single number gets no sending button back from a press.
+            Assert.DoesNotContain("#bottombar_message_service", After(output, "touch"));
             Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", sent);
         }
 

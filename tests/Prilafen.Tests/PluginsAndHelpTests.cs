@@ -356,6 +356,7 @@ namespace Prilafen.Tests
                 + "back\nsettings Text\nwait 500\nmenu TextSettingsActivityQuestions\nrecords\n");
 
             Assert.Contains("TextView #title \"Help and feedback item support faq\"", AppStartTests.After(output, "menu PrilafenMenuHelpAndFeedback"));
+            Assert.Contains("TextView #subtitle \"Help and feedback item support faq subtitle\"\n", AppStartTests.After(output, "menu PrilafenMenuHelpAndFeedback"));
             Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=http://www.messenger.example/faq.html }", AppStartTests.After(output, "records"));
             Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=https://twitter.com/examplemessenger }", AppStartTests.After(output, "records"));
             // Rating the app opens the store's page for it.

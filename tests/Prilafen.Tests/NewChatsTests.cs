@@ -396,6 +396,8 @@ namespace Prilafen.Tests
             Assert.Contains("EmojiEditText #conversation_message \"STOP\"", AppStartTests.After(output, "view sms:611"));
             // A link without a number says so, and leaves nothing open.
             Assert.Contains("  toast: Error invalid recipient", AppStartTests.After(output, "records"));
+            // The links that opened a chat said nothing of a failure.
+            Assert.DoesNotContain("  toast: Error opening new text long", AppStartTests.After(output, "records"));
             Assert.DoesNotContain("[MessageIntentManager]", AppStartTests.Before(AppStartTests.After(output, "view sms:\n"), "records"));
             // A thread the phone's store doesn't know offers its text to a chat picked for it.
             Assert.Contains("Fragment new message label send title", AppStartTests.After(output, "view content://mms-sms/conversations/99"));

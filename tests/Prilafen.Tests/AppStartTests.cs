@@ -723,6 +723,8 @@ namespace Prilafen.Tests
             // A merged chat's name opens a card with a tab for each of its numbers.
             var merged = Start(data, "wait 1000\nsms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo + options + "tap SoloOptionsName\n");
             Assert.Contains("TextView \"Text\"\n        TextView \"Text\"\n", After(merged, "tap SoloOptionsName"));
+            // The page shown stays as the other tab's page is made.
+            Assert.Contains("TextView #PrimaryActionTitle", After(merged, "tap SoloOptionsName"));
         }
 
         [Fact]

@@ -324,13 +324,15 @@ namespace Prilafen.Tests
         {
             // The SIM's number tells the phone apart from the group's other members.
             var output = Start(ReturningUser(), ConversationPartsTests.Mms + "sim +15550100\ncontact Alice +15550003333\ncontact Bob +15550004444\nwait 1000\n"
-                + "mms +15550003333,+15550004444 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\ntype conversation_message Hi both\ntap bottombar_send\nwait 2000\nrecords\nback\n"
+                + "mms +15550003333,+15550004444 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\nmenu ConversationOverflow\ntype conversation_message Hi both\ntap bottombar_send\nwait 2000\nrecords\nback\n"
                 + "mms +15550004444 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\nback\n"
                 + "mms +15550004444,+15550003333 " + PictureFile() + "\nwait 2000\n"
                 + "mms +15550003333,+15550004444,+15550005555 " + PictureFile() + "\nwait 2000\nitem FabMenu 0\nitem FabMenu 2\nwait 1500\n");
 
             Assert.Contains("TextView #conversationName \"Alice, Bob\"", After(output, "mms"));
             Assert.Contains("TextView #messageName \"Alice\"", After(output, "item conversation_items 0"));
+            // The SMS service gives a group chat no options.
+            Assert.Contains("! ArgumentException: no menu item ConversationOverflow\n", After(output, "menu ConversationOverflow"));
             // The phone's own message, below hers, is not named.
             var sent = Before(After(output, "tap bottombar_send"), "wait");
             Assert.DoesNotContain("#messageName", sent.Substring(sent.IndexOf("#messageStatus", StringComparison.Ordinal)));

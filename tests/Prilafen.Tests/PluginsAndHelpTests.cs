@@ -371,6 +371,8 @@ namespace Prilafen.Tests
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "open WhatsNew\ntap bottomBarRight\ntap bottomBarRight\ntap bottomBarRight\ntap bottomBarRight\nwait 10\ntap bottomBarRight\n");
 
+            // Each slide shows its own layout.
+            Assert.Contains("ViewPager #pager\n        LinearLayout\n", AppStartTests.After(output, "open WhatsNew"));
             Assert.Contains("ImageView #whatsNewProgress5", AppStartTests.After(output, "wait 10\n"));
             Assert.DoesNotContain("#whatsNewProgress6", output);
             Assert.Contains("[WhatsNew]", AppStartTests.After(output, "wait 10\n"));

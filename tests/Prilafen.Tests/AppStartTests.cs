@@ -716,6 +716,10 @@ namespace Prilafen.Tests
                 + "          TextView #convoOptionsItemSubTextView \"Custom colors reset button\"\n[", first);
             Assert.Contains("TextView #SoloOptionsName \"Ann\"\n      TextView #SoloOptionsAddress \"+15550001111\"", first);
             Assert.Contains("TextView #PrimaryActionTitle \"Ann\"", After(first, "tap SoloOptionsName"));
+            // The SMS service knows no status, presence or last-seen time of a contact, and the card shows none.
+            Assert.DoesNotContain("#Status", After(first, "tap SoloOptionsName"));
+            Assert.DoesNotContain("#PrimaryActionPresence", After(first, "tap SoloOptionsName"));
+            Assert.DoesNotContain("#PrimaryActionLastSeen", After(first, "tap SoloOptionsName"));
 
             // The switch turned on is kept, and the notification row then opens the chat's channel settings.
             var second = Start(data, options + "tap convoOptionsItemView\nrecords\n");

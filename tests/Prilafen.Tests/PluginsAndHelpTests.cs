@@ -311,7 +311,7 @@ namespace Prilafen.Tests
                 + "open TextMmsInboxActivity\nrecords\n");
 
             // It names the sender as the phone book has her, and counts a second one.
-            Assert.Contains("Warning toast download mms inbox notification singular Ann\n", AppStartTests.After(output, "records"));
+            Assert.Contains("Warning toast download mms inbox notification singular Ann\n", AppStartTests.Before(AppStartTests.After(output, "records"), "mms +15550004444"));
             var second = AppStartTests.Before(AppStartTests.After(AppStartTests.After(output, "mms +15550004444"), "records"), "open");
             Assert.Contains("Warning toast download mms inbox notification plural\n", second);
             Assert.DoesNotContain("notification 273829 cancelled", second);

@@ -579,6 +579,8 @@ namespace Prilafen.Tests
             var numbers = Before(After(output, "tap bottombar_message_service"), "item ListView 2");
             Assert.Equal(3, numbers.Split("#ServiceSwitcherTitle").Length - 1);
             Assert.Contains("+15550001111", numbers.Substring(numbers.LastIndexOf("#ServiceSwitcherTitle", StringComparison.Ordinal)));
+            // Under the service's name, each row names its own number.
+            Assert.Contains("TextView #ServiceSwitcherSubtitle \" (+15550001111) Conversation service switcher for +15550001111\"", numbers);
             // The title bar names the number picked at once.
             Assert.Contains("TextView #actionbar_title_conversation_online \"+15550001111\"", Before(After(output, "item ListView 2"), "type"));
             Assert.Contains("  SMS to +15550001111: Picked", After(output, "records"));

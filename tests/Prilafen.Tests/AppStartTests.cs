@@ -292,10 +292,11 @@ namespace Prilafen.Tests
 
             Assert.Contains("TextView #conversationMessage \"Conversation image\"", After(output, "mms"));
             Assert.Contains(": +15550002222 - Conversation image", After(output, "records"));
-            // The picture shows from its thumbnail, with no spinner or download bar left over it.
+            // The picture shows from its thumbnail, with no spinner, download bar or empty caption left over it.
             Assert.Contains("ImageView #messagePhoto", After(output, "item conversation_items 0"));
             Assert.DoesNotContain("#messageThumbnailProgress", After(output, "item conversation_items 0"));
             Assert.DoesNotContain("#messageDownloadProgress", After(output, "item conversation_items 0"));
+            Assert.DoesNotContain("#messageCaption", After(output, "item conversation_items 0"));
             // The two pictures picked at once wait together and go out each as a picture message.
             Assert.Contains("TextView #StackedImage_Counter \"2\"", After(output, "pick"));
             Assert.Equal(2, After(output, "records").Split("  MMS to +15550002222 through the phone's MMS service: image/jpeg").Length - 1);

@@ -374,6 +374,16 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void ASharedDocumentFindsNoChatToGoToAsTheSmsServiceTakesNoFiles()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nshare application/pdf "
+                + AppStartTests.MediaFile(".pdf") + "\nwait 1500\n");
+
+            Assert.Contains("TextView #ActivityNewMessageNoItems", AppStartTests.After(output, "share"));
+            Assert.DoesNotContain("#MergeRowName", AppStartTests.After(output, "share"));
+        }
+
+        [Fact]
         public void SmsLinksOpenTheChatOrStartANewOneWithTheBodyFilledInAndThePhonesThreadOpensItsChatOrOffersItsTextToOne()
         {
             var data = AppStartTests.ReturningUser();

@@ -203,10 +203,12 @@ namespace Prilafen.Tests
         {
             var data = ReturningUser();
             var output = Start(data, "wait 1000\nsettings Text\nwait 500\ntap TextSettingsSMSDelivery\nback\n" + Reply
-                + "sent\nwait 1500\npause Text\ndelivered\nwait 1500\nstart Text\nwait 2000\n");
+                + "sent\nwait 1500\npause Text\ndelivered\nwait 1500\nstart Text\nwait 3000\n");
 
             const string delivered = "TextView #messageStatus \"Conversation message status delivered\"";
             Assert.Contains(delivered, After(output, "start Text"));
+            // The open chat's sync, run as the service starts, leaves no spinner behind.
+            Assert.DoesNotContain("#conversation_sync", output.Substring(output.LastIndexOf("> wait", StringComparison.Ordinal)));
             Assert.Contains(delivered, After(Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\n"), "item conversation_items 0"));
         }
 

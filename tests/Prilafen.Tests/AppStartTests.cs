@@ -445,10 +445,13 @@ namespace Prilafen.Tests
             var list = After(output, "sms +15550001111 Hello there");
             Assert.DoesNotContain("#conversationDelete", Before(list, "hold"));
             Assert.Contains("RelativeLayout #conversationDelete", After(output, "hold conversation_items 0"));
+            // They take the floating button's place until the selection ends.
+            Assert.DoesNotContain("#FabMenu", Before(After(output, "hold conversation_items 0"), "back"));
             // Back ends the selection and leaves the chat list on screen.
             var back = After(output, "back");
             Assert.StartsWith("> back\n[Prilafen]", back);
             Assert.DoesNotContain("#conversationCancel", Before(back, "hold"));
+            Assert.Contains("FloatingActionMenu #FabMenu", Before(back, "hold"));
             // So does a tap on the only held chat; Disband is only for merged chats.
             var untapped = After(output, "item conversation_items 0");
             Assert.DoesNotContain("#conversationCancel", Before(untapped, "hold"));

@@ -331,7 +331,8 @@ namespace Prilafen.Tests
                 + "mms +15550003333,+15550004444 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\nmenu ConversationOverflow\ntype conversation_message Hi both\ntap bottombar_send\nwait 2000\nrecords\nback\n"
                 + "mms +15550004444 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\nback\n"
                 + "mms +15550004444,+15550003333 " + PictureFile() + "\nwait 2000\n"
-                + "mms +15550003333,+15550004444,+15550005555 " + PictureFile() + "\nwait 2000\nitem FabMenu 0\nitem FabMenu 2\nwait 1500\n");
+                + "mms +15550003333,+15550004444,+15550005555 " + PictureFile() + "\nwait 2000\nitem FabMenu 0\nitem FabMenu 2\nwait 1500\n"
+                + "contact Me +15550100\nwait 500\npull FragmentNewMessageSwipeRefresh\nwait 1000\n");
 
             Assert.Contains("TextView #conversationName \"Alice, Bob\"", After(output, "mms"));
             Assert.Contains("TextView #messageName \"Alice\"", After(output, "item conversation_items 0"));
@@ -352,7 +353,11 @@ namespace Prilafen.Tests
             // One to a group of other members has a chat of its own; a member not in the phone book is named by number.
             Assert.Contains("TextView #conversationName \"Alice, Bob, +15550005555\"", After(output, "mms +15550003333,+15550004444,"));
             // The phone's own number is offered once among the contacts.
-            Assert.Single(After(After(output, "item FabMenu 2"), "wait 1500").Split("TextView #FragmentNewMessageABHSContactItemName \"You\"").Skip(1));
+            Assert.Single(Before(After(After(output, "item FabMenu 2"), "wait 1500"), "contact Me").Split("TextView #FragmentNewMessageABHSContactItemName \"You\"").Skip(1));
+            // Once a contact holds it, that contact stands for it alone.
+            var own = After(output, "pull");
+            Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Me\"", own);
+            Assert.DoesNotContain("TextView #FragmentNewMessageABHSContactItemName \"You\"", own);
         }
 
         [Fact]

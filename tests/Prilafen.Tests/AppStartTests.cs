@@ -295,10 +295,11 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #conversationMessage \"Conversation image\"", After(output, "mms"));
             Assert.Contains(": +15550002222 - Conversation image", After(output, "records"));
             // The picture shows from its thumbnail, with no spinner, download bar or empty caption left over it.
-            Assert.Contains("ImageView #messagePhoto", After(output, "item conversation_items 0"));
-            Assert.DoesNotContain("#messageThumbnailProgress", After(output, "item conversation_items 0"));
-            Assert.DoesNotContain("#messageDownloadProgress", After(output, "item conversation_items 0"));
-            Assert.DoesNotContain("#messageCaption", After(output, "item conversation_items 0"));
+            var opened = After(output, "item conversation_items 0");
+            Assert.Contains("ImageView #messagePhoto", opened);
+            Assert.DoesNotContain("#messageThumbnailProgress", opened);
+            Assert.DoesNotContain("#messageDownloadProgress", opened);
+            Assert.DoesNotContain("#messageCaption", opened);
             // The two pictures picked at once wait together and go out each as a picture message.
             Assert.Contains("TextView #StackedImage_Counter \"2\"", After(output, "pick"));
             Assert.Equal(2, After(output, "records").Split("  MMS to +15550002222 through the phone's MMS service: image/jpeg").Length - 1);
@@ -729,11 +730,12 @@ namespace Prilafen.Tests
                 + "        RelativeLayout #convoOptionsItemView\n          TextView #convoOptionsItemTextView \"Convo options background\"\n"
                 + "          TextView #convoOptionsItemSubTextView \"Custom colors reset button\"\n[", first);
             Assert.Contains("TextView #SoloOptionsName \"Ann\"\n      TextView #SoloOptionsAddress \"+15550001111\"", first);
-            Assert.Contains("TextView #PrimaryActionTitle \"Ann\"", After(first, "tap SoloOptionsName"));
+            var card = After(first, "tap SoloOptionsName");
+            Assert.Contains("TextView #PrimaryActionTitle \"Ann\"", card);
             // The SMS service knows no status, presence or last-seen time of a contact, and the card shows none.
-            Assert.DoesNotContain("#Status", After(first, "tap SoloOptionsName"));
-            Assert.DoesNotContain("#PrimaryActionPresence", After(first, "tap SoloOptionsName"));
-            Assert.DoesNotContain("#PrimaryActionLastSeen", After(first, "tap SoloOptionsName"));
+            Assert.DoesNotContain("#Status", card);
+            Assert.DoesNotContain("#PrimaryActionPresence", card);
+            Assert.DoesNotContain("#PrimaryActionLastSeen", card);
 
             // The switch turned on is kept, and the notification row then opens the chat's channel settings.
             var second = Start(data, options + "tap convoOptionsItemView\nrecords\n");

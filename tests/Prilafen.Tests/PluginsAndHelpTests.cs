@@ -533,11 +533,13 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void SettingsCallsTheCroutonBindingWhenItCloses()
+        public void SettingsWithNoServiceWaitingShowsNoAlertAndCallsTheCroutonBindingWhenItCloses()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "open Settings\nwait 500\nback\njni\n");
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "open Settings\nwait 1000\njni\nback\njni\n");
 
-            Assert.Contains("  de/ixrono/android/widget/crouton/Crouton.cancelAllCroutons()V", AppStartTests.After(output, "jni"));
+            Assert.DoesNotContain("\n! ", output);
+            Assert.DoesNotContain("Crouton.makeText", AppStartTests.After(output, "jni"));
+            Assert.Contains("  de/ixrono/android/widget/crouton/Crouton.cancelAllCroutons()V", AppStartTests.After(output, "back"));
         }
     }
 }

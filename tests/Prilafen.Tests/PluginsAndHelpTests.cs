@@ -308,13 +308,15 @@ namespace Prilafen.Tests
             var output = AppStartTests.Start(data, Start + "contact Ann +15550003333\n" + ManualDownload + "sms +15550001111 hi\nwait 500\nitem conversation_items 0\n"
                 + "tap bottombar_attach\nitem attachmentsmenuGridView 3\nwait 1500\n"
                 + "mms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\nrecords\nmms +15550004444 " + AppStartTests.PictureFile() + "\nwait 1000\nrecords\n"
-                + "open TextMmsInboxActivity\nrecords\n");
+                + "notification\nopen TextMmsInboxActivity\nrecords\n");
 
             // It names the sender as the phone book has her, and counts a second one.
             Assert.Contains("Warning toast download mms inbox notification singular Ann\n", AppStartTests.Before(AppStartTests.After(output, "records"), "mms +15550004444"));
             var second = AppStartTests.Before(AppStartTests.After(AppStartTests.After(output, "mms +15550004444"), "records"), "open");
             Assert.Contains("Warning toast download mms inbox notification plural\n", second);
             Assert.DoesNotContain("notification 273829 cancelled", second);
+            // Its tap opens the chat list, which shows the banner.
+            Assert.Contains("TextView #WarningToastMmsInboxTitle", AppStartTests.Before(AppStartTests.After(output, "notification"), "open"));
             // The inbox takes it away once it opens.
             Assert.Contains("notification 273829 cancelled", AppStartTests.After(output, "open TextMmsInboxActivity"));
             // The banner shown at the next start takes the notification's place.

@@ -492,13 +492,16 @@ namespace Prilafen.Tests
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "broadcast android.intent.action.AIRPLANE_MODE state=true\nwait 500\n"
                 + "broadcast android.intent.action.AIRPLANE_MODE state=false\nwait 500\nbroadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\n"
-                + "broadcast android.net.conn.CONNECTIVITY_CHANGE\nbroadcast android.provider.Telephony.WAP_PUSH_RECEIVED\nwait 500\nsms +15550001111 Still here\nwait 1000\n");
+                + "broadcast android.net.conn.CONNECTIVITY_CHANGE\nbroadcast android.provider.Telephony.WAP_PUSH_RECEIVED\nwait 500\nsms +15550001111 Still here\nwait 1000\n"
+                + "broadcast android.intent.action.AIRPLANE_MODE state=true\nsettings Text\nwait 1000\n");
 
             Assert.Contains("Airplane mode enabled. Stopping all non-aborted internet services...", output);
             Assert.Contains("Airplane mode disabled. Starting all internet services...", output);
             Assert.DoesNotContain("Text stopped.", output);
             // The stopped list was kept when airplane mode came on, so it is not rebuilt.
             Assert.DoesNotContain("Last stopped services not in memory", output);
+            // With no mobile network named, the SMS settings open without the carrier's codes.
+            Assert.Contains("Spinner #TextSettingsSelectedAPN", AppStartTests.After(output, "settings Text"));
             Assert.DoesNotContain("\n! ", AppStartTests.After(output, "broadcast"));
             // The SMS service needs no internet, so a lost connection shows no banner.
             var offline = AppStartTests.After(output, "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true");

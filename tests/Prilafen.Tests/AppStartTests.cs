@@ -134,6 +134,8 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#linkPreviewTitle", opened);
             // A chat of one number offers no choice of the number its replies go to.
             Assert.DoesNotContain("#bottombar_message_service\n", opened);
+            // Nor a switch to a custom keyboard, which the SMS service has none of.
+            Assert.DoesNotContain("#bottombar_switch_custom_keyboard", opened);
             Assert.Contains("TextView #messageText \"Hi back\"", After(opened, "tap bottombar_send"));
             // The field is emptied once its text went out.
             Assert.Contains("EmojiEditText #conversation_message\n", After(output, "tap bottombar_send"));

@@ -132,6 +132,8 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #messageDate \"NOW\"", opened);
             // A message without a link shows no link preview.
             Assert.DoesNotContain("#linkPreviewTitle", opened);
+            // Nor does a message that quotes none show a quote box.
+            Assert.DoesNotContain("#quotedContainer", opened);
             // A chat of one number offers no choice of the number its replies go to.
             Assert.DoesNotContain("#bottombar_message_service\n", opened);
             // Nor a switch to a custom keyboard, which the SMS service has none of.

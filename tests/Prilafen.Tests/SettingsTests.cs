@@ -47,8 +47,10 @@ namespace Prilafen.Tests
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Open + "page stMainPager 1\npage stMainPager 2\npage stMainPager 3\npage stMainPager 4\n");
 
             Assert.Contains("RecyclerView #stServicesListRecyclerView", Screen(output, "menu settings"));
-            // The action bar's title view shows the screen's label.
+            // The action bar's title view shows the screen's label, and so does its title on this
+            // Android version.
             Assert.Contains("TextView #titleComposeNew \"Settings title\"", Screen(output, "menu settings"));
+            Assert.Contains("[action bar] Settings title", Screen(output, "menu settings"));
             Assert.Single(Screen(output, "page stMainPager 1").Split("#SettingsNotificationWakeScreen").Skip(1));
             var general = Screen(output, "page stMainPager 2");
             Assert.Single(general.Split("#SettingsPortrait").Skip(1));

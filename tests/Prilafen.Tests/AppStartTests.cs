@@ -86,6 +86,8 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #conversationName \"+15550001111\"", last);
             Assert.Contains("TextView #conversationMessage \"Second one\"", last);
             Assert.Contains("TextView #conversationMessage \"Again\"", last);
+            // Each row is timed by its last message.
+            Assert.Contains("TextView #conversationDate \"NOW\"", last);
             Assert.Contains("TextView #conversationName \"MYBANK\"", last);
             Assert.Contains("TextView #conversationName \"VODAFONE\"", last);
             Assert.Equal(4, Rows(last));

@@ -493,7 +493,8 @@ namespace Prilafen.Tests
             var output = AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalRestore\nitem searchList 1\ntap restoreButton\nwait 2500\n");
 
             var restored = Screen(output, "wait 2500");
-            Assert.Contains("TextView #progressStatus \"After restore countdown", restored);
+            // The countdown from five names its seconds in the plural form above one.
+            Assert.Matches("TextView #progressStatus \"After restore countdown [2-5]\"", restored);
             // Its progress gives way to the restart's title and the done button.
             Assert.Contains("TextView #progressStatusHero \"After restore title\"", restored);
             Assert.Contains("Button #doneButton", restored);

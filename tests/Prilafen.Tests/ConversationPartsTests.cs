@@ -83,10 +83,12 @@ namespace Prilafen.Tests
         [Fact]
         public void TheCameraTilesPhotoGoesOutAsAPicture()
         {
-            var output = Start(ReturningUser(), Mms + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 1\npick " + PictureFile() + "\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
+            var photo = "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 1\npick " + PictureFile() + "\nwait 1000\ntap bottombar_send\nwait 2000\n";
+            var output = Start(ReturningUser(), Mms + Chat + photo + photo + "records\n");
 
             Assert.Contains("no activity for Intent { act=android.media.action.IMAGE_CAPTURE }", After(output, "records"));
-            Assert.Contains("MMS to +15550001111 through the phone's MMS service: image/jpeg", After(output, "records"));
+            // The second photo replaces the kept location of the first.
+            Assert.Equal(3, After(output, "records").Split("MMS to +15550001111 through the phone's MMS service: image/jpeg").Length);
         }
 
         [Fact]

@@ -92,12 +92,15 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void TheVideoTileSendsA3gppVideoAsItIs()
+        public void TheVideoTileSendsA3gppVideoAsItIsAndRefusesAFormatMmsDoesNotCarry()
         {
             var video = Path.Combine(Path.GetTempPath(), "prilafen-video-" + Guid.NewGuid().ToString("N") + ".3gp");
             File.WriteAllBytes(video, new byte[2048]);
-            var output = Start(ReturningUser(), Mms + Chat + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 2\npick " + video + "\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
+            File.WriteAllBytes(video + ".webm", new byte[2048]);
+            var tile = "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 2\npick ";
+            var output = Start(ReturningUser(), Mms + Chat + tile + video + ".webm\nwait 1000\n" + tile + video + "\nwait 1000\ntap bottombar_send\nwait 2000\nrecords\n");
 
+            Assert.DoesNotContain("#conversation_preview_attach", Before(After(output, "pick"), "tap"));
             Assert.Contains("StackedImagePreview #conversation_preview_attach", After(output, "pick"));
             Assert.Contains("MMS to +15550001111 through the phone's MMS service: video/3gpp", After(output, "records"));
         }

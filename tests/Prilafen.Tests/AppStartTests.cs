@@ -266,9 +266,10 @@ namespace Prilafen.Tests
                 + "menu Conversation resend\nwait 1000\nsent fail\nwait 2000\nitem conversation_list 3\nwait 1000\nrecords\n");
 
             Assert.Contains("TextView #messageStatus \"Prilafen message status failed\"", After(output, "sent fail"));
-            // Its menu offers a resend only once it failed.
+            // Its menu offers a resend only once it failed, and no save, as a text has no file.
             var sending = After(output, "hold conversation_list 3");
             Assert.DoesNotContain("Conversation resend", Before(sending, "back"));
+            Assert.DoesNotContain("Conversation save file", Before(sending, "back"));
             Assert.Contains("  Conversation resend", After(After(output, "sent fail"), "hold conversation_list 3"));
             var records = After(output, "records");
             Assert.Equal(3, records.Split("SMS to +15550001111: Hi back").Length - 1);

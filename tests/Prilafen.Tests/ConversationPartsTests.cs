@@ -88,7 +88,7 @@ namespace Prilafen.Tests
 
             Assert.Contains("no activity for Intent { act=android.media.action.IMAGE_CAPTURE }", After(output, "records"));
             // The second photo replaces the kept location of the first.
-            Assert.Equal(3, After(output, "records").Split("MMS to +15550001111 through the phone's MMS service: image/jpeg").Length);
+            Assert.Equal(2, After(output, "records").Split("MMS to +15550001111 through the phone's MMS service: image/jpeg").Length - 1);
         }
 
         [Fact]

@@ -331,6 +331,8 @@ namespace Prilafen.Tests
         {
             var picture = AppStartTests.PictureFile();
             var card = AppStartTests.CardFile();
+            var emptyCard = Path.Combine(Path.GetTempPath(), "prilafen-card-" + Guid.NewGuid().ToString("N") + ".vcf");
+            File.WriteAllText(emptyCard, "");
             var video = AppStartTests.MediaFile(".3gp");
             var sound = AppStartTests.MediaFile(".mp3");
             const string pick = "wait 1500\nitem FragmentNewMessageListView 0\nwait 1500\n";
@@ -340,7 +342,7 @@ namespace Prilafen.Tests
                 + "share text/plain Look at this\n" + pick + "contact Carol +15550005555 " + picture + "\n"
                 + "share image/png content://com.android.contacts/contacts/3/photo\n" + pick + "tap bottombar_send\nwait 2000\n"
                 + "share video/3gpp " + video + "\n" + pick + "tap bottombar_send\nwait 2000\nshare audio/mpeg " + sound + "\n" + pick + "tap bottombar_send\nwait 2000\n"
-                + "share text/x-vcard " + card + "\n" + pick + "share image/png " + own + "\nwait 500\n"
+                + "share text/x-vcard " + card + "\n" + pick + "share text/x-vcard " + emptyCard + "\n" + pick + "share image/png " + own + "\nwait 500\n"
                 + "records\nshare image/png " + picture + " " + AppStartTests.PictureFile() + " " + own + " " + video + "\n" + pick + "records\n");
 
             var picker = AppStartTests.After(output, "share text/plain");
@@ -353,7 +355,8 @@ namespace Prilafen.Tests
             Assert.Contains("  SMS to +15550003333: Look at this", records);
             Assert.Contains("  MMS to +15550003333 through the phone's MMS service: video/3gpp", records);
             Assert.Contains("  MMS to +15550003333 through the phone's MMS service: audio/mpeg", records);
-            // A file of the app's own folder is not shared.
+            // An empty contact card is refused, and a file of the app's own folder is not shared.
+            Assert.Contains("  toast: Unable to read contact 2", records);
             Assert.Contains("  toast: Cannot find file", records);
             // Of several files shared at once, the app's own is not shared, and only the pictures wait
             // together in the chat's preview.

@@ -750,10 +750,12 @@ namespace Prilafen.Tests
             Assert.Contains("  no activity for Intent { act=android.settings.CHANNEL_NOTIFICATION_SETTINGS }", After(second, "records"));
 
             // A merged chat's name opens a card with a tab for each of its numbers.
-            var merged = Start(data, "wait 1000\nsms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo + options + "tap SoloOptionsName\n");
+            var merged = Start(data, "wait 1000\nsms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo + options + "tap SoloOptionsName\nhold PrimaryAction\nrecords\n");
             Assert.Contains("TextView \"Text\"\n        TextView \"Text\"\n", After(merged, "tap SoloOptionsName"));
             // The page shown stays as the other tab's page is made.
             Assert.Contains("TextView #PrimaryActionTitle", After(merged, "tap SoloOptionsName"));
+            // A number with no phone-book type is copied whole.
+            Assert.Contains("  clipboard: +15550002222\n", After(merged, "records"));
         }
 
         [Fact]

@@ -188,7 +188,7 @@ namespace Prilafen.Tests
                 + "broadcast android.net.conn.CONNECTIVITY_CHANGE roaming=false\ntap TextMmsInboxRowDownload\nwait 2000\nback\n");
 
             var waiting = AppStartTests.After(output, "mms");
-            Assert.Contains("TextView #WarningToastMmsInboxTitle", waiting);
+            Assert.Contains("TextView #WarningToastMmsInboxTitle \"Warning toast mms inbox singular\"", waiting);
             Assert.DoesNotContain("Conversation image", AppStartTests.Before(waiting, "tap ImageView"));
             Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550003333\"", AppStartTests.After(output, "tap ImageView"));
             // In airplane mode, roaming while picture messages aren't allowed then, or with mobile

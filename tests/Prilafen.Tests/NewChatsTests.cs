@@ -331,7 +331,7 @@ namespace Prilafen.Tests
         {
             var picture = AppStartTests.PictureFile();
             var card = AppStartTests.CardFile();
-            var emptyCard = Path.Combine(Path.GetTempPath(), "prilafen-card-" + Guid.NewGuid().ToString("N") + ".vcf");
+            var emptyCard = AppStartTests.CardFile();
             File.WriteAllText(emptyCard, "");
             var video = AppStartTests.MediaFile(".3gp");
             var sound = AppStartTests.MediaFile(".mp3");

@@ -359,7 +359,9 @@ namespace Prilafen.Tests
         public void AServicesPersonalizedBubbleColoursAreKeptAfterARestart()
         {
             var data = AppStartTests.ReturningUser();
-            AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 0\nitem ColorDialogColorGrid 5\ntap ColorDialogAddButton\nitem ServiceUserSettingsList 1\nitem grid1 6\ntap yesColors\n");
+            var first = AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 0\nitem ColorDialogColorGrid 5\ntap ColorDialogAddButton\nitem ServiceUserSettingsList 1\nitem grid1 6\ntap yesColors\n");
+            // A service colour not among the swatches marks the last, the default one.
+            Assert.Equal(22, Marked(Screen(first, "item ServiceUserSettingsList 0"), "ImageView #ColorDialogItemColor\n", "ImageView #ColorDialogItemCheckmark"));
 
             var second = AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 1\ntap noColors\nmenu ServiceUserSettingsRevert\nitem ServiceUserSettingsList 1\ntap noColors\nitem ServiceUserSettingsList 0\n");
             Assert.Equal(6, Marked(Screen(second, "item ServiceUserSettingsList 1"), "ImageView #color\n", "ImageView #checkmark"));

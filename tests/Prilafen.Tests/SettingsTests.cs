@@ -137,6 +137,8 @@ namespace Prilafen.Tests
             var next = AppStartTests.Start(data, "wait 1000\nitem FabMenu 0\nitem FabMenu 0\nitem conversation_items 0\nwait 1000\nopen AddService\nwait 1000\nadd Text\nwait 1000\nsms +15550001111 Hello two\nwait 1000\nback\nitem FabMenu 0\n");
             var removed = AppStartTests.After(next, "item conversation_items");
             Assert.DoesNotContain("#bottom_bar", AppStartTests.Before(removed, "open"));
+            // With the SMS service gone, no banner asks to be the default SMS app.
+            Assert.DoesNotContain("Warning default SMS", AppStartTests.Before(next, "open"));
             // Added again from the store, it runs at once; its kept settings are not asked for.
             Assert.DoesNotContain("[TextSettingsActivity]", Screen(next, "add Text"));
             Assert.Contains("TextView #messageText \"Hello two\"", AppStartTests.After(next, "sms"));

@@ -218,7 +218,7 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#bottombar_emoji_hide", Before(After(output, "item conversation_items 0"), "tap"));
             Assert.Contains("EmojiEditText #conversation_message \"😀\"", After(output, "tap 😀"));
             var back = After(output, "back");
-            Assert.Contains("EmojiEditText #conversation_message", back);
+            Assert.Contains("EmojiEditText #conversation_message", Before(back, "tap"));
             Assert.DoesNotContain("EmojiView", Before(back, "tap"));
             Assert.Contains("EmojiView", After(output, "open Prilafen").Split("> wait 300").Last());
             Assert.DoesNotContain("EmojiView", After(output, "touch conversation_message"));

@@ -455,7 +455,7 @@ namespace Prilafen.Tests
         public void SnoozingNotificationsShowsItsBannerWithTheTimeItEnds()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu snooze\ndialog 1\nsms +15550001111 Hello\nwait 1000\nrecords\n"
-                + "tap ImageView\nmenu snooze\ndialog 2\nmenu snooze\ndialog 0\n");
+                + "tap ImageView\nmenu snooze\ndialog 2\nmenu snooze\ndialog 0\nrecords\n");
 
             Assert.Contains("  Snooze options one hour", AppStartTests.After(output, "menu snooze"));
             // An hour from now after 23:00 falls on the next day, which the time then names.
@@ -472,6 +472,10 @@ namespace Prilafen.Tests
             var first = System.Text.RegularExpressions.Regex.Match(AppStartTests.After(output, "dialog 1"), "#snooze_time \"[^\"]*\"").Value;
             Assert.DoesNotContain(first, AppStartTests.Before(AppStartTests.After(output, "dialog 2"), "menu"));
             Assert.DoesNotContain("#snooze_time", AppStartTests.After(output, "dialog 0"));
+            // Each snooze sets an alarm for its end, the two hours' an hour after the first's.
+            var alarms = System.Text.RegularExpressions.Regex.Matches(AppStartTests.After(output, "dialog 0"), "alarm at (\\d+):");
+            Assert.Equal(2, alarms.Count);
+            Assert.InRange(long.Parse(alarms[1].Groups[1].Value) - long.Parse(alarms[0].Groups[1].Value), 3600000, 3610000);
         }
 
         [Fact]

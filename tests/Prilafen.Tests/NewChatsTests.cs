@@ -114,7 +114,7 @@ namespace Prilafen.Tests
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), ConversationPartsTests.Mms + Contacts
                 + Picker + "item FragmentNewMessageListView 0\nitem FragmentNewMessageListView 1\nmenu MenuNewSend\nwait 1500\ntype conversation_message Hi both\ntap bottombar_send\nwait 2000\nback\n"
                 + Picker + "item FragmentNewMessageListView 0\nmenu MenuNewSend\nwait 1500\nback\n"
-                + Picker + "menu MenuNewSearch\ntype SearchView zed\nitem FragmentNewMessageFloatingActionMenu 0\nitem FragmentNewMessageFloatingActionMenu 1\nwait 1500\ntype SearchView bob\nwait 500\nitem FragmentNewMessageListView 0\nwait 1500\n");
+                + Picker + "menu MenuNewSearch\ntype SearchView zed\nitem FragmentNewMessageFloatingActionMenu 0\nitem FragmentNewMessageFloatingActionMenu 1\nwait 1500\nmenu MenuNewAddContact\ntype SearchView bob\nwait 500\nitem FragmentNewMessageListView 0\nwait 1500\n");
 
             // The opened menu hides the note of a search that found no one.
             Assert.Contains("#FragmentNewMessageNoItems", AppStartTests.Before(AppStartTests.After(output, "type SearchView zed"), "item FragmentNewMessageFloatingActionMenu 0"));
@@ -123,6 +123,8 @@ namespace Prilafen.Tests
             var unmatched = AppStartTests.Before(AppStartTests.After(output, "item FragmentNewMessageFloatingActionMenu 1"), "type SearchView bob");
             Assert.Contains("TextView #FragmentNewMessageNoItems", unmatched);
             Assert.DoesNotContain("\"Alice, Bob\"", unmatched);
+            // Group chats offer no contact to add.
+            Assert.Contains("! ArgumentException: no menu item MenuNewAddContact\n", unmatched);
             var parties = AppStartTests.Before(AppStartTests.After(output, "type SearchView bob"), "item FragmentNewMessageListView 0");
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Alice, Bob\"", parties);
             Assert.DoesNotContain("TextView #FragmentNewMessageABHSContactItemName \"Bob\"", parties);

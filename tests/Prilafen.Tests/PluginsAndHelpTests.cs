@@ -153,10 +153,12 @@ namespace Prilafen.Tests
         public void TheMmsInboxListsAWaitingPictureMessageWhileTheSmsServiceIsPaused()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + Apn + ManualDownload
-                + "mms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\npause Text\nopen TextMmsInboxActivity\nback\n"
+                + "mms +15550003333 " + AppStartTests.PictureFile() + "\nwait 1000\npause Text\nopen TextMmsInboxActivity\nback\nmenu settings\nwait 500\nback\n"
                 + "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\nopen TextMmsInboxActivity\nmenu TextMmsInboxActivityMenuDownloadAll\n");
 
             Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550003333\"", AppStartTests.After(output, "open TextMmsInboxActivity"));
+            // The chat list checked again drops the paused service's banner.
+            Assert.DoesNotContain("#WarningToastMmsInboxTitle", AppStartTests.Before(AppStartTests.After(AppStartTests.After(output, "menu settings"), "back"), "broadcast"));
             // Offline the screen shows its warning alone, and its menu leaves the kept rows be.
             Assert.DoesNotContain("\n! ", AppStartTests.After(output, "menu TextMmsInboxActivityMenuDownloadAll"));
         }

@@ -601,6 +601,9 @@ namespace Prilafen.Tests
             Assert.Contains("+15550001111", numbers.Substring(numbers.LastIndexOf("#ServiceSwitcherTitle", StringComparison.Ordinal)));
             // Under the service's name, each row names its own number.
             Assert.Contains("TextView #ServiceSwitcherSubtitle \" (+15550001111) Conversation service switcher for +15550001111\"", numbers);
+            // The number it writes through, the newest, is marked alone.
+            Assert.Equal(1, numbers.Split("#ServiceSwitcherCurrentIndicator").Length - 1);
+            Assert.Matches(@"for \+15550003333""\s+FrameLayout #ServiceSwitcherCurrentIndicator", numbers);
             // The title bar names the number picked at once.
             Assert.Contains("TextView #actionbar_title_conversation_online \"+15550001111\"", Before(After(output, "item ListView 2"), "type"));
             Assert.Contains("  SMS to +15550001111: Picked", After(output, "records"));

@@ -97,7 +97,8 @@ namespace Prilafen.Tests
             var online = string.Concat(System.Linq.Enumerable.Repeat("word ", 40)).Trim();
             var offline = string.Concat(System.Linq.Enumerable.Repeat("offline ", 30)).Trim();
             var before = string.Concat(System.Linq.Enumerable.Repeat("before ", 30)).Trim();
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + Apn + "sms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\n"
+            var data = AppStartTests.ReturningUser();
+            var output = AppStartTests.Start(data, Start + Apn + "sms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\n"
                 + "type conversation_message " + before + "\ntap bottombar_send\nwait 1000\nback\nsettings Text\ntap TextSettingsConvertToMms\nback\nwait 1000\n"
                 + "item conversation_items 0\nwait 1000\ntype conversation_message Short one\ntap bottombar_send\nwait 1000\n"
                 + "type conversation_message " + online + "\ntap bottombar_send\nwait 2000\n"
@@ -108,6 +109,8 @@ namespace Prilafen.Tests
             Assert.Contains("  SMS to +15550001111: Short one", records);
             Assert.Contains("  MMS to +15550001111 through http://mmsc.example/mms: text/plain", records);
             Assert.Equal(1, records.Split(new[] { "  MMS to" }, StringSplitOptions.None).Length - 1);
+            // The picture message sent at its first try is kept in the phone's store.
+            Assert.Contains("mms: MMS to +15550001111 (1 parts)", File.ReadAllText(Path.Combine(data, "message_store")));
             Assert.Contains("  SMS to +15550001111: " + offline, records);
         }
 

@@ -207,7 +207,7 @@ namespace Prilafen.Tests
         {
             // A name's accents count in the search, as typed.
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), "contact Chloé +442079460958\ncontact Νίκος +15550005555\ncontact सुरेश +15550006666\n" + Contacts + Picker + "menu MenuNewSearch\ntype SearchView chloé\n"
-                + "item FragmentNewMessageListView 0\ntap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactRemove\ntype SearchView Nobody5\n"
+                + "item FragmentNewMessageListView 0\ntap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactName\ntap FragmentNewMessageSelectedContactContainer\ntap FragmentNewMessageSelectedContactRemove\ntype SearchView Nobody5\n"
                 + "type SearchView 02079460958\ntype SearchView 0005555\ntype SearchView ΝΙΚΟΣ\ntype SearchView सुरेश\ntype SearchView Nobody5\nmenu MenuNewSearch\n");
 
             var found = AppStartTests.After(output, "type SearchView chloé");
@@ -219,8 +219,12 @@ namespace Prilafen.Tests
             var picked = AppStartTests.After(output, "item FragmentNewMessageListView 0");
             Assert.DoesNotContain("#FragmentNewMessageSelectedContactRemove", AppStartTests.Before(picked, "tap"));
             var chip = AppStartTests.After(output, "tap FragmentNewMessageSelectedContactContainer");
-            Assert.Contains("RelativeLayout #FragmentNewMessageSelectedContactRemove", AppStartTests.Before(chip, "tap FragmentNewMessageSelectedContactRemove"));
-            Assert.DoesNotContain("#FragmentNewMessageSelectedContactPicture", AppStartTests.Before(chip, "tap FragmentNewMessageSelectedContactRemove"));
+            Assert.Contains("RelativeLayout #FragmentNewMessageSelectedContactRemove", AppStartTests.Before(chip, "tap FragmentNewMessageSelectedContactName"));
+            Assert.DoesNotContain("#FragmentNewMessageSelectedContactPicture", AppStartTests.Before(chip, "tap FragmentNewMessageSelectedContactName"));
+            // A second tap takes the offer back.
+            var again = AppStartTests.Before(AppStartTests.After(output, "tap FragmentNewMessageSelectedContactName"), "tap FragmentNewMessageSelectedContactContainer");
+            Assert.Contains("ImageView #FragmentNewMessageSelectedContactPicture", again);
+            Assert.DoesNotContain("#FragmentNewMessageSelectedContactRemove", again);
             Assert.DoesNotContain("#FragmentNewMessageSelectedContactName", AppStartTests.After(output, "tap FragmentNewMessageSelectedContactRemove"));
             // The floating menu gives way to the selection while it lasts.
             Assert.DoesNotContain("#FragmentNewMessageFloatingActionMenu", AppStartTests.Before(picked, "tap"));

@@ -731,14 +731,14 @@ namespace Prilafen.Tests
             const string options = "wait 1000\nitem conversation_items 0\nwait 1000\nmenu ConversationOverflow\nwait 500\n";
             var first = Start(data, "contact Ann +15550001111\nwait 1000\nsms +15550001111 Hello there\nwait 1000\n" + options + "tap convoOptionsItemSwitch\ntap SoloOptionsName\n");
             Assert.Contains("[SoloOptions]", first);
-            Assert.Contains("SwitchCompat #convoOptionsItemSwitch [x]", first);
-            // Only the notification row has a switch; the colour rows name their reset, and the bubble row shows its previews.
+            Assert.Contains("SwitchCompat #convoOptionsItemSwitch [x]", Before(After(first, "tap convoOptionsItemSwitch"), "tap SoloOptionsName"));
+            // Only the notification row has a switch, off until it is turned on; the colour rows name their reset, and the bubble row shows its previews.
             Assert.Contains("\"Convo options notifications\"\n          SwitchCompat #convoOptionsItemSwitch [ ]\n        RelativeLayout #convoOptionsItemView\n"
                 + "          TextView #convoOptionsItemTextView \"Convo options bubble color\"\n          TextView #convoOptionsItemSubTextView \"Custom colors reset button\"\n"
                 + "          RelativeLayout #convoOptionsItemSubTextColorContainerView\n            ImageView #convoOptionsItemSubTextColorView\n"
                 + "          TextView #convoOptionsItemSendColorPreview \"Solo options bubble hi\"\n          TextView #convoOptionsItemReceivedColorPreview \"Solo options bubble hola\"\n"
                 + "        RelativeLayout #convoOptionsItemView\n          TextView #convoOptionsItemTextView \"Convo options background\"\n"
-                + "          TextView #convoOptionsItemSubTextView \"Custom colors reset button\"\n[", first);
+                + "          TextView #convoOptionsItemSubTextView \"Custom colors reset button\"\n[", Before(first, "tap convoOptionsItemSwitch"));
             Assert.Contains("TextView #SoloOptionsName \"Ann\"\n      TextView #SoloOptionsAddress \"+15550001111\"", first);
             var card = After(first, "tap SoloOptionsName");
             Assert.Contains("TextView #PrimaryActionTitle \"Ann\"", card);

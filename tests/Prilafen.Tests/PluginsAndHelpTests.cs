@@ -522,16 +522,18 @@ namespace Prilafen.Tests
         public void EachTimeTheScreenTurnsOffTheSendingCheckIsSetTenMinutesAheadInPlaceOfTheLast()
         {
             var before = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "broadcast android.intent.action.SCREEN_OFF\nwait 500\n"
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu snooze\ndialog 1\nbroadcast android.intent.action.SCREEN_OFF\nwait 500\n"
                 + "broadcast android.intent.action.SCREEN_OFF\nwait 500\nrecords\n");
             var after = DateTimeOffset.UtcNow.ToUnixTimeMilliseconds();
 
             var records = AppStartTests.After(output, "records");
             var alarms = System.Text.RegularExpressions.Regex.Matches(records, "alarm at (\\d+): (Intent \\{ act=ScheduledAction:[^ ]+ \\})");
-            Assert.Equal(2, alarms.Count);
-            Assert.InRange(long.Parse(alarms[1].Groups[1].Value), before + 599000, after + 600000);
-            Assert.Contains("alarm cancelled: " + alarms[0].Groups[2].Value, records);
-            Assert.DoesNotContain("alarm cancelled: " + alarms[1].Groups[2].Value, records);
+            Assert.Equal(3, alarms.Count);
+            Assert.InRange(long.Parse(alarms[2].Groups[1].Value), before + 599000, after + 600000);
+            Assert.Contains("alarm cancelled: " + alarms[1].Groups[2].Value, records);
+            Assert.DoesNotContain("alarm cancelled: " + alarms[2].Groups[2].Value, records);
+            // A snooze's own alarm stays.
+            Assert.DoesNotContain("alarm cancelled: " + alarms[0].Groups[2].Value, records);
             // The phone stays awake while the check is set.
             Assert.Matches("wake lock acquired: WakeLockScreen\n  alarm at [^\n]*\n  wake lock released: WakeLockScreen", records);
         }

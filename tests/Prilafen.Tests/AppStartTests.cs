@@ -686,6 +686,8 @@ namespace Prilafen.Tests
             Assert.Contains("#attachmentsmenuGridView", After(output, "tap bottombar_attach"));
             Assert.Contains("TextView #actionbar_title_conversation_title \"+15550002222\"", opened);
             Assert.DoesNotContain("#attachmentsmenuGridView", opened);
+            // Opened over another chat, its unread message is marked as it is read.
+            Assert.Contains("TextView #unreadMessages \"Conversation unread message 1\"", opened);
             // A deleted chat's draft goes with it.
             var next = output.Substring(output.LastIndexOf("> item conversation_items 0", StringComparison.Ordinal));
             Assert.Contains("TextView #actionbar_title_conversation_title \"+15550001111\"", next);

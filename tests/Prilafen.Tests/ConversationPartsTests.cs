@@ -220,6 +220,8 @@ namespace Prilafen.Tests
             var back = After(output, "back");
             Assert.Contains("EmojiEditText #conversation_message", Before(back, "tap"));
             Assert.DoesNotContain("EmojiView", Before(back, "tap"));
+            // Closed by Back, the panel opens again at the next tap.
+            Assert.Contains("EmojiView", Before(After(back, "wait 300"), "page"));
             Assert.Contains("EmojiView", After(output, "open Prilafen").Split("> wait 300").Last());
             Assert.DoesNotContain("EmojiView", After(output, "touch conversation_message"));
         }

@@ -65,7 +65,7 @@ namespace Prilafen.Tests
             Assert.Equal(2, numbers.Split("#DialogListViewRowItemLegibleId").Length - 1);
             Assert.Contains("  SMS to +15550006666: Hi Carol", AppStartTests.After(output, "type conversation_message Hi Carol"));
             // Its menu's clear button unpicks every contact, and another can then be picked alone.
-            var cleared = AppStartTests.Before(AppStartTests.After(output, "menu MenuNewClearSelectedContacts"), "item");
+            var cleared = AppStartTests.Before(output.Substring(output.LastIndexOf("> menu MenuNewClearSelectedContacts", StringComparison.Ordinal)), "item");
             Assert.DoesNotContain("#ActivityNewMessageSelectedContactsContainer", cleared);
             Assert.Contains("PagerSlidingTabStrip #ActivityNewMessageTabStrip", cleared);
             // A chat opened again from the picker goes above a chat with a later message.

@@ -415,7 +415,7 @@ namespace Prilafen.Tests
             // Videos go along unless switched off, as the switch shows.
             Assert.Matches(@"Switch \[x\]\s+TextView ""Videos""", Before(After(output, "menu SoloOptionsMenuExportConvo"), "tap Export"));
             var zip = Directory.GetFiles(data, "*.zip", SearchOption.AllDirectories).Single();
-            Assert.Contains("TextView \"Export saved to " + zip + "\"", After(output, "tap Export"));
+            Assert.Contains("TextView \"Export saved to " + zip + "\"\n                Button \"Share\"", After(output, "tap Export"));
             Assert.Contains("+15550001111", Path.GetFileName(zip));
             using (var archive = System.IO.Compression.ZipFile.OpenRead(zip))
             {

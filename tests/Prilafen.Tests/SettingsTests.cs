@@ -496,6 +496,8 @@ namespace Prilafen.Tests
             File.SetLastAccessTime(damaged, DateTime.Now.AddHours(1));
             var output = AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalRestore\nitem searchList 1\ntap restoreButton\nwait 2500\n");
 
+            // The row picked is the one checked.
+            Assert.Matches("RadioButton #restoreItemCheck \\[ \\][^>]*RadioButton #restoreItemCheck \\[x\\]", Screen(output, "item searchList 1"));
             var restored = Screen(output, "wait 2500");
             // The countdown from five names its seconds in the plural form above one.
             Assert.Matches("TextView #progressStatus \"After restore countdown [2-5]\"", restored);

@@ -450,8 +450,10 @@ namespace Prilafen.Tests
             var data = AppStartTests.ReturningUser();
             File.WriteAllText(Path.Combine(data, "app", "files", "settings", "Text.xml"), "<broken");
 
-            var output = AppStartTests.Start(data, Start + "tap ImageView\nwait 500\nback\nwait 2000\n");
-            Assert.Contains("TextView #warning_settings_needed_title \"Text Prilafen warning settings needed\"", AppStartTests.Before(output, "tap"));
+            var output = AppStartTests.Start(data, Start + "back\nopen Prilafen\nwait 500\ntap ImageView\nwait 500\nback\nwait 2000\n");
+            Assert.Contains("TextView #warning_settings_needed_title \"Text Prilafen warning settings needed\"", AppStartTests.Before(output, "back"));
+            // The main screen made again shows it too.
+            Assert.Contains("TextView #warning_settings_needed_title \"Text Prilafen warning settings needed\"", AppStartTests.Before(AppStartTests.After(output, "open Prilafen"), "tap"));
             Assert.Contains("[TextSettingsActivity]", AppStartTests.After(output, "tap ImageView"));
             Assert.DoesNotContain("#warning_settings_needed_title", AppStartTests.After(output, "wait 2000"));
         }

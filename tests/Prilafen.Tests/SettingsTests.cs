@@ -262,8 +262,9 @@ namespace Prilafen.Tests
         public void ConversationSwitchesAndChosenColoursAreKeptAfterARestart()
         {
             var data = AppStartTests.ReturningUser();
+            // The received bubble's colour is picked from its own tab, after the sent one's.
             var first = AppStartTests.Start(data, Open + "page stMainPager 3\ntap SettingsFastServiceSwitch\ntap SettingsAbsoluteTime\n"
-                + "tap SettingsBubbleColors\nitem grid1 6\ntap sentBubbleButton\nitem grid1 3\ntap receivedFontButton\nitem grid1 5\ntap sentFontButton\nitem grid1 9\ntap yesColors\n"
+                + "tap SettingsBubbleColors\ntap sentBubbleButton\nitem grid1 3\ntap receivedBubbleButton\nitem grid1 6\ntap receivedFontButton\nitem grid1 5\ntap sentFontButton\nitem grid1 9\ntap yesColors\n"
                 + "tap SettingsBubbleColors\ntap sentBubbleButton\ntap receivedFontButton\ntap sentFontButton\ntap yesColors\n"
                 + "tap SettingsBackgroundPicker\nitem gridBackgrounds 8\ntap partySaveButton\ntap SettingsHideEmojiKeyboard\ntap AutoKeyboard\n");
             // A tap on the palette marks its colour at once, and so does one on the backgrounds.

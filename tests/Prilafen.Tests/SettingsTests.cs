@@ -386,8 +386,10 @@ namespace Prilafen.Tests
             var data = AppStartTests.ReturningUser();
             const string Background = "personalize Text\nitem ServiceUserSettingsList 2\n";
             var picture = Path.Combine(data, "app", "files", "settings", "backgrounds", "Text.png");
-            AppStartTests.Start(data, "wait 1000\n" + Background + "tap partyPictureButton\npick " + AppStartTests.PictureFile() + "\ntap BackgroundCropperSet\ntap partySaveButton\n");
+            var picked = AppStartTests.Start(data, "wait 1000\n" + Background + "tap partyDefaultButton\ntap partyPictureButton\npick " + AppStartTests.PictureFile() + "\ntap BackgroundCropperSet\ntap partySaveButton\nitem ServiceUserSettingsList 2\n");
             Assert.True(File.Exists(picture));
+            // Picked after Default, the picture is the service's own: opened again, the picker marks no colour.
+            Assert.DoesNotContain("#circleCheck", Screen(AppStartTests.After(picked, "tap partySaveButton"), "item ServiceUserSettingsList 2"));
 
             var output = AppStartTests.Start(data, "wait 1000\n" + Background + "item gridBackgrounds 3\ntap partySaveButton\n"
                 + "item ServiceUserSettingsList 2\ntap partyDefaultButton\nitem gridBackgrounds 5\ntap partySaveButton\nitem ServiceUserSettingsList 2\n");

@@ -447,7 +447,9 @@ namespace Prilafen.Tests
             File.Copy(AppStartTests.MediaFile(".mp4"), video);
             var file = Path.Combine(Directory.CreateDirectory(Path.Combine(data, "storage", "Files", "Prilafen Files")).FullName, "kept.txt");
             File.WriteAllText(file, "kept");
-            AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello there\n" + Open + "page stMainPager 2\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap mediaSwitch\ntap backupButton\nwait 2000\n");
+            var backingUp = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello there\n" + Open + "page stMainPager 2\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap mediaSwitch\ntap backupButton\nback\nwait 2000\n");
+            // Back does not leave a backup that is running.
+            Assert.StartsWith("> back\n[SettingsBackup]", Screen(backingUp, "back"));
             File.Delete(picture);
             File.Delete(sound);
             File.Delete(video);

@@ -499,7 +499,9 @@ namespace Prilafen.Tests
             var damaged = Path.Combine(data, "storage", "PrilafenBackup", "PrilafenBackup_2026-12-01_10-00-00.zip");
             File.WriteAllBytes(damaged, new byte[3000]);
             File.SetLastAccessTime(damaged, DateTime.Now.AddHours(1));
-            var output = AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalRestore\nitem searchList 1\ntap restoreButton\nwait 2500\n");
+            var output = AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalRestore\nitem searchList 1\ntap restoreButton\nback\nwait 2500\n");
+            // Back does not leave a restore that is running.
+            Assert.StartsWith("> back\n[SettingsBackup]", Screen(output, "back"));
 
             // The row picked is the one checked.
             Assert.Matches("RadioButton #restoreItemCheck \\[ \\][^>]*RadioButton #restoreItemCheck \\[x\\]", Screen(output, "item searchList 1"));

@@ -864,7 +864,7 @@ namespace Prilafen.Tests
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello\nwait 1000\nhold conversation_items 0\ntap conversationMute\ntap conversationCancel\n"
                 + "sms +15550001111 Muted one\nwait 1000\nhold conversation_items 0\ntap conversationMute\ntap conversationCancel\nsms +15550001111 Heard\n"
                 + "sms +15550002222 Hey\nwait 1000\nrecords\nmenu settings\nwait 500\nnotification\nwait 1000\nback\n"
-                + "sms +15550003333 Third\nwait 1500\nitem conversation_items 0\nwait 1000\nmenu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuMuteNotifications\nback\nback\nwait 500\n"
+                + "sms +15550003333 Third\nwait 1500\nitem conversation_items 0\nwait 1000\nhome\nopen Prilafen\nwait 1000\nmenu ConversationOverflow\nwait 500\nmenu SoloOptionsMenuMuteNotifications\nback\nback\nwait 500\n"
                 + "sms +15550003333 Quiet\nwait 1000\nrecords\n");
 
             var records = After(output, "records");
@@ -878,6 +878,8 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #messageText \"Hey\"", After(output, "notification"));
             Assert.StartsWith("> back\n[Prilafen]", After(output, "back"));
             Assert.Contains("ListView #conversation_items", After(output, "back"));
+            // A chat opened after the notification's is the one the app comes back to.
+            Assert.Contains("TextView #actionbar_title_conversation_title \"+15550003333\"", Before(After(output, "open Prilafen"), "menu"));
             // Muted from the chat's options too.
             var optionsMuted = output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal));
             Assert.Equal(2, optionsMuted.Split(new[] { "  toast: Muted" }, StringSplitOptions.None).Length - 1);

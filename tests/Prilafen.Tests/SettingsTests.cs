@@ -158,6 +158,8 @@ namespace Prilafen.Tests
             var general = Screen(output, "page stMainPager 2");
             Assert.Equal("SwitchCompat [x]", Row(general, "SettingsLowReceptionBackoff"));
             Assert.Equal("SwitchCompat [ ]", Row(general, "SettingsDisableLogging"));
+            // Auto-download, which the file leaves out, keeps its default: on.
+            Assert.Equal("SwitchCompat [x]", Row(general, "SettingsAutoDownload"));
         }
 
         [Fact]

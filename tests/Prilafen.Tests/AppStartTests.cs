@@ -407,6 +407,9 @@ namespace Prilafen.Tests
 
             var chat = After(output, "page prilafen_pager 1");
             Assert.Contains("TextView #messageText \"Later\"", chat);
+            // Read as it shows, with the unread mark above it.
+            var mark = chat.IndexOf("#unreadMessages", StringComparison.Ordinal);
+            Assert.True(chat.IndexOf("\"Hi back\"", StringComparison.Ordinal) < mark && mark < chat.IndexOf("\"Later\"", StringComparison.Ordinal));
             Assert.DoesNotContain("Conversation message status sending", chat);
             Assert.EndsWith("cancelled", After(output, "records").Split('\n').Last(x => x.StartsWith("  notification")).Trim());
         }

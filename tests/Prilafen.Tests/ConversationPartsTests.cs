@@ -154,7 +154,8 @@ namespace Prilafen.Tests
             var picture = Path.Combine(Path.GetTempPath(), "prilafen-unreadable-" + Guid.NewGuid().ToString("N") + ".png");
             File.WriteAllBytes(picture, new byte[] { 1, 2, 3 });
             var image = "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick ";
-            var output = Start(data, Mms + Chat + image + picture + "\nwait 1000\nrecords\n" + image + picture + " " + PictureFile() + "\nwait 1000\ntap StackedImage_Cancel\nwait 500\n");
+            var output = Start(data, Mms + Chat + image + picture + "\nwait 1000\nrecords\n" + image + PictureFile() + "\nwait 1000\n"
+                + image + picture + " " + PictureFile() + "\nwait 1000\ntap StackedImage_Cancel\nwait 500\n");
 
             Assert.Contains("  toast: Unable to make new file", After(output, "records"));
             // Picked with a readable one, it is left out and the other waits alone.
@@ -164,6 +165,7 @@ namespace Prilafen.Tests
             // Once loaded, it waits with no spinner left over it.
             Assert.DoesNotContain("#StackedImage_Loading", withReadable);
             Assert.DoesNotContain("#conversation_preview_attach", After(output, "tap StackedImage_Cancel"));
+            // Neither the preview the next pick replaced nor the one removed leaves a copy.
             Assert.Equal(new[] { ".nomedia" }, Directory.GetFiles(Path.Combine(data, "storage"), "*", SearchOption.AllDirectories).Select(Path.GetFileName));
         }
 

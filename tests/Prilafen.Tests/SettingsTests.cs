@@ -526,6 +526,8 @@ namespace Prilafen.Tests
 
             Assert.Contains("TextView #progressStatus \"Restore error into default\"", Screen(output, "wait 2500"));
             Assert.DoesNotContain("[process ended]", output);
+            // The folder it was unpacked into is gone.
+            Assert.False(Directory.Exists(Path.Combine(data, "storage", "disarestoretemp")));
             // The SMS service stopped for the restore runs again.
             var list = Screen(output, "sms +15550002222 Hi");
             Assert.Contains("#conversationName \"+15550002222\"", list);

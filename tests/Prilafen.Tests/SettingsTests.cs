@@ -472,6 +472,8 @@ namespace Prilafen.Tests
             Assert.True(File.Exists(video));
             Assert.True(File.Exists(file));
             Assert.False(File.Exists(later));
+            // The backup's media folder they came through is removed.
+            Assert.False(Directory.Exists(Path.Combine(data, "app", "files", "Media")));
             Assert.False(File.Exists(Path.Combine(data, "storage", "escaped.txt")));
             var dialog = Screen(restoring, "tap SettingsBackupLocalRestore");
             Assert.Contains("TextView #restoreItemText \"" + Path.GetFileNameWithoutExtension(backup) + "\"", dialog);

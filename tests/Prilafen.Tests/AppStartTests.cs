@@ -271,8 +271,9 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("Conversation resend", Before(sending, "back"));
             Assert.DoesNotContain("Conversation save file", Before(sending, "back"));
             Assert.Contains("  Conversation resend", After(After(output, "sent fail"), "hold conversation_list 3"));
-            // Resent, it stays one message in the chat.
+            // Resent from its menu or by a tap, it stays one message in the chat.
             Assert.Equal(1, Before(After(output, "menu Conversation resend"), "wait").Split("TextView #messageText \"Hi back\"").Length - 1);
+            Assert.Equal(1, Before(After(output, "item conversation_list 3"), "wait").Split("TextView #messageText \"Hi back\"").Length - 1);
             var records = After(output, "records");
             Assert.Equal(3, records.Split("SMS to +15550001111: Hi back").Length - 1);
             Assert.DoesNotContain("SMS to +15550001111: \n", records);

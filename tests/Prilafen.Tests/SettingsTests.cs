@@ -66,6 +66,14 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("ImageView", bubbles);
             // The background's row, with no colour of its own, shows no swatch.
             Assert.Contains("TextView #Summary \"Settings background summary\"\n          LinearLayout #SettingsBubbleColors", chats);
+            // With no settings saved yet, each switch shows its default: off, but Auto-download.
+            foreach (var key in new[] { "SettingsNotificationWakeScreen", "SettingsRepeatNotifications" })
+                Assert.Equal("SwitchCompat [ ]", Row(Screen(output, "page stMainPager 1"), key));
+            foreach (var key in new[] { "SettingsPortrait", "SettingsSIMCardLocale" })
+                Assert.Equal("SwitchCompat [ ]", Row(general, key));
+            Assert.Equal("SwitchCompat [x]", Row(general, "SettingsAutoDownload"));
+            foreach (var key in new[] { "SettingsFastServiceSwitch", "SettingsHideEmojiKeyboard", "SettingsAbsoluteTime", "AutoKeyboard" })
+                Assert.Equal("SwitchCompat [ ]", Row(chats, key));
             var information = Screen(output, "page stMainPager 4");
             Assert.Contains("TextView #informationAboutVersion \"v. ", information);
             // An entry shows its subtitle where it has one and the mark of a link where it opens a

@@ -849,11 +849,13 @@ namespace Prilafen.Tests
         {
             var data = ReturningUser();
             var output = Start(data, "wait 1000\nsms +15550001111 Hello\nwait 1000\nitem conversation_items 0\nwait 1000\nsms +15550001111 While open\nwait 1000\n"
-                + "home\nwait 1500\nsms +15550001111 Away\nwait 1000\nopen Prilafen\nwait 1000\n"
+                + "home\nwait 1500\nsms +15550001111 Away\nwait 1000\nopen Prilafen\nwait 1000\nsms +15550001111 Back on screen\nwait 1000\n"
                 + "back\nwait 500\nsms +15550001111 Second\nwait 1000\nback\nwait 1500\nsms +15550001111 Third\nwait 1000\nrecords\n");
 
             var records = After(output, "records");
             Assert.DoesNotContain("- While open", records);
+            // Nor is one that comes once the app is back with the chat on screen.
+            Assert.DoesNotContain("- Back on screen", records);
             // The chat still open behind the home screen is notified.
             Assert.Contains("+15550001111 - Away\n", records);
             Assert.Contains("+15550001111 - Second\n", records);

@@ -69,7 +69,7 @@ namespace Prilafen.Tests
             // With no settings saved yet, each switch shows its default: off, but Auto-download.
             foreach (var key in new[] { "SettingsNotificationWakeScreen", "SettingsRepeatNotifications" })
                 Assert.Equal("SwitchCompat [ ]", Row(Screen(output, "page stMainPager 1"), key));
-            foreach (var key in new[] { "SettingsPortrait", "SettingsSIMCardLocale" })
+            foreach (var key in new[] { "SettingsPortrait", "SettingsSIMCardLocale", "SettingsForeground", "SettingsDarkMode" })
                 Assert.Equal("SwitchCompat [ ]", Row(general, key));
             Assert.Equal("SwitchCompat [x]", Row(general, "SettingsAutoDownload"));
             foreach (var key in new[] { "SettingsFastServiceSwitch", "SettingsHideEmojiKeyboard", "SettingsAbsoluteTime", "AutoKeyboard" })

@@ -51,7 +51,8 @@ namespace Prilafen.Tests
             // Android version.
             Assert.Contains("TextView #titleComposeNew \"Settings title\"", Screen(output, "menu settings"));
             Assert.Contains("[action bar] Settings title", Screen(output, "menu settings"));
-            Assert.Single(Screen(output, "page stMainPager 1").Split("#SettingsNotificationWakeScreen").Skip(1));
+            var notifications = Screen(output, "page stMainPager 1");
+            Assert.Single(notifications.Split("#SettingsNotificationWakeScreen").Skip(1));
             var general = Screen(output, "page stMainPager 2");
             Assert.Single(general.Split("#SettingsPortrait").Skip(1));
             Assert.Contains("TextView #Title \"Settings portrait\"", general);
@@ -66,9 +67,9 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("ImageView", bubbles);
             // The background's row, with no colour of its own, shows no swatch.
             Assert.Contains("TextView #Summary \"Settings background summary\"\n          LinearLayout #SettingsBubbleColors", chats);
-            // With no settings saved yet, each switch shows its default: off, but Auto-download.
+            // With no settings saved yet, each switch shows its default: all off but Auto-download.
             foreach (var key in new[] { "SettingsNotificationWakeScreen", "SettingsRepeatNotifications" })
-                Assert.Equal("SwitchCompat [ ]", Row(Screen(output, "page stMainPager 1"), key));
+                Assert.Equal("SwitchCompat [ ]", Row(notifications, key));
             foreach (var key in new[] { "SettingsPortrait", "SettingsSIMCardLocale", "SettingsForeground", "SettingsDarkMode" })
                 Assert.Equal("SwitchCompat [ ]", Row(general, key));
             Assert.Equal("SwitchCompat [x]", Row(general, "SettingsAutoDownload"));

@@ -360,7 +360,7 @@ namespace Prilafen.Tests
         public void HelpAndFeedbackOpensItsLinksInTheBrowserAndItsMenuTheTour()
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "menu PrilafenMenuHelpAndFeedback\ntap help_and_feedback_entry\ntap help_and_feedback_entry 6\ntap Twitter\nrecords\nmenu whats_new\n"
-                + "back\nsettings Text\nwait 500\nmenu TextSettingsActivityQuestions\nrecords\n");
+                + "tap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nsettings Text\nwait 500\nmenu TextSettingsActivityQuestions\nrecords\n");
 
             Assert.Contains("TextView #title \"Help and feedback item support faq\"", AppStartTests.After(output, "menu PrilafenMenuHelpAndFeedback"));
             Assert.Contains("TextView #subtitle \"Help and feedback item support faq subtitle\"\n", AppStartTests.After(output, "menu PrilafenMenuHelpAndFeedback"));
@@ -369,6 +369,8 @@ namespace Prilafen.Tests
             // Rating the app opens the store's page for it.
             Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=market://details?id=prilafen.android }", AppStartTests.After(output, "records"));
             Assert.Contains("[TutorialIntroduction]", AppStartTests.After(output, "menu whats_new"));
+            // Opened from here it is the tour alone, which its last page closes without asking to agree to the terms.
+            Assert.Contains("[HelpAndFeedback]", AppStartTests.Before(output.Substring(output.LastIndexOf("> tap TutorialIntroductionBottomBarNext", StringComparison.Ordinal)), "settings"));
             // The SMS settings' questions open the SMS service's part of the help pages.
             Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=http://www.messenger-help.example/faq.html?s=text }", output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal)));
         }

@@ -34,7 +34,7 @@ namespace Prilafen.Tests
         {
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\nitem TextSettingsSelectedAPN 2\n"
                 + "tap NewAPNNameClick\ntype EditText Carrier X\ndialog ok\ntap NewAPNMMSCClick\ntype EditText http://mmsc.example/mms\ndialog ok\n"
-                + "tap NewAPNProxyClick\ntype EditText proxy.example\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\n"
+                + "tap NewAPNProxyClick\ntype EditText proxy.example\ndialog ok\ntap NewAPNMNCClick\ntype EditText 01\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\n"
                 + "tap TextSettingsEditCustomApn\nback\ntap TextSettingsEditCustomApn\ntap NewAPNNameClick\ntype EditText Carrier Y\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\n"
                 + "tap TextSettingsRemoveCustomApn\ndialog ok\nback\nwait 1000\nsettings Text\nwait 500\ntap TextSettingsReloadAPNs\ndialog ok\nwait 500\nitem TextSettingsSelectedAPN 1\n");
 
@@ -42,6 +42,9 @@ namespace Prilafen.Tests
             Assert.Contains("TextView \"Carrier X\"", AppStartTests.After(output, "menu TextSettingsNewApnActivityMenuFinish"));
             Assert.Contains("TextView #NewAPNMMSCSetting \"http://mmsc.example/mms\"", AppStartTests.After(output, "tap TextSettingsEditCustomApn"));
             Assert.Contains("TextView #NewAPNProxySetting \"proxy.example\"", AppStartTests.After(output, "tap TextSettingsEditCustomApn"));
+            // A network code given without a country code is kept alone.
+            Assert.Contains("TextView #NewAPNMCCSetting \"Text settings new apn not set\"", AppStartTests.After(output, "tap TextSettingsEditCustomApn"));
+            Assert.Contains("TextView #NewAPNMNCSetting \"1\"", AppStartTests.After(output, "tap TextSettingsEditCustomApn"));
             // Leaving the edit screen keeps the access point as it was.
             Assert.Contains("Spinner #TextSettingsSelectedAPN\n          TextView \"Carrier X\"", AppStartTests.After(output, "back"));
             var edited = AppStartTests.After(AppStartTests.After(output, "type EditText Carrier Y"), "menu TextSettingsNewApnActivityMenuFinish");

@@ -83,6 +83,19 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void ACustomAccessPointForAnotherNetworkIsLeftOutAtTheNextOpening()
+        {
+            const string add = "tap NewAPNNameClick\ntype EditText {0}\ndialog ok\ntap NewAPNMMSCClick\ntype EditText http://mmsc.example/mms\ndialog ok\n"
+                + "tap NewAPNMCCClick\ntype EditText {1}\ndialog ok\nmenu TextSettingsNewApnActivityMenuFinish\n";
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "settings Text\nwait 500\nitem TextSettingsSelectedAPN 2\n" + string.Format(add, "Here", "001")
+                + "item TextSettingsSelectedAPN 3\n" + string.Format(add, "Abroad", "310") + "back\nwait 1000\nsettings Text\nwait 500\n");
+
+            Assert.Contains("Spinner #TextSettingsSelectedAPN\n          TextView \"Abroad\"", AppStartTests.Before(AppStartTests.After(output, "item TextSettingsSelectedAPN 3"), "back"));
+            // The phone's network is 001 01, so the one picked last is left out and the one for this network takes its place.
+            Assert.Contains("Spinner #TextSettingsSelectedAPN\n          TextView \"Here\"", output.Substring(output.LastIndexOf("> settings Text", StringComparison.Ordinal)));
+        }
+
+        [Fact]
         public void NoMmsChosenInTheSmsSettingsIsStillChosenWhenTheyOpenAgain()
         {
             var data = AppStartTests.ReturningUser();

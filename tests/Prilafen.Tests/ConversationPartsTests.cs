@@ -358,7 +358,7 @@ namespace Prilafen.Tests
         {
             var data = ReturningUser();
             var output = Start(data, Mms + "mms +15550002222 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\n"
-                + "hold conversation_list 2\nmenu Conversation save file\nwait 500\nhold conversation_list 2\nmenu Conversation save file\nwait 500\nitem conversation_list 2\nwait 1000\nmenu MediaFlipperMenuShare\nrecords\nmenu MediaFlipperMenuForward\nwait 500\n");
+                + "hold conversation_list 2\nmenu Conversation save file\nwait 500\nhold conversation_list 2\nmenu Conversation save file\nwait 500\nitem conversation_list 2\nwait 1000\nmenu MediaFlipperMenuShare\nrecords\nmenu MediaFlipperMenuForward\nwait 500\nitem FragmentNewMessageListView 0\nwait 2000\n");
 
             var flipper = After(output, "item conversation_list 2");
             flipper = Before(flipper, "menu");
@@ -367,6 +367,8 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#MediaFlipperProgress", After(flipper, "wait"));
             Assert.Contains("no activity for Intent { act=android.intent.action.CHOOSER }", After(output, "records"));
             Assert.Contains("TextView #MergeRowName \"+15550002222\"", After(output, "menu MediaFlipperMenuForward"));
+            // The picture waits to go in the chat picked for it.
+            Assert.Contains("StackedImagePreview #conversation_preview_attach", After(output, "item FragmentNewMessageListView 0"));
             // Saved again, it takes a name of its own, which its toast tells.
             var saved = Directory.GetFiles(Path.Combine(data, "storage", "Download"));
             Assert.Equal(2, saved.Length);

@@ -82,7 +82,7 @@ namespace Prilafen.Tests
             Assert.Contains("\"Settings information single entry view all whatsnew\"\n              View #informationEntryContainer\n              FrameLayout #informationEntryExternalLink\n", information);
             Assert.Contains("\"Settings information share log title\"\n              TextView #informationEntrySubtitle \"Settings information share log subtitle\"\n"
                 + "              View #informationEntryContainer\n            LinearLayout\n", information);
-            // The log's entry comes after the terms' and before the licences.
+            // The log's entry comes before the licences.
             Assert.True(information.IndexOf("share log title", StringComparison.Ordinal) < information.IndexOf("Json.NET", StringComparison.Ordinal));
             Assert.Contains("TextView #informationLicenceName \"Json.NET\"\n              TextView #informationLicenceCreator \"James Newton-King\"\n"
                 + "              TextView #informationLicenceDescription \"Json.NET is a popular high-performance JSON framework for .NET.\"\n"

@@ -40,11 +40,12 @@ namespace Prilafen.Tests
 
             Assert.Contains("[TextSettingsNewApnActivity]", AppStartTests.After(output, "item TextSettingsSelectedAPN 2"));
             Assert.Contains("TextView \"Carrier X\"", AppStartTests.After(output, "menu TextSettingsNewApnActivityMenuFinish"));
-            Assert.Contains("TextView #NewAPNMMSCSetting \"http://mmsc.example/mms\"", AppStartTests.After(output, "tap TextSettingsEditCustomApn"));
-            Assert.Contains("TextView #NewAPNProxySetting \"proxy.example\"", AppStartTests.After(output, "tap TextSettingsEditCustomApn"));
+            var editing = AppStartTests.After(output, "tap TextSettingsEditCustomApn");
+            Assert.Contains("TextView #NewAPNMMSCSetting \"http://mmsc.example/mms\"", editing);
+            Assert.Contains("TextView #NewAPNProxySetting \"proxy.example\"", editing);
             // A network code given without a country code is kept alone.
-            Assert.Contains("TextView #NewAPNMCCSetting \"Text settings new apn not set\"", AppStartTests.After(output, "tap TextSettingsEditCustomApn"));
-            Assert.Contains("TextView #NewAPNMNCSetting \"1\"", AppStartTests.After(output, "tap TextSettingsEditCustomApn"));
+            Assert.Contains("TextView #NewAPNMCCSetting \"Text settings new apn not set\"", editing);
+            Assert.Contains("TextView #NewAPNMNCSetting \"1\"", editing);
             // Leaving the edit screen keeps the access point as it was.
             Assert.Contains("Spinner #TextSettingsSelectedAPN\n          TextView \"Carrier X\"", AppStartTests.After(output, "back"));
             var edited = AppStartTests.After(AppStartTests.After(output, "type EditText Carrier Y"), "menu TextSettingsNewApnActivityMenuFinish");

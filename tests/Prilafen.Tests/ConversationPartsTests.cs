@@ -416,9 +416,10 @@ namespace Prilafen.Tests
                 + "tap Select export length\ntap Export\nwait 2000\ntap Share\nwait 1500\n");
 
             Assert.Contains("[ExportConvoBootstrapper]", After(output, "menu SoloOptionsMenuExportConvo"));
-            // Videos go along unless switched off, and files stay out unless switched on, as the switches show.
-            Assert.Matches(@"Switch \[x\]\s+TextView ""Videos""", Before(After(output, "menu SoloOptionsMenuExportConvo"), "tap Export"));
-            Assert.Matches(@"Switch \[ \]\s+TextView ""Files""", Before(After(output, "menu SoloOptionsMenuExportConvo"), "tap Export"));
+            // Pictures, sounds and videos go along unless switched off, and files stay out unless switched on,
+            // as the switches show under the picked length.
+            Assert.Matches(@"TextView ""Export length""\s+TextView ""Past hour""\s+LinearLayout\s+TextView ""Options""\s+LinearLayout\s+Switch \[x\]\s+TextView ""Images""\s+LinearLayout\s+Switch \[x\]\s+TextView ""Audio""\s+"
+                + @"LinearLayout\s+Switch \[x\]\s+TextView ""Videos""\s+LinearLayout\s+Switch \[ \]\s+TextView ""Files""", Before(After(output, "tap Select export length"), "tap Export"));
             var zip = Directory.GetFiles(data, "*.zip", SearchOption.AllDirectories).Single();
             Assert.Contains("TextView \"Export saved to " + zip + "\"\n                Button \"Share\"", After(output, "tap Export"));
             Assert.Contains("+15550001111", Path.GetFileName(zip));

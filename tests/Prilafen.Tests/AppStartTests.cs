@@ -298,8 +298,9 @@ namespace Prilafen.Tests
         public void APictureMessageArrivesAsAnImageAndPicturesPickedTogetherGoOutAsMms()
         {
             var picture = PictureFile();
+            var data = ReturningUser();
             // The SMS service's settings screen sets up picture messages (the phone's own APN) when it closes.
-            var output = Start(ReturningUser(), ConversationPartsTests.Mms + "mms +15550002222 " + picture + "\nwait 2000\nitem conversation_items 0\nwait 1000\n"
+            var output = Start(data, ConversationPartsTests.Mms + "mms +15550002222 " + picture + "\nwait 2000\nitem conversation_items 0\nwait 1000\n"
                 + "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + picture + " " + PictureFile() + "\nwait 500\ntap bottombar_send\nwait 2000\nmms +15550002222 " + picture + "\nwait 2000\nrecords\n");
 
             Assert.Contains("TextView #conversationMessage \"Conversation image\"", After(output, "mms"));
@@ -319,6 +320,8 @@ namespace Prilafen.Tests
             Assert.Equal(4, chat.Split("ImageView #messagePhoto").Length - 1);
             // The sent pictures still show their status once sent.
             Assert.Contains("TextView #messageStatus \"Conversation message status sent\"", chat);
+            // The bodies handed to the phone, sent or acknowledged, are removed once it reports them.
+            Assert.Empty(Directory.GetFiles(Path.Combine(data, "app", "cache", "mms")));
         }
 
         [Fact]

@@ -460,7 +460,7 @@ namespace Prilafen.Tests
             File.Copy(AppStartTests.MediaFile(".mp4"), video);
             var file = Path.Combine(Directory.CreateDirectory(Path.Combine(data, "storage", "Files", "Prilafen Files")).FullName, "kept.txt");
             File.WriteAllText(file, "kept");
-            var backingUp = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello there\n" + Open + "page stMainPager 2\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap mediaSwitch\ntap backupButton\nback\nwait 2000\n");
+            var backingUp = AppStartTests.Start(data, "contact Alice +15550001111 " + AppStartTests.PictureFile() + "\nwait 1000\nsms +15550001111 Hello there\n" + Open + "page stMainPager 2\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap mediaSwitch\ntap backupButton\nback\nwait 2000\n");
             // Back does not leave a backup that is running.
             Assert.StartsWith("> back\n[SettingsBackup]", Screen(backingUp, "back"));
             File.Delete(picture);
@@ -469,8 +469,12 @@ namespace Prilafen.Tests
             File.Delete(file);
             var later = Path.ChangeExtension(picture, ".later.png");
             File.Copy(AppStartTests.PictureFile(), later);
-            // An entry that would land outside the restore's folder is passed over.
             var backup = Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip").Single();
+            // The contact's photo cached for the chat list stays out of it.
+            Assert.NotEmpty(Directory.GetFiles(Path.Combine(data, "app", "files", "database", "thumbnailcache"), "*", SearchOption.AllDirectories));
+            using (var zip = ZipFile.OpenRead(backup))
+                Assert.DoesNotContain(zip.Entries, x => x.FullName.Contains("thumbnailcache"));
+            // An entry that would land outside the restore's folder is passed over.
             using (var zip = ZipFile.Open(backup, ZipArchiveMode.Update))
             using (var entry = new StreamWriter(zip.CreateEntry("../escaped.txt").Open()))
                 entry.Write("outside");

@@ -453,7 +453,7 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #TipMessageTitleTextView \"Tips merging conversations title\"", tip);
             Assert.Contains("TextView #TipMessageTextView \"Tips merging conversations message\"", tip);
             Assert.Contains("TextView #TipMessageActionTextView \"Tips merging conversations action title\"", tip);
-            Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=https://www.youtube.com/", AppStartTests.After(output, "records"));
+            Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=https://www.youtube.com/watch?v=WQpxip9yhyA }", AppStartTests.After(output, "records"));
             Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.After(output, "tap TipMessageHideImageView"));
             Assert.DoesNotContain("#TipMessageTitleTextView", AppStartTests.Start(data, Start));
 

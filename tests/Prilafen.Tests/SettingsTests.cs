@@ -440,7 +440,7 @@ namespace Prilafen.Tests
             Assert.Equal("SwitchCompat [ ]", Row(Screen(output, "page stMainPager 2"), "SettingsDisableLogging"));
             Assert.Equal("SwitchCompat [x]", Row(Screen(AppStartTests.After(output, "dialog ok"), "page stMainPager 2"), "SettingsDisableLogging"));
             var records = Screen(output, "records");
-            Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=http://www.vendor.example/tosandprivacy.html", records);
+            Assert.Contains("  no activity for Intent { act=android.intent.action.VIEW dat=http://www.vendor.example/tosandprivacy.html?hidenav=true }", records);
             Assert.Contains("  no activity for Intent { act=android.intent.action.CHOOSER", records);
             // Sent again, the log replaces the copy sent before.
             Assert.Contains(" Incoming SMS", File.ReadAllText(Path.Combine(data, "storage", "PrilafenDebug.txt")));

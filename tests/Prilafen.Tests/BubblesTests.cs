@@ -200,7 +200,7 @@ namespace Prilafen.Tests
                 new BubbleGroupExport.Options { ExportTime = BubbleGroupExport.Options.Time.OneHour });
 
             Assert.Equal(BubbleGroupExport.Result.State.Success, result.Case);
-            Assert.StartsWith("Mom__1 ", Path.GetFileName(result.OutputLocation));
+            Assert.Matches(@"^Mom__1 \d{4}-\d\d-\d\d \d\d-\d\d\.zip$", Path.GetFileName(result.OutputLocation));
             using (var zip = ZipFile.OpenRead(result.OutputLocation))
             using (var json = JsonDocument.Parse(zip.GetEntry("messages.json").Open()))
             {

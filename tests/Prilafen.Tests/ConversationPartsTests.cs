@@ -84,9 +84,15 @@ namespace Prilafen.Tests
         public void TheCameraTilesPhotoGoesOutAsAPicture()
         {
             var photo = "tap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 1\npick " + PictureFile() + "\nwait 1000\ntap bottombar_send\nwait 2000\n";
-            var output = Start(ReturningUser(), Mms + Chat + photo + photo + "records\n");
+            var data = ReturningUser();
+            var output = Start(data, Mms + Chat + photo + photo + "records\n");
 
             Assert.Contains("no activity for Intent { act=android.media.action.IMAGE_CAPTURE }", After(output, "records"));
+            // Each photo is kept in the pictures folder, named by the time it was taken, and goes
+            // out from there (its re-encoded copy beside it).
+            var kept = Directory.GetFiles(Path.Combine(data, "storage", "Pictures", "Prilafen Images"), "*.jpg*");
+            Assert.Equal(4, kept.Length);
+            Assert.All(kept, x => Assert.Matches(@"^\d{8}_\d{6}\.jpg(\.text)?$", Path.GetFileName(x)));
             // The second photo replaces the kept location of the first.
             Assert.Equal(2, After(output, "records").Split("MMS to +15550001111 through the phone's MMS service: image/jpeg").Length - 1);
         }

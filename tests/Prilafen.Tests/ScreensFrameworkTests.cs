@@ -54,7 +54,7 @@ namespace Prilafen.Tests
             Assert.Equal("5m", time.GetBubbleDisplayTime(now - 300));
             // With absolute times the clock shows instead.
             Assert.Contains(":", time.GetBubbleDisplayTime(now - 300, absoluteTime: true));
-            Assert.StartsWith(local(now - 3 * 86400).ToString("ddd") + " ", time.GetBubbleDisplayTime(now - 3 * 86400));
+            Assert.Matches("^" + local(now - 3 * 86400).ToString("ddd") + @" \d", time.GetBubbleDisplayTime(now - 3 * 86400));
             Assert.StartsWith(local(now - 30 * 86400).ToString("MMM dd") + ", ", time.GetBubbleDisplayTime(now - 30 * 86400));
             Assert.StartsWith(local(now - 400 * 86400).ToString("MM/dd/yy") + ", ", time.GetBubbleDisplayTime(now - 400 * 86400));
         }

@@ -27,7 +27,7 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #contactName \"Ann\"", After(output, "tap bottombar_send"));
             // Once sent, the card is attached no more, nor again when the chat shows once more.
             Assert.DoesNotContain("#conversation_preview_attach", After(output, "tap bottombar_send"));
-            Assert.Contains("MMS to +15550001111 through the phone's MMS service: text/x-vcard", output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal)));
+            Assert.Contains("MMS to +15550001111 through the phone's MMS service: text/x-vcard\n", output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal)));
         }
 
         [Fact]
@@ -69,7 +69,7 @@ namespace Prilafen.Tests
             Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "Music", "Prilafen Audio"), "*.mp3"));
             Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "Movies", "Prilafen Videos"), "*.mp4"));
             // A GIF goes out as it is, not made a JPEG.
-            Assert.Contains("MMS to +15550002222 through the phone's MMS service: image/gif", After(output, "records"));
+            Assert.Contains("MMS to +15550002222 through the phone's MMS service: image/gif\n", After(output, "records"));
             // A tapped card opens in the phone's contacts app from a file of its own, a tapped video
             // in its player.
             Assert.Contains("no activity for Intent { act=android.intent.action.VIEW dat=file://", After(output, "records"));
@@ -94,7 +94,7 @@ namespace Prilafen.Tests
             Assert.Equal(4, kept.Length);
             Assert.All(kept, x => Assert.Matches(@"^\d{8}_\d{6}\.jpg(\.text)?$", Path.GetFileName(x)));
             // The second photo replaces the kept location of the first.
-            Assert.Equal(2, After(output, "records").Split("MMS to +15550001111 through the phone's MMS service: image/jpeg").Length - 1);
+            Assert.Equal(2, After(output, "records").Split("MMS to +15550001111 through the phone's MMS service: image/jpeg\n").Length - 1);
         }
 
         [Fact]
@@ -440,6 +440,8 @@ namespace Prilafen.Tests
                 var json = new StreamReader(archive.GetEntry("messages.json").Open()).ReadToEnd();
                 Assert.True(json.IndexOf("ImageBubble", StringComparison.Ordinal) < json.IndexOf("\"Text\": \"Hello there\"", StringComparison.Ordinal));
                 Assert.True(json.IndexOf("\"Text\": \"Hello there\"", StringComparison.Ordinal) < json.IndexOf("AudioBubble", StringComparison.Ordinal));
+                Assert.Contains("\"Direction\": \"incoming\"", json);
+                Assert.Contains("\"Direction\": \"outgoing\"", json);
             }
             // Its share goes to the phone's share targets, this app among them.
             Assert.Contains("[NewMessage]", After(output, "tap Share"));

@@ -90,7 +90,7 @@ namespace Prilafen.Tests
             Assert.Contains("toast: Fragment new message max participants", smsOnly);
             Assert.DoesNotContain("\"Bob (Mobile)\"", smsOnly);
             Assert.Contains("TextView #actionbar_title_conversation_title \"Alice, Bob\"", AppStartTests.After(output, "menu MenuNewSend"));
-            Assert.Contains("  MMS to +15550003333;+15550004444 through the phone's MMS service: text/plain", AppStartTests.After(output, "tap bottombar_send"));
+            Assert.Contains("  MMS to +15550003333;+15550004444 through the phone's MMS service: text/plain\n", AppStartTests.After(output, "tap bottombar_send"));
             Assert.Contains("TextView #conversationName \"Alice, Bob\"", output.Substring(output.LastIndexOf("> back", StringComparison.Ordinal)));
             // Of two picked, the one whose chip is removed goes, and the other stays.
             var removed = AppStartTests.Before(AppStartTests.After(output, "tap FragmentNewMessageSelectedContactRemove"), "item");

@@ -51,6 +51,8 @@ namespace Prilafen.Tests
             // The messages are taken in the order they came.
             await WaitFor(() => BubbleGroupManager.FindWithAddress(service, "+15550145"));
             Assert.Null(BubbleGroupManager.FindWithAddress(service, "+15550144"));
+            // The receiver's pass ends, its lock freed, before the framework's folder is removed.
+            SmsHandler.ProcessIncoming(Context);
         }
 
         [Fact]

@@ -244,7 +244,7 @@ namespace Prilafen.Tests
         {
             var picture = AppStartTests.PictureFile();
             var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "contact Ann +15550003333\n" + ManualDownload
-                + "mms +15550003333 " + picture + "\nmms +15550004444 " + picture + "\nmms +15550005555 " + picture + "\nwait 1000\ntap ImageView\nback\ntap ImageView\ntap TextMmsInboxRowDelete\ndialog ok\n"
+                + "mms +15550003333 " + picture + "\nmms +15550004444 " + picture + "\nmms +15550005555 " + picture + "\nwait 1000\ntap ImageView\nback\ntap ImageView\ntap TextMmsInboxRowDelete\ndialog ok\nback\ntap ImageView\n"
                 + "menu TextMmsInboxActivityMenuDeleteAll\ndialog ok\n");
 
             var waiting = AppStartTests.After(output, "mms +15550004444");
@@ -261,6 +261,8 @@ namespace Prilafen.Tests
             deleted = AppStartTests.Before(deleted, "menu");
             Assert.DoesNotContain("\"Ann\"", deleted);
             Assert.Contains("TextView #TextMmsInboxRowFrom \"+15550004444\"", deleted);
+            // Opened again, the inbox keeps the delete.
+            Assert.Equal(2, AppStartTests.After(AppStartTests.After(deleted, "back"), "tap ImageView").Split("#TextMmsInboxRowFrom").Length - 1);
             var none = AppStartTests.After(AppStartTests.After(output, "menu TextMmsInboxActivityMenuDeleteAll"), "dialog ok");
             Assert.Contains("LinearLayout #TextMmsInboxEmpty", none);
             Assert.DoesNotContain("#TextMmsInboxRowFrom", none);

@@ -51,9 +51,10 @@ namespace Prilafen.Tests
             var edited = AppStartTests.After(AppStartTests.After(output, "type EditText Carrier Y"), "menu TextSettingsNewApnActivityMenuFinish");
             Assert.Contains("TextView \"Carrier Y\"", AppStartTests.Before(edited, "tap TextSettingsRemoveCustomApn"));
             // Removing and reloading each ask first.
-            Assert.Contains("[dialog] Text settings delete mms apn title Text settings delete mms apn message\n", AppStartTests.Before(AppStartTests.After(output, "tap TextSettingsRemoveCustomApn"), "dialog ok"));
+            var removing = AppStartTests.After(output, "tap TextSettingsRemoveCustomApn");
+            Assert.Contains("[dialog] Text settings delete mms apn title Text settings delete mms apn message\n", AppStartTests.Before(removing, "dialog ok"));
             Assert.Contains("[dialog] Text settings reload apns title Text settings reload apns message\n", AppStartTests.Before(AppStartTests.After(output, "tap TextSettingsReloadAPNs"), "dialog ok"));
-            var removed = AppStartTests.After(AppStartTests.After(output, "tap TextSettingsRemoveCustomApn"), "dialog ok");
+            var removed = AppStartTests.After(removing, "dialog ok");
             Assert.DoesNotContain("Carrier Y", removed);
             Assert.DoesNotContain("#TextSettingsCustomApnControls", removed);
             // The list looked up again at the next opening has no removed access point.
@@ -267,8 +268,9 @@ namespace Prilafen.Tests
             // Opened again, the inbox keeps the delete.
             Assert.Equal(2, AppStartTests.After(AppStartTests.After(deleted, "back"), "tap ImageView").Split("#TextMmsInboxRowFrom").Length - 1);
             // Deleting all asks first.
-            Assert.Contains(" Text mms inbox delete all failed\n", AppStartTests.Before(AppStartTests.After(output, "menu TextMmsInboxActivityMenuDeleteAll"), "dialog ok"));
-            var none = AppStartTests.After(AppStartTests.After(output, "menu TextMmsInboxActivityMenuDeleteAll"), "dialog ok");
+            var deletingAll = AppStartTests.After(output, "menu TextMmsInboxActivityMenuDeleteAll");
+            Assert.Contains(" Text mms inbox delete all failed\n", AppStartTests.Before(deletingAll, "dialog ok"));
+            var none = AppStartTests.After(deletingAll, "dialog ok");
             Assert.Contains("LinearLayout #TextMmsInboxEmpty", none);
             Assert.DoesNotContain("#TextMmsInboxRowFrom", none);
         }

@@ -206,6 +206,15 @@ namespace Prilafen.Tests
             {
                 Assert.Equal(new[] { "Recent" }, json.RootElement.EnumerateArray().Select(x => x.GetProperty("Text").GetString()));
             }
+
+            // Cancelled, an export stops and takes its unfinished zip away.
+            var cancel = new CancellationTokenSource();
+            cancel.Cancel();
+            var folder = Path.GetDirectoryName(result.OutputLocation);
+            var files = Directory.GetFiles(folder).Length;
+            var cancelled = await BubbleGroupExport.ExportAsync(group, cancel, new BubbleGroupExport.Options());
+            Assert.Equal(BubbleGroupExport.Result.State.Cancelled, cancelled.Case);
+            Assert.Equal(files, Directory.GetFiles(folder).Length);
         }
 
         private static async Task<T> Running<T>(string name) where T : Service

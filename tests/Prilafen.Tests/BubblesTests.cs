@@ -113,6 +113,9 @@ namespace Prilafen.Tests
             Assert.True(BubbleGroupSettingsManager.GetUnread(BubbleGroupManager.FindWithAddress(service, "+15550108")));
             Assert.Equal(1, BubbleGroupSettingsManager.GetUnreadCount(BubbleGroupManager.FindWithAddress(service, "+15550108")));
             Assert.False(BubbleGroupSettingsManager.GetUnread(BubbleGroupManager.FindWithAddress(service, "+15550109")));
+            // Disbanded, it stays so after a restart.
+            await Restart();
+            Assert.Null(BubbleGroupManager.Find(unified.ID));
         }
 
         [Fact]

@@ -348,8 +348,8 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("notification 273829 cancelled", second);
             // Its tap opens the chat list, which shows the banner.
             Assert.Contains("TextView #WarningToastMmsInboxTitle", AppStartTests.Before(AppStartTests.After(output, "notification"), "open"));
-            // The inbox takes it away once it opens.
-            Assert.Contains("notification 273829 cancelled", AppStartTests.After(output, "open TextMmsInboxActivity"));
+            // The inbox takes it away once it opens, as the banner the tap showed did before.
+            Assert.Equal(2, AppStartTests.After(output, "open TextMmsInboxActivity").Split("notification 273829 cancelled").Length - 1);
             // The banner shown at the next start takes the notification's place.
             var restarted = AppStartTests.Start(data, Start + "records\n");
             Assert.Contains("TextView #WarningToastMmsInboxTitle", restarted);

@@ -39,6 +39,9 @@ namespace Prilafen.Tests
                 + "tap TextSettingsRemoveCustomApn\ndialog ok\nback\nwait 1000\nsettings Text\nwait 500\ntap TextSettingsReloadAPNs\ndialog ok\nwait 500\nitem TextSettingsSelectedAPN 1\n");
 
             Assert.Contains("[TextSettingsNewApnActivity]", AppStartTests.After(output, "item TextSettingsSelectedAPN 2"));
+            // A row asks under its own name and shows the answer at once.
+            Assert.Contains("[dialog] Text settings new apn name", AppStartTests.Before(AppStartTests.After(output, "tap NewAPNNameClick"), "type"));
+            Assert.Contains("TextView #NewAPNNameSetting \"Carrier X\"", AppStartTests.Before(AppStartTests.After(output, "dialog ok"), "tap NewAPNMMSCClick"));
             Assert.Contains("TextView \"Carrier X\"", AppStartTests.After(output, "menu TextSettingsNewApnActivityMenuFinish"));
             var editing = AppStartTests.After(output, "tap TextSettingsEditCustomApn");
             Assert.Contains("TextView #NewAPNMMSCSetting \"http://mmsc.example/mms\"", editing);

@@ -98,9 +98,10 @@ namespace Prilafen.Tests
             // takes that number's next SMS, a long one in several parts.
             var longText = "After a restart " + new string('x', 160);
             var next = Start(data, "wait 1000\nsms +15550001111 " + longText + "\nwait 1000\n");
-            Assert.Contains("TextView #conversationMessage \"Second one\"", After(next, "wait 1000"));
+            var restarted = After(next, "wait 1000");
+            Assert.Contains("TextView #conversationMessage \"Second one\"", restarted);
             // Two messages of one second come back in the order they came.
-            Assert.Contains("TextView #conversationMessage \"Again\"", After(next, "wait 1000"));
+            Assert.Contains("TextView #conversationMessage \"Again\"", restarted);
             Assert.Contains("TextView #conversationMessage \"" + longText + "\"", next.Substring(next.LastIndexOf("[Prilafen]", StringComparison.Ordinal)));
         }
 

@@ -107,6 +107,8 @@ namespace Prilafen.Tests
             // The first group loads first, and the unified group is made from it.
             await Restart();
             Assert.Equal("+15550109", BubbleGroupManager.Find(unified.ID).Address);
+            // Each of its groups' messages is held once, oldest first.
+            Assert.Equal(new[] { "Two", "One" }, BubbleGroupManager.Find(unified.ID).Select(x => ((TextBubble)x).Message));
 
             // Each group gets back its own unread message; one that had none stays read.
             BubbleGroupFactory.DeleteUnified((UnifiedBubbleGroup)BubbleGroupManager.Find(unified.ID));

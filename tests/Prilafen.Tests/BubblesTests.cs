@@ -135,6 +135,9 @@ namespace Prilafen.Tests
             var again = BubbleGroupFactory.CreateUnified(groups, groups[1]);
 
             Assert.Equal(3, BubbleGroupSettingsManager.GetUnreadCount(again));
+            // A message that comes later shows in the merged chat too.
+            service.EventBubble(new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "+15550117", null, false, service, "Later"));
+            Assert.Equal("Later", ((TextBubble)again.Last()).Message);
         }
 
         [Fact]

@@ -574,11 +574,13 @@ namespace Prilafen.Tests
         [Fact]
         public void ANetworkChangeLeavesAPausedSmsServicePaused()
         {
-            var output = AppStartTests.Start(AppStartTests.ReturningUser(), Start + "sms +15550001111 One\nwait 1000\npause Text\n"
-                + "broadcast android.net.conn.CONNECTIVITY_CHANGE\nwait 7000\nsms +15550001111 Two\nwait 1500\n");
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), ConversationPartsTests.Mms + "sms +15550001111 One\nwait 1000\npause Text\n"
+                + "broadcast android.net.conn.CONNECTIVITY_CHANGE\nwait 7000\nsms +15550001111 Two\nwait 1500\nmms +15550001111 " + AppStartTests.PictureFile() + "\nwait 2000\n");
 
             Assert.Contains("TextView #conversationMessage \"One\"", AppStartTests.After(output, "sms +15550001111 Two"));
             Assert.DoesNotContain("\"Two\"", AppStartTests.After(output, "sms +15550001111 Two"));
+            // Nor does a picture message.
+            Assert.DoesNotContain("Conversation image", AppStartTests.After(output, "mms"));
         }
 
         [Fact]

@@ -579,7 +579,7 @@ namespace Prilafen.Tests
 
             Assert.Contains("TextView #conversationMessage \"One\"", AppStartTests.After(output, "sms +15550001111 Two"));
             Assert.DoesNotContain("\"Two\"", AppStartTests.After(output, "sms +15550001111 Two"));
-            // Nor does a picture message.
+            // A picture message that comes while it is paused doesn't show either.
             Assert.DoesNotContain("Conversation image", AppStartTests.After(output, "mms"));
         }
 

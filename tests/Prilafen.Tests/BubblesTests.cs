@@ -106,12 +106,13 @@ namespace Prilafen.Tests
 
             // The first group loads first, and the unified group is made from it.
             await Restart();
-            Assert.Equal("+15550109", BubbleGroupManager.Find(unified.ID).Address);
+            var restored = (UnifiedBubbleGroup)BubbleGroupManager.Find(unified.ID);
+            Assert.Equal("+15550109", restored.Address);
             // Each of its groups' messages is held once, oldest first.
-            Assert.Equal(new[] { "Two", "One" }, BubbleGroupManager.Find(unified.ID).Select(x => ((TextBubble)x).Message));
+            Assert.Equal(new[] { "Two", "One" }, restored.Select(x => ((TextBubble)x).Message));
 
             // Each group gets back its own unread message; one that had none stays read.
-            BubbleGroupFactory.DeleteUnified((UnifiedBubbleGroup)BubbleGroupManager.Find(unified.ID));
+            BubbleGroupFactory.DeleteUnified(restored);
             Assert.True(BubbleGroupSettingsManager.GetUnread(BubbleGroupManager.FindWithAddress(service, "+15550108")));
             Assert.Equal(1, BubbleGroupSettingsManager.GetUnreadCount(BubbleGroupManager.FindWithAddress(service, "+15550108")));
             Assert.False(BubbleGroupSettingsManager.GetUnread(BubbleGroupManager.FindWithAddress(service, "+15550109")));

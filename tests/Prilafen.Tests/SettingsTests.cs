@@ -467,8 +467,8 @@ namespace Prilafen.Tests
             File.Delete(sound);
             File.Delete(video);
             File.Delete(file);
-            var later = Path.ChangeExtension(picture, ".later.png");
-            File.Copy(AppStartTests.PictureFile(), later);
+            var later = new[] { picture, sound, video, file }.Select(x => Path.ChangeExtension(x, ".later" + Path.GetExtension(x))).ToList();
+            later.ForEach(x => File.WriteAllText(x, "later"));
             var backup = Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip").Single();
             // The contact's photo cached for the chat list stays out of it.
             Assert.NotEmpty(Directory.GetFiles(Path.Combine(data, "app", "files", "database", "thumbnailcache"), "*", SearchOption.AllDirectories));
@@ -481,12 +481,12 @@ namespace Prilafen.Tests
             var restoring = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalRestore\ntap restoreButton\nwait 2500\ntap doneButton\nback\nwait 8000\n");
             Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip"));
             // A picture, a sound, a video and a file lost since the backup come back from it, each
-            // to its folder, and a picture added since is gone.
+            // to its folder, and a file added since to any of their folders is gone.
             Assert.True(File.Exists(picture));
             Assert.True(File.Exists(sound));
             Assert.True(File.Exists(video));
             Assert.True(File.Exists(file));
-            Assert.False(File.Exists(later));
+            Assert.All(later, x => Assert.False(File.Exists(x)));
             // The backup's media folder they came through is removed.
             Assert.False(Directory.Exists(Path.Combine(data, "app", "files", "Media")));
             Assert.False(File.Exists(Path.Combine(data, "storage", "escaped.txt")));

@@ -785,8 +785,8 @@ namespace Prilafen.Tests
             // The tour's three pages, the last one done only once the terms are agreed to, then the
             // onboarding asks for a first service and its setup.
             var first = Start(data, "tap TutorialIntroductionBottomBarNext\nback\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nrecords\n"
-                + "tap TutorialIntroductionBottomBarCheck\ntap TutorialIntroductionBottomBarNext\nwait 1000\nback\ndialog ok\nadd Text\ntap TextSettingsCancelSetup\ndialog ok\nwait 1000\n"
-                + "add Text\ntap TextSettingsCompleteSetup\nwait 1000\n");
+                + "tap TutorialIntroductionBottomBarCheck\ntap TutorialIntroductionBottomBarNext\nwait 1000\nback\ndialog ok\nadd Text\ntap TextSettingsCancelSetup\ndialog ok\nwait 1000\n");
+            var added = Start(data, "wait 1000\nsms +15550001111 Hello\nwait 1000\nadd Text\ntap TextSettingsCompleteSetup\nwait 1000\n");
             Assert.Contains("[TutorialIntroduction]", first);
             // Back on a later page steps back a page.
             Assert.Contains("TextView #TutorialIntroductionBottomBarProgress \"1/3\"", Before(After(first, "back"), "tap"));
@@ -800,9 +800,11 @@ namespace Prilafen.Tests
             Assert.Contains("Button #TextSettingsCompleteSetup \"Text settings complete setup\"", After(first, "add Text"));
             // Its setup cancelled, the service is taken off and the store offers the services again.
             Assert.Contains("[dialog] Tutorial cancel service dialog title", After(first, "tap TextSettingsCancelSetup"));
-            Assert.Contains("[AddService]", Before(After(After(first, "tap TextSettingsCancelSetup"), "dialog ok"), "add Text"));
-            Assert.Contains("ListView #conversation_items", After(first, "tap TextSettingsCompleteSetup"));
-            Assert.Contains("[dialog] Onboarding finished title", After(first, "tap TextSettingsCompleteSetup"));
+            Assert.Contains("[AddService]", After(After(first, "tap TextSettingsCancelSetup"), "dialog ok"));
+            Assert.Contains("ListView #conversation_items", After(added, "tap TextSettingsCompleteSetup"));
+            Assert.Contains("[dialog] Onboarding finished title", After(added, "tap TextSettingsCompleteSetup"));
+            // It stays off after a restart: an SMS that comes before it is added again is not taken in.
+            Assert.Contains("TextView \"Conversations frame empty title\"", After(added, "tap TextSettingsCompleteSetup"));
 
             var second = Start(data, "wait 1000\nsettings Text\nwait 500\n");
             Assert.DoesNotContain("Onboarding finished", second);

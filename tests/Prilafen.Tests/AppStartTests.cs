@@ -727,10 +727,12 @@ namespace Prilafen.Tests
         {
             var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550002222 Hi\nwait 1000\n"
                 + "item conversation_items 1\ntype conversation_message Later\nback\nitem conversation_items 0\ntype conversation_message Ok\nback\n"
-                + "item conversation_items 1\ntap bottombar_emoji_open\nwait 300\ntap 😀\n");
+                + "item conversation_items 1\ntap bottombar_emoji_open\nwait 300\ntap 😀\ntap 😂\n");
 
-            // The emoji goes in at the cursor, after the draft, not where the other chat's was.
+            // The emoji goes in at the cursor, after the draft, not where the other chat's was, and
+            // the cursor moves past it.
             Assert.Contains("EmojiEditText #conversation_message \"Later😀\"", After(output, "tap 😀"));
+            Assert.Contains("EmojiEditText #conversation_message \"Later😀😂\"", After(output, "tap 😂"));
         }
 
         static int Rows(string screen)

@@ -468,6 +468,7 @@ namespace Prilafen.Tests
             File.Delete(video);
             File.Delete(file);
             var later = new[] { picture, sound, video, file }.Select(x => Path.ChangeExtension(x, ".later" + Path.GetExtension(x))).ToList();
+            later.Add(Path.Combine(data, "app", "files", "later.txt"));
             later.ForEach(x => File.WriteAllText(x, "later"));
             var backup = Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip").Single();
             // The contact's photo cached for the chat list stays out of it.
@@ -481,7 +482,7 @@ namespace Prilafen.Tests
             var restoring = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsPortrait\nmenu miBackup\nwait 500\ntap SettingsBackupLocalRestore\ntap restoreButton\nwait 2500\ntap doneButton\nback\nwait 8000\n");
             Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "PrilafenBackup"), "*.zip"));
             // A picture, a sound, a video and a file lost since the backup come back from it, each
-            // to its folder, and a file added since to any of their folders is gone.
+            // to its folder, and a file added since to any of their folders or to the app's own is gone.
             Assert.True(File.Exists(picture));
             Assert.True(File.Exists(sound));
             Assert.True(File.Exists(video));

@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using Android.Runtime;
 using Prilafen.Android.Common;
 using Xunit;
@@ -27,7 +28,8 @@ namespace Prilafen.Tests
             File.WriteAllBytes(file, bytes);
 
             Assert.Null(Plugin.DownloadPlugin(App, new Uri(file).AbsoluteUri, p => { }).Result);
-            Assert.NotNull(Plugin.DownloadPlugin(App, new Uri(file).AbsoluteUri, p => { }, verify: false).Result);
+            // Unverified, the file is kept without its 256-byte signature header.
+            Assert.Equal(bytes.Skip(256), File.ReadAllBytes(Plugin.DownloadPlugin(App, new Uri(file).AbsoluteUri, p => { }, verify: false).Result));
         }
 
         [Fact]

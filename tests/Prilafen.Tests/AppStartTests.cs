@@ -317,6 +317,8 @@ namespace Prilafen.Tests
             // The two pictures picked at once wait together and go out each as a picture message.
             Assert.Contains("TextView #StackedImage_Counter \"2\"", After(output, "pick"));
             Assert.Equal(2, After(output, "records").Split("  MMS to +15550002222 through the phone's MMS service: image/jpeg").Length - 1);
+            // What goes out of each is its picture made again as a JPEG, kept beside it.
+            Assert.Equal(2, Directory.GetFiles(data, "*.text", SearchOption.AllDirectories).Count(x => File.ReadAllBytes(x).SequenceEqual(File.ReadAllBytes(picture))));
             // Once the phone has reported the sent ones, the next picture message comes in.
             Assert.Contains("  wake lock released: OutgoingMMS", After(output, "records"));
             var chat = After(output, "records");

@@ -789,7 +789,7 @@ namespace Prilafen.Tests
             // The tour's three pages, the last one done only once the terms are agreed to, then the
             // onboarding asks for a first service and its setup.
             var first = Start(data, "tap TutorialIntroductionBottomBarNext\nback\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nrecords\n"
-                + "tap TutorialIntroductionBottomBarCheck\ntap TutorialIntroductionBottomBarNext\nwait 1000\nback\ndialog ok\nadd Text\ntap TextSettingsCancelSetup\ndialog ok\nwait 1000\n");
+                + "tap TutorialIntroductionBottomBarCheck\ntap TutorialIntroductionBottomBarNext\nwait 1000\nback\nback\ndialog ok\nadd Text\ntap TextSettingsCancelSetup\nback\ndialog ok\nwait 1000\n");
             var added = Start(data, "wait 1000\nsms +15550001111 Hello\nwait 1000\nadd Text\ntap TextSettingsCompleteSetup\nwait 1000\n");
             Assert.Contains("[TutorialIntroduction]", first);
             // Back on a later page steps back a page.
@@ -797,13 +797,17 @@ namespace Prilafen.Tests
             Assert.Contains("toast: Tutorial introduction legal read agree needed", After(first, "records"));
             Assert.Contains("[TutorialIntroduction]", After(first, "records"));
             Assert.Contains("[AddService]", After(first, "wait 1000"));
-            // Back can't leave the store before a service is added: it says a service is needed.
-            Assert.Contains("[dialog] Tutorial cancel add service dialog title", Before(After(first, "wait 1000"), "dialog ok"));
+            // Back can't leave the store before a service is added: it says a service is needed, and
+            // Back again leaves that said.
+            Assert.All(Before(After(first, "wait 1000"), "dialog ok").Split("> back\n").Skip(1),
+                x => Assert.Contains("[dialog] Tutorial cancel add service dialog title Tutorial cancel add service dialog message", x));
             Assert.Contains("[AddService]", Before(After(first, "dialog ok"), "add Text"));
             Assert.Contains("[TextSettingsActivity]", After(first, "add Text"));
             Assert.Contains("Button #TextSettingsCompleteSetup \"Text settings complete setup\"", After(first, "add Text"));
-            // Its setup cancelled, the service is taken off and the store offers the services again.
-            Assert.Contains("[dialog] Tutorial cancel service dialog title", After(first, "tap TextSettingsCancelSetup"));
+            // Its setup cancelled (a question Back leaves asked), the service is taken off and the
+            // store offers the services again.
+            Assert.All(Before(After(first, "tap TextSettingsCancelSetup"), "dialog ok").Split("> back\n"),
+                x => Assert.Contains("[dialog] Tutorial cancel service dialog title Tutorial cancel service dialog message", x));
             Assert.Contains("[AddService]", After(After(first, "tap TextSettingsCancelSetup"), "dialog ok"));
             Assert.Contains("ListView #conversation_items", After(added, "tap TextSettingsCompleteSetup"));
             Assert.Contains("[dialog] Onboarding finished title", After(added, "tap TextSettingsCompleteSetup"));

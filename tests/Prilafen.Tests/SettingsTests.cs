@@ -556,6 +556,9 @@ namespace Prilafen.Tests
         public void ALocalBackupHoldsTheMediaFoldersOnlyWithItsMediaSwitchOnAndTheServicesRunAgainAfterIt()
         {
             var data = AppStartTests.ReturningUser();
+            // A media folder a cut-off restore left in the app's folder is cleared first, so it
+            // stays out of a backup without media.
+            File.WriteAllText(Path.Combine(Directory.CreateDirectory(Path.Combine(data, "app", "files", "Media", "Prilafen Images")).FullName, "left.png"), "left");
             var output = AppStartTests.Start(data, Open + "menu miBackup\nwait 500\ntap SettingsBackupLocalBackup\ntap mediaRow\ndialog ok\ntap mediaSwitch\ntap backupButton\nwait 2000\ntap doneButton\n"
                 + "tap SettingsBackupLocalBackup\ntap backupButton\nwait 2000\ntap doneButton\nback\nback\nsms +15550002222 Hi\nwait 1000\n");
 

@@ -595,7 +595,7 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#SettingsBackupPublicStorage", Screen(first, "menu miBackup"));
             Assert.Contains("TextView #driveAccount \"Google none\"", Screen(first, "tap SettingsBackupDriveBackup"));
             Assert.Contains("  no activity for Intent { act=com.google.android.gms.common.account.CHOOSE_ACCOUNT", Screen(first, "records"));
-            Assert.Contains("[dialog] P restore defaults warning", Screen(first, "tap SettingsBackupRestoreDefaults"));
+            Assert.Contains("[dialog] P restore defaults warning P restore defaults details", Screen(first, "tap SettingsBackupRestoreDefaults"));
 
             Assert.Contains("[TutorialIntroduction]", AppStartTests.Start(data, ""));
         }

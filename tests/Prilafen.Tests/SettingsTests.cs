@@ -213,15 +213,16 @@ namespace Prilafen.Tests
         {
             var data = AdvancedUser();
             var general = Path.Combine(data, "app", "files", "settings", "General.xml");
-            var first = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsPortrait\ntap SettingsAutoDownload\ntap SettingsSIMCardLocale\ndialog cancel\ntap SettingsForeground\n"
-                + "tap SettingsLowReceptionBackoff\ntap SettingsDisableLogging\ntap SettingsSaveToPublicStorage\ndialog cancel\ntap SettingsDisableNoMedias\nback\ndialog cancel\n");
-            Assert.Contains("[dialog] Restart required dialog title", Screen(first, "tap SettingsSIMCardLocale"));
+            var first = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsPortrait\ntap SettingsAutoDownload\ntap SettingsSIMCardLocale\nback\ndialog cancel\ntap SettingsForeground\n"
+                + "tap SettingsLowReceptionBackoff\ntap SettingsDisableLogging\ntap SettingsSaveToPublicStorage\nback\ndialog cancel\ntap SettingsDisableNoMedias\nback\ndialog cancel\n");
+            // Each switch that needs a restart asks first, saying why, and Back leaves the question up.
+            Assert.Contains("[dialog] Restart required dialog title Restart required dialog message", Screen(AppStartTests.After(first, "tap SettingsSIMCardLocale"), "back"));
+            Assert.Contains("[dialog] Enable public storage dialog title Enable public storage dialog message", Screen(AppStartTests.After(first, "tap SettingsSaveToPublicStorage"), "back"));
+            Assert.Contains("[dialog] Restart required dialog title Restart required dialog message\n\nSettings information no services variant warning",
+                Screen(AppStartTests.After(first, "tap SettingsDisableNoMedias"), "back"));
             Assert.Equal("SwitchCompat [ ]", Row(Screen(first, "dialog cancel"), "SettingsSIMCardLocale"));
             Assert.Equal("SwitchCompat [ ]", Row(Screen(AppStartTests.After(first, "tap SettingsSaveToPublicStorage"), "dialog cancel"), "SettingsSaveToPublicStorage"));
             Assert.Equal("SwitchCompat [ ]", Row(Screen(AppStartTests.After(first, "tap SettingsDisableNoMedias"), "dialog cancel"), "SettingsDisableNoMedias"));
-            // Turning off the .nomedia files warns of what it does, and Back leaves the warning up.
-            Assert.Contains("[dialog] Restart required dialog title Restart required dialog message\n\nSettings information no services variant warning",
-                Screen(AppStartTests.After(first, "tap SettingsDisableNoMedias"), "back"));
             // From API 26 the foreground service switch can't be changed.
             Assert.DoesNotContain("[dialog]", Screen(first, "tap SettingsForeground"));
 

@@ -367,6 +367,10 @@ namespace Prilafen.Tests
             File.WriteAllText(Path.Combine(data, "app", "files", "settings", "LaunchService.txt"), "Text");
 
             Assert.Contains("[TextSettingsActivity]", AppStartTests.Start(data, Start));
+            // The start after it is an ordinary one again: the phone makers' battery screens are
+            // looked for.
+            AppStartTests.Start(data, Start);
+            Assert.Contains("name=\"skipProtectedAppsMessage\" value=\"true\"", File.ReadAllText(Path.Combine(data, "app", "shared_prefs", "ProtectedApps.xml")));
         }
 
         [Fact]

@@ -383,10 +383,11 @@ namespace Prilafen.Tests
             // A service colour not among the swatches marks the last, the default one.
             Assert.Equal(22, Marked(Screen(first, "item ServiceUserSettingsList 0"), "ImageView #ColorDialogItemColor\n", "ImageView #ColorDialogItemCheckmark"));
 
-            var second = AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 1\ntap noColors\nmenu ServiceUserSettingsRevert\nitem ServiceUserSettingsList 1\ntap noColors\nitem ServiceUserSettingsList 0\n");
+            var second = AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 1\ntap noColors\nmenu ServiceUserSettingsRevert\nitem ServiceUserSettingsList 1\ntap noColors\nitem ServiceUserSettingsList 0\nrecords\n");
             Assert.Equal(6, Marked(Screen(second, "item ServiceUserSettingsList 1"), "ImageView #color\n", "ImageView #checkmark"));
-            // Revert takes them back to the built-in white.
+            // Revert takes them back to the built-in white, and says so.
             Assert.Equal(0, Marked(Screen(AppStartTests.After(second, "menu ServiceUserSettingsRevert"), "item ServiceUserSettingsList 1"), "ImageView #color\n", "ImageView #checkmark"));
+            Assert.Contains("  toast: Settings reverted", AppStartTests.After(second, "records"));
             // The service's own colour has no default, so Revert keeps it.
             Assert.Equal(5, Marked(Screen(second, "item ServiceUserSettingsList 0"), "ImageView #ColorDialogItemColor\n", "ImageView #ColorDialogItemCheckmark"));
 
@@ -395,6 +396,8 @@ namespace Prilafen.Tests
             var third = AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 1\nitem grid1 6\ntap yesColors\nitem ServiceUserSettingsList 1\nitem grid1 0\ntap yesColors\nback\n"
                 + "menu settings\nwait 500\npage stMainPager 3\ntap SettingsBubbleColors\nitem grid1 3\ntap yesColors\nback\npersonalize Text\nitem ServiceUserSettingsList 1\n");
             Assert.Equal(3, Marked(third.Substring(third.LastIndexOf("> item ServiceUserSettingsList 1", StringComparison.Ordinal)), "ImageView #color\n", "ImageView #checkmark"));
+            // The revert was kept across the restart.
+            Assert.Equal(0, Marked(Screen(third, "item ServiceUserSettingsList 1"), "ImageView #color\n", "ImageView #checkmark"));
         }
 
         [Fact]

@@ -387,7 +387,7 @@ namespace Prilafen.Tests
             var data = ReturningUser();
             var video = MediaFile(".3gp");
             var output = Start(data, Mms + "mms +15550003333 " + video + "\nwait 2000\nmms +15550003333 " + MediaFile(".mp3") + "\nwait 2000\nmms +15550004444 " + CardFile() + "\nwait 2000\nrecords\n"
-                + "item conversation_items 1\nwait 1000\nhold conversation_list 2\nback\nhold conversation_list 3\nmenu Conversation save file\nwait 500\n");
+                + "item conversation_items 1\nwait 1000\nhold conversation_list 2\nback\nhold conversation_list 3\nmenu Conversation save file\nwait 500\nrecords\n");
 
             // The chat list and the notifications name each kind of message last received.
             var received = After(output, "mms +15550003333 " + video).Substring(1);
@@ -399,7 +399,10 @@ namespace Prilafen.Tests
                 Assert.Contains(kind + "\n", After(output, "records"));
             Assert.Contains("  Conversation save file\n  Forward\n  Share\n", Before(After(output, "hold conversation_list 2"), "back"));
             Assert.Contains("  Conversation save file\n  Forward\n  Share\n", After(output, "hold conversation_list 3"));
-            Assert.EndsWith(".mp3", Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "Download"))));
+            var saved = Assert.Single(Directory.GetFiles(Path.Combine(data, "storage", "Download")));
+            Assert.EndsWith(".mp3", saved);
+            // The saved copy is scanned into the phone's media.
+            Assert.Contains("  media scan: " + saved + "\n", output.Substring(output.LastIndexOf("> records", StringComparison.Ordinal)));
         }
 
         [Fact]

@@ -151,7 +151,7 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #PrivacyNoBans \"Privacy list no one banned\"", list);
             // Its tip shows until it is closed once.
             Assert.Contains("TextView #TipMessageTitleTextView \"Tips privacy list title\"", AppStartTests.Before(list, "tap TipMessageHideImageView"));
-            Assert.Contains("ListView #PrivacyList\n        TextView #Text1 \"+1 555 000 9999\"", AppStartTests.After(output, "dialog ok"));
+            Assert.Contains("ListView #PrivacyList\n        TextView #Text1 \"+1 555 000 9999\"", AppStartTests.Before(AppStartTests.After(output, "dialog ok"), "menu"));
             // The same number written another way is blocked already.
             Assert.Contains("toast: This number is blocked already", AppStartTests.After(output, "records"));
             var again = AppStartTests.After(AppStartTests.After(output, "back"), "tap TextSettingsPrivacyList");

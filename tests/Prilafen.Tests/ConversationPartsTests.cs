@@ -188,6 +188,9 @@ namespace Prilafen.Tests
             // The held button reaches the recorder, and no touch fails on the way.
             Assert.DoesNotContain("\n! ", output);
             Assert.Equal(2, records.Split("  audio record: ").Length - 1);
+            // The screen is kept on while each is recorded.
+            Assert.Equal(2, records.Split("  wake lock acquired: PrilafenRecord\n").Length - 1);
+            Assert.Equal(2, records.Split("  wake lock released: PrilafenRecord\n").Length - 1);
             Assert.Single(records.Split("MMS to +15550001111 through the phone's MMS service: video/3gpp").Skip(1));
             // Played to its end, it plays again from a second tap.
             Assert.Equal(2, records.Split("  audio play: ").Length - 1);

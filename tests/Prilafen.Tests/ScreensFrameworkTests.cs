@@ -19,11 +19,15 @@ namespace Prilafen.Tests
         [Fact]
         public async Task RecentStickersKeepTheNewestFirstTrimmedToTheLimit()
         {
-            for (var i = 0; i < 40; i++)
+            // The first sticker used starts the list.
+            await StickerManager.SetRecentSticker(NewSticker("pack", "s0"));
+            List<Sticker> recent = null;
+            await StickerManager.GetRecentStickers(x => recent = x);
+            Assert.Equal(new[] { "s0" }, recent.Select(x => x.Id));
+
+            for (var i = 1; i < 40; i++)
                 await StickerManager.SetRecentSticker(NewSticker("pack", "s" + i));
             await StickerManager.SetRecentSticker(NewSticker("pack", "s5"));
-
-            List<Sticker> recent = null;
             await StickerManager.GetRecentStickers(x => recent = x);
 
             Assert.Equal(36, recent.Count);

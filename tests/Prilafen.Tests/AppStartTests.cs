@@ -151,6 +151,8 @@ namespace Prilafen.Tests
             const string crawl = "TextCrawler.makePreview";
             Assert.DoesNotContain(crawl, Before(After(output, "jni"), "sms"));
             Assert.Contains(crawl, output.Substring(output.LastIndexOf("> jni", StringComparison.Ordinal)));
+            // Its text shows with the link marked in it.
+            Assert.Contains("TextView #messageText \"See https://example.com/page\"", Before(After(output, "sms +15550001111 See"), "jni"));
             // The reply is kept; the app ended before the radio reported it, so the next start shows
             // it failed, and once resent its own report decides it, not the radio's late one of the
             // first send.

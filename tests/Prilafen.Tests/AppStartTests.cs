@@ -693,8 +693,10 @@ namespace Prilafen.Tests
         [Fact]
         public void AChatLeftForAnotherTakesNeitherItsAttachmentMenuNorItsDraftAlong()
         {
-            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\ntap bottombar_attach\n"
-                + "sms +15550002222 Hi\nwait 500\nnotification\nwait 500\ntype conversation_message Unsent\nback\nhold conversation_items 0\ntap conversationDelete\ndialog ok\nwait 1000\nitem conversation_items 0\n");
+            var data = ReturningUser();
+            var output = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\ntap bottombar_attach\n"
+                + "sms +15550002222 Hi\nwait 500\nnotification\nwait 500\ntype conversation_message Unsent\ntap bottombar_attach\nwait 500\nitem attachmentsmenuGridView 3\npick " + PictureFile() + "\nwait 1500\n"
+                + "back\nhold conversation_items 0\ntap conversationDelete\ndialog ok\nwait 1000\nitem conversation_items 0\n");
 
             // A notification opens its chat with the attachment menu of the one left closed.
             var opened = After(output, "notification");
@@ -704,10 +706,12 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#attachmentsmenuGridView", opened);
             // Opened over another chat, its unread message is marked as it is read.
             Assert.Contains("TextView #unreadMessages \"Conversation unread message 1\"", opened);
-            // A deleted chat's draft goes with it.
+            // A deleted chat's draft goes with it, and so does the copy of the picture picked in it.
             var next = output.Substring(output.LastIndexOf("> item conversation_items 0", StringComparison.Ordinal));
             Assert.Contains("TextView #actionbar_title_conversation_title \"+15550001111\"", next);
             Assert.Contains("EmojiEditText #conversation_message\n", next);
+            Assert.Contains("#conversation_preview_attach", Before(After(output, "pick"), "back"));
+            Assert.Empty(Directory.GetFiles(Path.Combine(data, "storage", "Pictures", "Prilafen Images"), "*.jpg"));
         }
 
         [Fact]

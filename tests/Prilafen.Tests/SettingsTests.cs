@@ -588,7 +588,8 @@ namespace Prilafen.Tests
             var done = Screen(output, "tap doneButton");
             Assert.DoesNotContain("#doneButton", done);
             Assert.Contains("[action bar] Settings backup restore name", done);
-            // The SMS service stopped for the backup runs again.
+            // The SMS service is stopped while the backup is written, and runs again after it.
+            Assert.Contains("Text stopped.", AppStartTests.Before(AppStartTests.After(output, "tap backupButton"), "tap doneButton"));
             Assert.Contains("#conversationName \"+15550002222\"", Screen(output, "sms +15550002222 Hi"));
         }
 

@@ -529,7 +529,7 @@ namespace Prilafen.Tests
             // messages of both.
             var output = Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\ntype conversation_message Two\ntap bottombar_send\nwait 1000\nrecords\n"
                 + "back\nmenu menu_search\ntype SearchView 1111\nhold conversation_items 0\ntap conversationDelete\ndialog cancel\ntap conversationDisband\nwait 1000\n"
-                + "hold conversation_items 0\nitem conversation_items 1\ntap conversationDelete\ndialog ok\nwait 1000\n");
+                + "hold conversation_items 0\nitem conversation_items 1\ntap conversationDelete\ndialog ok\nwait 1000\npage prilafen_pager 1\n");
             var list = After(output, "wait 1000");
             Assert.Equal(1, Rows(Before(list, "item")));
             var chat = After(output, "item conversation_items 0");
@@ -547,7 +547,9 @@ namespace Prilafen.Tests
             var split = After(output, "tap conversationDisband");
             Assert.Contains("TextView #conversationName \"+15550002222\"", Before(split, "wait"));
             Assert.Contains("[dialog] Conversation delete confirm title Conversations delete confirm\n", After(split, "tap conversationDelete"));
-            Assert.Equal(0, Rows(output.Substring(output.LastIndexOf("> wait", StringComparison.Ordinal))));
+            Assert.Equal(0, Rows(Before(output.Substring(output.LastIndexOf("> wait", StringComparison.Ordinal)), "page")));
+            // The merged chat left open on the conversation page was closed as it was split.
+            Assert.DoesNotContain("#messageText", After(output, "page prilafen_pager 1"));
         }
 
         [Fact]

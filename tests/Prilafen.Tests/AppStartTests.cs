@@ -799,7 +799,11 @@ namespace Prilafen.Tests
             var first = Start(data, "tap TutorialIntroductionBottomBarNext\nback\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\ntap TutorialIntroductionBottomBarNext\nrecords\n"
                 + "tap TutorialIntroductionBottomBarCheck\ntap TutorialIntroductionBottomBarNext\nwait 1000\nback\nback\ndialog ok\nadd Text\ntap TextSettingsCancelSetup\nback\ndialog ok\nwait 1000\n");
             var added = Start(data, "wait 1000\nsms +15550001111 Hello\nwait 1000\nadd Text\ntap TextSettingsCompleteSetup\nwait 1000\n");
-            Assert.Contains("[TutorialIntroduction]", first);
+            // It opens on its first page, counted one of three.
+            var opened = Before(first, "tap");
+            Assert.Contains("[TutorialIntroduction]", opened);
+            Assert.Contains("TextView #TutorialIntroductionPageText \"All your conversations in one place\"", opened);
+            Assert.Contains("TextView #TutorialIntroductionBottomBarProgress \"1/3\"", opened);
             // Back on a later page steps back a page.
             Assert.Contains("TextView #TutorialIntroductionBottomBarProgress \"1/3\"", Before(After(first, "back"), "tap"));
             Assert.Contains("toast: Tutorial introduction legal read agree needed", After(first, "records"));

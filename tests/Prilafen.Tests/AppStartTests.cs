@@ -126,7 +126,7 @@ namespace Prilafen.Tests
             var data = ReturningUser();
             var day = DateTime.Now.ToString("MMMM d, yyyy", CultureInfo.InvariantCulture);
             var output = Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nsms +15550001111 Second one\nwait 1000\nitem conversation_items 0\nwait 1000\n"
-                + "type conversation_message Hi back\ntap bottombar_send\nwait 1000\nrecords\njni\nsms +15550001111 See https://example.com/page\nwait 1000\njni\n");
+                + "menu menu_search\nmenu snooze\nmenu settings\nmenu helpAndFeedback\ntype conversation_message Hi back\ntap bottombar_send\nwait 1000\nrecords\njni\nsms +15550001111 See https://example.com/page\nwait 1000\njni\n");
             var opened = After(output, "item");
 
             Assert.Contains("TextView #messageText \"Hello there\"", opened);
@@ -143,6 +143,9 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#bottombar_message_service\n", opened);
             // Nor a switch to a custom keyboard, which the SMS service has none of.
             Assert.DoesNotContain("#bottombar_switch_custom_keyboard", opened);
+            // The chat list's own menu items are hidden on the conversation page.
+            foreach (var item in new[] { "menu_search", "snooze", "settings", "helpAndFeedback" })
+                Assert.Contains("! ArgumentException: no menu item " + item + "\n", opened);
             Assert.Contains("TextView #messageText \"Hi back\"", After(opened, "tap bottombar_send"));
             // The field is emptied once its text went out.
             Assert.Contains("EmojiEditText #conversation_message\n", After(output, "tap bottombar_send"));

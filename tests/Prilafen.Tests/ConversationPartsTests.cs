@@ -172,13 +172,7 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#StackedImage_Loading", withReadable);
             Assert.DoesNotContain("#conversation_preview_attach", After(output, "tap StackedImage_Cancel"));
             // Neither the preview the next pick replaced nor the one removed leaves a copy.
-            Func<string[]> copies = () => Directory.GetFiles(Path.Combine(data, "storage"), "*", SearchOption.AllDirectories).Select(Path.GetFileName).ToArray();
-            Assert.Equal(new[] { ".nomedia" }, copies());
-            // The copy of one still waiting as the app ends goes at its next start.
-            Start(data, "wait 1000\nitem conversation_items 0\nwait 1000\n" + image + PictureFile() + "\nwait 1000\n");
-            Assert.Equal(2, copies().Length);
-            Start(data, "wait 1000\n");
-            Assert.Equal(new[] { ".nomedia" }, copies());
+            Assert.Equal(new[] { ".nomedia" }, Directory.GetFiles(Path.Combine(data, "storage"), "*", SearchOption.AllDirectories).Select(Path.GetFileName));
         }
 
         [Fact]

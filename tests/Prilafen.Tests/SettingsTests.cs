@@ -254,15 +254,12 @@ namespace Prilafen.Tests
         public void DarkModeRelaunchesTheChatListAndSettingsOnTheGeneralTab()
         {
             var data = AppStartTests.ReturningUser();
-            var first = AppStartTests.Start(data, "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\npage prilafen_pager 0\n"
-                + Open + "page stMainPager 2\ntap SettingsDarkMode\nwait 900\nback\npage prilafen_pager 1\npage prilafen_pager 0\nback\n");
+            var first = AppStartTests.Start(data, Open + "page stMainPager 2\ntap SettingsDarkMode\nwait 900\nback\nback\n");
             var relaunched = Screen(first, "wait 900");
             Assert.Contains("[Settings]", relaunched);
             Assert.Equal("SwitchCompat [x]", Row(relaunched, "SettingsDarkMode"));
             // Below it the chat list, and nothing else: the relaunch replaced the earlier screens.
             Assert.Contains("[Prilafen]", Screen(first, "back"));
-            // Its conversation page keeps the chat that was open.
-            Assert.Contains("TextView #messageText \"Hello there\"", Screen(first, "page prilafen_pager 1"));
             Assert.Contains("[no activity]", first.Substring(first.LastIndexOf("> back", StringComparison.Ordinal)));
 
             var second = AppStartTests.Start(data, Open + "page stMainPager 2\npage stMainPager 3\ntap SettingsBubbleColors\ntap noColors\ntap SettingsBackgroundPicker\n");

@@ -40,7 +40,8 @@ namespace Prilafen.Tests
             {
                 var entry = Plugin.ParseQr("prilafen|" + encode("Name") + "|" + flag + encode("Developer") + "|" + encode("Description")
                     + "|" + encode("http://picture.example") + "|" + encode("http://manifest.example"));
-                Assert.Equal("Developer", entry.Developer);
+                Assert.Equal(("Name", "Developer", "Description"), (entry.Name, entry.Developer, entry.Description));
+                Assert.Equal("http://picture.example", entry.Picture);
                 Assert.Equal("http://manifest.example", entry.ExternalManifest);
                 Assert.Equal(flag != "false|", entry.Production);
             }

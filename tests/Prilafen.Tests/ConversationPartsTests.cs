@@ -49,6 +49,8 @@ namespace Prilafen.Tests
             var text = Path.Combine(Path.GetTempPath(), "prilafen-text-" + Guid.NewGuid().ToString("N") + ".txt");
             File.WriteAllText(text, "Grüße aus Köln");
             var card = CardFile();
+            // A '/' can't stand in a file name.
+            File.WriteAllText(card, File.ReadAllText(card).Replace("Carol Jones", "Carol/Jones"));
             var gif = Path.Combine(Path.GetTempPath(), "prilafen-media-" + Guid.NewGuid().ToString("N") + ".gif");
             File.WriteAllBytes(gif, Convert.FromBase64String("R0lGODlhAQABAIAAAAAAAP///yH5BAEAAAAALAAAAAABAAEAAAIBRAA7"));
             var output = Start(data, Mms + "mms +15550002222 " + text + " " + card + " " + gif + " " + MediaFile(".mp3") + " " + MediaFile(".mp4") + "\nwait 2000\nitem conversation_items 0\nwait 1000\n"
@@ -57,7 +59,7 @@ namespace Prilafen.Tests
             // A text part without a charset is read as UTF-8; a card shows the name it carries.
             var chat = Before(After(output, "item conversation_items 0"), "tap");
             Assert.Contains("TextView #messageText \"Grüße aus Köln\"", chat);
-            Assert.Contains("TextView #contactName \"Carol Jones\"", chat);
+            Assert.Contains("TextView #contactName \"Carol/Jones\"", chat);
             // A GIF shows animated, a sound with its player, a video with its own row; each is kept
             // in its own folder.
             Assert.Contains("SimpleDraweeView #messagePhotoAnimated", chat);
@@ -73,8 +75,8 @@ namespace Prilafen.Tests
             // A tapped card opens in the phone's contacts app from a file of its own, a tapped video
             // in its player.
             Assert.Contains("no activity for Intent { act=android.intent.action.VIEW dat=file://", After(output, "records"));
-            Assert.Contains("/Prilafen%20Contacts%20Share/Carol%20Jones.vcf }", After(output, "records"));
-            Assert.Equal(File.ReadAllBytes(card), File.ReadAllBytes(Path.Combine(data, "storage", "prilafen", "Prilafen Contacts Share", "Carol Jones.vcf")));
+            Assert.Contains("/Prilafen%20Contacts%20Share/Carol_Jones.vcf }", After(output, "records"));
+            Assert.Equal(File.ReadAllBytes(card), File.ReadAllBytes(Path.Combine(data, "storage", "prilafen", "Prilafen Contacts Share", "Carol_Jones.vcf")));
             Assert.Contains("/Prilafen%20Videos/", After(output, "records"));
             // A sound plays from its own button.
             Assert.Contains("  audio play: " + Path.Combine(data, "storage", "Music", "Prilafen Audio"), After(output, "records"));
@@ -448,6 +450,8 @@ namespace Prilafen.Tests
                 Assert.True(json.IndexOf("\"Text\": \"Hello there\"", StringComparison.Ordinal) < json.IndexOf("AudioBubble", StringComparison.Ordinal));
                 Assert.Contains("\"Direction\": \"incoming\"", json);
                 Assert.Contains("\"Direction\": \"outgoing\"", json);
+                // A message kept with its file names it.
+                Assert.Contains("\"Media\": \"" + names.Single(x => x.EndsWith(".png")) + "\"", json);
             }
             // Its share goes to the phone's share targets, this app among them.
             Assert.Contains("[NewMessage]", After(output, "tap Share"));

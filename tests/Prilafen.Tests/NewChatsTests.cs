@@ -58,10 +58,10 @@ namespace Prilafen.Tests
             Assert.Contains("TextView #conversationName \"Alice\"", AppStartTests.After(output, "back"));
             // A contact's picture opens its card, with a tab for each of its numbers named by its type.
             Assert.Contains("TextView \"Mobile\"\n        TextView \"Mobile\"\n", AppStartTests.After(output, "tap FragmentNewMessageABHSContactItemPicture"));
-            // A contact with two numbers (one written twice) asks which one, and the chat is with the
-            // one picked.
+            // A contact with two numbers (one written twice) asks which one, each with its type, and
+            // the chat is with the one picked.
             var numbers = AppStartTests.Before(AppStartTests.After(output, "item FragmentNewMessageListView 2"), "item DialogListViewList");
-            Assert.Contains("TextView #DialogListViewRowItemLegibleId \"+15550006666\"", numbers);
+            Assert.Matches("TextView #DialogListViewRowItemLegibleId \"\\+15550006666\"\n *TextView #DialogListViewRowItemId \"Mobile\"", numbers);
             Assert.Equal(2, numbers.Split("#DialogListViewRowItemLegibleId").Length - 1);
             Assert.Contains("  SMS to +15550006666: Hi Carol", AppStartTests.After(output, "type conversation_message Hi Carol"));
             // Its menu's clear button unpicks every contact, and another can then be picked alone.

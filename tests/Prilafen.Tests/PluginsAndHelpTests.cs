@@ -379,13 +379,18 @@ namespace Prilafen.Tests
             var data = AppStartTests.ReturningUser();
             var plugin = Directory.CreateDirectory(Path.Combine(data, "app", "files", "plugins", "Old")).FullName;
             File.WriteAllText(Path.Combine(plugin, "Old.dll"), "x");
-            File.WriteAllText(Path.Combine(plugin, "PluginManifest.xml"), "<manifest><name>Old</name><author>A</author><version>1</version>"
-                + "<externalmanifest>http://localhost:1/old.xml</externalmanifest><minimumframeworkversion>5</minimumframeworkversion></manifest>");
+            var manifest = Path.Combine(plugin, "PluginManifest.xml");
+            File.WriteAllText(manifest, "<manifest><name>Old</name><author>A</author><version>1</version>"
+                + "<externalmanifest>http://localhost:1/old.xml</externalmanifest><minimumframeworkversion>7</minimumframeworkversion></manifest>");
             var broken = Directory.CreateDirectory(Path.Combine(data, "app", "files", "plugins", "Broken")).FullName;
             File.WriteAllText(Path.Combine(broken, "Broken.dll"), "x");
 
             // Offline, so that the updater stops before it looks for the update.
-            var output = AppStartTests.Start(data, "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\nwait 2500\ntap activationRestart\n");
+            const string Offline = "broadcast android.net.conn.CONNECTIVITY_CHANGE noConnectivity=true\nwait 2500\n";
+            // One made for this framework is not offered.
+            Assert.DoesNotContain("#activationHero", AppStartTests.Start(data, Offline));
+            File.WriteAllText(manifest, File.ReadAllText(manifest).Replace(">7<", ">5<"));
+            var output = AppStartTests.Start(data, Offline + "tap activationRestart\n");
             Assert.Contains("TextView #activationHero \"Onboarding no internet\"", AppStartTests.After(output, "wait 2500"));
             // Its restart button starts the app again.
             Assert.Contains("[process ended]", AppStartTests.After(output, "tap activationRestart"));

@@ -345,6 +345,8 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#conversationName", After(first, "mms"));
             Assert.Contains("TextView #conversationMessage \"Conversation image\"", After(second, "back"));
             Assert.Contains(": +15550003333 - Conversation image", After(third, "records"));
+            // The one that came before is not fetched again.
+            Assert.DoesNotContain(": +15550002222 - Conversation image", After(third, "records"));
         }
 
         [Fact]

@@ -174,9 +174,10 @@ namespace Prilafen.Tests
         }
 
         [Fact]
-        public void TheAdvancedSwitchHidesTheAdvancedSectionsAndStaysOffAfterARestart()
+        public void TheAdvancedSwitchShowsAndHidesTheAdvancedSectionsEachKeptAfterARestart()
         {
-            var data = AdvancedUser();
+            var data = AppStartTests.ReturningUser();
+            Assert.Contains("#AdvancedHeaderGeneral", Screen(AppStartTests.Start(data, Open + "page stMainPager 2\ntap advancedSettingsSwitch\n"), "tap advancedSettingsSwitch"));
             var first = AppStartTests.Start(data, Open + "page stMainPager 3\ntap advancedSettingsSwitch\n");
             Assert.Contains("#AdvancedHeaderConversations", Screen(first, "page stMainPager 3"));
             Assert.DoesNotContain("#AdvancedHeaderConversations", Screen(first, "tap advancedSettingsSwitch"));

@@ -1,6 +1,6 @@
 // Stand-in for the Android host: Xamarin.Android's JNI bridge, with no Java VM behind it.
 // Classes, methods, fields, objects and strings get stable fake handles; calls into Java
-// return the type's default and are remembered in LastCall.
+// return the type's default (a new object handle for an object) and are remembered in LastCall.
 using System;
 using System.Collections.Generic;
 
@@ -197,8 +197,8 @@ namespace Android.Runtime
 		// Instance calls: (object, method, args).
 		public static void CallVoidMethod (IntPtr o, IntPtr m, params JValue[] a) { Called (m); }
 		public static unsafe void CallVoidMethod (IntPtr o, IntPtr m, JValue* a) { Called (m); }
-		public static IntPtr CallObjectMethod (IntPtr o, IntPtr m, params JValue[] a) { Called (m); return IntPtr.Zero; }
-		public static unsafe IntPtr CallObjectMethod (IntPtr o, IntPtr m, JValue* a) { Called (m); return IntPtr.Zero; }
+		public static IntPtr CallObjectMethod (IntPtr o, IntPtr m, params JValue[] a) { Called (m); return NewHandle (); }
+		public static unsafe IntPtr CallObjectMethod (IntPtr o, IntPtr m, JValue* a) { Called (m); return NewHandle (); }
 		public static bool CallBooleanMethod (IntPtr o, IntPtr m, params JValue[] a) { Called (m); return false; }
 		public static unsafe bool CallBooleanMethod (IntPtr o, IntPtr m, JValue* a) { Called (m); return false; }
 		public static int CallIntMethod (IntPtr o, IntPtr m, params JValue[] a) { Called (m); return 0; }
@@ -211,8 +211,8 @@ namespace Android.Runtime
 		// Non-virtual calls: (object, class, method, args).
 		public static void CallNonvirtualVoidMethod (IntPtr o, IntPtr c, IntPtr m, params JValue[] a) { Called (m); }
 		public static unsafe void CallNonvirtualVoidMethod (IntPtr o, IntPtr c, IntPtr m, JValue* a) { Called (m); }
-		public static IntPtr CallNonvirtualObjectMethod (IntPtr o, IntPtr c, IntPtr m, params JValue[] a) { Called (m); return IntPtr.Zero; }
-		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr o, IntPtr c, IntPtr m, JValue* a) { Called (m); return IntPtr.Zero; }
+		public static IntPtr CallNonvirtualObjectMethod (IntPtr o, IntPtr c, IntPtr m, params JValue[] a) { Called (m); return NewHandle (); }
+		public static unsafe IntPtr CallNonvirtualObjectMethod (IntPtr o, IntPtr c, IntPtr m, JValue* a) { Called (m); return NewHandle (); }
 		public static bool CallNonvirtualBooleanMethod (IntPtr o, IntPtr c, IntPtr m, params JValue[] a) { Called (m); return false; }
 		public static unsafe bool CallNonvirtualBooleanMethod (IntPtr o, IntPtr c, IntPtr m, JValue* a) { Called (m); return false; }
 		public static int CallNonvirtualIntMethod (IntPtr o, IntPtr c, IntPtr m, params JValue[] a) { Called (m); return 0; }
@@ -224,8 +224,8 @@ namespace Android.Runtime
 		// Static calls: (class, method, args).
 		public static void CallStaticVoidMethod (IntPtr c, IntPtr m, params JValue[] a) { Called (m); }
 		public static unsafe void CallStaticVoidMethod (IntPtr c, IntPtr m, JValue* a) { Called (m); }
-		public static IntPtr CallStaticObjectMethod (IntPtr c, IntPtr m, params JValue[] a) { Called (m); return IntPtr.Zero; }
-		public static unsafe IntPtr CallStaticObjectMethod (IntPtr c, IntPtr m, JValue* a) { Called (m); return IntPtr.Zero; }
+		public static IntPtr CallStaticObjectMethod (IntPtr c, IntPtr m, params JValue[] a) { Called (m); return NewHandle (); }
+		public static unsafe IntPtr CallStaticObjectMethod (IntPtr c, IntPtr m, JValue* a) { Called (m); return NewHandle (); }
 		public static bool CallStaticBooleanMethod (IntPtr c, IntPtr m, params JValue[] a) { Called (m); return false; }
 		public static unsafe bool CallStaticBooleanMethod (IntPtr c, IntPtr m, JValue* a) { Called (m); return false; }
 		public static unsafe int CallStaticIntMethod (IntPtr c, IntPtr m, JValue* a) { Called (m); return 0; }

@@ -1,6 +1,8 @@
 // Stand-in for the Android host: the managed peer base of every Java object. Each instance
-// holds a fake JNI handle; GetObject finds the managed peer registered for a handle.
+// holds a fake JNI handle; GetObject finds the managed peer registered for a handle, or makes
+// one of the type asked for (an interface's or abstract class's through its Invoker).
 using System;
+using System.Reflection;
 using Android.Runtime;
 
 namespace Java.Lang
@@ -48,6 +50,12 @@ namespace Java.Lang
 			var peer = JNIEnv.GetPeer (handle);
 			if (peer is string s)
 				return new String (s);
+			if (peer == null && type != null) {
+				var t = type.IsInterface || type.IsAbstract ? type.Assembly.GetType (type.FullName + "Invoker") : type;
+				var ctor = t == null ? null : t.GetConstructor (BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, new [] { typeof (IntPtr), typeof (JniHandleOwnership) }, null);
+				if (ctor != null)
+					peer = ctor.Invoke (new object [] { handle, transfer });
+			}
 			return peer;
 		}
 

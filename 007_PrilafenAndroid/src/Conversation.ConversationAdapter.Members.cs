@@ -540,6 +540,13 @@ namespace Prilafen.Android
 
 				MediaFlipper.Group = _activeBubbleGroup;
 				MediaFlipper.CurrentId = bubble.ID;
+				MediaFlipper.Forward = target =>
+				{
+					NewMessage.ForwardBubbles = new VisualBubble[] { target };
+					var intent = new Intent(_context.Prilafen, typeof(NewMessage));
+					intent.PutExtra("Forward", true);
+					_context.Prilafen.StartActivityForResult(intent, 3739);
+				};
 				activity.StartActivity(new Intent(activity, typeof(MediaFlipper)));
 			}
 

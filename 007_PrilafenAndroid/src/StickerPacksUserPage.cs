@@ -98,7 +98,13 @@ namespace Prilafen.Android
             {
                 var packs = current == null ? new List<StickerPack>() : current.Where(x => x != null && x.StickerPacks != null).SelectMany(x => x.StickerPacks).ToList();
                 Application.SynchronizationContext.Post(obj => ShowStickerPacks(packs), null);
-            }, delta => { }, true);
+            }, delta =>
+            {
+                // Packs a service delivers after the stored ones take the place of those with
+                // the same id.
+                if (delta != null && delta.StickerPacks != null)
+                    Application.SynchronizationContext.Post(obj => ShowStickerPacks(_allStickerPacks.Where(x => !delta.StickerPacks.Any(y => y.Id == x.Id)).Concat(delta.StickerPacks).ToList()), null);
+            }, true);
         }
 
         private void ShowStickerPacks(List<StickerPack> packs)

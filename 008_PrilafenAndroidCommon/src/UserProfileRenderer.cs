@@ -29,6 +29,8 @@ using Android.Text;
 using Android.Views.InputMethods;
 using Android.Content.Res;
 
+[assembly: ExportRenderer(typeof(UserProfile), typeof(Prilafen.Android.Common.UserProfileRenderer))]
+
 namespace Prilafen.Android.Common
 {
 	public class UserProfileRenderer : ViewRenderer<UserProfile, View>

@@ -67,6 +67,29 @@ namespace Prilafen.Framework
             RaiseRefreshed(group);
         }
 
+        /// <summary>
+        /// For services: someone asked to join this party. The open conversation shows its
+        /// requests.
+        /// </summary>
+        public static void RaiseParticipantRequestToJoinParty(BubbleGroup group)
+        {
+            var handlers = OnParticipantRequestToJoinParty;
+            if (handlers == null)
+                return;
+
+            foreach (EventHandler handler in handlers.GetInvocationList())
+            {
+                try
+                {
+                    handler(group, EventArgs.Empty);
+                }
+                catch (Exception e)
+                {
+                    Utils.DebugPrint("ParticipantRequestToJoinParty handler failed: " + e);
+                }
+            }
+        }
+
         internal static void RaiseBubblesUpdated(params BubbleGroup[] groups)
         {
             Raise(_bubblesUpdated, WithUnified(groups), "BubblesUpdated");

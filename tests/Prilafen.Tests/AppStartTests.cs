@@ -49,6 +49,18 @@ namespace Prilafen.Tests
             return data;
         }
 
+        // A returning user who installed the plug-in service Demo (tests/Prilafen.Demo) and added it.
+        internal static string DemoUser()
+        {
+            var data = ReturningUser();
+            var plugin = Directory.CreateDirectory(Path.Combine(data, "app", "files", "plugins", "Demo")).FullName;
+            File.Copy(Path.Combine(AppContext.BaseDirectory, "Prilafen.Demo.dll"), Path.Combine(plugin, "Prilafen.Demo.dll"));
+            File.WriteAllText(Path.Combine(plugin, "PluginManifest.xml"), "<manifest><name>Demo</name><author>A</author><version>1</version>"
+                + "<externalmanifest>http://localhost:1/demo.xml</externalmanifest><minimumframeworkversion>7</minimumframeworkversion></manifest>");
+            File.WriteAllText(Path.Combine(data, "app", "files", "settings", "RegisteredServices.txt"), "Demo");
+            return data;
+        }
+
         // A small picture in a file of its own, for the phone's picker or the carrier to offer.
         internal static string PictureFile()
         {

@@ -28,8 +28,16 @@ namespace Xamarin.Forms
 			Device.PlatformServices = new Platform.Android.AndroidPlatformServices ();
 			Device.Info = new Platform.Android.AndroidDeviceInfo (activity);
 			DependencyService.Register<ISystemResourcesProvider, Platform.Android.SystemResourcesProvider> ();
+			Registrar.RegisterAll (new [] { typeof (ExportRendererAttribute) });
 			IsInitialized = true;
 		}
+	}
+
+	/// <summary>Registers a renderer for a view type; Forms.Init finds these in the loaded assemblies.</summary>
+	[AttributeUsage (AttributeTargets.Assembly, AllowMultiple = true)]
+	public sealed class ExportRendererAttribute : HandlerAttribute
+	{
+		public ExportRendererAttribute (Type handler, Type target) : base (handler, target) { }
 	}
 }
 
@@ -52,8 +60,13 @@ namespace Xamarin.Forms.Platform.Android
 		public TElement NewElement { get; }
 	}
 
+	public interface IVisualElementRenderer : IRegisterable
+	{
+		void SetElement (VisualElement element);
+	}
+
 	/// <summary>Shows a Forms view as a native Android view.</summary>
-	public abstract class ViewRenderer<TView, TNativeView> : AViewGroup where TView : View where TNativeView : AView
+	public abstract class ViewRenderer<TView, TNativeView> : AViewGroup, IVisualElementRenderer where TView : View where TNativeView : AView
 	{
 		protected ViewRenderer () : base (Forms.Context) { }
 		protected ViewRenderer (AContext context) : base (context) { }
@@ -165,7 +178,7 @@ namespace Xamarin.Forms.Platform.Android
 		}
 	}
 
-	/// <summary>Android views for the application's page, built again when pages or children change: layouts, labels, buttons, switches, text entries, pickers and activity indicators.</summary>
+	/// <summary>Android views for the application's page, built again when pages or children change: layouts, labels, buttons, switches, text entries, pickers, activity indicators and views with a registered renderer.</summary>
 	sealed class PlatformRenderer : W.FrameLayout
 	{
 		readonly Application application;
@@ -264,6 +277,12 @@ namespace Xamarin.Forms.Platform.Android
 				return Bind (indicator, p, () => p.Visibility = indicator.IsRunning && indicator.IsVisible ? global::Android.Views.ViewStates.Visible : global::Android.Views.ViewStates.Gone);
 			}
 			var other = element as VisualElement;
+			var rendererType = other == null ? null : Registrar.Registered.GetHandlerTypeForObject (other);
+			if (rendererType != null) {
+				var renderer = (IVisualElementRenderer) Activator.CreateInstance (rendererType);
+				renderer.SetElement (other);
+				return (AView) renderer;
+			}
 			return other == null ? new AView (c) : Bind (other, new AView (c));
 		}
 

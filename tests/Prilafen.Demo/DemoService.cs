@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Threading.Tasks;
+using Prilafen.Framework;
+using Prilafen.Framework.Bubbles;
+using Prilafen.Framework.Mobile;
+using Prilafen.Framework.Stickers;
+
+namespace Prilafen.Demo
+{
+    // A party service: on connect a party message comes in from Bob, then the user's picture,
+    // which Bob has read; once the party's requests were first asked for, Carol asks to join.
+    // The user has one sticker pack.
+    [ServiceInfo("Demo", false, false, false, false, true, typeof(PrilafenSettings), ServiceInfo.ProcedureType.ConnectAuthenticate, new[] { typeof(TextBubble) })]
+    public class DemoService : Service, IStickers, IPartyParticipantRequests
+    {
+        private bool _asked;
+        private bool _requested;
+
+        public override bool Initialize(PrilafenSettings settings) => true;
+        public override bool InitializeDefault() => true;
+        public override bool Authenticate(WakeLock wakeLock) => true;
+        public override void Deauthenticate() { }
+        public override void Disconnect() { }
+
+        public override void Connect(WakeLock wakeLock)
+        {
+            Task.Delay(500).ContinueWith(t =>
+            {
+                EventBubble(new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "party", "bob", true, this, "Hi all"));
+                var picture = Path.Combine(Path.GetTempPath(), "prilafen-demo.png");
+                File.WriteAllBytes(picture, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="));
+                var image = new ImageBubble(Time.GetNowUnixTimestamp() + 1, Bubble.BubbleDirection.Outgoing, "party", null, true, this, picture, ImageBubble.Type.Stored);
+                image.ReadTimes.Add(new PrilafenReadTime { ParticipantAddress = "bob", Time = Time.GetNowUnixTimestamp() + 1 });
+                EventBubble(image);
+            });
+        }
+
+        public override string GetIcon(bool large) => null;
+        public override IEnumerable<Bubble> ProcessBubbles() => throw new NotSupportedException();
+        public override void SendBubble(Bubble b) { }
+        public override bool BubbleGroupComparer(string first, string second) => first == second;
+        public override Task GetBubbleGroupLegibleId(BubbleGroup group, Action<string> result) => Task.Run(() => result(group.Address));
+        public override Task GetBubbleGroupName(BubbleGroup group, Action<string> result) => Task.Run(() => result("Demo party"));
+        public override Task GetBubbleGroupPhoto(BubbleGroup group, Action<PrilafenThumbnail> result) => Task.Run(() => result(null));
+        public override Task GetBubbleGroupPartyParticipants(BubbleGroup group, Action<PrilafenParticipant[]> result) => Task.Run(() => result(new[] { new PrilafenParticipant("Bob", "bob") }));
+        public override Task GetBubbleGroupUnknownPartyParticipant(BubbleGroup group, string unknownPartyParticipant, Action<PrilafenParticipant> result) => Task.Run(() => result(new PrilafenParticipant(unknownPartyParticipant, unknownPartyParticipant)));
+        public override Task GetBubbleGroupPartyParticipantPhoto(PrilafenParticipant participant, Action<PrilafenThumbnail> result) => Task.Run(() => result(null));
+        public override Task GetBubbleGroupLastOnline(BubbleGroup group, Action<long> result) => Task.Run(() => result(0));
+
+        public void GetPartyParticipantRequests(BubbleGroup group, Action<PrilafenParticipant[]> result)
+        {
+            if (!_asked)
+            {
+                _asked = true;
+                Task.Delay(1000).ContinueWith(t =>
+                {
+                    _requested = true;
+                    BubbleGroupEvents.RaiseParticipantRequestToJoinParty(group);
+                });
+            }
+            result(_requested ? new[] { new PrilafenParticipant("Carol", "carol") } : new PrilafenParticipant[0]);
+        }
+
+        public void PartyParticipantRequestAction(BubbleGroup group, PrilafenParticipant participant, bool accept, Action<bool> result) => result(true);
+
+        public bool HasSearchStickers => false;
+        public void GetTrendingStickers(int page, Action<List<Sticker>> result) => result(new List<Sticker>());
+        public void SearchStickers(string query, int page, Action<List<Sticker>> result) => result(new List<Sticker>());
+        public void GetAvailableStickerPacks(string hash, Action<ServiceStickerPacks> result) => result(null);
+        public void GetTrendingStickerPacks(string hash, Action<ServiceStickerPacks> result) => result(null);
+
+        public void GetUserStickerPacks(string hash, Action<ServiceStickerPacks> result)
+        {
+            var featured = new Sticker { Id = "s1", StickerPackId = "p1", ServiceName = "Demo" };
+            result(new ServiceStickerPacks
+            {
+                ServiceName = "Demo",
+                Hash = "1",
+                StickerPacks = new List<StickerPack> { new StickerPack { Id = "p1", ServiceName = "Demo", Title = "Demo cats", Count = 1, FeaturedSticker = featured, Installed = true } },
+            });
+        }
+
+        public void GetFullStickerPack(StickerPack stickerPack, Action<FullStickerPack> result) => result(null);
+        public Task<StickerLocationInfo> DownloadSticker(Sticker sticker, Action<int> progress) => Task.FromResult<StickerLocationInfo>(null);
+        public void GetStickersAttributionLogo(Action<byte[]> result) => result(null);
+        public void StickerPackInstalled(StickerPack stickerPack, Action<bool> result) => result(true);
+        public void StickerPackUninstalled(StickerPack stickerPack, Action<bool> result) => result(true);
+        public void StickerPackArchived(StickerPack stickerPack, Action<bool> result) => result(true);
+        public void StickerPackUnarchived(StickerPack stickerPack, Action<bool> result) => result(true);
+    }
+
+    // The service's settings: a profile header.
+    [PluginSettingsUI(typeof(DemoService))]
+    public class DemoSettingsPage : IPluginPage
+    {
+        public Xamarin.Forms.Page Fetch(Service service) => new Xamarin.Forms.ContentPage { Content = new UserProfile { Title = "Demo user", Subtitle = "demo-user" } };
+    }
+}

@@ -1,0 +1,53 @@
+using Xunit;
+using static Prilafen.Tests.AppStartTests;
+
+namespace Prilafen.Tests
+{
+    // The parts only a plug-in service reaches, through the plug-in service Demo installed in the
+    // data folder, run through the example host.
+    public class PluginServiceTests
+    {
+        // Demo's party, opened once its messages came in.
+        const string Party = "wait 2000\nitem conversation_items 0\nwait 1000\n";
+
+        [Fact]
+        public void TheServicesSettingsPageDrawsItsProfile()
+        {
+            var output = Start(DemoUser(), "wait 1000\nsettings Demo\n");
+
+            Assert.Contains("UserProfileRenderer", After(output, "settings Demo"));
+            Assert.Contains("TextView #UserProfileTitle \"Demo user\"", After(output, "settings Demo"));
+        }
+
+        [Fact]
+        public void MyStickersShowsThePacksTheServiceGivesOnTheFirstOpen()
+        {
+            var output = Start(DemoUser(), "wait 1000\nopen StickerPacksUserPage\nwait 1000\n");
+
+            Assert.Contains("TextView #StickersUserStickerPackTitle \"Demo cats\"", After(output, "open StickerPacksUserPage"));
+        }
+
+        [Fact]
+        public void ARequestToJoinThePartyShowsItsBannerWhoseListOffersAcceptAndIgnore()
+        {
+            var output = Start(DemoUser(), Party + "wait 2000\ntap conversation_participantrequests_button\nwait 1000\n");
+
+            // Nobody asked when the party opened; Carol's request comes after.
+            Assert.DoesNotContain("#conversation_participantrequests", Before(After(output, "item conversation_items 0"), "wait"));
+            Assert.Contains("ImageButton #conversation_participantrequests_button", After(output, "wait 2000"));
+            Assert.Contains("TextView #participantRequestsItemText \"Carol\"", After(output, "tap conversation_participantrequests_button"));
+            Assert.Contains("TextView #participantRequestsItemAccept \"Party participant requests accept\"", After(output, "tap conversation_participantrequests_button"));
+            Assert.Contains("TextView #participantRequestsItemIgnore \"Party participant requests ignore\"", After(output, "tap conversation_participantrequests_button"));
+        }
+
+        [Fact]
+        public void APictureOpenedFromItsReaderForwardsToAChatPickedForIt()
+        {
+            // The reader's picture under the last message lists the pictures Bob read.
+            var output = Start(DemoUser(), Party + "tap ImageView 0\ndialog 0\nwait 1000\nmenu MediaFlipperMenuForward\nwait 500\n");
+
+            Assert.Contains("[MediaFlipper]", After(output, "dialog 0"));
+            Assert.Contains("[NewMessage]", After(output, "menu MediaFlipperMenuForward"));
+        }
+    }
+}

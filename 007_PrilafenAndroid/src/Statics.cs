@@ -144,7 +144,9 @@ namespace Prilafen.Android
                     .SetContentText(text)
                     .SetContentIntent(PendingIntent.GetActivity(context, 0, intent, PendingIntentFlags.UpdateCurrent))
                     .SetSmallIcon(Resource.Drawable.logo_24x)
-                    .SetCategory("msg");
+                    .SetCategory("msg")
+                    // Unless notifications repeat, a shown one alerts no more until the chat is read.
+                    .SetOnlyAlertOnce(Settings == null || !Settings.RepeatNotifications);
                 global::Android.Support.V4.App.NotificationManagerCompat.From(context).Notify(GetNotificationId(group), builder.Build());
 
                 // The screen turns on for a moment when the settings ask for it.

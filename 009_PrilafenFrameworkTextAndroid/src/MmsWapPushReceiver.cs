@@ -72,8 +72,9 @@ namespace Prilafen.Framework.Text.Android
 			if (!MmsHandler.IsSending() && !MmsHandler.HasReceiving())
 				return;
 
+			// The phone's own MMS service needs no MMS connection: any network that comes up will do.
 			if (networkInfo.Type != ConnectivityType.MobileMms && (MmsHandler.TextSettings == null
-				|| TextMmsHelper.IsUsingSystemMms(MmsHandler.TextSettings) || MmsNetwork.EnableMms(context) != 0))
+				|| !TextMmsHelper.IsUsingSystemMms(MmsHandler.TextSettings) && MmsNetwork.EnableMms(context) != 0))
 				return;
 
 			Utils.DebugPrint("Got the EnableMMS");

@@ -134,11 +134,11 @@ namespace Prilafen.Framework
 
         /// <summary>
         /// A new file for a recording of this kind: ".m4a" for Ogg (recorded as AAC in MPEG-4),
-        /// ".3gp" for AMR.
+        /// ".3ga" for AMR (recorded in 3GPP, audio alone).
         /// </summary>
         public static string GeneratePrilafenAudioLocation(AudioParameters.RecordType recordType)
         {
-            return GeneratePrilafenMediaLocationUsingExtension(GetPrilafenAudioPath, recordType == AudioParameters.RecordType.Ogg ? ".m4a" : ".3gp");
+            return GeneratePrilafenMediaLocationUsingExtension(GetPrilafenAudioPath, recordType == AudioParameters.RecordType.Ogg ? ".m4a" : ".3ga");
         }
 
         public static string GeneratePrilafenAudioLocationNoFileName(string path)

@@ -370,7 +370,7 @@ namespace Prilafen.Tests
                 + "mms +15550004444 " + PictureFile() + "\nwait 2000\nitem conversation_items 0\nwait 1000\nback\n"
                 + "mms +15550004444,+15550003333 " + PictureFile() + "\nwait 2000\n"
                 + "mms +15550003333,+15550004444,+15550005555 " + PictureFile() + "\nwait 2000\nitem FabMenu 0\nitem FabMenu 2\nwait 1500\n"
-                + "contact Me +15550100\nwait 500\npull FragmentNewMessageSwipeRefresh\nwait 1000\n");
+                + "contact Me +15550100\nwait 500\npull FragmentNewMessageSwipeRefresh\nwait 1000\nhome\nview content://mms-sms/conversations/1\nwait 1500\n");
 
             Assert.Contains("TextView #conversationName \"Alice, Bob\"", After(output, "mms"));
             Assert.Contains("TextView #messageName \"Alice\"", After(output, "item conversation_items 0"));
@@ -396,6 +396,8 @@ namespace Prilafen.Tests
             var own = After(output, "pull");
             Assert.Contains("TextView #FragmentNewMessageABHSContactItemName \"Me\"", own);
             Assert.DoesNotContain("TextView #FragmentNewMessageABHSContactItemName \"You\"", own);
+            // The phone's store keeps the group's thread without the phone's own number, so its link opens the chat.
+            Assert.Contains("TextView #actionbar_title_conversation_title \"Alice, Bob\"", After(output, "view"));
         }
 
         [Fact]
@@ -927,6 +929,9 @@ namespace Prilafen.Tests
             // Held and tapped again, it is unmuted.
             Assert.Contains("  toast: Unmuted", records);
             Assert.Matches("notification -?[0-9]+: \\+15550001111 - Heard\n", records);
+            // Its notification alerted for the first message, and only once until the chat is read.
+            Assert.Matches("- Hello\n  notification -?[0-9]+ alerts\n", records);
+            Assert.DoesNotMatch("- Heard\n  notification -?[0-9]+ alerts\n", records);
             // From another screen too, and Back then shows the chat list.
             Assert.Contains("TextView #messageText \"Hey\"", After(output, "notification"));
             Assert.StartsWith("> back\n[Prilafen]", After(output, "back"));

@@ -193,10 +193,10 @@ namespace Prilafen.Tests
             // The screen is kept on while each is recorded.
             Assert.Equal(2, records.Split("  wake lock acquired: PrilafenRecord\n").Length - 1);
             Assert.Equal(2, records.Split("  wake lock released: PrilafenRecord\n").Length - 1);
-            Assert.Single(records.Split("MMS to +15550001111 through the phone's MMS service: video/3gpp").Skip(1));
+            Assert.Single(records.Split("MMS to +15550001111 through the phone's MMS service: audio/3gpp").Skip(1));
             // Played to its end, it plays again from a second tap.
             Assert.Equal(2, records.Split("  audio play: ").Length - 1);
-            Assert.Single(Directory.GetFiles(data, "*.3gp", SearchOption.AllDirectories));
+            Assert.Single(Directory.GetFiles(data, "*.3ga", SearchOption.AllDirectories));
             // With no-media files on, the recording is not scanned into the phone's gallery.
             Assert.DoesNotContain("  media scan: ", records);
             // The recording panel shows only while the finger is down.
@@ -443,7 +443,7 @@ namespace Prilafen.Tests
                 var names = archive.Entries.Select(x => x.FullName).ToList();
                 Assert.Equal(new[] { "index.html", "messages.json" }, names.Where(x => !x.StartsWith("media/")));
                 Assert.Contains(names, x => x.StartsWith("media/") && x.EndsWith(".png"));
-                Assert.Contains(names, x => x.StartsWith("media/") && x.EndsWith(".3gp"));
+                Assert.Contains(names, x => x.StartsWith("media/") && x.EndsWith(".3ga"));
                 // The messages go in time order, a text with its text.
                 var json = new StreamReader(archive.GetEntry("messages.json").Open()).ReadToEnd();
                 Assert.True(json.IndexOf("ImageBubble", StringComparison.Ordinal) < json.IndexOf("\"Text\": \"Hello there\"", StringComparison.Ordinal));

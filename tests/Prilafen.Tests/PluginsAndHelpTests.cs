@@ -322,6 +322,17 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void APictureMessageThatCameWhileThePhoneRoamedIsFetchedWhenItIsHomeAgain()
+        {
+            var output = AppStartTests.Start(AppStartTests.ReturningUser(), ConversationPartsTests.Mms
+                + "broadcast android.net.conn.CONNECTIVITY_CHANGE roaming=true\nmms +15550003333 " + AppStartTests.PictureFile() + "\nwait 2000\n"
+                + "broadcast android.net.conn.CONNECTIVITY_CHANGE\nwait 2000\n");
+
+            Assert.DoesNotContain("Conversation image", AppStartTests.Before(AppStartTests.After(output, "mms"), "broadcast"));
+            Assert.Contains("TextView #conversationMessage \"Conversation image\"", AppStartTests.After(output, "broadcast android.net.conn.CONNECTIVITY_CHANGE\n"));
+        }
+
+        [Fact]
         public void APictureMessageThatCameWhileThePhoneWasOfflineIsFetchedWhenItIsBackOnline()
         {
             // The SMS service's own MMS stack (a custom access point) needs the phone online.

@@ -197,12 +197,14 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#SettingsNotificationInAppAlerts", Screen(first, "page stMainPager 1"));
             Assert.DoesNotContain("#SettingsVibrate", Screen(first, "page stMainPager 1"));
 
-            var output = AppStartTests.Start(data, Open + "page stMainPager 1\nback\nsms +15550001111 Hi\nwait 1000\nrecords\n");
+            var output = AppStartTests.Start(data, Open + "page stMainPager 1\nback\nsms +15550001111 Hi\nwait 1000\nsms +15550001111 Again\nwait 1000\nrecords\n");
             var second = Screen(output, "page stMainPager 1");
             Assert.Equal("SwitchCompat [x]", Row(second, "SettingsNotificationWakeScreen"));
             Assert.Equal("SwitchCompat [x]", Row(second, "SettingsRepeatNotifications"));
             // A message's notification then turns the screen on.
             Assert.Contains("  wake lock acquired: NotificationWakeScreen", Screen(output, "records"));
+            // Notifications repeat: the second message alerts again.
+            Assert.Matches("- Again\n  notification -?[0-9]+ alerts\n", Screen(output, "records"));
 
             // A service's personal settings open its own channel's settings.
             var service = AppStartTests.Start(data, "wait 1000\npersonalize Text\nitem ServiceUserSettingsList 3\nrecords\n");

@@ -60,7 +60,8 @@ namespace Com.Prilafen.Googlemmswrapper2
 		}
 
 		/// <summary>The parts of a fetched M-Retrieve.conf, each knowing who the message was between;
-		/// with persist the message is kept in the phone's MMS store, whose uri the result gives.</summary>
+		/// with persist the message is kept in the phone's MMS store, whose uri the result gives, in the
+		/// thread of its numbers but the phone's own.</summary>
 		public static MmsReceived.GetPartsResult Parse (Context context, byte[] retrieveConf, bool groupMmsEnabled, bool persist)
 		{
 			var headers = PduCodec.Parse (retrieveConf);
@@ -73,7 +74,7 @@ namespace Com.Prilafen.Googlemmswrapper2
 				recipients.AddRange (headers.To.Concat (headers.Cc).Where (x => !recipients.Contains (x)));
 			foreach (var part in headers.Parts)
 				part.Recipients = recipients.ToArray ();
-			var uri = persist ? MmsCarrier.Keep ("MMS from " + headers.From + " (" + headers.Parts.Count + " parts)", "mms", recipients) : null;
+			var uri = persist ? MmsCarrier.Keep ("MMS from " + headers.From + " (" + headers.Parts.Count + " parts)", "mms", recipients.Where (x => x != Host.SimNumber)) : null;
 			return new MmsReceived.GetPartsResult (uri, headers.Parts.ToArray ());
 		}
 	}

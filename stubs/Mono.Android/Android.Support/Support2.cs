@@ -36,6 +36,7 @@ namespace Android.Support.V4.App
 			public Builder SetColor (int argb) { Color = argb; return this; }
 			public Builder SetPriority (int pri) { Priority = pri; return this; }
 			public Builder SetCategory (string category) { Category = category; return this; }
+			public Builder SetOnlyAlertOnce (bool onlyAlertOnce) { notification.OnlyAlertOnce = onlyAlertOnce; return this; }
 			public Builder SetDefaults (int defaults) { Defaults = defaults; return this; }
 			public Builder SetLights (int argb, int onMs, int offMs) { LightArgb = argb; return this; }
 			public Builder SetStyle (Style style) { Style = style; return this; }

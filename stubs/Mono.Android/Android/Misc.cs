@@ -233,7 +233,7 @@ namespace Android.Webkit
 	{
 		static readonly Dictionary<string, string> types = new Dictionary<string, string> {
 			{ "jpg", "image/jpeg" }, { "jpeg", "image/jpeg" }, { "png", "image/png" }, { "gif", "image/gif" }, { "webp", "image/webp" },
-			{ "bmp", "image/bmp" }, { "mp4", "video/mp4" }, { "3gp", "video/3gpp" }, { "webm", "video/webm" }, { "mp3", "audio/mpeg" },
+			{ "bmp", "image/bmp" }, { "mp4", "video/mp4" }, { "3gp", "video/3gpp" }, { "3ga", "audio/3gpp" }, { "webm", "video/webm" }, { "mp3", "audio/mpeg" },
 			{ "m4a", "audio/mp4" }, { "aac", "audio/aac" }, { "amr", "audio/amr" }, { "ogg", "audio/ogg" }, { "opus", "audio/ogg" },
 			{ "wav", "audio/x-wav" }, { "txt", "text/plain" }, { "vcf", "text/x-vcard" }, { "pdf", "application/pdf" }, { "zip", "application/zip" },
 		};

@@ -17,6 +17,7 @@ namespace Android.App
 		public long[] Vibrate { get; set; }
 		public Android.Media.Stream AudioStreamType { get; set; }
 		public PendingIntent ContentIntent { get; set; }
+		public bool OnlyAlertOnce { get; set; }
 	}
 
 	public enum NotificationImportance { None = 0, Min = 1, Low = 2, Default = 3, High = 4, Max = 5 }
@@ -92,7 +93,15 @@ namespace Android.App
 			System.IO.File.WriteAllLines (ShownFile, Shown.Select (n => n.Item1.ToString (System.Globalization.CultureInfo.InvariantCulture) + "\t"
 				+ Uri.EscapeDataString (n.Item2.Title ?? "") + "\t" + Uri.EscapeDataString (n.Item2.Text ?? "") + "\t" + PendingIntent.Save (n.Item2.ContentIntent)));
 		}
-		public void Notify (int id, Notification notification) { lock (typeof (NotificationManager)) { Shown.RemoveAll (n => n.Item1 == id); Shown.Add (Tuple.Create (id, notification)); SaveShown (); } Host.Record ("notification " + id + ": " + notification.Title + " - " + notification.Text); }
+		// It alerts (sound, vibration) when it is posted, unless it only alerts once and is still shown.
+		public void Notify (int id, Notification notification)
+		{
+			bool alerts;
+			lock (typeof (NotificationManager)) { alerts = !notification.OnlyAlertOnce || !Shown.Any (n => n.Item1 == id); Shown.RemoveAll (n => n.Item1 == id); Shown.Add (Tuple.Create (id, notification)); SaveShown (); }
+			Host.Record ("notification " + id + ": " + notification.Title + " - " + notification.Text);
+			if (alerts)
+				Host.Record ("notification " + id + " alerts");
+		}
 		public void Cancel (int id) { lock (typeof (NotificationManager)) { Shown.RemoveAll (n => n.Item1 == id); SaveShown (); } Host.Record ("notification " + id + " cancelled"); }
 
 		/// <summary>The user taps the newest notification shown: its intent is sent.</summary>

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Prilafen.Framework.Bubbles;
 
 namespace Prilafen.Framework
@@ -77,17 +78,8 @@ namespace Prilafen.Framework
             if (handlers == null)
                 return;
 
-            foreach (EventHandler handler in handlers.GetInvocationList())
-            {
-                try
-                {
-                    handler(group, EventArgs.Empty);
-                }
-                catch (Exception e)
-                {
-                    Utils.DebugPrint("ParticipantRequestToJoinParty handler failed: " + e);
-                }
-            }
+            Raise(handlers.GetInvocationList().Cast<EventHandler>().Select(handler => (Action<BubbleGroup>)(g => handler(g, EventArgs.Empty))).ToList(),
+                group, "ParticipantRequestToJoinParty");
         }
 
         internal static void RaiseBubblesUpdated(params BubbleGroup[] groups)

@@ -29,7 +29,7 @@ namespace Prilafen.Demo
             Task.Delay(500).ContinueWith(t =>
             {
                 EventBubble(new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "party", "bob", true, this, "Hi all"));
-                var picture = Path.Combine(Path.GetTempPath(), "prilafen-demo.png");
+                var picture = MediaManager.GeneratePrilafenMediaLocationUsingExtension(MediaManager.GetPrilafenPicturesPath, ".png");
                 File.WriteAllBytes(picture, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="));
                 var image = new ImageBubble(Time.GetNowUnixTimestamp() + 1, Bubble.BubbleDirection.Outgoing, "party", null, true, this, picture, ImageBubble.Type.Stored);
                 image.ReadTimes.Add(new PrilafenReadTime { ParticipantAddress = "bob", Time = Time.GetNowUnixTimestamp() + 1 });

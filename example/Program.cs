@@ -180,13 +180,14 @@ static class Program
                 break;
             case "type":
                 var typed = View(c[1]);
-                if (typed is Android.Support.V7.Widget.SearchView search)
-                    search.SetQuery(c.Length > 2 ? c[2] : "", false);
-                else
-                    ((TextView)typed).Text = c.Length > 2 ? c[2] : "";
-                // The cursor stays after what was typed.
+                var keys = c.Length > 2 ? c[2] : "";
+                // The cursor is after what was typed when the field's listeners hear it.
                 if (typed is EditText edit)
-                    edit.SetSelection(edit.Length());
+                    edit.SetSelection(keys.Length, keys.Length);
+                if (typed is Android.Support.V7.Widget.SearchView search)
+                    search.SetQuery(keys, false);
+                else
+                    ((TextView)typed).Text = keys;
                 break;
             case "item":
                 int position = int.Parse(c[2]);

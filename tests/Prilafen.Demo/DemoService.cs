@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading.Tasks;
 using Prilafen.Framework;
+using Prilafen.Framework.Bots;
 using Prilafen.Framework.Bubbles;
 using Prilafen.Framework.Mobile;
 using Prilafen.Framework.Stickers;
@@ -11,9 +12,9 @@ namespace Prilafen.Demo
 {
     // A party service: on connect a party message comes in from Bob, then the user's picture,
     // which Bob has read; once the party's requests were first asked for, Carol asks to join.
-    // The user has one sticker pack.
+    // The user has one sticker pack. Each bubble sent is printed with its markups.
     [ServiceInfo("Demo", false, false, false, false, true, typeof(PrilafenSettings), ServiceInfo.ProcedureType.ConnectAuthenticate, new[] { typeof(TextBubble) })]
-    public class DemoService : Service, IStickers, IPartyParticipantRequests
+    public class DemoService : Service, IStickers, IPartyParticipantRequests, IMentions
     {
         private bool _asked;
         private bool _requested;
@@ -39,7 +40,14 @@ namespace Prilafen.Demo
 
         public override string GetIcon(bool large) => null;
         public override IEnumerable<Bubble> ProcessBubbles() => throw new NotSupportedException();
-        public override void SendBubble(Bubble b) { }
+        public override void SendBubble(Bubble b)
+        {
+            Console.WriteLine("Demo sent " + b.GetType().Name);
+            foreach (var markup in b.BubbleMarkups ?? new List<BubbleMarkup>())
+                Console.WriteLine("Demo sent " + markup.GetType().Name + " " + markup.Offset + " " + markup.Length);
+        }
+
+        public void GetTokens(Action<Dictionary<MentionType, char>> result) => result(new Dictionary<MentionType, char>());
         public override bool BubbleGroupComparer(string first, string second) => first == second;
         public override Task GetBubbleGroupLegibleId(BubbleGroup group, Action<string> result) => Task.Run(() => result(group.Address));
         public override Task GetBubbleGroupName(BubbleGroup group, Action<string> result) => Task.Run(() => result("Demo party"));

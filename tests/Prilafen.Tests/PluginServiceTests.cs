@@ -41,6 +41,15 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void AMentionPickedInThePartyReachesTheServiceAsItsMarkup()
+        {
+            var output = Start(DemoUser(), Party + "type conversation_message @B\nitem conversation_mentions 0\ntap bottombar_send\nwait 1000\n");
+
+            Assert.Contains("MentionCell", After(output, "type conversation_message @B"));
+            Assert.Contains("Demo sent InputBubbleMarkupMentionName 0 3", After(output, "tap bottombar_send"));
+        }
+
+        [Fact]
         public void APictureOpenedFromItsReaderForwardsToAChatPickedForIt()
         {
             // The reader's picture under the last message lists the pictures Bob read.

@@ -29,6 +29,8 @@ namespace Android.Widget
 	public partial class TextView : View
 	{
 		string text = "";
+		// The spanned text last set, kept with its spans until plain text replaces it.
+		Android.Text.ISpanned spanned;
 
 		public TextView (Context context) : base (context) { }
 		public TextView (Context context, Android.Util.IAttributeSet attrs) : base (context, attrs) { }
@@ -37,18 +39,25 @@ namespace Android.Widget
 
 		public string Text {
 			get { return text; }
-			set {
-				var before = text;
-				text = value ?? "";
-				OnTextChanged (new Java.Lang.String (text), 0, before.Length, text.Length);
-				var h = TextChanged;
-				if (h != null) h (this, new Android.Text.TextChangedEventArgs (text, 0, before.Length, text.Length));
-				var a = AfterTextChanged;
-				if (a != null) a (this, new Android.Text.AfterTextChangedEventArgs (null));
-			}
+			set { Replace (value, null); }
 		}
 
-		public Java.Lang.ICharSequence TextFormatted { get { return new Java.Lang.String (text); } set { Text = value == null ? null : value.ToString (); } }
+		void Replace (string value, Android.Text.ISpanned formatted)
+		{
+			var before = text;
+			text = value ?? "";
+			spanned = formatted;
+			OnTextChanged (new Java.Lang.String (text), 0, before.Length, text.Length);
+			var h = TextChanged;
+			if (h != null) h (this, new Android.Text.TextChangedEventArgs (text, 0, before.Length, text.Length));
+			var a = AfterTextChanged;
+			if (a != null) a (this, new Android.Text.AfterTextChangedEventArgs (null));
+		}
+
+		public Java.Lang.ICharSequence TextFormatted {
+			get { return spanned ?? (Java.Lang.ICharSequence) new Java.Lang.String (text); }
+			set { Replace (value == null ? null : value.ToString (), value is Android.Text.ISpanned s ? new Android.Text.SpannableStringBuilder (s) : null); }
+		}
 		public string Hint { get; set; }
 		public int CurrentTextColor { get; private set; } = Color.Black;
 		public float TextSize { get; set; } = 14f;

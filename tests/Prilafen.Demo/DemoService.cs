@@ -12,9 +12,10 @@ namespace Prilafen.Demo
 {
     // A party service: on connect a party message comes in from Bob, then the user's picture,
     // which Bob has read; once the party's requests were first asked for, Carol asks to join.
-    // The user has one sticker pack. Each bubble sent is printed with its markups.
+    // The user has one sticker pack. Each bubble sent is printed with its markups. The party's
+    // settings offer its type, which Demo sets and prints, and who can add members, which it refuses.
     [ServiceInfo("Demo", false, false, false, false, true, typeof(PrilafenSettings), ServiceInfo.ProcedureType.ConnectAuthenticate, new[] { typeof(TextBubble) })]
-    public class DemoService : Service, IStickers, IPartyParticipantRequests, IMentions
+    public class DemoService : Service, IStickers, IPartyParticipantRequests, IMentions, IPartyOptions, IPartyOptionsSettings
     {
         private bool _asked;
         private bool _requested;
@@ -72,6 +73,27 @@ namespace Prilafen.Demo
         }
 
         public void PartyParticipantRequestAction(BubbleGroup group, PrilafenParticipant participant, bool accept, Action<bool> result) => result(true);
+
+        public void SetPartyPhoto(BubbleGroup group, byte[] bytes, Action<PrilafenThumbnail> result) => result(null);
+
+        public Task CanSetPartyType(BubbleGroup group, Action<bool> result) => Task.Run(() => result(true));
+        public Task GetPartyType(BubbleGroup group, Action<PartyOptionsSettingsPartyType> result) => Task.Run(() => result(PartyOptionsSettingsPartyType.Public));
+        public Task SetPartyType(BubbleGroup group, PartyOptionsSettingsPartyType partyType, Action<bool> result) => Task.Run(() =>
+        {
+            Console.WriteLine("Demo party type " + partyType);
+            result(true);
+        });
+        public Task CanSetPartyAddNewMembersRestriction(BubbleGroup group, Action<bool> result) => Task.Run(() => result(true));
+        public Task GetPartyAddNewMembersRestriction(BubbleGroup group, Action<PartyOptionsSettingsAddNewMembersRestriction> result) => Task.Run(() => result(PartyOptionsSettingsAddNewMembersRestriction.Admins));
+        public Task SetPartyAddNewMembersRestriction(BubbleGroup group, PartyOptionsSettingsAddNewMembersRestriction restriction, Action<bool> result) => Task.Run(() => result(false));
+        public Task CanSetPartyAllMembersAdministratorsRestriction(BubbleGroup group, Action<bool> result) => Task.Run(() => result(false));
+        public Task GetPartyAllMembersAdmininistratorsRestriction(BubbleGroup group, Action<bool> result) => Task.Run(() => result(false));
+        public Task SetPartyAllMembersAdmininistratorsRestriction(BubbleGroup group, bool allMembersAreAdministrators, Action<bool> result) => Task.Run(() => result(false));
+        public Task CanConvertToExtendedParty(BubbleGroup group, Action<bool> result) => Task.Run(() => result(false));
+        public Task ConvertToExtendedParty(BubbleGroup group, Action<bool> result) => Task.Run(() => result(false));
+        public Task CanSignMessages(BubbleGroup group, Action<bool> result) => Task.Run(() => result(false));
+        public Task GetSignMessages(BubbleGroup group, Action<bool> result) => Task.Run(() => result(false));
+        public Task SignMessages(BubbleGroup group, bool sign, Action<bool> result) => Task.Run(() => result(false));
 
         public bool HasSearchStickers => false;
         public void GetTrendingStickers(int page, Action<List<Sticker>> result) => result(new List<Sticker>());

@@ -50,6 +50,19 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public void ThePartysGroupSettingsShowTheirLabelsAndAlertARefusedChange()
+        {
+            // A tap on a picker picks its next item: Public, then Admins, which Demo refuses.
+            var output = Start(DemoUser(), Party + "menu ConversationOverflow\nwait 1000\nmenu PartyOptionsSettings\nwait 1500\ntap Public\nwait 500\ntap Admins\nwait 500\n");
+
+            Assert.Contains("TextView \"Group type\"", After(output, "menu PartyOptionsSettings"));
+            Assert.Contains("TextView \"Who can add members\"", After(output, "menu PartyOptionsSettings"));
+            Assert.Contains("Demo party type Public", After(output, "tap Public"));
+            Assert.DoesNotContain("[dialog]", Before(After(output, "tap Public"), "tap Admins"));
+            Assert.Contains("[dialog] Update failed", After(output, "tap Admins"));
+        }
+
+        [Fact]
         public void APictureOpenedFromItsReaderForwardsToAChatPickedForIt()
         {
             // The reader's picture under the last message lists the pictures Bob read.

@@ -178,7 +178,7 @@ namespace Xamarin.Forms.Platform.Android
 		}
 	}
 
-	/// <summary>Android views for the application's page, built again when pages or children change: layouts, labels, buttons, switches, text entries, pickers, activity indicators and views with a registered renderer.</summary>
+	/// <summary>Android views for the application's page, built again when pages or children change: layouts, labels, buttons, switches, text entries, pickers, activity indicators and views with a registered renderer; its pages' alerts show as alert dialogs.</summary>
 	sealed class PlatformRenderer : W.FrameLayout
 	{
 		readonly Application application;
@@ -191,7 +191,23 @@ namespace Xamarin.Forms.Platform.Android
 			application.DescendantAdded += changed;
 			application.DescendantRemoved += changed;
 			application.PropertyChanged += (s, e) => { if (e.PropertyName == "MainPage") Post (Rebuild); };
+			MessagingCenter.Subscribe<Page, AlertArguments> (this, "Xamarin.SendAlert", OnAlert);
 			Rebuild ();
+		}
+
+		// A page of this application asks for an alert: an Android alert dialog whose buttons set its result.
+		void OnAlert (Page page, AlertArguments arguments)
+		{
+			Element e = page;
+			while (e != null && e != application)
+				e = e.Parent;
+			if (e == null)
+				return;
+			var builder = new global::Android.App.AlertDialog.Builder (Context).SetTitle (arguments.Title).SetMessage (arguments.Message).SetCancelable (false);
+			if (arguments.Accept != null)
+				builder.SetPositiveButton (arguments.Accept, (s, a) => arguments.SetResult (true));
+			builder.SetNegativeButton (arguments.Cancel, (s, a) => arguments.SetResult (false));
+			builder.Show ();
 		}
 
 		void Rebuild ()
@@ -207,6 +223,8 @@ namespace Xamarin.Forms.Platform.Android
 		AView Build (Element element)
 		{
 			var c = Context;
+			if (element is Page)
+				((Page) element).IsPlatformEnabled = true;
 			var navigation = element as NavigationPage;
 			if (navigation != null) {
 				var bar = new W.LinearLayout (c) { Orientation = W.Orientation.Vertical };

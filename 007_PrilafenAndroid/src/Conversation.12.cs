@@ -37,10 +37,10 @@ namespace Prilafen.Android
 					unified.SendingGroup = sendGroup;
 				}
 				ConversationLoad(unifiedGroup, false, false, true);
-				if (resultType == Prilafen.NewMessageResultType.Create)
+				if (resultType == Prilafen.NewMessageResultType.Create || resultType == Prilafen.NewMessageResultType.CreateChannel)
 				{
-					// A plain Create forwards nothing. Only the creation time is recorded, keyed
-					// by the unified group's address.
+					// A Create or a new channel forwards nothing. Only the creation time is
+					// recorded, keyed by the unified group's address.
 					_bubbleGroupNewMessageCreationTime[unifiedGroup.Address] = Time.GetNowUnixTimestamp();
 					return;
 				}

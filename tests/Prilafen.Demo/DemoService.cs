@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Threading.Tasks;
 using Prilafen.Framework;
 using Prilafen.Framework.Bots;
@@ -14,9 +15,12 @@ namespace Prilafen.Demo
     // which Bob has read; once the party's requests were first asked for, Carol asks to join.
     // The user has one sticker pack. Each bubble sent is printed with its markups. The party's
     // settings offer its type, which Demo sets and prints, and who can add members, which it refuses.
+    // New chats list Ann, Ben and Cid, and one channel; a new channel's name, description and
+    // invited members are printed.
     [ServiceInfo("Demo", false, false, false, false, true, typeof(PrilafenSettings), ServiceInfo.ProcedureType.ConnectAuthenticate, new[] { typeof(TextBubble) })]
-    public class DemoService : Service, IStickers, IPartyParticipantRequests, IMentions, IPartyOptions, IPartyOptionsSettings
+    public class DemoService : Service, IStickers, IPartyParticipantRequests, IMentions, IPartyOptions, IPartyOptionsSettings, INewMessage, INewChannel
     {
+        private const string Png = "iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg==";
         private bool _asked;
         private bool _requested;
 
@@ -32,14 +36,14 @@ namespace Prilafen.Demo
             {
                 EventBubble(new TextBubble(Time.GetNowUnixTimestamp(), Bubble.BubbleDirection.Incoming, "party", "bob", true, this, "Hi all"));
                 var picture = MediaManager.GeneratePrilafenMediaLocationUsingExtension(MediaManager.GetPrilafenPicturesPath, ".png");
-                File.WriteAllBytes(picture, Convert.FromBase64String("iVBORw0KGgoAAAANSUhEUgAAAAEAAAABCAYAAAAfFcSJAAAADUlEQVR42mNk+M9QDwADhgGAWjR9awAAAABJRU5ErkJggg=="));
+                File.WriteAllBytes(picture, Convert.FromBase64String(Png));
                 var image = new ImageBubble(Time.GetNowUnixTimestamp() + 1, Bubble.BubbleDirection.Outgoing, "party", null, true, this, picture, ImageBubble.Type.Stored);
                 image.ReadTimes.Add(new PrilafenReadTime { ParticipantAddress = "bob", Time = Time.GetNowUnixTimestamp() + 1 });
                 EventBubble(image);
             });
         }
 
-        public override string GetIcon(bool large) => null;
+        public override string GetIcon(bool large) => Png;
         public override IEnumerable<Bubble> ProcessBubbles() => throw new NotSupportedException();
         public override void SendBubble(Bubble b)
         {
@@ -51,7 +55,7 @@ namespace Prilafen.Demo
         public void GetTokens(Action<Dictionary<MentionType, char>> result) => result(new Dictionary<MentionType, char>());
         public override bool BubbleGroupComparer(string first, string second) => first == second;
         public override Task GetBubbleGroupLegibleId(BubbleGroup group, Action<string> result) => Task.Run(() => result(group.Address));
-        public override Task GetBubbleGroupName(BubbleGroup group, Action<string> result) => Task.Run(() => result("Demo party"));
+        public override Task GetBubbleGroupName(BubbleGroup group, Action<string> result) => Task.Run(() => result(group.Address == "party" ? "Demo party" : group.Address));
         public override Task GetBubbleGroupPhoto(BubbleGroup group, Action<PrilafenThumbnail> result) => Task.Run(() => result(null));
         public override Task GetBubbleGroupPartyParticipants(BubbleGroup group, Action<PrilafenParticipant[]> result) => Task.Run(() => result(new[] { new PrilafenParticipant("Bob", "bob") }));
         public override Task GetBubbleGroupUnknownPartyParticipant(BubbleGroup group, string unknownPartyParticipant, Action<PrilafenParticipant> result) => Task.Run(() => result(new PrilafenParticipant(unknownPartyParticipant, unknownPartyParticipant)));
@@ -119,6 +123,42 @@ namespace Prilafen.Demo
         public void StickerPackUninstalled(StickerPack stickerPack, Action<bool> result) => result(true);
         public void StickerPackArchived(StickerPack stickerPack, Action<bool> result) => result(true);
         public void StickerPackUnarchived(StickerPack stickerPack, Action<bool> result) => result(true);
+
+        public bool FastSearch => true;
+        public bool CanAddContact => false;
+        public bool SupportsShareLinks => false;
+        public int MaximumParticipants => 10;
+        public string SearchHint { [PrilafenFrameworkNOP] get => null; }
+        public void GetContacts(string query, bool searchForParties, Action<List<Contact>> result) =>
+            result(searchForParties ? new List<Contact>() : new[] { "Ann", "Ben", "Cid" }.Where(x => query == null || x.Contains(query))
+                .Select(x => (Contact)new DemoContact { FirstName = x, Ids = new List<Contact.ID> { new Contact.ID { Service = this, Id = x.ToLower() } } }).ToList());
+        public void GetContactsFavorites(Action<List<Contact>> result) => result(new List<Contact>());
+        [PrilafenFrameworkNOP]
+        public void GetContactsByUsername(string username, Action<List<Contact>> result) { }
+        public void GetContactFromAddress(string address, Action<Contact, Contact.ID> result) => result(null, null);
+        public void GetContactPhoto(Contact contact, bool preview, Action<PrilafenThumbnail> result) => result(null);
+        public void FetchBubbleGroup(Contact.ID[] contactIds, Action<BubbleGroup> result) => result(null);
+        public void FetchBubbleGroupAddress(Tuple<Contact, Contact.ID>[] contacts, Action<bool, string> result) => result(true, contacts[0].Item2.Id);
+        [PrilafenFrameworkNOP]
+        public void FetchBubbleGroupAddressFromLink(string link, Action<Tuple<Contact, Contact.ID>> result) { }
+
+        public void GetChannelContacts(string query, Action<List<Contact>> result) =>
+            result(new List<Contact> { new DemoChannel { FirstName = "News", Ids = new List<Contact.ID> { new Contact.PartyID { Service = this, Id = "news", ExtendedParty = true } } } });
+        public void FetchChannelBubbleGroup(Contact.ID[] contactIds, Action<Channel> result) => result(null);
+        public void CreateChannelBubbleGroup(Tuple<Contact, Contact.ID>[] contacts, Action success, Action<Exception> failure) => success();
+        public void FetchChannelBubbleGroupAddress(string name, string description, Action<bool, string> result)
+        {
+            Console.WriteLine("Demo new channel " + name + " " + description);
+            result(true, "channel");
+        }
+        public void InviteToChannel(BubbleGroup group, Tuple<Contact, Contact.ID>[] contacts, Action<bool> result)
+        {
+            Console.WriteLine("Demo invited " + string.Join(" ", contacts.Select(x => x.Item2.Id)) + " to " + group.Address);
+            result(true);
+        }
+
+        private class DemoContact : Contact { }
+        private class DemoChannel : PartyContact { }
     }
 
     // The service's settings: a profile header.

@@ -71,5 +71,25 @@ namespace Prilafen.Tests
             Assert.Contains("[MediaFlipper]", After(output, "dialog 0"));
             Assert.Contains("[NewMessage]", After(output, "menu MediaFlipperMenuForward"));
         }
+
+        [Fact]
+        public void ANewChannelFromThePickerIsMadeWithItsNameAndDescriptionAndInvitesTheMembersPicked()
+        {
+            var output = Start(DemoUser(), "wait 1500\nitem FabMenu 0\nitem FabMenu 2\nwait 1500\nitem FragmentNewMessageFloatingActionMenu 0\nitem FragmentNewMessageFloatingActionMenu 2\nwait 1000\n"
+                + "tap CreateNewChannel\nmenu newchannelcreate\ndialog ok\ntype NewChannelName Town\ntype NewChannelDescription Our town\nmenu newchannelcreate\nwait 1000\n"
+                + "item FragmentNewMessageListView 0\nitem FragmentNewMessageListView 1\nmenu MenuNewSend\nwait 1000\n");
+
+            var opened = Before(After(output, "item FragmentNewMessageFloatingActionMenu 2"), "wait");
+            Assert.Contains("\n[NewChannel]", opened);
+            Assert.DoesNotContain("\n! ", opened);
+            Assert.Contains("[dialog]  New channel no name error", After(output, "menu newchannelcreate"));
+            var members = Before(output.Substring(output.LastIndexOf("> menu newchannelcreate", System.StringComparison.Ordinal)), "item");
+            Assert.Contains("\n[NewMessage]", members);
+            Assert.Contains("[action bar] Nmpsc title", members);
+            var channel = After(output, "menu MenuNewSend");
+            Assert.Contains("Demo new channel Town Our town\nDemo invited ann ben to channel", channel);
+            Assert.Contains("TextView #actionbar_title_conversation_title \"channel\"", channel);
+            Assert.DoesNotContain("[dialog]", channel);
+        }
     }
 }

@@ -312,6 +312,12 @@ namespace Android.App
 			if (IsFinishing)
 				return;
 			IsFinishing = true;
+			// As on a phone, it closes once the code that finished it has returned.
+			new Handler (Looper.MainLooper).Post (Close);
+		}
+
+		void Close ()
+		{
 			bool wasTop;
 			lock (stack)
 				wasTop = stack.LastOrDefault () == this;
@@ -369,6 +375,9 @@ namespace Android.App
 				pendingNewIntent = null;
 				OnNewIntent (i);
 			}
+			// A screen it started meanwhile covers it: it stays stopped until that one closes.
+			if (Stack.LastOrDefault () != this)
+				return;
 			OnRestart ();
 			OnStart ();
 			Each (c => c.OnActivityStarted (this));

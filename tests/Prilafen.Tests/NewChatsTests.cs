@@ -12,7 +12,7 @@ namespace Prilafen.Tests
         const string Contacts = "contact Alice +15550003333\ncontact Bob +15550004444\nwait 1000\n";
 
         // The chat list's floating menu opens the contact picker for a new chat.
-        const string Picker = "item FabMenu 0\nitem FabMenu 2\nwait 1500\n";
+        internal const string Picker = "item FabMenu 0\nitem FabMenu 2\nwait 1500\n";
 
         [Fact]
         public void ANewMessageListsThePhoneBookAndOpensAChatWithThePickedContactAndNumber()

@@ -75,7 +75,7 @@ namespace Prilafen.Tests
         [Fact]
         public void ANewChannelFromThePickerIsMadeWithItsNameAndDescriptionAndInvitesTheMembersPicked()
         {
-            var output = Start(DemoUser(), "wait 1500\nitem FabMenu 0\nitem FabMenu 2\nwait 1500\nitem FragmentNewMessageFloatingActionMenu 0\nitem FragmentNewMessageFloatingActionMenu 2\nwait 1000\n"
+            var output = Start(DemoUser(), "wait 1500\n" + NewChatsTests.Picker + "item FragmentNewMessageFloatingActionMenu 0\nitem FragmentNewMessageFloatingActionMenu 2\nwait 1000\n"
                 + "tap CreateNewChannel\nmenu newchannelcreate\ndialog ok\ntype NewChannelName Town\ntype NewChannelDescription Our town\nmenu newchannelcreate\nwait 1000\n"
                 + "item FragmentNewMessageListView 0\nitem FragmentNewMessageListView 1\nmenu MenuNewSend\nwait 1000\n");
 

@@ -560,11 +560,21 @@ namespace Org.Taltavo.Libaxolotl.Protocol
 		[Register (".ctor", "([B)V", "")]
 		public unsafe KeyExchangeMessage (byte[] p0) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
 		{
-			// A subclass instance skips creating a Java object here and never uses p0; it
-			// re-applies whatever handle it already holds and returns. Only an exact
-			// KeyExchangeMessage builds a new Java peer from the bytes.
+			// A subclass instance that already holds a handle re-applies it and returns; otherwise
+			// it creates its Java peer from the bytes through the subclass's own Java type. Only an
+			// exact KeyExchangeMessage takes the path below.
 			if (((object) this).GetType () != typeof (KeyExchangeMessage)) {
-				SetHandle (((global::Android.Runtime.IJavaObject)(global::System.Object)((object) this)).Handle, JniHandleOwnership.DoNotTransfer);
+				if (((global::Android.Runtime.IJavaObject)(global::System.Object)((object) this)).Handle != IntPtr.Zero) {
+					SetHandle (((global::Android.Runtime.IJavaObject)(global::System.Object)((object) this)).Handle, JniHandleOwnership.DoNotTransfer);
+					return;
+				}
+				IntPtr native_sub_p0 = JNIEnv.NewArray (p0);
+				try {
+					SetHandle (JNIEnv.StartCreateInstance (((object) this).GetType (), "([B)V", new JValue (native_sub_p0)), JniHandleOwnership.TransferLocalRef);
+					JNIEnv.FinishCreateInstance (Handle, "([B)V", new JValue (native_sub_p0));
+				} finally {
+					JNIEnv.DeleteLocalRef (native_sub_p0);
+				}
 				return;
 			}
 
@@ -575,12 +585,15 @@ namespace Org.Taltavo.Libaxolotl.Protocol
 			// The Java constructor takes a Java byte array, so p0 is marshalled into a new local
 			// array reference first.
 			IntPtr native_p0 = JNIEnv.NewArray (p0);
-			// TransferLocalRef hands the new object's local reference to this wrapper, which then
-			// owns it.
-			SetHandle (JNIEnv.NewObject (class_ref, id_ctor_arrayB, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
-			// The local array reference is released once the Java constructor has returned,
-			// because this method is its only owner.
-			JNIEnv.DeleteLocalRef (native_p0);
+			try {
+				// TransferLocalRef hands the new object's local reference to this wrapper, which then
+				// owns it.
+				SetHandle (JNIEnv.NewObject (class_ref, id_ctor_arrayB, new JValue (native_p0)), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				// The local array reference is released once the Java constructor has returned or
+				// thrown, because this method is its only owner.
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
 		}
 
 	}

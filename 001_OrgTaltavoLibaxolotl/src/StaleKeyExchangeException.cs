@@ -50,7 +50,7 @@ namespace Org.Taltavo.Libaxolotl
                     SetHandle(
                         global::Android.Runtime.JNIEnv.StartCreateInstance(GetType (), "()V"),
                         JniHandleOwnership.TransferLocalRef);
-                    global::Android.Runtime.JNIEnv.FinishCreateInstance(((global::Java.Lang.Object)this).Handle,
+                    global::Android.Runtime.JNIEnv.FinishCreateInstance(((global::Java.Lang.Throwable)this).Handle,
                         "()V");
                     return;
                 }
@@ -60,7 +60,7 @@ namespace Org.Taltavo.Libaxolotl
                 SetHandle(
                         global::Android.Runtime.JNIEnv.StartCreateInstance (class_ref, id_ctor),
                         JniHandleOwnership.TransferLocalRef);
-                JNIEnv.FinishCreateInstance (((global::Java.Lang.Object)this).Handle, class_ref, id_ctor);
+                JNIEnv.FinishCreateInstance (((global::Java.Lang.Throwable)this).Handle, class_ref, id_ctor);
             } finally {
             }
         }

@@ -501,7 +501,7 @@ namespace Prilafen.Android
 					}
 					catch
 					{
-						break;
+						continue;
 					}
 				}
 			}

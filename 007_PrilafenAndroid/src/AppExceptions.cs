@@ -142,14 +142,29 @@ namespace Prilafen.Android
                 var name = exception.ActivityName;
                 var command = "am start -n " + name;
 
-                // From API 17 the command gets the current user's serial so the activity starts
+                // From API 17 the command gets the current user's id so the activity starts
                 // for this profile rather than the default user.
                 if ((int)Build.VERSION.SdkInt >= 17)
                 {
-                    command += " --user " + GetUserSerial(c);
+                    command += " --user " + (Process.MyUid() / 100000);
                 }
 
-                Runtime.GetRuntime().Exec(command);
+                var process = Runtime.GetRuntime().Exec(command);
+                System.Threading.Tasks.Task.Run(() =>
+                {
+                    try
+                    {
+                        process.WaitFor();
+                    }
+                    catch (System.Exception)
+                    {
+                        // Ignored.
+                    }
+                    finally
+                    {
+                        process.Destroy();
+                    }
+                });
 			}
 			catch (System.Exception)
 			{

@@ -115,6 +115,8 @@ namespace Android.OS
 	public static partial class Process
 	{
 		public static UserHandle MyUserHandle () { return new UserHandle (); }
+		/// <summary>The app's uid under user 0, the device's one user.</summary>
+		public static int MyUid () { return 10000; }
 	}
 
 	[Register ("android/os/UserHandle", DoNotGenerateAcw = true)]

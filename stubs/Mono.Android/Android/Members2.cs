@@ -299,6 +299,8 @@ namespace Java.Lang
 	public class Process : Object
 	{
 		internal Process () { }
+		public int WaitFor () { return 0; }
+		public void Destroy () { }
 	}
 }
 

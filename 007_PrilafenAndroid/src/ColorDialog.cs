@@ -92,7 +92,7 @@ namespace Prilafen.Android
 
 			// The constructors that take no initial color only get the layout and no grid or
 			// handlers, so such a dialog has no selection wiring.
-			if (_initialColor == null)
+			if (_context == null)
 			{
 				return;
 			}

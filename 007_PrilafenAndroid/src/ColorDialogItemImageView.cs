@@ -89,7 +89,7 @@ namespace Prilafen.Android
 			}
 
 			// Wrap_content
-			return _viewWidth;
+			return MeasuredWidth;
 		}
 
 		private static int _borderWidth = -1;

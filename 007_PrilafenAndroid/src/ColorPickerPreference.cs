@@ -202,7 +202,7 @@ namespace Prilafen.Android
             {
                 _sentSquareColorPreview.SetBackgroundDrawable(Context.Resources.GetDrawable(Resource.Drawable.bubble_tail2));
                 _sentSquareColorPreview.Background.SetColorFilter(_sentColor, PorterDuff.Mode.Multiply);
-                _sentSquareColorPreview.SetMinimumWidth((int)Context.Resources.GetDimension(Resource.Dimension.bubble_minimum_height));
+                _sentSquareColorPreview.SetMinimumWidth((int)Context.Resources.GetDimension(Resource.Dimension.bubble_dimen));
                 _sentSquareColorPreview.SetMinimumHeight((int)Context.Resources.GetDimension(Resource.Dimension.bubble_minimum_height));
                 _sentSquareColorPreview.Text = Context.Resources.GetString(Resource.String.sent_color_text);
                 _sentSquareColorPreview.Gravity = GravityFlags.Center;

@@ -636,7 +636,7 @@ namespace Prilafen.Android
                     Offset = offset
                 };
 
-                service.SendBotInlineModeQuery(_bubbleGroup, req, (botResults) =>
+                service.SendBotInlineModeQuery(_bubbleGroup, req, (botResults) => _context.RunOnUiThread(() =>
                 {
                     // The reply is dropped unless it still matches the latest query, so late
                     // replies for older text never replace newer results.
@@ -725,7 +725,7 @@ namespace Prilafen.Android
                         _mentionsAdapterDelegate.NeedChangePanelVisibility(_searchResultBotContext.Any() ||
                                                                            _searchResultBotContextSwitch != null);
                     });
-                });
+                }));
             }
 
             public int GetResultStartPosition()

@@ -159,6 +159,7 @@ namespace Prilafen.Android
                         if (string.IsNullOrWhiteSpace(textToSend) && hasQuote != null)
                         {
                             applyQuote(previewBubble);
+                            hasQuote = null;
                         }
                         BubbleManager.Send(previewBubble);
                         // The 100 ms gap between sends keeps consecutive attachments in the order
@@ -737,7 +738,7 @@ namespace Prilafen.Android
                         bubble.ExtendedParty = true;
                     }
                     Bitmap thumbBitmap = BitmapFactory.DecodeByteArray(thumb, 0, thumb.Length);
-                    preview = new ConversationPreviewAttachHolder(thumbBitmap, sendingGroup,
+                    preview = new ConversationPreviewAttachHolder(thumbBitmap, ActiveVisualBubbleGroup,
                         new[] { bubble });
                 }
                 else

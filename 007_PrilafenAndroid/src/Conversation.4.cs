@@ -271,18 +271,15 @@ namespace Prilafen.Android
 					// Copy Location
 					if (_bubbleContext is LocationBubble locationBubble2)
 					{
-						if (locationBubble2.Name != null)
+						ClipboardManager clipboard = (ClipboardManager)Activity.GetSystemService(Context.ClipboardService);
+						if (clipboard != null)
 						{
-							ClipboardManager clipboard = (ClipboardManager)Activity.GetSystemService(Context.ClipboardService);
-							if (clipboard != null)
-							{
-								// The coordinates use the invariant culture so the separator is
-								// always a dot, for example "51.5,-0.12".
-								ClipData clip = ClipData.NewPlainText(Resources.GetString(Resource.String.ConvoLocationName),
-								                                      locationBubble2.Latitude.ToString(CultureInfo.InvariantCulture) + "," + locationBubble2.Longitude.ToString(CultureInfo.InvariantCulture));
+							// The coordinates use the invariant culture so the separator is
+							// always a dot, for example "51.5,-0.12".
+							ClipData clip = ClipData.NewPlainText(Resources.GetString(Resource.String.ConvoLocationName),
+							                                      locationBubble2.Latitude.ToString(CultureInfo.InvariantCulture) + "," + locationBubble2.Longitude.ToString(CultureInfo.InvariantCulture));
 
-								clipboard.PrimaryClip = clip;
-							}
+							clipboard.PrimaryClip = clip;
 						}
 					}
 

@@ -259,11 +259,11 @@ namespace Prilafen.Android
             _message.Enabled = enable;
             _emojiHide.Enabled = enable;
             _emojiOpen.Enabled = enable;
-            // Attach visibility changes only when a media-type value is passed. Its value is not
-            // read, only whether it is present.
+            // Attach visibility changes only when a media-type value is passed. It is shown only
+            // when input is enabled and the group supports media.
             if (hasMediaTypes != null)
             {
-                if (val)
+                if (val || !hasMediaTypes.Value)
                 {
                     _attach.Visibility = ViewStates.Gone;
                 }
@@ -618,10 +618,10 @@ namespace Prilafen.Android
 					var sendingGroup = BubbleGroupManager.GetSending(ActiveVisualBubbleGroup);
                     var mediaDownloader = sendingGroup.Service as IMediaDownloaderCustom;
  
-                    // Services that implement their own downloader need the media fetched locally
-                    // first and sent as a gallery image. Other results go straight through the
-                    // inline helper.
-                    if (mediaDownloader != null)
+                    // Media results on services that implement their own downloader need the media
+                    // fetched locally first and sent as a gallery image. Other results go straight
+                    // through the inline helper.
+                    if (mediaDownloader != null && resultMedia != null)
                     {
                         try
                         {
@@ -665,6 +665,10 @@ namespace Prilafen.Android
                             Utils.DebugPrint("Failed to download media (custom): " + ex);
                             return;
                         }
+                    }
+                    else
+                    {
+                        SendBotInlineResult(botInlineResultBase, ActiveVisualBubbleGroup);
                     }
                 }
                 else

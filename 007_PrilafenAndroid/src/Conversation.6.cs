@@ -108,6 +108,7 @@ namespace Prilafen.Android
         /// the icon keeps whatever the layout set.
         /// </summary>
         private int _currentSendMode = Resource.Drawable.microphone;
+        private EventHandler _participantRequestsClickHandler;
 
         private void UpdateLayoutBackground()
         {
@@ -290,7 +291,7 @@ namespace Prilafen.Android
                             contactBubble.ExtendedParty = true;
                         }
 
-                        var previewBubble = new ConversationPreviewAttachHolder(null, sendingBubbleGroup,
+                        var previewBubble = new ConversationPreviewAttachHolder(null, activeBubbleGroup,
                             new VisualBubble[] { contactBubble }, contactBubble.Name, false);
 
                         // The contact is queued as an attachment preview first. SendMessage then
@@ -393,9 +394,14 @@ namespace Prilafen.Android
                             animatorSet.Start();
                         });
 
-                        // Each time requests arrive, another handler is added to the same button.
-                        // Repeated checks will stack click handlers.
-                        _participantRequestsButton.Click += (sender, e) =>
+                        // Each time requests arrive, the previous handler is replaced by a new one
+                        // for the current group.
+                        if (_participantRequestsClickHandler != null)
+                        {
+                            _participantRequestsButton.Click -= _participantRequestsClickHandler;
+                        }
+
+                        _participantRequestsClickHandler = (sender, e) =>
                         {
                             var intent = new Intent(Activity, typeof(PartyParticipantRequests));
 
@@ -404,6 +410,7 @@ namespace Prilafen.Android
 
                             StartActivity(intent);
                         };
+                        _participantRequestsButton.Click += _participantRequestsClickHandler;
                     }
                 });
         }

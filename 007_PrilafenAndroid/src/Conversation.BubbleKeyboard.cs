@@ -137,10 +137,12 @@ namespace Prilafen.Android
                     return;
                 }
 
-                // Bubbles whose address differs from the sending group keep the container as it
-                // was, so no inline buttons are built for them.
+                // Bubbles whose address differs from the sending group have the container hidden,
+                // so no inline buttons are built for them.
                 if (BubbleGroupManager.GetSending(activeBubbleGroup).Address != visualBubble.Address)
                 {
+                    bubbleHolder.InlineKeyboardContainer.Visibility = ViewStates.Gone;
+
                     return;
                 }
 

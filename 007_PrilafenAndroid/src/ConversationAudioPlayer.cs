@@ -35,6 +35,7 @@ namespace Prilafen.Android
 		/// </summary>
 		private static Tuple<object, AudioBubble> _playingAudio;
 		private static Thread _updatePositionThread;
+		private static int _pollerGeneration;
 
 		private static bool StartInternal(global::Android.Support.V4.App.Fragment f, AudioBubble bubble)
 		{
@@ -53,7 +54,6 @@ namespace Prilafen.Android
 				{
 					var mediaPlayer = new MediaPlayer();
 					mediaPlayer.SetAudioStreamType(Stream.Music);
-					mediaPlayer.SetDataSource(bubble.AudioPath);
 					mediaPlayer.Completion += (sender, e) =>
 					{
 						StopAndResetPositionInternal();
@@ -62,10 +62,12 @@ namespace Prilafen.Android
 					{
 						// A failed prepare returns false so the caller can hand the file to
 						// another app.
+						mediaPlayer.SetDataSource(bubble.AudioPath);
 						mediaPlayer.Prepare();
 					}
 					catch
 					{
+						mediaPlayer.Release();
 						StopInternal();
 						return false;
 					}
@@ -79,9 +81,16 @@ namespace Prilafen.Android
 						try
 						{
 							var mmr = new MediaMetadataRetriever();
-							mmr.SetDataSource(bubble.AudioPath);
-							var duration = int.Parse(mmr.ExtractMetadata(MetadataKey.Duration));
-							bubble.ControlDuration = duration;
+							try
+							{
+								mmr.SetDataSource(bubble.AudioPath);
+								var duration = int.Parse(mmr.ExtractMetadata(MetadataKey.Duration));
+								bubble.ControlDuration = duration;
+							}
+							finally
+							{
+								mmr.Release();
+							}
 						}
 						catch
 						{
@@ -193,22 +202,30 @@ namespace Prilafen.Android
 			}
 			// Polls position every 100 ms and exits once audio is stopped or paused, so pausing
 			// ends this thread.
+			var generation = Interlocked.Increment(ref _pollerGeneration);
 			_updatePositionThread = new Thread(
 				async () =>
 				{
 					Utils.DebugPrint("starting update position thread.");
-					if (_playingAudio != null)
+					var starting = _playingAudio;
+					if (starting != null)
 					{
-						var G = _playingAudio.Item2.ControlPosition;
+						var G = starting.Item2.ControlPosition;
 					}
 					while (true)
 					{
-						if (_playingAudio == null)
+						if (generation != Volatile.Read(ref _pollerGeneration))
+						{
+							Utils.DebugPrint("newer update position thread. ending");
+							break;
+						}
+						var playing = _playingAudio;
+						if (playing == null)
 						{
 							Utils.DebugPrint("null playing audio. ending");
 							break;
 						}
-						if (_playingAudio.Item2.ControlPause)
+						if (playing.Item2.ControlPause)
 						{
 							Utils.DebugPrint("control paused. ending");
 							break;
@@ -337,6 +354,7 @@ namespace Prilafen.Android
 					catch
 					{
 						StopInternal();
+						return false;
 					}
 				}
 				else

@@ -91,6 +91,9 @@ namespace Prilafen.Android
 						// fetches again.
 						scrollListener.RegisterLoadMore (null);
 					}
+				} catch (Exception ex) {
+					// A failed page leaves loadMore registered, so a later scroll can fetch again.
+					Utils.DebugPrint ("ConversationGallery: failed to load more media: " + ex);
 				} finally {
 					// This runs in finally so that Loading is cleared and the spinner hidden even
 					// when FetchNext throws.

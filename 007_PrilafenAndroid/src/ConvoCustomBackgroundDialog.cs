@@ -205,6 +205,7 @@ namespace Prilafen.Android
                     if (backgroundColor == ColorCircles[i])
                     {
                         _adapter.SetCheckmark(i);
+                        _preview.SetBackgroundDrawable(Resources.GetDrawable(Resource.Drawable.background));
                         SetPreviewColor(i);
                         _picturePath = null;
 	                    set = true;

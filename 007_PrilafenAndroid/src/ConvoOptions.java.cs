@@ -490,7 +490,7 @@ namespace Prilafen.Android
                 Title = Resources.GetString(Resource.String.ConvoOptions_BubbleColor),
                 Summary = Resources.GetString(Resource.String.CustomColors_ResetButton),
                 CanDisable = false,
-                Disabled = true,
+                Disabled = false,
                 OnClick = preference => 
 						  {
 							  ConvoCustomBubbleDialog
@@ -587,7 +587,7 @@ namespace Prilafen.Android
                 Title = Resources.GetString(Resource.String.ConvoOptions_Background),
                 Summary = Resources.GetString(Resource.String.CustomColors_ResetButton),
                 CanDisable = false,
-                Disabled = true,
+                Disabled = false,
                 OnClick = preference =>
 						  {
 							  ConvoCustomBackgroundDialog

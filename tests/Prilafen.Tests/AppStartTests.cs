@@ -793,9 +793,12 @@ namespace Prilafen.Tests
             Assert.DoesNotContain("#PrimaryActionLastSeen", card);
 
             // The switch turned on is kept, and the notification row then opens the chat's channel settings.
-            var second = Start(data, options + "tap convoOptionsItemView\nrecords\n");
+            var second = Start(data, options + "tap convoOptionsItemView\nrecords\ntap convoOptionsItemView 1\nback\ntap convoOptionsItemView 2\n");
             Assert.Contains("SwitchCompat #convoOptionsItemSwitch [x]", Before(second, "tap convoOptionsItemView"));
             Assert.Contains("  no activity for Intent { act=android.settings.CHANNEL_NOTIFICATION_SETTINGS }", After(second, "records"));
+            // The bubble colour and background rows open their dialogs.
+            Assert.Contains("Button #yesColors", Before(After(second, "tap convoOptionsItemView 1"), "back"));
+            Assert.Contains("Button #partySaveButton", After(second, "tap convoOptionsItemView 2"));
 
             // A merged chat's name opens a card with a tab for each of its numbers.
             var merged = Start(data, "wait 1000\nsms +15550002222 Hi\nwait 1000\n" + MergeFirstTwo + options + "tap SoloOptionsName\nhold PrimaryAction\nrecords\n");

@@ -259,8 +259,7 @@ namespace Prilafen.Android
 		public bool IsLastInRow (int i)
 		{
 			CheckLayout ();
-			_itemsToRow.Get (i);
-			return true;
+			return _itemsToRow.IndexOfKey (i) >= 0;
 		}
 
 		public bool IsFirstRow (int i)

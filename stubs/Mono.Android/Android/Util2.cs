@@ -20,6 +20,7 @@ namespace Android.Util
 		public void Remove (int key) { map.Remove (key); }
 		public void Clear () { map.Clear (); }
 		public int Size () { return map.Count; }
+		public int IndexOfKey (int key) { return map.IndexOfKey (key); }
 	}
 
 	[Flags]

@@ -300,10 +300,13 @@ namespace Prilafen.Android
                         {
                             // File.Move throws if the target already exists; the File.Exists check
                             // above covers only the still image, so an animated file left over
-                            // from before lands in the catch.
+                            // from before is deleted first.
                             File.Move(gifLocationInfo.LocationStill, gif.LocationStill);
                             if (!String.IsNullOrEmpty(gifLocationInfo.LocationAnimated))
+                            {
+                                File.Delete(gif.LocationAnimated);
                                 File.Move(gifLocationInfo.LocationAnimated, gif.LocationAnimated);
+                            }
                         }
 
                         result.Invoke(gif);

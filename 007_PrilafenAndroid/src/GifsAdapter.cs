@@ -112,7 +112,7 @@ namespace Prilafen.Android
 
                 // IsPaused is read when loading finishes, not at bind time, so pausing during a
                 // load keeps the animation stopped.
-                if (IsPaused == false)
+                if (IsPaused == false && animatable != null)
                 {
                     animatable.Start();
                 }

@@ -52,10 +52,11 @@ public class GifsSearchFragment : global::Android.Support.V4.App.Fragment {
     public override View OnCreateView(LayoutInflater inflater, ViewGroup container,
     Bundle savedInstanceState) {
         View view = inflater.Inflate(Resource.Layout.fragment_gifs_search, container, false);
-        // The query and page are reset on every view creation, so each new view starts on
+        // The query, page and list are reset on every view creation, so each new view starts on
         // trending.
         _gifsSearchQuery = string.Empty;
         _gifsPage = 0;
+        _gifsList.Clear();
         var preferences = PreferenceManager.GetDefaultSharedPreferences(Activity);
         _dataWarningViewed = preferences.GetBoolean("GifsDataWarningViewed", false);
         _gifsPaused = preferences.GetBoolean("AnimationsPaused", false);
@@ -223,9 +224,9 @@ public class GifsSearchFragment : global::Android.Support.V4.App.Fragment {
             if (lastVisibleItemPosition > 0 && lastVisibleItemPosition > noOfItems - 5) {
                 // Only search results are paged. Trending always stays on the single page that was
                 // requested first.
-                if (!string.IsNullOrEmpty(_gifsSearchQuery)) {
-                    // The page counter rises even when GetGifs returns early because of the limit
-                    // or an in-flight request, so pages can be skipped while a load is running.
+                if (!string.IsNullOrEmpty(_gifsSearchQuery) && !_isSearching && _gifsList.Count < GIFS_TOTAL_LIMIT) {
+                    // The page counter rises only when GetGifs will not return early because of
+                    // the limit or an in-flight request.
                     _gifsPage++;
                     GetGifs(_gifsSearchQuery, _gifsPage);
                 }
@@ -293,8 +294,12 @@ public class GifsSearchFragment : global::Android.Support.V4.App.Fragment {
             editor.PutString("GifsSearchService", _selectedSearchService);
             editor.Apply();
             SetSearchServiceSwitchUI(nextSelected);
-            // The new service is loaded with the current text but starts at page 0. The list is
-            // not cleared first, so a list already at the limit is not refreshed.
+            // The new service is loaded with the current text and starts at page 0 on a cleared
+            // list.
+            _gifsList.Clear();
+            _gifsAdapter.NotifyDataSetChanged();
+            _gifsSearchQuery = _searchEditText.Text;
+            _gifsPage = 0;
             GetGifs(_searchEditText.Text, 0);
         } else {
             // Show the list popup. 
@@ -326,6 +331,10 @@ public class GifsSearchFragment : global::Android.Support.V4.App.Fragment {
                 editor.PutString("GifsSearchService", _selectedSearchService);
                 editor.Apply();
                 SetSearchServiceSwitchUI(item.Service);
+                _gifsList.Clear();
+                _gifsAdapter.NotifyDataSetChanged();
+                _gifsSearchQuery = _searchEditText.Text;
+                _gifsPage = 0;
                 GetGifs(_searchEditText.Text, 0);
             }));
 
@@ -431,7 +440,7 @@ public class GifsSearchFragment : global::Android.Support.V4.App.Fragment {
             return;
         }
         // Only one request runs at a time; a scroll or tap during a request is dropped, not
-        // queued. The flag is cleared only inside the UI-thread callbacks below, so a callback
+        // queued. The flag is cleared only inside the callbacks below, so a callback
         // that never arrives leaves further loads blocked.
         if (_isSearching) {
             return;
@@ -441,7 +450,12 @@ public class GifsSearchFragment : global::Android.Support.V4.App.Fragment {
         if (string.IsNullOrEmpty(searchQuery)) {
             // Trending GIFs.
             GifManager.GetTrendingGifs(ServiceManager.GetByName(_selectedSearchService), page, (List<Gif> trendingGifs) => {
-                Activity.RunOnUiThread(() => {
+                var activity = Activity;
+                if (activity == null) {
+                    _isSearching = false;
+                    return;
+                }
+                activity.RunOnUiThread(() => {
                     _trendingText.Visibility = ViewStates.Visible;
                     if (trendingGifs == null || trendingGifs.Count == 0) {
                         _noGifs.Visibility = ViewStates.Visible;
@@ -468,7 +482,12 @@ public class GifsSearchFragment : global::Android.Support.V4.App.Fragment {
 
         // Searched GIFs.
         GifManager.SearchGifs(ServiceManager.GetByName(_selectedSearchService), searchQuery, page, (List<Gif> searchGifs) => {
-            Activity.RunOnUiThread(() => {
+            var activity = Activity;
+            if (activity == null) {
+                _isSearching = false;
+                return;
+            }
+            activity.RunOnUiThread(() => {
                 _trendingText.Visibility = ViewStates.Gone;
                 if (searchGifs == null || searchGifs.Count == 0) {
                     // On later pages an empty or failed result keeps the items already shown, so

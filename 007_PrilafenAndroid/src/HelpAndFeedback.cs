@@ -128,7 +128,7 @@ namespace Prilafen.Android
 					case Item.ItemType.SocialMedia: layoutId = Resource.Layout.HelpAndFeedbackItemSocialMedia; break;
 				}
 
-				var view = LayoutInflater.From(parent.Context).Inflate(layoutId, null);
+				var view = LayoutInflater.From(parent.Context).Inflate(layoutId, parent, false);
 
 				switch (type)
 				{

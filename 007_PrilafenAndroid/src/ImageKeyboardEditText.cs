@@ -35,7 +35,7 @@ namespace Prilafen.Android
 					(inputContentInfo, flags, opts) => {
 
 						// The group captured here is the one the media goes to. The media type
-						// lookup further on reads the active group again at copy time.
+						// lookup further on uses this same group at copy time.
 						var group = Statics.ActiveVisualBubbleGroup;
 						if (group == null) {
 							Utils.DebugPrint (TAG, $"OnCreateInputConnection Statics.ActiveVisualBubbleGroup is null.");
@@ -105,7 +105,7 @@ namespace Prilafen.Android
 											return;
 										}
 
-										IEnumerable<AttachmentManager.Media> mediaTypes = AttachmentManager.BuildMediaTypes (Statics.ActiveVisualBubbleGroup, mimeType);
+										IEnumerable<AttachmentManager.Media> mediaTypes = AttachmentManager.BuildMediaTypes (group, mimeType);
 										if (mediaTypes == null || mediaTypes.Count () == 0) {
 											Utils.DebugPrint (TAG, $"OnCreateInputConnection unable to get mediaType from mimeType: {mimeType}");
 											error ();

@@ -384,15 +384,20 @@ namespace Prilafen.Android
                     var bubbles = new List<VisualBubble>();
                 
                     var parcelableArrayListExtra = Intent.GetParcelableArrayListExtra(Intent.ExtraStream);
-                    foreach (var uri in parcelableArrayListExtra)
+                    try
                     {
-                        var mime = Common.MediaUtils.GetMimeType(this, uri as global::Android.Net.Uri);
-                        var bubble = await ConvertIntoVisualBubble(this, uri as global::Android.Net.Uri, null, mime);
-                        if (bubble != null)
-                            bubbles.Add(bubble);
+                        foreach (var uri in parcelableArrayListExtra)
+                        {
+                            var mime = Common.MediaUtils.GetMimeType(this, uri as global::Android.Net.Uri);
+                            var bubble = await ConvertIntoVisualBubble(this, uri as global::Android.Net.Uri, null, mime);
+                            if (bubble != null)
+                                bubbles.Add(bubble);
+                        }
                     }
-
-                    progress.Cancel();
+                    finally
+                    {
+                        progress.Cancel();
+                    }
 
                     if (bubbles.Count != parcelableArrayListExtra.Count)
                         Toast.MakeText(this, Resource.String.CannotFindSomeFiles, ToastLength.Long).Show();
@@ -619,6 +624,13 @@ namespace Prilafen.Android
             
             
             var serviceList = FetchMessageIntentServiceTuples(recipient, services).ToList();
+            
+            if (serviceList.Count == 0)
+            {
+                failedToOpenConversation();
+                Finish();
+                return;
+            }
             
             if (serviceList.Count == 1)
             {

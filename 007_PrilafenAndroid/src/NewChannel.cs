@@ -265,10 +265,11 @@ namespace Prilafen.Android
                     // Entering create mode clears the list down to the single new-channel entry;
                     // _creating also makes later search results be dropped.
                     this._creating = true;
+                    this._refresh.Enabled = false;
                     this._list.ScrollToPosition(0);
                     // The scroll listener is dropped here so the FAB is not shown again while the
                     // user scrolls in create mode.
-                    this._list.RemoveOnScrollListener(null);
+                    this._list.ClearOnScrollListeners();
                     this._noItems.Visibility = ViewStates.Gone;
                     this.HideFab();
                     this._adapter.AddNewChannelEntry();

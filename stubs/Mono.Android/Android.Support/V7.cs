@@ -115,6 +115,7 @@ namespace Android.Support.V7.Widget
 		public void AddItemDecoration (ItemDecoration decor) { }
 		public void AddOnScrollListener (OnScrollListener listener) { scrollListeners.Add (listener); }
 		public void RemoveOnScrollListener (OnScrollListener listener) { scrollListeners.Remove (listener); }
+		public void ClearOnScrollListeners () { scrollListeners.Clear (); }
 		public void SetOnScrollListener (OnScrollListener listener) { scrollListeners.Clear (); if (listener != null) scrollListeners.Add (listener); }
 		public void ScrollToPosition (int position) { }
 		public ViewHolder FindViewHolderForAdapterPosition (int position) { return holders.FirstOrDefault (h => h.AdapterPosition == position); }

@@ -180,7 +180,7 @@ namespace Prilafen.Android
                 await _uiSettings.GetPartyAllMembersAdmininistratorsRestriction(_group, (result) =>
                 {
                     _allMembersAreAdminsValue = result;
-                    SetPartyAllMembersAdministratorsRestrictionUi(!result);
+                    SetPartyAllMembersAdministratorsRestrictionUi(result);
 
                     // Removing the handler before adding it keeps a single subscription even if
                     // the callback runs more than once.
@@ -240,7 +240,7 @@ namespace Prilafen.Android
                         Device.BeginInvokeOnMainThread(() =>
                         {
                             DisplayAlert(AppResources.PartyOptionsSettingsError, AppResources.PartyOptionsSettingsErrorDescription, AppResources.PartyOptionsSettingsOk);
-                            PartyOptionsSettingsAddNewMembersRestrictionSelector.Title = "";
+                            PartyOptionsSettingsGroupTypeSelector.Title = "";
                         });
                         break;
                     }
@@ -458,7 +458,7 @@ namespace Prilafen.Android
                 {
                     // Marks the result so Finish tells the caller to reload.
                     DependencyService.Get<IPartyOptionsSettingsControls>().SetReloadRequired();
-                    _allMembersAreAdminsValue = result;
+                    _allMembersAreAdminsValue = e.Value;
                 }
                 else
                 {

@@ -90,8 +90,8 @@ namespace Prilafen.Demo
         public Task CanSetPartyAddNewMembersRestriction(BubbleGroup group, Action<bool> result) => Task.Run(() => result(true));
         public Task GetPartyAddNewMembersRestriction(BubbleGroup group, Action<PartyOptionsSettingsAddNewMembersRestriction> result) => Task.Run(() => result(PartyOptionsSettingsAddNewMembersRestriction.Admins));
         public Task SetPartyAddNewMembersRestriction(BubbleGroup group, PartyOptionsSettingsAddNewMembersRestriction restriction, Action<bool> result) => Task.Run(() => result(false));
-        public Task CanSetPartyAllMembersAdministratorsRestriction(BubbleGroup group, Action<bool> result) => Task.Run(() => result(false));
-        public Task GetPartyAllMembersAdmininistratorsRestriction(BubbleGroup group, Action<bool> result) => Task.Run(() => result(false));
+        public Task CanSetPartyAllMembersAdministratorsRestriction(BubbleGroup group, Action<bool> result) => Task.Run(() => result(true));
+        public Task GetPartyAllMembersAdmininistratorsRestriction(BubbleGroup group, Action<bool> result) => Task.Run(() => result(true));
         public Task SetPartyAllMembersAdmininistratorsRestriction(BubbleGroup group, bool allMembersAreAdministrators, Action<bool> result) => Task.Run(() => result(false));
         public Task CanConvertToExtendedParty(BubbleGroup group, Action<bool> result) => Task.Run(() => result(false));
         public Task ConvertToExtendedParty(BubbleGroup group, Action<bool> result) => Task.Run(() => result(false));

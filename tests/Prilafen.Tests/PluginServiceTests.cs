@@ -57,6 +57,8 @@ namespace Prilafen.Tests
 
             Assert.Contains("TextView \"Group type\"", After(output, "menu PartyOptionsSettings"));
             Assert.Contains("TextView \"Who can add members\"", After(output, "menu PartyOptionsSettings"));
+            // Demo's party has all members as admins, and its switch shows it on.
+            Assert.Contains("TextView \"All members are admins\"\n              Switch [x]", Before(After(output, "menu PartyOptionsSettings"), "tap Public"));
             Assert.Contains("Demo party type Public", After(output, "tap Public"));
             Assert.DoesNotContain("[dialog]", Before(After(output, "tap Public"), "tap Admins"));
             Assert.Contains("[dialog] Update failed", After(output, "tap Admins"));

@@ -220,6 +220,8 @@ namespace Prilafen.Android {
 			foreach (var downloadedPlugin in downloadedPlugins) {
 				onboardingProgressText.Text = activity.Resources.GetString(Resource.String.updaterProgressExtracting).Replace("[pluginName]", downloadedPlugin.Item1.Item2.Name);
 				var path = await Plugin.ExtractPluginAsync(activity, downloadedPlugin.Item2);
+				if (System.IO.File.Exists(downloadedPlugin.Item2))
+					System.IO.File.Delete(downloadedPlugin.Item2);
 				if (path == null) {
 					extractedFailed = true;
 					extractedFailedName = downloadedPlugin.Item1.Item2.Name;
@@ -366,6 +368,8 @@ namespace Prilafen.Android {
 			}
 
 			var extractedPath = await Plugin.ExtractPluginAsync(activity, downloadedPath);
+			if (System.IO.File.Exists(downloadedPath))
+				System.IO.File.Delete(downloadedPath);
 			if (extractedPath == null) {
 				onboardingHero.Text = activity.Resources.GetString(Resource.String.onlineInstallerActivationHeroError);
 				onboardingProgressText.Text = activity.Resources.GetString(Resource.String.onlineInstallerActivationErrorExtract).Replace("[pluginName]", plugin.Name);

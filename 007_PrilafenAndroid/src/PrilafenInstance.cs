@@ -14,8 +14,9 @@ namespace Prilafen.Android
             Prilafen = prilafen;
             if (_onPersist != null)
             {
-                _onPersist();
+                var callback = _onPersist;
                 _onPersist = null;
+                callback();
             }
         }
 

@@ -658,7 +658,9 @@ namespace Prilafen.Android
 
                 if (_runningAnimationAudio != null)
                 {
-                    _runningAnimationAudio.Cancel();
+                    var previousAnimation = _runningAnimationAudio;
+                    _runningAnimationAudio = null;
+                    previousAnimation.Cancel();
                 }
 
                 _runningAnimationAudio = (ObjectAnimator)ObjectAnimator.OfFloat(_recordPanel, "translationX", 0).SetDuration(300);
@@ -703,7 +705,9 @@ namespace Prilafen.Android
 
                 if (_runningAnimationAudio != null)
                 {
-                    _runningAnimationAudio.Cancel();
+                    var previousAnimation = _runningAnimationAudio;
+                    _runningAnimationAudio = null;
+                    previousAnimation.Cancel();
                 }
 
                 // AnimationEnd also fires after Cancel(), so an older show or hide animator still

@@ -254,7 +254,7 @@ namespace Prilafen.Android
             if (_currentWithRound || _previousWithRound)
             {
                 var offset = AndroidUtils.DpToPx(4);
-                _progressPaint.Color = Color.Gray;
+                _progressPaint.Color = new Color(_progressColor);
                 if (_previousWithRound)
                 {
                     _progressPaint.Alpha = (int)(255 * _animatedAlphaValue);
@@ -263,7 +263,7 @@ namespace Prilafen.Android
                 {
                     _progressPaint.Alpha = 255;
                 }
-                _cicleRect = new System.Drawing.Rectangle(_progressRect.Left + offset, _progressRect.Top + offset, _progressRect.Right - offset, _progressRect.Bottom - offset);
+                _cicleRect = new System.Drawing.Rectangle(_progressRect.Left + offset, _progressRect.Top + offset, _progressRect.Width - offset * 2, _progressRect.Height - offset * 2);
                 // The arc starts at 12 o'clock (-90°) plus the spin offset. Its sweep is at least
                 // 4° so a zero progress value still shows a dot.
                 canvas.DrawArc(new RectF(_cicleRect.Left, _cicleRect.Top, _cicleRect.Right, _cicleRect.Bottom), -90 + _radOffset, Math.Max(4, 360 * _animatedProgressValue), false, _progressPaint);

@@ -34,6 +34,8 @@ namespace Prilafen.Android
 
         bool Logging { get; set; }
 
+        bool _destroyed;
+
         PrilafenGeneralSettings _generalSettings;
 
         /// <summary>
@@ -171,6 +173,9 @@ namespace Prilafen.Android
 		    // After a short delay, the alerts for any service already expired or needing manual
 		    // settings are shown, with null standing for "check all services".
 		    await Utils.Delay(500);
+
+		    if (_destroyed || IsFinishing)
+		        return;
 
 			HandleManualSettingsNeeded (null, null);
 			HandleExpired (null, null);
@@ -354,6 +359,8 @@ namespace Prilafen.Android
 		protected override void OnDestroy ()
 		{
 			base.OnDestroy ();
+
+			_destroyed = true;
 
 	        ServiceEvents.ManualSettingsNeeded -= HandleManualSettingsNeeded;
 	        ServiceEvents.Expired -= HandleExpired;

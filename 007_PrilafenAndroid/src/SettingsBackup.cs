@@ -214,9 +214,11 @@ namespace Prilafen.Android
 							Utils.DebugPrint(TAG_RESTORE, "CreateRestoreDialog exception thrown from displaying Google account selection dialog: " + ex);
 							_noPlayServices = true;
 							Toast.MakeText(this, Resource.String.Toast_Backup_Failure_NoGooglePlayServices, ToastLength.Long).Show();
-							// Returning null here means the caller's Show call throws. Only this
-							// catch branch returns null.
-							return null;
+							// The dialog is still returned so the caller can show it, with the
+							// empty text in place of the progress bar.
+							_progressBar.Visibility = ViewStates.Gone;
+							_empty.Visibility = ViewStates.Visible;
+							return builtDialog;
 						}
 					}
 					else
@@ -472,6 +474,7 @@ namespace Prilafen.Android
 
 					// The client must be built before Connect is called. SetupDrive uses
 					// _connectedAccount, so that has to be set first from the picker result.
+					if(_googleApiClient != null) _googleApiClient.Disconnect();
 					await Task.Factory.StartNew(() => SetupDrive());
 
 					_googleApiClient.Connect();
@@ -497,6 +500,7 @@ namespace Prilafen.Android
 						{
 							_googleApiClient.Disconnect();
 							_connectedAccount = null;
+							_changingAccount = false;
 						};
 						_connectingDialog.SetCanceledOnTouchOutside(false);
 						_connectingDialog.Show();
@@ -537,7 +541,7 @@ namespace Prilafen.Android
 						_empty.Visibility = ViewStates.Visible;
 						_progressBar.Visibility = ViewStates.Gone;
 						_restoreButton.Enabled = true;
-						_refreshButton.Enabled = true;
+						_refreshButton.Enabled = _googleApiClient != null && _googleApiClient.IsConnected;
 					}
 
 					break;
@@ -672,6 +676,9 @@ namespace Prilafen.Android
 					Utils.DebugPrint(TAG_BACKUP, "OnResult completed backup with archiveFile set to null");
 					_onboardingProgressText.SetText(Resource.String.encountered_error_backup);
 					_onboardingHero.SetText(Resource.String.could_not_connect);
+					_onboardingDone.Visibility = ViewStates.Visible;
+					_onboardingProgressBar.Visibility = ViewStates.Gone;
+					_processing = false;
 					StartAllServices(stoppedServices);
 					return;
 				}
@@ -682,13 +689,19 @@ namespace Prilafen.Android
 				StartAllServices(stoppedServices);
 
 				// The backup zip is built before the Drive contents status is checked. If the
-				// status fails, the method returns here and the finally block below never runs, so
-				// the zip stays on disk and the overlay keeps its progress bar.
+				// status fails, the zip is deleted and the overlay is reset here, because the
+				// finally block below does not run.
 				var contentResults = result.JavaCast<IDriveApiDriveContentsResult>();
 
 				if(!contentResults.Status.IsSuccess)
 				{
 					Utils.DebugPrint(TAG_BACKUP, "OnResult completed backup with contentResults.Status.IsSuccess set to false.");
+					if(System.IO.File.Exists(_zipPath)) System.IO.File.Delete(_zipPath);
+					_onboardingProgressText.SetText(Resource.String.Toast_Backup_Failure_NeedInternet);
+					_onboardingHero.SetText(Resource.String.could_not_connect);
+					_onboardingDone.Visibility = ViewStates.Visible;
+					_onboardingProgressBar.Visibility = ViewStates.Gone;
+					_processing = false;
 					return;
 				}
 
@@ -730,6 +743,13 @@ namespace Prilafen.Android
 					var result4 = await DriveClass.DriveApi
 						.GetAppFolder(_googleApiClient)
 						.CreateFile(_googleApiClient, builder.Build(), contentResults.DriveContents);
+
+					if(!result4.JavaCast<IResult>().Status.IsSuccess)
+					{
+						Utils.DebugPrint(TAG_BACKUP, "OnResult CreateFile returned a non-success status.");
+						_onboardingProgressText.SetText(Resource.String.Toast_Backup_Failure_NeedInternet);
+						_onboardingHero.SetText(Resource.String.could_not_connect);
+					}
 				}
 				catch (Exception ex)
 				{
@@ -763,6 +783,7 @@ namespace Prilafen.Android
 					for(var i = 0; i < metadataBuffer.Count; i++)
 						st.Add(Path.GetFileNameWithoutExtension(metadataBuffer.ElementAt(i).Title));
 					
+					if(_metadataBuffer != null) _metadataBuffer.Release();
 					_metadataBuffer = metadataBuffer;
 					_fileNames = st.ToArray();
 					System.Console.WriteLine("RESULTS NUM: " + _fileNames.Length);
@@ -818,6 +839,22 @@ namespace Prilafen.Android
 			catch(IntentSender.SendIntentException e)
 			{
 				Utils.DebugPrint("Error logging into Drive: " + e);
+				if(!_restoreMode)
+				{
+					_onboardingProgressText.SetText(Resource.String.encountered_error_google_play);
+					_onboardingHero.SetText(Resource.String.could_not_connect);
+					_onboardingDone.Visibility = ViewStates.Visible;
+					_onboardingProgressBar.Visibility = ViewStates.Gone;
+					_processing = false;
+				}
+				else
+				{
+					Toast.MakeText(this, Resource.String.string_connection_failed, ToastLength.Long).Show();
+					_empty.Visibility = ViewStates.Visible;
+					_progressBar.Visibility = ViewStates.Gone;
+					_restoreButton.Enabled = true;
+					_refreshButton.Enabled = true;
+				}
 				_connectedAccount = null;
 			}
 		}
@@ -1050,15 +1087,15 @@ namespace Prilafen.Android
 								{
 									Utils.DebugPrint(TAG_BACKUP, "OnPreferenceTreeClick launching google NewDriveContents.");
 
-									// This branch starts NewDriveContents and then shows the
-									// connection error state straight away. OnResult later
+									// This branch starts NewDriveContents and keeps the overlay
+									// in its progress state. OnResult later
 									// replaces the overlay text once its callback runs.
 									DriveClass.DriveApi.NewDriveContents(SettingsBackup._googleApiClient).SetResultCallback(SettingsBackup);
 
-									SettingsBackup._onboardingProgressText.SetText(Resource.String.Toast_Backup_Failure_NeedInternet);
-									SettingsBackup._onboardingHero.SetText(Resource.String.could_not_connect);
-									SettingsBackup._onboardingDone.Visibility = ViewStates.Visible;
-									SettingsBackup._onboardingProgressBar.Visibility = ViewStates.Gone;
+									SettingsBackup._onboardingProgressText.SetText(Resource.String.string_connecting);
+									SettingsBackup._onboardingHero.SetText(Resource.String.backing_up_data);
+									SettingsBackup._onboardingDone.Visibility = ViewStates.Gone;
+									SettingsBackup._onboardingProgressBar.Visibility = ViewStates.Visible;
 									return;
 								}
 							}
@@ -1191,7 +1228,7 @@ namespace Prilafen.Android
 							// _metadataBuffer must still hold the query result that the dialog
 							// listed.
 							var driveContentResult = await SettingsBackup._metadataBuffer.ElementAt(SettingsBackup._selectedDriveItem).DriveId
-								.AsDriveFile().OpenAsync(SettingsBackup._googleApiClient, DriveFile.ModeReadWrite,
+								.AsDriveFile().OpenAsync(SettingsBackup._googleApiClient, DriveFile.ModeReadOnly,
 								null);
 
 							// Only cancelled or interrupted results stop the restore here. Other
@@ -1257,11 +1294,16 @@ namespace Prilafen.Android
 
 												Utils.DebugPrint(TAG_RESTORE, "OnPreferenceTreeClick caught first exception for Google Drive restore, resetting and trying again: " + ex);
 												// On the first failure the output file is rewound to
-												// the start and the copy runs again from a fresh
-												// FileInputStream over the same descriptor. On a
+												// the start and emptied, and the copy runs again from a
+												// fresh FileInputStream over newly opened contents. On a
 												// second failure the restore is abandoned and the
 												// zip is later deleted.
 												x.Seek(0, SeekOrigin.Begin);
+												x.SetLength(0);
+												var reopened = await SettingsBackup._metadataBuffer.ElementAt(SettingsBackup._selectedDriveItem).DriveId
+													.AsDriveFile().OpenAsync(SettingsBackup._googleApiClient, DriveFile.ModeReadOnly, null);
+												driveContents.Discard(SettingsBackup._googleApiClient);
+												driveContents = reopened.DriveContents;
 											}
 										}
 									}
@@ -1271,6 +1313,8 @@ namespace Prilafen.Android
 									Utils.DebugPrint(TAG_RESTORE, "OnPreferenceTreeClick exception writing driveContents out to location: " + location + "; Exception: " + ex);
 									proceedWithDriveBackup = false;
 								}
+
+								if(driveContents != null) driveContents.Discard(SettingsBackup._googleApiClient);
 							}
 						
 							// restore using selected "file" if result not null
@@ -1404,6 +1448,7 @@ namespace Prilafen.Android
 							}
 							catch
 							{
+								SettingsBackup._changingAccount = false;
 								SettingsBackup._noPlayServices = true;
 								Toast.MakeText(Activity, Resource.String.Toast_Backup_Failure_NoGooglePlayServices, ToastLength.Long)
 									.Show();

@@ -20,6 +20,7 @@ namespace Android.Gms.Drive
 		System.IO.Stream OutputStream { get; }
 		System.IO.Stream InputStream { get; }
 		Android.OS.ParcelFileDescriptor ParcelFileDescriptor { get; }
+		void Discard (GoogleApiClient apiClient);
 	}
 
 	public interface IDriveResource : IJavaObject { DriveId DriveId { get; } }

@@ -388,9 +388,9 @@ namespace Prilafen.Android
 							break;
 					}
 
-					// Inflating with a null parent means the root view's layout parameters from
-					// the XML are not applied.
-					var view = LayoutInflater.From(parent.Context).Inflate(resource, null);
+					// Inflating against the parent without attaching keeps the root view's layout
+					// parameters from the XML.
+					var view = LayoutInflater.From(parent.Context).Inflate(resource, parent, false);
 
 					switch (type)
 					{

@@ -36,6 +36,7 @@ namespace Prilafen.Android
 			/// This starts as true so that no refresh loop runs until OnResume starts one.
 			/// </summary>
 			bool _stopUpdate = true;
+			int _updateGeneration;
 
             Settings Settings => Activity as Settings;
 
@@ -201,15 +202,17 @@ namespace Prilafen.Android
 			{
 				base.OnResume();
 
+				// The flag is cleared before the thread starts, and each loop keeps its own
+				// generation so an older loop ends once a newer one has been started.
+				_stopUpdate = false;
+				var generation = ++_updateGeneration;
+				var activity = Activity;
+
 				new Thread(new ThreadStart(() =>
 				{
-					// The flag is cleared inside the new thread, which lets a quick pause before
-					// the thread starts have its value overwritten.
-					_stopUpdate = false;
-
-					while (!_stopUpdate)
+					while (!_stopUpdate && generation == _updateGeneration)
 					{
-						Activity.RunOnUiThread(() =>
+						activity.RunOnUiThread(() =>
 						{
 							var adapter = _servicesView.GetAdapter();
 

@@ -23,6 +23,7 @@ namespace Prilafen.Android
         private RelativeLayout _cancelControl;
         private RelativeLayout _cancel;
         private ImageView _cancelImage;
+        private bool _cancelImageInverted;
         private RelativeLayout _video;
         private TextView _title;
         private ProgressBar _loading;
@@ -92,9 +93,13 @@ namespace Prilafen.Android
                     // colour.
                     _background.Drawable.SetColorFilter(Resources.GetColor(Resource.Color.prilafen_dark_theme_primary), PorterDuff.Mode.Multiply);
                     _cancelControl.SetBackgroundColor(Resources.GetColor(Resource.Color.prilafen_dark_theme_primary));
-                    // The cancel icon is inverted every time this night-mode branch runs, so
-                    // repeated calls can flip it back and forth.
-                    _cancelImage.InvertColors();
+                    // The cancel icon is inverted only the first time a night-mode branch runs,
+                    // so repeated calls keep the same colours.
+                    if (!_cancelImageInverted)
+                    {
+                        _cancelImage.InvertColors();
+                        _cancelImageInverted = true;
+                    }
                 }
                 else
                 {
@@ -122,7 +127,11 @@ namespace Prilafen.Android
                 {
                     _background.SetBackgroundColor(Resources.GetColor(Resource.Color.prilafen_dark_theme_primary));
                     _cancelControl.SetBackgroundColor(Resources.GetColor(Resource.Color.prilafen_dark_theme_primary));
-                    _cancelImage.InvertColors();
+                    if (!_cancelImageInverted)
+                    {
+                        _cancelImage.InvertColors();
+                        _cancelImageInverted = true;
+                    }
                 }
                 else
                 {

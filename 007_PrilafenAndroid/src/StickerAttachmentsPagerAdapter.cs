@@ -150,7 +150,14 @@ namespace Prilafen.Android
             // The event is static and shared by every instance. Clearing it first leaves only this
             // instance's handler, so assigning a pager again does not stack handlers.
             OnStickerAttachmentTabsUpdate = null;
-            OnStickerAttachmentTabsUpdate += HandleStickerAttachmentTabsUpdate;
+            var weakSelf = new WeakReference<StickerAttachmentsPagerAdapter>(this);
+            OnStickerAttachmentTabsUpdate += (sender, e) => {
+                StickerAttachmentsPagerAdapter self;
+                if (weakSelf.TryGetTarget(out self))
+                {
+                    self.HandleStickerAttachmentTabsUpdate(sender, e);
+                }
+            };
 
             _context = viewPager.Context;
 

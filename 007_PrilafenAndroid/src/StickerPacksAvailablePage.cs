@@ -152,7 +152,10 @@ namespace Prilafen.Android
         {
             foreach (PageInfo pageInfo in _pageEntries)
             {
-                pageInfo.StickerPacksAdapter.RefreshStickerPack(stickerPack);
+                if (pageInfo.StickerPacksAdapter != null)
+                {
+                    pageInfo.StickerPacksAdapter.RefreshStickerPack(stickerPack);
+                }
             }
         }
 
@@ -401,6 +404,11 @@ namespace Prilafen.Android
                 TextView noStickerPacks = view.FindViewById<TextView>(Resource.Id.noAvailableStickerPacks);
                 RecyclerView availableStickerPacks = view.FindViewById<RecyclerView>(Resource.Id.availableStickerPacksList);
 
+                if (_availablePageInfo == null)
+                {
+                    return view;
+                }
+
                 // The "none available" text is shown only when the list exists and is empty. A
                 // null pack list leaves the text empty, but the adapter's ItemCount would then
                 // throw.
@@ -568,7 +576,7 @@ namespace Prilafen.Android
                     installProgressDialog.SetMessage(_fragment.Resources.GetString(Resource.String.dialog_message_installing));
                     installProgressDialog.Indeterminate = true;
                     // The dialog cannot be cancelled, so the user waits for the result. It is
-                    // hidden on the UI thread whatever the outcome.
+                    // dismissed on the UI thread whatever the outcome.
                     installProgressDialog.SetCancelable(false);
                     installProgressDialog.SetCanceledOnTouchOutside(false);
                     installProgressDialog.Show();
@@ -577,7 +585,7 @@ namespace Prilafen.Android
                     {
                         global::Android.App.Application.SynchronizationContext.Post(o =>
                         {
-                            installProgressDialog.Hide();
+                            installProgressDialog.Dismiss();
 
                             if (result)
                             {

@@ -187,6 +187,8 @@ namespace Prilafen.Android
 				}
 
 				var rootView = inflater.Inflate(Resource.Layout.StickerPacksTrendingPageFragment, container, false);
+				if(_trendingPageInfo == null)
+					return rootView;
 
 				var emptyStickerPacksText = rootView.FindViewById<TextView>(Resource.Id.stickerPacksTrendingPageFragmentEmptyText);
 				var stickersTrendingRecyclerView = rootView.FindViewById<V7Widget.RecyclerView>(Resource.Id.stickerPacksTrendingPageFragmentRecyclerView);
@@ -343,8 +345,8 @@ namespace Prilafen.Android
 
 					StickerManager.InstallStickerPack(stickerPack, (bool result) => {
 						global::Android.App.Application.SynchronizationContext.Post((o) => {
-							// The progress dialog is hidden whether or not the install succeeded.
-							installProgressDialog.Hide();
+							// The progress dialog is dismissed whether or not the install succeeded.
+							installProgressDialog.Dismiss();
 
 							if(result)
 							{

@@ -81,12 +81,15 @@ namespace Prilafen.Android
             _dataWarningViewed = appPrefs.GetBoolean("StickersDataWarningViewed", false);
             _stickersPaused = appPrefs.GetBoolean("AnimationsPaused", false);
             _selectedSearchService = appPrefs.GetString("StickersSearchService", "Giphy");
-            // A saved service name that no longer resolves falls back to the Giphy name. The local
-            // searchService stays as it was resolved, which may be null, and is still handed to
+            // A saved service name that no longer resolves falls back to the Giphy name, and the
+            // local searchService is resolved again from that name before it is handed to
             // SetSearchServiceSwitchUI.
             var searchService = ServiceManager.GetByName(_selectedSearchService);
             if (searchService == null)
+            {
                 _selectedSearchService = "Giphy";
+                searchService = ServiceManager.GetByName(_selectedSearchService);
+            }
             _searchEditText = view.FindViewById<EmojiEditText>(Resource.Id.StickersSearchEditText);
             _searchServiceContainer = view.FindViewById<RelativeLayout>(Resource.Id.StickersSearchServiceContainer);
             _searchServiceIcon1 = view.FindViewById<ImageView>(Resource.Id.StickersSearchServiceIconFront);
@@ -264,10 +267,10 @@ namespace Prilafen.Android
                     {
                         // Only search results are paged from here. Trending stays on the pages it
                         // has already loaded.
-                        if (!string.IsNullOrEmpty(_stickersSearchQuery))
+                        if (!string.IsNullOrEmpty(_stickersSearchQuery) && !_isSearching)
                         {
-                            // The page number is advanced even when GetStickers returns early
-                            // because a request is busy, so pages can be skipped.
+                            // The page number is advanced only when no request is busy, so no
+                            // page is skipped.
                             _stickersPage++;
                             GetStickers(_stickersSearchQuery, _stickersPage);
                         }
@@ -352,8 +355,10 @@ namespace Prilafen.Android
                 editor.PutString("StickersSearchService", _selectedSearchService);
                 editor.Apply();
                 SetSearchServiceSwitchUI(nextSearchService);
-                // After a switch, the current text is fetched from page 0. If the list already
-                // holds 36 stickers, the cap check makes this fetch do nothing.
+                // After a switch, the current text is fetched from page 0. The list is cleared
+                // first so that the cap check does not block this fetch.
+                _stickersList.Clear();
+                _stickersAdapter.NotifyDataSetChanged();
                 GetStickers(_searchEditText.Text, 0);
             }
             else
@@ -388,6 +393,8 @@ namespace Prilafen.Android
                     editor.Apply();
 
                     SetSearchServiceSwitchUI(searchServiceSwitcherItem.Service);
+                    _stickersList.Clear();
+                    _stickersAdapter.NotifyDataSetChanged();
                     GetStickers(_searchEditText.Text, 0);
                 }));
 
@@ -551,14 +558,14 @@ namespace Prilafen.Android
                 return;
             }
 
-            // The search path mirrors the trending path, except that it hides the trending label
-            // and pages by query.
+            // The search path mirrors the trending path, except that it hides the trending label,
+            // pages by query, and keeps loaded stickers when a later page comes back empty.
             StickerManager.SearchStickers(ServiceManager.GetByName(_selectedSearchService), searchQuery, page, (List<Sticker> searchStickers) =>
             {
                 Activity.RunOnUiThread(() =>
                 {
                     _trendingText.Visibility = ViewStates.Gone;
-                    if (searchStickers == null || searchStickers.Count == 0)
+                    if ((searchStickers == null || searchStickers.Count == 0) && (page == 0 || searchStickers == null))
                     {
                         _noStickers.Visibility = ViewStates.Visible;
                         if (searchStickers == null)

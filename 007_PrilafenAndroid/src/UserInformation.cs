@@ -521,6 +521,10 @@ namespace Prilafen.Android
                                        _primaryActionUserHandle.StartAnimation(fadeIn);
                                     }
                                  }
+                                 else
+                                 {
+                                    _primaryActionUserHandle.Visibility = ViewStates.Gone;
+                                 }
                               }
 
                               if (result.Presence)

@@ -25,7 +25,7 @@ namespace Prilafen.Android
         /// <summary>
         /// Two locks count as equal when either interval lies within the other's interval plus or
         /// minus its tolerance, e.g. 240±60 matches 300 but not 301. This is not transitive and the
-        /// hash is per instance, so GroupBy only groups locks that share an instance hash.
+        /// hash is the same for every lock, so GroupBy always falls back to this comparison.
         /// </summary>
         private class WakeLockComparer : IEqualityComparer<WakeLock>
         {
@@ -42,7 +42,7 @@ namespace Prilafen.Android
 
             public int GetHashCode(WakeLock p)
             {
-                return p.GetHashCode();
+                return 0;
             }
         }
 
@@ -436,6 +436,14 @@ namespace Prilafen.Android
                     // middle of the lock's window.
                     _slots.Add(new Slot(slot =>
                     {
+                        lock (_lock)
+                        {
+                            if (!_slots.Remove(slot))
+                            {
+                                return;
+                            }
+                        }
+
                         Utils.DebugPrint(">>>>>>>> DOING SLOTS.");
 
                         // Execute normal and graceful wake locks.
@@ -504,10 +512,13 @@ namespace Prilafen.Android
 
         public void PrintSlots()
         {
-            var idx = 0;
-            foreach (var slot in _slots)
+            lock (_lock)
             {
-                Console.WriteLine("Slot : " + idx++ + " Time: " + slot.Time + " WakeLocks: " + slot.WakeLocks.Count);
+                var idx = 0;
+                foreach (var slot in _slots)
+                {
+                    Console.WriteLine("Slot : " + idx++ + " Time: " + slot.Time + " WakeLocks: " + slot.WakeLocks.Count);
+                }
             }
         }
     }

@@ -192,7 +192,7 @@ namespace Prilafen.Android
                 {
                     var noInternet = Resources.GetString(Resource.String.no_internet);
                     var loadFail = "<style> #heading { float:left; width:100%; font-size:18px; position:relative; text-align: center; } </style> <br> <br> <br> <br> <div id=\"heading\"> " + noInternet + " </div>";
-                    web.LoadData(loadFail, "text/html", null);
+                    web.LoadDataWithBaseURL(null, loadFail, "text/html", "UTF-8", null);
                 }
                 else
                 {

@@ -172,6 +172,13 @@ namespace Android.Webkit
 			Url = "data:" + mimeType + "," + data;
 			if (client != null) { client.OnPageStarted (this, Url, null); client.OnPageFinished (this, Url); }
 		}
+		/// <summary>As LoadData; with no base URL the page's address is about:blank.</summary>
+		public void LoadDataWithBaseURL (string baseUrl, string data, string mimeType, string encoding, string historyUrl)
+		{
+			Data = data;
+			Url = baseUrl ?? "about:blank";
+			if (client != null) { client.OnPageStarted (this, Url, null); client.OnPageFinished (this, Url); }
+		}
 		public string Data { get; private set; }
 	}
 }

@@ -100,14 +100,20 @@ namespace Prilafen.Android.Common
 
         public static string GetMmsPath()
         {
-            string path = System.IO.Path.Combine(GetPrilafenPublicStoragePath(), "mms");
+            string root = GetPrilafenPublicStoragePath();
+            if (root == null)
+                return null;
+            string path = System.IO.Path.Combine(root, "mms");
             if (!System.IO.Directory.Exists(path))
                 System.IO.Directory.CreateDirectory(path);
             return path;
         }
         public static string GetSettingsPath(Context c)
         {
-            string path = Path.Combine(GetPrilafenPath(c), "settings");
+            string root = GetPrilafenPath(c);
+            if (root == null)
+                return null;
+            string path = Path.Combine(root, "settings");
             if (!System.IO.Directory.Exists(path))
                 System.IO.Directory.CreateDirectory(path);
             return path;

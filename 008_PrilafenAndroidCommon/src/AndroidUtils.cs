@@ -107,8 +107,8 @@ namespace Prilafen.Android.Common
             View decorView = window.DecorView;
 
             var uiOptions = (int) decorView.SystemUiVisibility;
-            uiOptions |= (int) SystemUiFlags.Fullscreen;
-            uiOptions |= (int) SystemUiFlags.ImmersiveSticky;
+            uiOptions ^= (int) SystemUiFlags.Fullscreen;
+            uiOptions ^= (int) SystemUiFlags.ImmersiveSticky;
 
             decorView.SystemUiVisibility = (StatusBarVisibility) uiOptions;
         }
@@ -144,11 +144,11 @@ namespace Prilafen.Android.Common
 
             using (Bitmap squareBitmap = Bitmap.CreateBitmap(source, xCenter, yCenter, edgeLength, edgeLength))
             {
+                Bitmap circularBitmap = Bitmap.CreateBitmap(edgeLength, edgeLength, source.GetConfig());
+
                 // CreateBitmap may hand back source itself when the crop covers the whole bitmap;
                 // recycling it then would destroy the bitmap the shader is about to read.
                 if (squareBitmap != source) source.Recycle();
-
-                Bitmap circularBitmap = Bitmap.CreateBitmap(edgeLength, edgeLength, source.GetConfig());
 
                 Canvas canvas = new Canvas(circularBitmap);
                 BitmapShader shader = new BitmapShader(squareBitmap, Shader.TileMode.Clamp, Shader.TileMode.Clamp);

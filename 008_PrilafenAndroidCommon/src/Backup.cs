@@ -318,6 +318,9 @@ namespace Prilafen.Android.Common
                 update(c.GetString(Resource.String.settings_backup_restore_restore_subtitle_extracting));
                 return await Task<bool>.Factory.StartNew(() =>
                 {
+                    // Current data is moved aside here so it can be put back if the move fails.
+                    var prilafenPathOld = prilafenPath.TrimEnd(System.IO.Path.DirectorySeparatorChar) + "restoreold";
+                    var currentMovedAside = false;
                     try
                     {
                         // Log restoration
@@ -352,35 +355,54 @@ namespace Prilafen.Android.Common
                                 // Restore file
                                 try
                                 {
-                                    // A failed entry does not stop the restore. The remaining
-                                    // entries are still extracted and the current data is still
-                                    // replaced.
+                                    // A failed entry stops the restore before the current data
+                                    // is touched.
                                     zip.ExtractFile(entry, fileFullPath);
                                 }
                                 catch (Exception ex)
                                 {
                                     Utils.DebugPrint(TAG_RESTORE, $"RestorePrilafen failed to restore file: {filename}: {ex}");
+                                    throw;
                                 }
                             }
                         }
                         // Clear out Prilafen
                         update(c.GetString(Resource.String.settings_backup_restore_restore_subtitle_deleting_current_database_and_settings));
                         Utils.DebugPrint(TAG_RESTORE, $"RestorePrilafen delete all in directory: {prilafenPath}");
-                        // The root is removed too, so that Directory.Move in Move can rename the
+                        // The root is moved aside whole, so that Directory.Move in Move can rename the
                         // temp folder into place; Directory.Move fails when the destination
                         // exists.
-                        DeleteAllInDirectory(prilafenPath, true);
+                        DeleteAllInDirectory(prilafenPathOld, true);
+                        if (Directory.Exists(prilafenPath))
+                        {
+                            Directory.Move(prilafenPath, prilafenPathOld);
+                            currentMovedAside = true;
+                        }
                         // Move db from temp to main
                         update(c.GetString(Resource.String.settings_backup_restore_restore_subtitle_inserting_extracted_database_and_settings));
                         Utils.DebugPrint(TAG_RESTORE, $"RestorePrilafen move {prilafenPathTemp} to {prilafenPath}");
                         // On success the temp folder no longer exists under its own name. The next
                         // restore creates it again.
                         Move(prilafenPathTemp, prilafenPath);
+                        DeleteAllInDirectory(prilafenPathOld, true);
                     }
                     catch (Exception ex)
                     {
                         // Log error
                         Utils.DebugPrint(TAG_RESTORE, $"RestorePrilafen failed to restore backup: {ex}");
+                        // Put the current data back in place
+                        if (currentMovedAside)
+                        {
+                            try
+                            {
+                                DeleteAllInDirectory(prilafenPath, true);
+                                Directory.Move(prilafenPathOld, prilafenPath);
+                            }
+                            catch (Exception rollbackEx)
+                            {
+                                Utils.DebugPrint(TAG_RESTORE, $"RestorePrilafen failed to put back current data: {rollbackEx}");
+                            }
+                        }
                         // Remove temp database
                         if (prilafenPathTempInfo.Exists)
                         {
@@ -662,6 +684,15 @@ namespace Prilafen.Android.Common
                     {
                         // Log error
                         Utils.DebugPrint(TAG_BACKUP, $"BackupPrilafen failed to archive backup: {ex}");
+                        // Remove the partial zip so it is not listed as a backup
+                        try
+                        {
+                            File.Delete(backupFolder);
+                        }
+                        catch (Exception deleteEx)
+                        {
+                            Utils.DebugPrint(TAG_BACKUP, $"BackupPrilafen failed to delete partial zip: {deleteEx}");
+                        }
                         // Backup failed
                         backupFolder = null;
                     }

@@ -144,13 +144,13 @@ namespace Prilafen.Android.Common
             {
                 // When hiding, ResizableView is restored before the slide-out starts. When
                 // showing, it shrinks only after the slide-in ends.
-                if (value == ViewStates.Gone)
+                if (value != ViewStates.Visible)
                 {
                     AdjustResizableView(false);
                 }
 
-                base.Visibility = ViewStates.Visible;
-                Hide(value == ViewStates.Gone, () =>
+                base.Visibility = value != ViewStates.Visible && _hidden && !_initialMoveDown ? value : ViewStates.Visible;
+                Hide(value != ViewStates.Visible, () =>
                 {
                     if (value == ViewStates.Visible)
                     {

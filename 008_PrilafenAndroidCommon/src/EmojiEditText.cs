@@ -109,11 +109,12 @@ namespace Prilafen.Android.Common
                     var primaryClip = clipboard.PrimaryClip.GetItemAt(0);
                     if (primaryClip != null)
                     {
-                        var min = SelectionStart;
+                        var min = Math.Min(SelectionStart, SelectionEnd);
+                        var max = Math.Max(SelectionStart, SelectionEnd);
                         // When emoji replacement is on, the pasted text is rebuilt using this
                         // view's font metrics, so emoji match the text size.
                         var paste = Extensions.IOsEmojisEnabled ? global::Emoji.Emoji.replaceEmoji(primaryClip.TextFormatted, Paint.GetFontMetricsInt(), -1, null) : primaryClip.TextFormatted;
-                        EditableText.Insert(min, paste);
+                        EditableText.Replace(min, max, paste);
                     }
                 }
                 // Selection mode is closed even when nothing was inserted.

@@ -194,6 +194,7 @@ namespace Android.Text
 	{
 		public SpannableStringBuilder Replace (int start, int end, string text) { return Replace (start, end, new Java.Lang.String (text)); }
 		IEditable IEditable.Insert (int where, Java.Lang.ICharSequence text) { return Insert (where, text); }
+		IEditable IEditable.Replace (int st, int en, Java.Lang.ICharSequence text) { return Replace (st, en, text); }
 	}
 
 	public partial class TextPaint

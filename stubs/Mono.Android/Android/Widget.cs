@@ -571,6 +571,7 @@ namespace Android.Text
 	public interface IEditable : Java.Lang.ICharSequence
 	{
 		IEditable Insert (int where, Java.Lang.ICharSequence text);
+		IEditable Replace (int st, int en, Java.Lang.ICharSequence text);
 	}
 
 	[Flags]

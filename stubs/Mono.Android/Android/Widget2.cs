@@ -24,6 +24,7 @@ namespace Android.Widget
 			public Editable (TextView view) : base (view.Text ?? "") { this.view = view; }
 			public new Android.Text.SpannableStringBuilder Insert (int where, string text) { base.Insert (where, text); view.Text = ToString (); return this; }
 			Android.Text.IEditable Android.Text.IEditable.Insert (int where, Java.Lang.ICharSequence text) { return Insert (where, text == null ? "" : text.ToString ()); }
+			Android.Text.IEditable Android.Text.IEditable.Replace (int st, int en, Java.Lang.ICharSequence text) { Replace (st, en, text); view.Text = ToString (); return this; }
 		}
 	}
 }

@@ -248,9 +248,15 @@ namespace Prilafen.Android.Common
                 var medias = await _agent.FetchNext();
 
                 // No more medias to fetch
-                if (medias == null || !medias.Any())
+                if (medias == null)
                 {
                     break;
+                }
+
+                // Page held no existing files; later pages may still have some
+                if (!medias.Any())
+                {
+                    continue;
                 }
 
                 // The search starts one before the new items, which repeats the last item of the

@@ -271,12 +271,18 @@ namespace Prilafen.Android.Common
 				var secondDecodeOptions = new BitmapFactory.Options {InSampleSize = inSampleSize};
 
 				//The delta between the scale width and actual image width won't cause additional scaling since it's off by 1 or 2 pixels.
-				Bitmap finalBitmap = Bitmap.CreateScaledBitmap(BitmapFactory.DecodeFile(path, secondDecodeOptions), scale.Item1, scale.Item2, true);
+				Bitmap intermediateBitmap = BitmapFactory.DecodeFile(path, secondDecodeOptions);
+				Bitmap finalBitmap = Bitmap.CreateScaledBitmap(intermediateBitmap, scale.Item1, scale.Item2, true);
+				if (finalBitmap != intermediateBitmap)
+					intermediateBitmap.Recycle();
 
 				//Orientate this bitmap.
 				int orientation = ResolveBitmapOrientation(path);
 				// Rotation comes after scaling, so toWidth and toHeight bound the unrotated image.
-				return ApplyOrientation(finalBitmap, orientation);
+				Bitmap orientedBitmap = ApplyOrientation(finalBitmap, orientation);
+				if (orientedBitmap != finalBitmap)
+					finalBitmap.Recycle();
+				return orientedBitmap;
 			}
 			catch (Exception e)
 			{

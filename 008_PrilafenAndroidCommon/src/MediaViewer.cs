@@ -85,8 +85,9 @@ namespace Prilafen.Android.Common
                 try
                 {
                     using (var wc = new OkHttpClient())
+                    using (var stream = await wc.DownloadDataStreamAsync(thumbnail.Location))
                     {
-                        return await BitmapFactory.DecodeStreamAsync(await wc.DownloadDataStreamAsync(thumbnail.Location));
+                        return await BitmapFactory.DecodeStreamAsync(stream);
                     }
                 }
                 catch 

@@ -375,6 +375,7 @@ namespace Prilafen.Android.Common
                 File.Delete(pluginModifiedTempDll);
             }
             pluginFrameworkDll.Write(pluginModifiedTempDll);
+            pluginFrameworkDll.Dispose();
             Directory.CreateDirectory(pluginModifiedDirectory);
             File.Move(pluginModifiedTempDll, pluginDllModified);
             Directory.Delete(pluginModifiedTemp, true);
@@ -387,6 +388,7 @@ namespace Prilafen.Android.Common
             var prilafenFramework = c.Assets.Open("Prilafen.Framework.dll");
             var ms = new MemoryStream();
             prilafenFramework.CopyTo(ms);
+            prilafenFramework.Dispose();
             ms.Position = 0;
             var prilafenTypes = ModuleDefinition.ReadModule(ms).GetTypes();
             foreach (var type in prilafenTypes)
@@ -467,14 +469,24 @@ namespace Prilafen.Android.Common
             pluginFrameworkTypeDef.Methods.Add(copyStub);
             copyStub.DeclaringType = pluginFrameworkTypeDef;
             copyStub.Body = new Mono.Cecil.Cil.MethodBody(copyStub);
-            if (!copyStub.ReturnType.FullName.Equals(typeof(void).Name))
+            if (!copyStub.ReturnType.FullName.Equals(typeof(void).FullName))
             {
                 if (copyStub.ReturnType.IsValueType)
                 {
+                    var returnVariable = new Mono.Cecil.Cil.VariableDefinition(copyStub.ReturnType);
+                    copyStub.Body.Variables.Add(returnVariable);
+                    copyStub.Body.Instructions.Add(
+                        Mono.Cecil.Cil.Instruction.Create(
+                            Mono.Cecil.Cil.OpCodes.Ldloca,
+                            returnVariable));
                     copyStub.Body.Instructions.Add(
                         Mono.Cecil.Cil.Instruction.Create(
                             Mono.Cecil.Cil.OpCodes.Initobj,
                             copyStub.ReturnType));
+                    copyStub.Body.Instructions.Add(
+                        Mono.Cecil.Cil.Instruction.Create(
+                            Mono.Cecil.Cil.OpCodes.Ldloc,
+                            returnVariable));
                 }
                 else
                 {
@@ -556,7 +568,7 @@ namespace Prilafen.Android.Common
                                 pluginActivityType == interfaceType)
                             {
                                 var pluginSettingsAttribute = type.GetCustomAttributes(true).OfType<PluginSettingsUI>().FirstOrDefault();
-                                if (pluginSettingsAttribute.Service == serviceType)
+                                if (pluginSettingsAttribute?.Service == serviceType)
                                 {
                                     return new Tuple<Type, Type>(
                                         interfaceType,
@@ -595,6 +607,10 @@ namespace Prilafen.Android.Common
             foreach (var pluginPath in GetAllPluginPaths(c))
             {
                 var pluginManifest = GetManifest(GetManifestFilePath(pluginPath));
+                if (pluginManifest == null)
+                {
+                    continue;
+                }
                 Utils.DebugPrint("Loading assemblies from: " + pluginManifest.Name);
                 var assemblies = LoadPluginAssemblies(pluginPath, c);
                 var service = FindService(assemblies);

@@ -63,6 +63,11 @@ namespace Prilafen.Android.Common
 
         private void Setup()
         {
+            if (_items == null)
+            {
+                return;
+            }
+
             SetCanceledOnTouchOutside(true);
             // RequestFeature must come before SetContentView, or Android throws.
             Window.RequestFeature(WindowFeatures.NoTitle);

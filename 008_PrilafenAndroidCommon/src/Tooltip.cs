@@ -180,9 +180,11 @@ namespace Prilafen.Android.Common
             // A non-null background lets outside touches dismiss the popup on older Android
             // versions.
             popupWindow.SetBackgroundDrawable(new BitmapDrawable());
+            AndroidUtils.GlobalLayoutChanged layoutListener = null;
             popupWindow.DismissEvent += (sender, e) =>
             {
-                anchor.ViewTreeObserver.RemoveGlobalOnLayoutListener(null);
+                if (layoutListener != null)
+                    anchor.ViewTreeObserver.RemoveGlobalOnLayoutListener(layoutListener);
                 // Once the identity is removed, the layout listener below does nothing more for
                 // this tooltip.
                 _anchors.Remove(identity);
@@ -201,7 +203,7 @@ namespace Prilafen.Android.Common
             toolTipText.SetEmojiText(text, (ListView)null, (List<BubbleMarkup>)null);
             // The size measured here is reused on every later reposition. The tooltip is not
             // measured again.
-            toolTipView.Measure(ViewGroup.LayoutParams.WrapContent, ViewGroup.LayoutParams.WrapContent);
+            toolTipView.Measure(View.MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified), View.MeasureSpec.MakeMeasureSpec(0, MeasureSpecMode.Unspecified));
 
             int toolTipHeight = toolTipView.MeasuredHeight;
             int toolTipWidth = toolTipView.MeasuredWidth;
@@ -221,7 +223,7 @@ namespace Prilafen.Android.Common
             // Runs on every global layout but moves the popup only when the anchor's screen
             // position changes. The stored location is updated each time, so the comparison is
             // always against the last placement.
-            anchor.ViewTreeObserver.AddOnGlobalLayoutListener(new AndroidUtils.GlobalLayoutChanged(() =>
+            anchor.ViewTreeObserver.AddOnGlobalLayoutListener(layoutListener = new AndroidUtils.GlobalLayoutChanged(() =>
             {
                 if (_anchors.ContainsKey(identity))
                 {

@@ -328,8 +328,8 @@ namespace Prilafen.Framework.Text.Android
                         if (TextMmsHelper.IsUsingSystemMms(TextSettings))
                         {
                             // On the system MMS path the bubble leaves the queued manager before
-                            // the send; on the network path it is dequeued only after the whole
-                            // retry cycle, in the final loop.
+                            // the send; on the network path it is dequeued when it leaves
+                            // _sending after its attempts.
                             TextQueuedManager.Dequeue(entry.Bubble.ID);
 
                             var upload = TextMmsSystem.Send(
@@ -405,8 +405,13 @@ namespace Prilafen.Framework.Text.Android
                 // First we have to remove the successful transmissions from the sending list
                 // so that we don't get any kind of double ups and confusions.
                 foreach (var entry in processed.Where(x => x.MmsStatus != MmsSendingTuple.Status.FailedRetry))
+                {
+                    if (!TextMmsHelper.IsUsingSystemMms(TextSettings))
+                        TextQueuedManager.Dequeue(entry.Bubble.ID);
+
                     lock (_sending)
                         _sending.Remove(entry);
+                }
 
                 // Resetting to Sending keeps observers from seeing a transient FailedRetry between
                 // attempts.
@@ -586,15 +591,21 @@ namespace Prilafen.Framework.Text.Android
 
                 // Get duration
                 long duration = 0;
+                MediaMetadataRetriever mmr = null;
                 try
                 {
-                    MediaMetadataRetriever mmr = new MediaMetadataRetriever ();
+                    mmr = new MediaMetadataRetriever ();
                     mmr.SetDataSource(path);
                     string dur = mmr.ExtractMetadata(MetadataKey.Duration);
                     if (dur != null)
                         long.TryParse(dur, out duration);
                 }
                 catch {}
+                finally
+                {
+                    if (mmr != null)
+                        mmr.Release();
+                }
 
                 AudioBubble ab = new AudioBubble(timeNow, Bubble.BubbleDirection.Incoming, address, participantAddress, isGroupMessage, Service, path, AudioBubble.Type.Unchecked, false, (int)(duration / 1000), null)
                 {
@@ -759,12 +770,13 @@ namespace Prilafen.Framework.Text.Android
         /// Downloads either the whole receiving database (automatic mode) or only the supplied
         /// items (manual mode). In manual mode every item ends up in completed and gets a receipt:
         /// failures receive a false receipt in the catch, and then the final loop sends a true
-        /// receipt for every completed entry.
+        /// receipt for every completed entry that did not fail.
         /// </summary>
         private static void ReceiveMms(Context context, bool userInitiated = false, Action<MmsDownloadReceipt> userInitiatedResults = null, List<SimpleDatabase<Com.Prilafen.Googlemmswrapper.MmsReceived, MmsReceivingEntry>.Container> userInitiatedItems = null)
         {
             bool retry = false;
             var completed = new List<SimpleDatabase<Com.Prilafen.Googlemmswrapper.MmsReceived, MmsReceivingEntry>.Container>();
+            var failed = new List<SimpleDatabase<Com.Prilafen.Googlemmswrapper.MmsReceived, MmsReceivingEntry>.Container>();
 
             // When sending and receiving are blocked this returns before any entry is touched, so
             // fetch attempt counts do not grow while offline.
@@ -856,6 +868,7 @@ namespace Prilafen.Framework.Text.Android
                     {
                         Utils.DebugPrint("Attempt failed to manually download part. " + e);
                         completed.Add(entry);
+                        failed.Add(entry);
 
                         userInitiatedResults(new MmsDownloadReceipt(false, MmsDownloadReceipt.CalculateChecksum(entry.Serializable.Data)));
                     }
@@ -891,7 +904,7 @@ namespace Prilafen.Framework.Text.Android
 
             if (userInitiated)
             {
-                foreach (var entry in completed)
+                foreach (var entry in completed.Where(x => !failed.Contains(x)))
                     userInitiatedResults(new MmsDownloadReceipt(true, MmsDownloadReceipt.CalculateChecksum(entry.Serializable.Data)));
             }
 
@@ -968,9 +981,10 @@ namespace Prilafen.Framework.Text.Android
                 using (System.Security.Cryptography.MD5 md5 = System.Security.Cryptography.MD5.Create())
                 {
                     StringBuilder sBuilder = new StringBuilder();
+                    byte[] hash = md5.ComputeHash(data);
 
-                    for (int i = 0; i < data.Length; i++)
-                        sBuilder.Append(data[i].ToString("x2"));
+                    for (int i = 0; i < hash.Length; i++)
+                        sBuilder.Append(hash[i].ToString("x2"));
 
                     return sBuilder.ToString();
                 }
@@ -1029,43 +1043,48 @@ namespace Prilafen.Framework.Text.Android
                 {
                     var mmsReceipts = new List<IMmsReceipt>();
 
-                    ReceiveMms(
-                        context,
-                        userInitiated,
-                        receipt => mmsReceipts.Add(receipt),
-                        userInitiatedReceivedItems);
-                    // Sending runs after receiving inside the same lock, so one enabled MMS
-                    // connection serves both directions before it is torn down below.
-                    SendMms(context);
-
-                    Utils.DebugPrint("Finished processing task for MMS messages.");
-
-                    lock (_processingTasks)
+                    try
                     {
-                        Utils.DebugPrint("Finished processing task for MMS messages (after lock). Removing...");
-                        _processingTasks.Remove(token);
+                        ReceiveMms(
+                            context,
+                            userInitiated,
+                            receipt => mmsReceipts.Add(receipt),
+                            userInitiatedReceivedItems);
+                        // Sending runs after receiving inside the same lock, so one enabled MMS
+                        // connection serves both directions before it is torn down below.
+                        SendMms(context);
 
-                        // Teardown is decided under the _processingTasks lock, so a pass that
-                        // registers its token just after this check is either counted here or
-                        // registers after teardown and brings the connection up itself.
-                        if (!_processingTasks.Any())
+                        Utils.DebugPrint("Finished processing task for MMS messages.");
+                    }
+                    finally
+                    {
+                        lock (_processingTasks)
                         {
-                            Utils.DebugPrint("No MMS tasks left. Closing EnableMms");
+                            Utils.DebugPrint("Finished processing task for MMS messages (after lock). Removing...");
+                            _processingTasks.Remove(token);
 
-                            try
+                            // Teardown is decided under the _processingTasks lock, so a pass that
+                            // registers its token just after this check is either counted here or
+                            // registers after teardown and brings the connection up itself.
+                            if (!_processingTasks.Any())
                             {
-                                MmsNetwork.DisableMms(context);
-                            }
-                            catch (Exception e)
-                            {
-                                Utils.DebugPrint("Failed to close EnableMMS: " + e);
-                            }
+                                Utils.DebugPrint("No MMS tasks left. Closing EnableMms");
 
-                            if (TextSettings.DisableWifi)
-                                TextMmsHelper.ChangeWifiState(context, true);
+                                try
+                                {
+                                    MmsNetwork.DisableMms(context);
+                                }
+                                catch (Exception e)
+                                {
+                                    Utils.DebugPrint("Failed to close EnableMMS: " + e);
+                                }
+
+                                if (TextSettings.DisableWifi)
+                                    TextMmsHelper.ChangeWifiState(context, true);
+                            }
+                            else
+                                Utils.DebugPrint("Multiple MMS tasks left. Not going to close yet.");
                         }
-                        else
-                            Utils.DebugPrint("Multiple MMS tasks left. Not going to close yet.");
                     }
 
                     return mmsReceipts;

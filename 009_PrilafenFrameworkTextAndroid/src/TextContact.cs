@@ -19,7 +19,7 @@ namespace Prilafen.Framework.Text.Android
 
             public int GetHashCode(string obj)
             {
-                return obj.GetHashCode();
+                return 0;
             }
         }
 

@@ -47,6 +47,8 @@ namespace Prilafen.Framework.Text.Android
         }
 
         static readonly Dictionary<string, InternalDownloadResult> _downloadIntents = new Dictionary<string, InternalDownloadResult>();
+
+        static int _requestCode;
 		
         /// <summary>
         /// Blocks the calling thread until the sent broadcast signals this guid; a guid already in
@@ -73,7 +75,14 @@ namespace Prilafen.Framework.Text.Android
             sentIntent.PutExtra("tempPath", body.Uri);
 			sentIntent.PutExtra("groupMmsEnabled", groupMmsEnabled);
 
-            var sentPendingIntent = PendingIntent.GetBroadcast(c, 0, sentIntent, PendingIntentFlags.UpdateCurrent);
+            var sentPendingIntent = PendingIntent.GetBroadcast(c, Interlocked.Increment(ref _requestCode), sentIntent, PendingIntentFlags.UpdateCurrent);
+
+            var result = new UploadResult { SpinLock = new AutoResetEvent(false) };
+
+            // Registered before the send call, so a sent broadcast that arrives early still
+            // finds the entry for this guid.
+            lock(UploadIntents)
+                UploadIntents[guid] = result;
 
             DebugPrint("Sending MMS from " + body.Uri);
 
@@ -84,19 +93,16 @@ namespace Prilafen.Framework.Text.Android
             catch (Exception ex)
             {
                 DebugPrint("Could not send MMS (system): " + ex);
+
+                lock (UploadIntents)
+                    UploadIntents.Remove(guid);
+                result.SpinLock.Dispose();
 				
                 // The temporary pointer is closed only on failure here; on success the sent
                 // broadcast receives its path as "tempPath".
                 body.Close();
                 throw;
             }
-
-			var result = new UploadResult { SpinLock = new AutoResetEvent(false) };
-			
-            // Registered after the send call returns, so a sent broadcast that arrives earlier
-            // finds no entry for this guid.
-            lock(UploadIntents)
-                UploadIntents[guid] = result;
 
             // Waits without a timeout; if no broadcast signals this guid, the thread stays
             // blocked.
@@ -130,7 +136,7 @@ namespace Prilafen.Framework.Text.Android
 			var receivedIntent = new Intent(BroadcastName, null, c, typeof(MmsDownloadReceiver));
             receivedIntent.PutExtra("guid", guid);
 			
-			var receivedPendingIntent = PendingIntent.GetBroadcast(c, 0, receivedIntent, PendingIntentFlags.UpdateCurrent);
+			var receivedPendingIntent = PendingIntent.GetBroadcast(c, Interlocked.Increment(ref _requestCode), receivedIntent, PendingIntentFlags.UpdateCurrent);
 			
 			var res2 = new InternalDownloadResult { SpinLock = new AutoResetEvent(false) };
 			
@@ -172,7 +178,11 @@ namespace Prilafen.Framework.Text.Android
 			res2.SpinLock.Dispose();
 			
 			lock (_downloadIntents)
-				_downloadIntents.Remove(guid);
+			{
+				InternalDownloadResult current;
+				if (_downloadIntents.TryGetValue(guid, out current) && current == res2)
+					_downloadIntents.Remove(guid);
+			}
 			
 			// The acknowledgement is sent whether or not the download succeeded; a failure here is
 			// logged and does not change the result.

@@ -35,7 +35,7 @@ namespace Prilafen.Framework.Text.Android
 
 			public int GetHashCode(string obj)
 			{
-				return obj.GetHashCode();
+				return 0; //Same hash for all, so equality is decided by PhoneNumberComparer
 			}
 		}
 

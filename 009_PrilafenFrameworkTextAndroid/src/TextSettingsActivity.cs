@@ -52,6 +52,8 @@ namespace Prilafen.Framework.Text.Android
 
 		bool _persistSimSerial;
 
+		Action _removeEditedApn;
+
 		/// <summary>
 		/// Settings are saved and the service restarted on a background task so the activity can
 		/// close without waiting; a running service is aborted and awaited first so the start does
@@ -115,7 +117,13 @@ namespace Prilafen.Framework.Text.Android
 				return;
 			}
 
+			var removeEditedApn = _removeEditedApn;
+			_removeEditedApn = null;
+
 			if (resultCode == Result.Ok) {
+				if (removeEditedApn != null)
+					removeEditedApn ();
+
 				string customApnString = data.GetStringExtra ("apn");
 				MmsApns.MmsApn customApn = MmsApns.GetApnFromCustom (customApnString);
 
@@ -315,10 +323,10 @@ namespace Prilafen.Framework.Text.Android
 				intent.PutExtra ("apn", customApn);
 
 				// The edited APN comes back as a new custom entry through OnActivityResult, so the
-				// old one is removed right away rather than replaced in place.
+				// old one is removed once the edit is saved rather than replaced in place.
 				StartActivityForResult (intent, 0);
 
-				removeSelectedApn ();
+				_removeEditedApn = removeSelectedApn;
 			};
 
 			if ((AppCompatDelegate.DefaultNightMode == AppCompatDelegate.ModeNightYes))

@@ -82,9 +82,10 @@ namespace Com.Prilafen.Link.Preview {
 		{
 			if (id_extendedTrim_Ljava_lang_String_ == IntPtr.Zero)
 				id_extendedTrim_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "extendedTrim", "(Ljava/lang/String;)Ljava/lang/String;");
+			IntPtr native_inputString = JNIEnv.NewString (inputString == null ? null : inputString.ToString ());
 			try {
 				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (inputString);
+				__args [0] = new JValue (native_inputString);
 				// Exact type calls virtually through the cached ID; a managed subclass calls
 				// nonvirtually on ThresholdClass so an override does not loop back into itself.
 				if (GetType () == ThresholdType)
@@ -92,6 +93,7 @@ namespace Com.Prilafen.Link.Preview {
 				else
 					return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "extendedTrim", "(Ljava/lang/String;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef).JavaCast<global::Java.Lang.ICharSequence> ();
 			} finally {
+				JNIEnv.DeleteLocalRef (native_inputString);
 			}
 		}
 

@@ -116,12 +116,12 @@ namespace Prilafen.Framework.Text.Android
             }
 
             /// <summary>
-            /// Hashing the raw string means two addresses that compare equal but differ in text
-            /// land in separate groups.
+            /// Every address hashes alike, so addresses that compare equal but differ in text land
+            /// in one group.
             /// </summary>
             public int GetHashCode(string obj)
             {
-                return obj.GetHashCode();
+                return 0;
             }
         }
 	}

@@ -28,8 +28,8 @@ namespace Prilafen.Tests
         // namespace Prilafen.Android.Common, 007's included; for the others, theirs outside it.
         static IEnumerable<string> Sources(string part)
         {
-            bool common = part == "008_PrilafenAndroidCommon";
-            return (common ? new[] { part, "007_PrilafenAndroid" } : new[] { part })
+            bool common = part == "Prilafen.Android.Common";
+            return (common ? new[] { part, "Prilafen.Android" } : new[] { part })
                 .SelectMany(p => Directory.GetFiles(Path.Combine(Root(), p, "src"), "*.cs", SearchOption.AllDirectories))
                 .Where(f => !Path.GetFileName(f).StartsWith("Resource."))
                 .Select(f => Regex.Replace(File.ReadAllText(f), @"\s+", " "))
@@ -44,9 +44,9 @@ namespace Prilafen.Tests
         }
 
         [Theory]
-        [InlineData("007_PrilafenAndroid")]
-        [InlineData("008_PrilafenAndroidCommon")]
-        [InlineData("009_PrilafenFrameworkTextAndroid")]
+        [InlineData("Prilafen.Android")]
+        [InlineData("Prilafen.Android.Common")]
+        [InlineData("Prilafen.Framework.Text.Android")]
         public void EveryLayoutMenuXmlStringAndIdTheCodeNamesExists(string part)
         {
             var res = Path.Combine(Root(), part, "Resources");
@@ -72,7 +72,7 @@ namespace Prilafen.Tests
                     if (!numbered[m.Groups[1].Value].Any(strings.Contains))
                         missing.Add("String " + m.Groups[1].Value);
             // A string named in an attribute or a resource file may be any part's: the app merges them.
-            var all = new HashSet<string>(new[] { "007_PrilafenAndroid", "008_PrilafenAndroidCommon", "009_PrilafenFrameworkTextAndroid" }
+            var all = new HashSet<string>(new[] { "Prilafen.Android", "Prilafen.Android.Common", "Prilafen.Framework.Text.Android" }
                 .SelectMany(p => Directory.GetFiles(Path.Combine(Root(), p, "Resources", "values"), "*.xml"))
                 .SelectMany(f => XDocument.Load(f).Root.Elements("string")).Select(e => (string)e.Attribute("name")));
             foreach (var text in Sources(part).Concat(Directory.GetFiles(res, "*.xml", SearchOption.AllDirectories).Select(File.ReadAllText)))
@@ -83,9 +83,9 @@ namespace Prilafen.Tests
         }
 
         [Theory]
-        [InlineData("007_PrilafenAndroid")]
-        [InlineData("008_PrilafenAndroidCommon")]
-        [InlineData("009_PrilafenFrameworkTextAndroid")]
+        [InlineData("Prilafen.Android")]
+        [InlineData("Prilafen.Android.Common")]
+        [InlineData("Prilafen.Framework.Text.Android")]
         public void ViewsLookedUpInAnInflatedLayoutAreInThatLayout(string part)
         {
             var layouts = Path.Combine(Root(), part, "Resources", "layout");

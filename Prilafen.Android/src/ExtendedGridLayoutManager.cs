@@ -114,8 +114,8 @@ namespace Prilafen.Android
 
 		/// <summary>
 		/// Linear partition by dynamic programming: split sequence into numPartitions contiguous
-		/// groups, keeping the largest group sum as small as possible. array holds costs (row =
-		/// item, column = partitions - 1), and column 0 holds prefix sums. The returned array2
+		/// groups, keeping the largest group sum as small as possible. costs holds the costs (row =
+		/// item, column = partitions - 1), and column 0 holds prefix sums. The returned dividers
 		/// holds the chosen divider for each item &gt;= 1 and partition count &gt;= 2. The caller
 		/// ensures length &gt;= 2 and numPartitions &gt;= 2.
 		/// </summary>
@@ -123,32 +123,32 @@ namespace Prilafen.Android
 		{
 			int a;
 			int length = sequence.Length;
-			int[] array = new int[length * numPartitions];
-			int[] array2 = new int[(length - 1) * (numPartitions - 1)];
+			int[] costs = new int[length * numPartitions];
+			int[] dividers = new int[(length - 1) * (numPartitions - 1)];
 			for (a = 0; a < length; a++) {
-				array [a * numPartitions] = sequence [a] + ((a != 0) ? array [(a - 1) * numPartitions] : 0);
+				costs [a * numPartitions] = sequence [a] + ((a != 0) ? costs [(a - 1) * numPartitions] : 0);
 			}
 			for (a = 0; a < numPartitions; a++) {
-				array [a] = sequence [0];
+				costs [a] = sequence [0];
 			}
 			for (a = 1; a < length; a++) {
 				for (int i = 1; i < numPartitions; i++) {
-					int num = 0;
-					int num2 = int.MaxValue;
+					int bestCost = 0;
+					int bestDivider = int.MaxValue;
 					for (int j = 0; j < a; j++) {
 						// Cost of a split after item j: the larger of the best cost for items 0..j
 						// in one fewer group, and the sum of items j+1..a.
-						int val = Math.Max (array [j * numPartitions + i - 1], array [a * numPartitions] - array [j * numPartitions]);
-						if (j == 0 || val < num) {
-							num = val;
-							num2 = j;
+						int val = Math.Max (costs [j * numPartitions + i - 1], costs [a * numPartitions] - costs [j * numPartitions]);
+						if (j == 0 || val < bestCost) {
+							bestCost = val;
+							bestDivider = j;
 						}
 					}
-					array [a * numPartitions + i] = num;
-					array2 [(a - 1) * (numPartitions - 1) + i - 1] = num2;
+					costs [a * numPartitions + i] = bestCost;
+					dividers [(a - 1) * (numPartitions - 1) + i - 1] = bestDivider;
 				}
 			}
-			return array2;
+			return dividers;
 		}
 
 		/// <summary>
@@ -158,46 +158,46 @@ namespace Prilafen.Android
 		/// </summary>
 		private List<List<int>> GetLinearPartitionForSequence (int[] sequence, int numberOfPartitions)
 		{
-			int num = sequence.Length;
-			int num2 = numberOfPartitions;
-			if (num2 <= 0) {
+			int last = sequence.Length;
+			int divider = numberOfPartitions;
+			if (divider <= 0) {
 				return new List<List<int>> ();
 			}
-			if (num2 >= num || num == 1) {
-				var list2 = new List<List<int>> ();
+			if (divider >= last || last == 1) {
+				var singles = new List<List<int>> ();
 				for (int j = 0; j < sequence.Length; j++) {
-					var list3 = new List<int> (1);
-					list3.Add (sequence [j]);
-					list2.Add (list3);
+					var single = new List<int> (1);
+					single.Add (sequence [j]);
+					singles.Add (single);
 				}
-				return list2;
+				return singles;
 			}
-			int[] linearPartitionTable = GetLinearPartitionTable (sequence, numberOfPartitions);
+			int[] dividers = GetLinearPartitionTable (sequence, numberOfPartitions);
 			int k = numberOfPartitions - 1;
-			num2 -= 2;
-			num--;
-			var list = new List<List<int>> ();
+			divider -= 2;
+			last--;
+			var groups = new List<List<int>> ();
 			// Follows the dividers back from the end, prepending each group. An empty group is
 			// inserted once no items are left before the divider.
-			while (num2 >= 0) {
-				if (num < 1) {
-					list.Insert (0, new List<int> ());
+			while (divider >= 0) {
+				if (last < 1) {
+					groups.Insert (0, new List<int> ());
 				} else {
-					var list4 = new List<int> ();
-					for (int j = linearPartitionTable [(num - 1) * k + num2] + 1, num3 = num + 1; j < num3; j++) {
-						list4.Add (sequence [j]);
+					var group = new List<int> ();
+					for (int j = dividers [(last - 1) * k + divider] + 1; j <= last; j++) {
+						group.Add (sequence [j]);
 					}
-					list.Insert (0, list4);
-					num = linearPartitionTable [(num - 1) * k + num2];
+					groups.Insert (0, group);
+					last = dividers [(last - 1) * k + divider];
 				}
-				num2--;
+				divider--;
 			}
-			var list5 = new List<int> ();
-			for (int l = 0, num4 = num + 1; l < num4; l++) {
-				list5.Add (sequence [l]);
+			var first = new List<int> ();
+			for (int l = 0; l <= last; l++) {
+				first.Add (sequence [l]);
 			}
-			list.Insert (0, list5);
-			return list;
+			groups.Insert (0, first);
+			return groups;
 		}
 
 		/// <summary>

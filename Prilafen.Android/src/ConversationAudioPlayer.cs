@@ -207,11 +207,6 @@ namespace Prilafen.Android
 				async () =>
 				{
 					Utils.DebugPrint("starting update position thread.");
-					var starting = _playingAudio;
-					if (starting != null)
-					{
-						var G = starting.Item2.ControlPosition;
-					}
 					while (true)
 					{
 						if (generation != Volatile.Read(ref _pollerGeneration))
@@ -248,8 +243,6 @@ namespace Prilafen.Android
 							{
 								_playingAudio.Item2.ControlPositionUpdated();
 							}
-
-							var gs = _playingAudio.Item2.ControlPosition;
 						}
 						catch
 						{

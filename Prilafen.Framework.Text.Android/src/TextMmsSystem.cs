@@ -125,9 +125,9 @@ namespace Prilafen.Framework.Text.Android
 			{
 				if (_downloadIntents.ContainsKey(guid))
 				{
-					var res = _downloadIntents[guid];
-					res.State = DownloadState.Aborted;
-					res.SpinLock.Set();
+					var waiting = _downloadIntents[guid];
+					waiting.State = DownloadState.Aborted;
+					waiting.SpinLock.Set();
 				}
 			}
 			
@@ -138,10 +138,10 @@ namespace Prilafen.Framework.Text.Android
 			
 			var receivedPendingIntent = PendingIntent.GetBroadcast(c, Interlocked.Increment(ref _requestCode), receivedIntent, PendingIntentFlags.UpdateCurrent);
 			
-			var res2 = new InternalDownloadResult { SpinLock = new AutoResetEvent(false) };
+			var download = new InternalDownloadResult { SpinLock = new AutoResetEvent(false) };
 			
 			lock (_downloadIntents)
-				_downloadIntents[guid] = res2;
+				_downloadIntents[guid] = download;
 			
 			DebugPrint("Downloading MMS from " + mmsLocation + " to " + body.Uri);
 			
@@ -155,17 +155,17 @@ namespace Prilafen.Framework.Text.Android
 			{
 				DebugPrint("Could not download MMS (system): " + ex);
 				
-				res2.State = DownloadState.Failed;
+				download.State = DownloadState.Failed;
 				downloadStarted = false;
 			}
 			
 			// When the download call throws, no broadcast follows, so waiting would never end.
 			if (downloadStarted)
-				res2.SpinLock.WaitOne();
+				download.SpinLock.WaitOne();
 			
 			byte[] result = null;
 			
-			if (res2.State == DownloadState.Success)
+			if (download.State == DownloadState.Success)
 			{
 				using (var mem = new MemoryStream())
 				{
@@ -175,12 +175,12 @@ namespace Prilafen.Framework.Text.Android
 			}
 			
 			body.Close();
-			res2.SpinLock.Dispose();
+			download.SpinLock.Dispose();
 			
 			lock (_downloadIntents)
 			{
 				InternalDownloadResult current;
-				if (_downloadIntents.TryGetValue(guid, out current) && current == res2)
+				if (_downloadIntents.TryGetValue(guid, out current) && current == download)
 					_downloadIntents.Remove(guid);
 			}
 			
@@ -222,7 +222,7 @@ namespace Prilafen.Framework.Text.Android
 					return new DownloadResult { State = DownloadState.Failed };
 			}
 			else
-				return new DownloadResult { State = res2.State };
+				return new DownloadResult { State = download.State };
 		}
 
         /// <summary>

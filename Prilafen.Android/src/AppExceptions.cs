@@ -172,22 +172,6 @@ namespace Prilafen.Android
 			}
 		}
 
-		private static string GetUserSerial(Context c)
-		{
-			var userHandle = Process.MyUserHandle();
-			var um = (UserManager)c.GetSystemService(Context.UserService);
-
-			if(um != null)
-			{
-                var serialNumber = um.GetSerialNumberForUser(userHandle);
-
-                return string.Empty + serialNumber;
-            }
-
-            // Falls back to user 0 when the user service is unavailable.
-            return "0";
-        }
-
 		private class OnClick : Java.Lang.Object, CompoundButton.IOnCheckedChangeListener
 		{
 			private readonly Action<bool> _action;

@@ -114,19 +114,8 @@ namespace Android.OS
 {
 	public static partial class Process
 	{
-		public static UserHandle MyUserHandle () { return new UserHandle (); }
 		/// <summary>The app's uid under user 0, the device's one user.</summary>
 		public static int MyUid () { return 10000; }
-	}
-
-	[Register ("android/os/UserHandle", DoNotGenerateAcw = true)]
-	public sealed class UserHandle : Java.Lang.Object { }
-
-	/// <summary>The device's one user, serial number 0.</summary>
-	[Register ("android/os/UserManager", DoNotGenerateAcw = true)]
-	public class UserManager : Java.Lang.Object
-	{
-		public long GetSerialNumberForUser (UserHandle user) { return 0; }
 	}
 
 	[Flags]

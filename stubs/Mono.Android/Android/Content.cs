@@ -18,7 +18,7 @@ namespace Android.Content
 	{
 		public const string AlarmService = "alarm", ClipboardService = "clipboard", ConnectivityService = "connectivity",
 			InputMethodService = "input_method", LayoutInflaterService = "layout_inflater", NotificationService = "notification",
-			PowerService = "power", TelephonyService = "phone", UserService = "user", VibratorService = "vibrator",
+			PowerService = "power", TelephonyService = "phone", VibratorService = "vibrator",
 			WifiService = "wifi", WindowService = "window", AudioService = "audio", DownloadService = "download";
 
 		protected Context () { }

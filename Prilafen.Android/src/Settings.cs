@@ -34,8 +34,6 @@ namespace Prilafen.Android
 
         bool Logging { get; set; }
 
-        bool _destroyed;
-
         PrilafenGeneralSettings _generalSettings;
 
         /// <summary>
@@ -174,7 +172,7 @@ namespace Prilafen.Android
 		    // settings are shown, with null standing for "check all services".
 		    await Utils.Delay(500);
 
-		    if (_destroyed || IsFinishing)
+		    if (IsDestroyed || IsFinishing)
 		        return;
 
 			HandleManualSettingsNeeded (null, null);
@@ -359,8 +357,6 @@ namespace Prilafen.Android
 		protected override void OnDestroy ()
 		{
 			base.OnDestroy ();
-
-			_destroyed = true;
 
 	        ServiceEvents.ManualSettingsNeeded -= HandleManualSettingsNeeded;
 	        ServiceEvents.Expired -= HandleExpired;

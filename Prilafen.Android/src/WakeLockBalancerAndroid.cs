@@ -436,6 +436,8 @@ namespace Prilafen.Android
                     // middle of the lock's window.
                     _slots.Add(new Slot(slot =>
                     {
+                        // The slot is removed before it runs, so a lock scheduled meanwhile gets a
+                        // slot of its own, and a slot already removed runs nothing.
                         lock (_lock)
                         {
                             if (!_slots.Remove(slot))
@@ -483,13 +485,6 @@ namespace Prilafen.Android
                                 });
                             }
                         });
-
-                        Utils.DebugPrint(">>>>>>>> REMOVING SLOT.");
-                        // Remove the slot.
-                        lock (_lock)
-                        {
-                            _slots.Remove(slot);
-                        }
 
                         Utils.DebugPrint(">>>>>>>> RESCHEDULING WAKE LOCKS THAT ARE REOCURRING.");
 

@@ -166,19 +166,9 @@ namespace Android.Webkit
 	public partial class WebView
 	{
 		/// <summary>Shows the given page: it is kept (Data) and the client hears it load.</summary>
-		public void LoadData (string data, string mimeType, string encoding)
-		{
-			Data = data;
-			Url = "data:" + mimeType + "," + data;
-			if (client != null) { client.OnPageStarted (this, Url, null); client.OnPageFinished (this, Url); }
-		}
+		public void LoadData (string data, string mimeType, string encoding) { Data = data; LoadUrl ("data:" + mimeType + "," + data); }
 		/// <summary>As LoadData; with no base URL the page's address is about:blank.</summary>
-		public void LoadDataWithBaseURL (string baseUrl, string data, string mimeType, string encoding, string historyUrl)
-		{
-			Data = data;
-			Url = baseUrl ?? "about:blank";
-			if (client != null) { client.OnPageStarted (this, Url, null); client.OnPageFinished (this, Url); }
-		}
+		public void LoadDataWithBaseURL (string baseUrl, string data, string mimeType, string encoding, string historyUrl) { Data = data; LoadUrl (baseUrl ?? "about:blank"); }
 		public string Data { get; private set; }
 	}
 }

@@ -14,7 +14,8 @@ namespace Prilafen.Demo
     // A party service: on connect a party message comes in from Bob, then the user's picture,
     // which Bob has read; once the party's requests were first asked for, Carol asks to join.
     // The user has one sticker pack. Each bubble sent is printed with its markups. The party's
-    // settings offer its type, which Demo sets and prints, and who can add members, which it refuses.
+    // settings offer its type, which Demo sets and prints, who can add members, which it refuses,
+    // and all members as admins, which is on.
     // New chats list Ann, Ben and Cid, and one channel; a new channel's name, description and
     // invited members are printed.
     [ServiceInfo("Demo", false, false, false, false, true, typeof(PrilafenSettings), ServiceInfo.ProcedureType.ConnectAuthenticate, new[] { typeof(TextBubble) })]

@@ -112,12 +112,8 @@ namespace Prilafen.Android.Common
 					Element.ThumbnailChanged(this, b);
 				}
 
-				// The stream is created once and handed to the factory lambda, so every load reads
-				// the same stream; Position is reset so the first read starts at the beginning.
-				var ms = new MemoryStream(b);
-				ms.Position = 0;
-
-				Element.Thumbnail = ImageSource.FromStream(() => ms);
+				// Each load gets a fresh stream over the cropped bytes.
+				Element.Thumbnail = ImageSource.FromStream(() => new MemoryStream(b));
 			}
 			else if (requestCode == IntentImageCamera)
 			{
@@ -250,10 +246,10 @@ namespace Prilafen.Android.Common
 						_statusEdit.Visibility = ViewStates.Gone;
 						_statusButton.SetImageResource(Resource.Drawable.Edit);
 						// An empty status is rejected when the element disallows it: the editor
-						// text is restored from the shown text and the element is left unchanged.
+						// text is restored from the element's status, which is left unchanged.
 						if (!Element.CanSetEmptyStatus && string.IsNullOrWhiteSpace(_statusEdit.Text))
 						{
-							_statusEdit.Text = _statusText.Text;
+							_statusEdit.Text = Element.Status;
 							new Page().DisplayAlert(Resources.GetString(Resource.String.user_profile_empty_status_error_title), Resources.GetString(Resource.String.user_profile_empty_status_error_message), Resources.GetString(Resource.String.prilafen_ok));
 							return;
 						}
@@ -319,14 +315,13 @@ namespace Prilafen.Android.Common
 			_statusContainer.Visibility = Element.StatusIsVisible ? ViewStates.Visible : ViewStates.Gone;
 		}
 		/// <summary>
-		/// A blank status is shown as the placeholder, and the placeholder is also put into the
-		/// editor, so saving unchanged writes the placeholder text as the status.
+		/// A blank status is shown as the placeholder; the editor gets the status itself.
 		/// </summary>
 		private void SetStatus () {
 			var defaultStatus = Resources.GetText(Resource.String.user_presence_enter_status_placeholder);
 			var status = string.IsNullOrWhiteSpace(Element.Status) ? defaultStatus : Element.Status;
 			_statusText.Text = status;
-			_statusEdit.Text = status;
+			_statusEdit.Text = Element.Status;
 		}
 
 		/// <summary>
@@ -435,9 +430,16 @@ namespace Prilafen.Android.Common
 							{
 								_viewLoading = true;
 								_thumbnailLoading.Visibility = ViewStates.Visible;
-								var previousThumbnail = await Element.FetchThumbnail();
-								_viewLoading = false;
-								_thumbnailLoading.Visibility = ViewStates.Gone;
+								PrilafenThumbnail previousThumbnail;
+								try
+								{
+									previousThumbnail = await Element.FetchThumbnail();
+								}
+								finally
+								{
+									_viewLoading = false;
+									_thumbnailLoading.Visibility = ViewStates.Gone;
+								}
 								if (previousThumbnail != null)
 								{
 									OpenPhoto(previousThumbnail);

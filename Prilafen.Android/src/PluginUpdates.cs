@@ -176,6 +176,8 @@ namespace Prilafen.Android
 
 			var popup = new PopupMenu (_prilafen, anchor);
 			popup.Menu.Add (0, 0, 0, Resource.String.Menu_Update_Now);
+			popup.Menu.Add (0, 1, 0, Resource.String.PluginUpdates_Tomorrow);
+			popup.Menu.Add (0, 2, 0, Resource.String.PluginUpdates_NextWeek);
 			// The changelog entry is offered only once the background lookup has filled
 			// _changelogInformation.
 			if (_changelogInformation != null) {

@@ -25,6 +25,7 @@ namespace Prilafen.Android
 		public partial class String
 		{
 			public const int prilafen_send_failed = 2131304458;
+			public const int PluginUpdates_NextWeek = 2131304465;
 			public const int vibrate_pattern_custom_hint = 2131304464;
 		}
 	}

@@ -280,9 +280,7 @@ namespace Prilafen.Android
             {
                 var itemView = LayoutInflater.From(parent.Context).Inflate(global::Prilafen.Android.Resource.Layout.StickerPacksArchivedEntry, parent, false);
                 var vh = new ArchivedStickerViewHolder(itemView);
-                // The unarchive button is made visible only when the holder is created; a click
-                // hides it and rebinding does not restore it, so a recycled holder may show a row
-                // with no button.
+                // A click hides the unarchive button; binding shows it again.
                 vh.UnarchiveButton.Visibility = ViewStates.Visible;
                 vh.UnarchiveButton.Text = parent.Context.Resources.GetString(global::Prilafen.Android.Resource.String.StickerPackUnarchive);
                 if (AppCompatDelegate.DefaultNightMode == AppCompatDelegate.ModeNightYes)
@@ -309,6 +307,7 @@ namespace Prilafen.Android
                     vh.Count.Visibility = ViewStates.Gone;
                 }
 
+                vh.UnarchiveButton.Visibility = ViewStates.Visible;
                 vh.UnarchiveButton.SetOnClickListener(new AndroidUtils.ButtonClicked(() =>
                 {
                     // Hiding the button at once prevents a second unarchive request for the same
@@ -555,7 +554,7 @@ namespace Prilafen.Android
         {
             foreach (var pageEntry in _pageEntries)
             {
-                pageEntry.StickerPacksAdapter.RefreshStickerPack(stickerPack);
+                pageEntry.StickerPacksAdapter?.RefreshStickerPack(stickerPack);
             }
         }
 

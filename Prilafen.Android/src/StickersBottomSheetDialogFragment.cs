@@ -124,13 +124,12 @@ namespace Prilafen.Android
 			FullStickerPack fullStickerPack = _stickerPack as FullStickerPack;
 
 			// A FullStickerPack with stickers already holds the grid, so no fetch is needed. The
-			// adapter gets the pack's own list, not a copy. In this branch the adapter's IsPaused
-			// is never set from the preference, so items bind animated until the pause button is
-			// toggled.
+			// adapter gets the pack's own list, not a copy.
 			if (fullStickerPack != null && fullStickerPack.Stickers != null && fullStickerPack.Stickers.Count > 0)
 			{
 				_stickers = fullStickerPack.Stickers;
 				_stickersAdapter = new StickersAdapter(StickerManager.StickerPackType.Trending, _stickers);
+				_stickersAdapter.IsPaused = _stickersPaused;
 
 				stickerProgressBar.Visibility = ViewStates.Gone;
 				stickersPauseContainer.Visibility = fullStickerPack.HasAnimated ? ViewStates.Visible : ViewStates.Gone;

@@ -526,9 +526,13 @@ namespace Prilafen.Framework.Text.Android
 						var task = _sendingWaitTasks.LastOrDefault(x => x.BubbleId == guid);
 						if (task != null)
 						{
-							task.Success = success;
-							task.WaitDone = true;
-							_sendingWaitTasks.Remove(task);
+							// Every part reports; one failed part fails the message.
+							task.Success = (task.PartSentIndex == 0 || task.Success) && success;
+							if (++task.PartSentIndex == task.PartCount)
+							{
+								task.WaitDone = true;
+								_sendingWaitTasks.Remove(task);
+							}
 						}
 					}
 					Utils.DebugPrint(">>>>>>> SETTING " + guid + " to sent (SMS) - db record.");
@@ -581,11 +585,15 @@ namespace Prilafen.Framework.Text.Android
 						}
 						else
 						{
-							task.Success = success;
-							task.WaitDone = true;
-							// The task is removed so a later ack for the same guid does not reuse
-							// it.
-							_sendingWaitTasks.Remove(task);
+							// Every part reports; one failed part fails the message. The task is
+							// removed after the last so a later ack for the same guid does not
+							// reuse it.
+							task.Success = (task.PartSentIndex == 0 || task.Success) && success;
+							if (++task.PartSentIndex == task.PartCount)
+							{
+								task.WaitDone = true;
+								_sendingWaitTasks.Remove(task);
+							}
 						}
 					}
 				}

@@ -239,7 +239,7 @@ namespace Prilafen.Framework.Text.Android
 				throw;
 			}
 
-			// The first sent report for the bubble decides.
+			// The sent reports of all its parts decide.
 			var sent = waitTask.Result;
 			TextQueuedManager.Dequeue(bubble.ID);
 

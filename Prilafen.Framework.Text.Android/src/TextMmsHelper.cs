@@ -86,7 +86,8 @@ namespace Prilafen.Framework.Text.Android
 
 		public static string GetMmsText(Context c, long partId)
 		{
-			return Encoding.UTF8.GetString(GetMmsBytes(c, partId));
+			var bytes = GetMmsBytes(c, partId);
+			return bytes == null ? null : Encoding.UTF8.GetString(bytes);
 		}
 
 		/// <summary>

@@ -302,9 +302,9 @@ namespace Prilafen.Tests
         [Fact]
         public void ALongTextResentWhileItsFailedSendStillWaitsStaysSendingUntilItsOwnReport()
         {
-            // Its second part's report marks it failed before the first send has seen the first part's.
+            // Both parts' reports fail it; once it shows failed it is resent, and the resend waits for its own.
             var text = new string('f', 170);
-            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\ntype conversation_message " + text + "\ntap bottombar_send\nwait 1050\nsent fail\nitem conversation_list 3\nwait 1500\nsent\nwait 1500\nrecords\n");
+            var output = Start(ReturningUser(), "wait 1000\nsms +15550001111 Hello there\nwait 1000\nitem conversation_items 0\nwait 1000\ntype conversation_message " + text + "\ntap bottombar_send\nwait 1050\nsent fail\nwait 1050\nitem conversation_list 3\nwait 1500\nsent\nwait 1500\nrecords\n");
 
             // The first send ends failed while the resend waits for its report.
             var waiting = After(output, "wait 1500");

@@ -56,6 +56,18 @@ namespace Prilafen.Tests
         }
 
         [Fact]
+        public async Task ALongSmsWaitsForTheSentReportsOfAllItsPartsAndFailsWithAnyOfThem()
+        {
+            await Running();
+            var waitTask = SmsHandler.RegisterForSend(Context, 2, new TextBubble { ID = Guid.NewGuid().ToString(), Address = "+15550148" }).Item1;
+
+            SmsHandler.ProcessOutgoingSentAcknowledgement(Context, false, waitTask.BubbleId, "+15550148");
+            Assert.False(waitTask.WaitDone);
+            SmsHandler.ProcessOutgoingSentAcknowledgement(Context, true, waitTask.BubbleId, "+15550148");
+            Assert.False(waitTask.Result);
+        }
+
+        [Fact]
         public async Task MmsWithATextAndTwoImagesIsParsedIntoBubbles()
         {
             var service = await Running(new TextSettings

@@ -196,7 +196,7 @@ namespace Prilafen.Framework.Text.Android.WarningToasts
                             // of the card's Activity.
                             Instance.Activity.RunOnUiThread(() =>
                             {
-                                Instance.CheckWarningToasts();
+                                Instance?.CheckWarningToasts();
                             });
                         }
                         string text;
@@ -212,7 +212,7 @@ namespace Prilafen.Framework.Text.Android.WarningToasts
                             text = c.Resources.GetString(Resource.String.warning_toast_download_mms_inbox_notification_singular)
                                 .Replace(@"[contactName]", MmsHandler.Service.GetContactName(first.Address));
                         }
-                        var ctx = Instance == null ? c : Instance.Activity;
+                        var ctx = Instance?.Activity ?? c;
                         var intent = new Intent(ctx, prilafen);
                         intent.AddFlags(ActivityFlags.ClearTop);
                         // A random action makes each Intent distinct, so UpdateCurrent does not

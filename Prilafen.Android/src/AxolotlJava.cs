@@ -612,7 +612,7 @@ namespace Prilafen.Android {
 
                 lock(_dbLock) {
                     using(var db = new Framework.SqlDatabase<Tables.Session>(path)) {
-                        foreach(var key in db.Store.ToList().Where(x => x.Address.Substring(0, x.Address.LastIndexOf('-')) == name).ToList())
+                        foreach(var key in db.Store.ToList().Where(x => x.Address.Substring(0, x.Address.LastIndexOf('-')) == name))
                             db.Remove(key);
                     }
                 }

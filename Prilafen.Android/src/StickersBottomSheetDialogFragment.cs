@@ -129,7 +129,6 @@ namespace Prilafen.Android
 			{
 				_stickers = fullStickerPack.Stickers;
 				_stickersAdapter = new StickersAdapter(StickerManager.StickerPackType.Trending, _stickers);
-				_stickersAdapter.IsPaused = _stickersPaused;
 
 				stickerProgressBar.Visibility = ViewStates.Gone;
 				stickersPauseContainer.Visibility = fullStickerPack.HasAnimated ? ViewStates.Visible : ViewStates.Gone;
@@ -142,7 +141,6 @@ namespace Prilafen.Android
 				// The adapter and the fetch callback share this list, so the callback must refill
 				// it in place rather than replace it, or the adapter keeps the empty list.
 				_stickersAdapter = new StickersAdapter(StickerManager.StickerPackType.Trending, _stickers);
-				_stickersAdapter.IsPaused = _stickersPaused;
 
 				// Before the fetch returns, the featured sticker having an animated location
 				// stands in for the pack's HasAnimated flag.
@@ -177,6 +175,7 @@ namespace Prilafen.Android
 				});
 			}
 
+			_stickersAdapter.IsPaused = _stickersPaused;
 			recyclerViewStickers.SetAdapter(_stickersAdapter);
 			recyclerViewStickers.SetOnScrollListener(new StickersAdapter.RecyclerViewOnScrollListener(null, null));
 

@@ -385,6 +385,19 @@ namespace Prilafen.Framework.Text.Android
 			public int PartCount { get; set; }
 			public int PartSentIndex { get; set; }
 
+			/// <summary>
+			/// Takes one part's sent report; one failed part fails the message. The wait is done,
+			/// and true returned, once every part has reported.
+			/// </summary>
+			public bool PartSent(bool success)
+			{
+				Success = (PartSentIndex == 0 || Success) && success;
+				if (++PartSentIndex < PartCount)
+					return false;
+				WaitDone = true;
+				return true;
+			}
+
 			public void Wait()
 			{
 				this.Task.Wait();
@@ -526,13 +539,8 @@ namespace Prilafen.Framework.Text.Android
 						var task = _sendingWaitTasks.LastOrDefault(x => x.BubbleId == guid);
 						if (task != null)
 						{
-							// Every part reports; one failed part fails the message.
-							task.Success = (task.PartSentIndex == 0 || task.Success) && success;
-							if (++task.PartSentIndex == task.PartCount)
-							{
-								task.WaitDone = true;
+							if (task.PartSent(success))
 								_sendingWaitTasks.Remove(task);
-							}
 						}
 					}
 					Utils.DebugPrint(">>>>>>> SETTING " + guid + " to sent (SMS) - db record.");
@@ -585,15 +593,10 @@ namespace Prilafen.Framework.Text.Android
 						}
 						else
 						{
-							// Every part reports; one failed part fails the message. The task is
-							// removed after the last so a later ack for the same guid does not
-							// reuse it.
-							task.Success = (task.PartSentIndex == 0 || task.Success) && success;
-							if (++task.PartSentIndex == task.PartCount)
-							{
-								task.WaitDone = true;
+							// The task is removed after its last part so a later ack for the
+							// same guid does not reuse it.
+							if (task.PartSent(success))
 								_sendingWaitTasks.Remove(task);
-							}
 						}
 					}
 				}
